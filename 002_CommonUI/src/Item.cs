@@ -1,0 +1,9 @@
+/// <summary>
+/// Common base type for inventory items. It holds no state.
+/// </summary>
+public abstract class Item
+{
+	protected Item()
+	{
+	}
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the ServerInfo of the selected server.
+/// </summary>
+public delegate void ServerSelectedHandler(ServerInfo server);

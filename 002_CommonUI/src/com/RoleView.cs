@@ -1,0 +1,67 @@
+#pragma warning disable 1591
+
+namespace com
+{
+namespace GardeVan
+{
+
+namespace Protocol
+{
+
+/// <summary>
+/// NONE is 0, and the three kingdoms take the values 1 to 3.
+/// </summary>
+public enum AdditionType
+{
+    NONE,
+    WEIGUO,
+    SHUGUO,
+    WUGUO,
+    OTHER
+}
+
+/// <summary>
+/// Implicit values: a win is 0, a loss is 1 and a draw is 2.
+/// </summary>
+public enum DuelResult
+{
+    DuelResultWin,
+    DuelResultFail,
+    DuelResultNoWinNoFail
+}
+
+public enum AttackResult
+{
+    Hit,
+    Dodge,
+    Block
+}
+
+/// <summary>
+/// The values follow declaration order, so new currencies must be added after MilitaryOrder to keep
+/// the existing codes.
+/// </summary>
+public enum CurrencyType
+{
+    VipLevel,
+    Jinbi,
+    Yuanbao,
+    BindYuanbao,
+    UnbindYuanbao,
+    FactionToken,
+    AuctionMoney,
+    MilitaryOrder
+}
+
+public enum DuelTemplateType
+{
+    DuelTemplateTypeHero,
+    DuelTemplateTypeMonster
+}
+
+}
+
+}
+
+}
+#pragma warning restore 1591

@@ -1,0 +1,28 @@
+namespace GardeVanCommon.Plugin
+{
+	/// <summary>
+	/// Logging-only buff; its effect lives in the base class.
+	/// </summary>
+	public class XSGBuff_IMP:XSGBuffBase
+	{
+		public override void OnBuffBegin (GardeVanVirtualUnit unitVirtual, GardeVanVirtualUnit sender)
+		{
+			if (XSGLogger.LogEnable)
+			{
+				XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffbegin免疫物理伤害触发");
+			}
+			
+			base.OnBuffBegin (unitVirtual, sender);
+		}
+
+		public override void OnBuffEnd (GardeVanVirtualUnit unitVirtual)
+		{
+			if (XSGLogger.LogEnable)
+			{
+				XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffend免疫物理伤害结束");
+			}
+			
+			base.OnBuffEnd (unitVirtual);
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using CommonAI.Zone.Command;
+using CommonAI.Zone;
+using CommonAI.Zone.Instance;
+using CommonLang;
+using CommonLang.IO;
+using CommonAI.Zone.Instance.InstanceUnit;
+using CommonAI.Zone.Instance.Formula;
+using CommonAI;
+using CommonLang.Log;
+using CommonAI.Zone.Command.Internal;
+
+namespace GardeVanCommon.Plugin
+{
+    //只更改镜像
+    //护甲穿透：无视敌人一定值护甲（效果为绝对值
+
+    public class XSGBuff_RPD : XSGBuffBase
+    {
+        /// <summary>
+        /// Adds a flat armour penetration to the mirror; OnBuffEnd removes the same EffectValue.
+        /// </summary>
+        public override void OnBuffBegin(GardeVanVirtualUnit unitVirtual , GardeVanVirtualUnit sender)
+        {
+            unitVirtual.mMirrorProp.ReducePhysicsDefense  += mProp.EffectValue; //修改护甲穿透
+            // The event carries the delta, and the end event carries its negation, so listeners
+            // can apply them additively.
+            unitVirtual.mUnit.SendValidateUniquePropertyEvent(XSGValidatePropertyEvent.BaseProperty.ReducePhysicsDefense, mProp.EffectValue);
+
+            if (XSGLogger.LogEnable)
+                XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffbegin 护甲穿透改变 = " + mProp.EffectValue.ToString() + "护甲穿透 = " + unitVirtual.mMirrorProp.ReducePhysicsDefense.ToString());
+                
+            base.OnBuffBegin(unitVirtual, sender);
+
+        }
+
+        public override void OnBuffEnd(GardeVanVirtualUnit unitVirtual)
+        {
+            unitVirtual.mMirrorProp.ReducePhysicsDefense -= mProp.EffectValue; //修改护甲穿透
+            unitVirtual.mUnit.SendValidateUniquePropertyEvent(XSGValidatePropertyEvent.BaseProperty.ReducePhysicsDefense, -mProp.EffectValue);
+
+            if (XSGLogger.LogEnable)
+                XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffend 护甲穿透改变 = " + mProp.EffectValue.ToString() + "护甲穿透 = " + unitVirtual.mMirrorProp.ReducePhysicsDefense.ToString());
+            
+            base.OnBuffEnd(unitVirtual);
+        }
+
+      
+    }
+
+   
+   
+}

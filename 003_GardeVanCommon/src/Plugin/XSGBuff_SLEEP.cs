@@ -1,0 +1,46 @@
+using CommonAI.Zone.Command;
+using CommonAI.Zone;
+using CommonAI.Zone.Instance;
+using CommonLang;
+using CommonLang.IO;
+using CommonAI.Zone.Instance.InstanceUnit;
+using CommonAI.Zone.Instance.Formula;
+using CommonAI;
+using CommonLang.Log;
+using CommonAI.Zone.Command.Internal;
+
+namespace GardeVanCommon.Plugin
+{
+    //沉睡buff,不实现
+
+
+    public class XSGBuff_SLEEP : XSGBuffBase
+    {
+        /// <summary>
+        /// Adds no effect of its own; begin and end only log and defer to the base class.
+        /// </summary>
+        public override void OnBuffBegin(GardeVanVirtualUnit unitVirtual , GardeVanVirtualUnit sender)
+        {
+            if(XSGLogger.LogEnable)
+                XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffbegin沉睡效果触发");
+
+            base.OnBuffBegin(unitVirtual, sender);
+            
+        }
+
+        public override void OnBuffEnd(GardeVanVirtualUnit unitVirtual)
+        {
+             if(XSGLogger.LogEnable)
+                XSGLogger.GetInstance().Log(unitVirtual.mInfo.Name + "buffbegin沉睡效果结束");
+
+            base.OnBuffEnd(unitVirtual);
+
+  
+        }
+
+      
+    }
+
+   
+   
+}
