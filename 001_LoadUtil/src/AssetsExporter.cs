@@ -95,6 +95,30 @@ public partial class AssetsExporter : MonoBehaviour
         }
     }
 
+    // Reads the streaming-assets file list, then copies the files one by one; each copy reports
+    // back through OnCopyBytes and FileExported.
+    private IEnumerator DoExport()
+    {
+        using (WWW www = new WWW(AssetsExporter.streamingAssetUrl("filelist.json")))
+        {
+            yield return www;
+            if (www.error != null)
+            {
+                this.OnError(www.error);
+                yield break;
+            }
+            this.fileList = AssetsUpdater.ParseFileList(www.text);
+        }
+        this.totalSize = 0L;
+        foreach (AssetsUpdater.FileChecksum f in this.fileList)
+        {
+            this.totalSize += f.filesize;
+        }
+        this.exportedSize = 0L;
+        this.exportIndex = -1;
+        this.FileExported(null);
+    }
+
     private void OnCopyBytes(string lengthStr)
     {
         // Called by name with a string argument, so the byte count arrives as text.

@@ -38,7 +38,8 @@ public class DictParam
     {
         try
         {
-            this.data = (Json.Deserialize(stringJson) as Dictionary<string, object>);
+            // MiniJSON answers null for text that is not a JSON object, which counts as a parse error.
+            this.data = (Json.Deserialize(stringJson) as Dictionary<string, object>) ?? throw new FormatException("not a JSON object");
         }
         catch (Exception exception)
         {

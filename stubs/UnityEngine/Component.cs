@@ -1,0 +1,131 @@
+// Stand-in for the Unity engine: Component and Behaviour, the parts attached to a GameObject.
+using System;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        private GameObject mGameObject;
+
+        internal void Attach(GameObject go)
+        {
+            mGameObject = go;
+        }
+
+        public GameObject gameObject { get { return mGameObject; } }
+
+        public Transform transform { get { return mGameObject.transform; } }
+
+        public override string name
+        {
+            get { return mGameObject != null ? mGameObject.name : null; }
+            set { mGameObject.name = value; }
+        }
+
+        public string tag
+        {
+            get { return mGameObject.tag; }
+            set { mGameObject.tag = value; }
+        }
+
+        public T GetComponent<T>()
+        {
+            return mGameObject.GetComponent<T>();
+        }
+
+        public Component GetComponent(Type type)
+        {
+            return mGameObject.GetComponent(type);
+        }
+
+        public Component GetComponent(string type)
+        {
+            return mGameObject.GetComponent(type);
+        }
+
+        public T[] GetComponents<T>()
+        {
+            return mGameObject.GetComponents<T>();
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            return mGameObject.GetComponentInChildren<T>();
+        }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            return mGameObject.GetComponentInChildren<T>(includeInactive);
+        }
+
+        public T[] GetComponentsInChildren<T>()
+        {
+            return mGameObject.GetComponentsInChildren<T>();
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            return mGameObject.GetComponentsInChildren<T>(includeInactive);
+        }
+
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+        {
+            return mGameObject.GetComponentsInChildren(type, includeInactive);
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            return mGameObject.GetComponentInParent<T>();
+        }
+
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            mGameObject.SendMessage(methodName, value, options);
+        }
+
+        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            mGameObject.BroadcastMessage(methodName, parameter, options);
+        }
+
+        protected override void OnDestroyObject()
+        {
+            if (mGameObject != null && !(this is Transform))
+            {
+                mGameObject.RemoveComponent(this);
+            }
+        }
+
+        internal virtual Component CloneFor(GameObject owner)
+        {
+            Component c = (Component)MemberwiseClone();
+            c.mGameObject = owner;
+            return c;
+        }
+    }
+
+    public class Behaviour : Component
+    {
+        private bool mEnabled = true;
+
+        public bool enabled
+        {
+            get { return mEnabled; }
+            set
+            {
+                if (mEnabled == value)
+                {
+                    return;
+                }
+                mEnabled = value;
+                MonoBehaviour mb = this as MonoBehaviour;
+                if (mb != null && gameObject.activeInHierarchy)
+                {
+                    mb.OnActiveChanged(value);
+                }
+            }
+        }
+
+        public bool isActiveAndEnabled { get { return mEnabled && gameObject.activeInHierarchy; } }
+    }
+}

@@ -1,0 +1,318 @@
+// Stand-in for the Unity engine: MonoBehaviour with the player loop's messages and coroutines.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class MonoBehaviour : Behaviour
+    {
+        private bool mAwoken;
+        private bool mStarted;
+        private bool mEnabledCalled;
+        internal readonly List<Coroutine> mCoroutines = new List<Coroutine>();
+        internal readonly List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
+
+        internal void OnAdded()
+        {
+            PlayerLoop.sBehaviours.Add(this);
+            if (gameObject.activeInHierarchy)
+            {
+                RunAwake();
+                if (enabled)
+                {
+                    CallEnable(true);
+                }
+            }
+        }
+
+        private void RunAwake()
+        {
+            if (!mAwoken)
+            {
+                mAwoken = true;
+                GameObject.Invoke(this, "Awake", null);
+            }
+        }
+
+        internal void OnActiveChanged(bool active)
+        {
+            if (active)
+            {
+                RunAwake();
+            }
+            if (enabled || !active)
+            {
+                CallEnable(active);
+            }
+        }
+
+        private void CallEnable(bool on)
+        {
+            if (on == mEnabledCalled)
+            {
+                return;
+            }
+            mEnabledCalled = on;
+            if (!on)
+            {
+                // Unity stops an object's coroutines when it is deactivated.
+                mCoroutines.Clear();
+            }
+            GameObject.Invoke(this, on ? "OnEnable" : "OnDisable", null);
+        }
+
+        // One frame of this behaviour: Start once, then Update, coroutines and invokes.
+        internal void Tick()
+        {
+            if (mDestroyed || !isActiveAndEnabled)
+            {
+                return;
+            }
+            if (!mStarted)
+            {
+                mStarted = true;
+                object r = CallReturning("Start");
+                IEnumerator e = r as IEnumerator;
+                if (e != null)
+                {
+                    StartCoroutine(e);
+                }
+                return;
+            }
+            GameObject.Invoke(this, "Update", null);
+        }
+
+        internal void LateTick()
+        {
+            if (!mDestroyed && mStarted && isActiveAndEnabled)
+            {
+                GameObject.Invoke(this, "LateUpdate", null);
+            }
+        }
+
+        internal void StepCoroutines()
+        {
+            for (int i = 0; i < mInvokes.Count; i++)
+            {
+                KeyValuePair<string, float> inv = mInvokes[i];
+                if (inv.Value <= Time.time)
+                {
+                    mInvokes.RemoveAt(i--);
+                    GameObject.Invoke(this, inv.Key, null);
+                }
+            }
+            foreach (Coroutine c in mCoroutines.ToArray())
+            {
+                if (mDestroyed || !isActiveAndEnabled)
+                {
+                    return;
+                }
+                if (c.Step())
+                {
+                    mCoroutines.Remove(c);
+                }
+            }
+        }
+
+        private object CallReturning(string method)
+        {
+            for (Type t = GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                if (m != null)
+                {
+                    return m.Invoke(this, null);
+                }
+            }
+            return null;
+        }
+
+        protected override void OnDestroyObject()
+        {
+            if (mEnabledCalled)
+            {
+                CallEnable(false);
+            }
+            if (mAwoken)
+            {
+                GameObject.Invoke(this, "OnDestroy", null);
+            }
+            mCoroutines.Clear();
+            PlayerLoop.sBehaviours.Remove(this);
+            base.OnDestroyObject();
+        }
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            Coroutine c = new Coroutine(routine);
+            // The first step runs at once, as in Unity.
+            if (!c.Step())
+            {
+                mCoroutines.Add(c);
+            }
+            return c;
+        }
+
+        public Coroutine StartCoroutine(string methodName)
+        {
+            return StartCoroutine((IEnumerator)CallReturning(methodName));
+        }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            mCoroutines.Remove(routine);
+        }
+
+        public void StopCoroutine(IEnumerator routine)
+        {
+            mCoroutines.RemoveAll(c => c.mRoutine == routine);
+        }
+
+        public void StopCoroutine(string methodName)
+        {
+        }
+
+        public void StopAllCoroutines()
+        {
+            mCoroutines.Clear();
+        }
+
+        public void Invoke(string methodName, float time)
+        {
+            mInvokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time));
+        }
+
+        public void CancelInvoke()
+        {
+            mInvokes.Clear();
+        }
+
+        public void CancelInvoke(string methodName)
+        {
+            mInvokes.RemoveAll(i => i.Key == methodName);
+        }
+
+        public bool IsInvoking(string methodName)
+        {
+            return mInvokes.Exists(i => i.Key == methodName);
+        }
+
+        public static void print(object message)
+        {
+            Debug.Log(message);
+        }
+    }
+
+    public class YieldInstruction
+    {
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal float mSeconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            mSeconds = seconds;
+        }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+
+        public object Current { get { return null; } }
+
+        public bool MoveNext()
+        {
+            return keepWaiting;
+        }
+
+        public void Reset()
+        {
+        }
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        public virtual bool isDone { get; protected set; }
+
+        public virtual float progress { get { return isDone ? 1f : 0f; } }
+
+        public bool allowSceneActivation { get; set; }
+
+        public int priority { get; set; }
+    }
+
+    // A running coroutine: an iterator stepped once a frame by the player loop.
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly IEnumerator mRoutine;
+        private object mWait;
+        private float mWaitUntil;
+        internal bool mDone;
+
+        internal Coroutine(IEnumerator routine)
+        {
+            mRoutine = routine;
+        }
+
+        // Returns true when the coroutine has finished.
+        internal bool Step()
+        {
+            if (mWait != null && !WaitOver())
+            {
+                return false;
+            }
+            mWait = null;
+            if (!mRoutine.MoveNext())
+            {
+                mDone = true;
+                return true;
+            }
+            mWait = mRoutine.Current;
+            WaitForSeconds ws = mWait as WaitForSeconds;
+            if (ws != null)
+            {
+                mWaitUntil = Time.time + ws.mSeconds;
+            }
+            IEnumerator nested = mWait as IEnumerator;
+            if (nested != null && !(mWait is CustomYieldInstruction))
+            {
+                Coroutine inner = new Coroutine(nested);
+                inner.Step();
+                mWait = inner;
+            }
+            return false;
+        }
+
+        private bool WaitOver()
+        {
+            if (mWait is WaitForSeconds)
+            {
+                return Time.time >= mWaitUntil;
+            }
+            Coroutine c = mWait as Coroutine;
+            if (c != null)
+            {
+                return c.mDone || c.Step();
+            }
+            AsyncOperation op = mWait as AsyncOperation;
+            if (op != null)
+            {
+                return op.isDone;
+            }
+            CustomYieldInstruction cy = mWait as CustomYieldInstruction;
+            if (cy != null)
+            {
+                return !cy.keepWaiting;
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,165 @@
+// Stand-in for the Unity engine: UnityEngine.Object, the base of everything the engine owns.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        internal bool mDestroyed;
+
+        public virtual string name { get; set; }
+
+        public HideFlags hideFlags { get; set; }
+
+        public static implicit operator bool(Object o)
+        {
+            return !ReferenceEquals(o, null) && !o.mDestroyed;
+        }
+
+        // Unity's fake null: a destroyed object compares equal to null.
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = ReferenceEquals(a, null) || a.mDestroyed;
+            bool bn = ReferenceEquals(b, null) || b.mDestroyed;
+            if (an || bn)
+            {
+                return an && bn;
+            }
+            return ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object o)
+        {
+            return o is Object ? this == (Object)o : (o == null && mDestroyed);
+        }
+
+        public override int GetHashCode()
+        {
+            return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+        }
+
+        public int GetInstanceID()
+        {
+            return GetHashCode();
+        }
+
+        protected virtual void OnDestroyObject()
+        {
+        }
+
+        public static void Destroy(Object obj)
+        {
+            DestroyImmediate(obj);
+        }
+
+        public static void Destroy(Object obj, float t)
+        {
+            DestroyImmediate(obj);
+        }
+
+        public static void DestroyImmediate(Object obj)
+        {
+            if (obj)
+            {
+                obj.OnDestroyObject();
+                obj.mDestroyed = true;
+            }
+        }
+
+        public static void DontDestroyOnLoad(Object target)
+        {
+        }
+
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            return (T)FindObjectOfType(typeof(T));
+        }
+
+        public static Object FindObjectOfType(Type type)
+        {
+            Object[] all = FindObjectsOfType(type);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            List<Object> found = new List<Object>();
+            foreach (GameObject go in GameObject.AllObjects())
+            {
+                if (!go.activeInHierarchy)
+                {
+                    continue;
+                }
+                if (type.IsInstanceOfType(go))
+                {
+                    found.Add(go);
+                }
+                foreach (Component c in go.mComponents)
+                {
+                    if (type.IsInstanceOfType(c))
+                    {
+                        found.Add(c);
+                    }
+                }
+            }
+            return found.ToArray();
+        }
+
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            return (T)Instantiate((Object)original);
+        }
+
+        public static Object Instantiate(Object original)
+        {
+            GameObject go = original as GameObject;
+            if (go != null)
+            {
+                return go.Clone(null);
+            }
+            Component c = original as Component;
+            if (c != null)
+            {
+                return c.gameObject.Clone(null).GetComponent(c.GetType());
+            }
+            return (Object)original.MemberwiseClone();
+        }
+
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        {
+            Object o = Instantiate(original);
+            GameObject go = o as GameObject;
+            if (go != null)
+            {
+                go.transform.position = position;
+                go.transform.rotation = rotation;
+            }
+            return o;
+        }
+
+        public override string ToString()
+        {
+            return name + " (" + GetType().FullName + ")";
+        }
+    }
+
+    [Flags]
+    public enum HideFlags
+    {
+        None = 0,
+        HideInHierarchy = 1,
+        HideInInspector = 2,
+        DontSaveInEditor = 4,
+        NotEditable = 8,
+        DontSaveInBuild = 16,
+        DontUnloadUnusedAsset = 32,
+        DontSave = 52,
+        HideAndDontSave = 61
+    }
+}

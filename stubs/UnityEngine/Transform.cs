@@ -1,0 +1,223 @@
+// Stand-in for the Unity engine: Transform, which holds the hierarchy and the object's placement.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component, IEnumerable
+    {
+        internal readonly List<Transform> mChildren = new List<Transform>();
+        private Transform mParent;
+
+        public Vector3 localPosition = Vector3.zero;
+        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localScale = Vector3.one;
+
+        internal Transform()
+        {
+        }
+
+        public Transform parent
+        {
+            get { return mParent; }
+            set { SetParent(value); }
+        }
+
+        public Transform root { get { return mParent == null ? this : mParent.root; } }
+
+        public int childCount { get { return mChildren.Count; } }
+
+        public Transform GetChild(int index)
+        {
+            return mChildren[index];
+        }
+
+        public void SetParent(Transform p)
+        {
+            SetParent(p, true);
+        }
+
+        public void SetParent(Transform p, bool worldPositionStays)
+        {
+            if (mParent == p)
+            {
+                return;
+            }
+            Vector3 world = position;
+            if (mParent != null)
+            {
+                mParent.mChildren.Remove(this);
+            }
+            else
+            {
+                GameObject.sRoots.Remove(gameObject);
+            }
+            mParent = p;
+            if (p != null)
+            {
+                p.mChildren.Add(this);
+            }
+            else if (!gameObject.mDestroyed)
+            {
+                GameObject.sRoots.Add(gameObject);
+            }
+            if (worldPositionStays)
+            {
+                position = world;
+            }
+        }
+
+        public void SetAsFirstSibling()
+        {
+            if (mParent != null)
+            {
+                mParent.mChildren.Remove(this);
+                mParent.mChildren.Insert(0, this);
+            }
+        }
+
+        public void SetAsLastSibling()
+        {
+            if (mParent != null)
+            {
+                mParent.mChildren.Remove(this);
+                mParent.mChildren.Add(this);
+            }
+        }
+
+        public int GetSiblingIndex()
+        {
+            return mParent == null ? 0 : mParent.mChildren.IndexOf(this);
+        }
+
+        public Vector3 position
+        {
+            get
+            {
+                if (mParent == null)
+                {
+                    return localPosition;
+                }
+                return mParent.TransformPoint(localPosition);
+            }
+            set
+            {
+                localPosition = mParent == null ? value : mParent.InverseTransformPoint(value);
+            }
+        }
+
+        public Quaternion rotation
+        {
+            get { return mParent == null ? localRotation : mParent.rotation * localRotation; }
+            set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
+        }
+
+        public Vector3 lossyScale
+        {
+            get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); }
+        }
+
+        public Vector3 eulerAngles
+        {
+            get { return rotation.eulerAngles; }
+            set { rotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 localEulerAngles
+        {
+            get { return localRotation.eulerAngles; }
+            set { localRotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 forward { get { return rotation * Vector3.forward; } }
+
+        public Vector3 up { get { return rotation * Vector3.up; } }
+
+        public Vector3 right { get { return rotation * Vector3.right; } }
+
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            return position + rotation * Vector3.Scale(lossyScale, p);
+        }
+
+        public Vector3 InverseTransformPoint(Vector3 p)
+        {
+            Vector3 s = lossyScale;
+            Vector3 d = Quaternion.Inverse(rotation) * (p - position);
+            return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
+        }
+
+        public void Translate(Vector3 v)
+        {
+            localPosition += v;
+        }
+
+        public void Rotate(Vector3 euler)
+        {
+            localRotation = localRotation * Quaternion.Euler(euler);
+        }
+
+        public void LookAt(Vector3 target)
+        {
+            rotation = Quaternion.LookRotation(target - position);
+        }
+
+        public void LookAt(Transform target)
+        {
+            LookAt(target.position);
+        }
+
+        // Finds a child by name, or by a path such as "a/b".
+        public Transform Find(string name)
+        {
+            Transform t = this;
+            foreach (string part in name.Split('/'))
+            {
+                Transform next = null;
+                foreach (Transform c in t.mChildren)
+                {
+                    if (c.name == part)
+                    {
+                        next = c;
+                        break;
+                    }
+                }
+                if (next == null)
+                {
+                    return null;
+                }
+                t = next;
+            }
+            return t;
+        }
+
+        public Transform FindChild(string name)
+        {
+            return Find(name);
+        }
+
+        public bool IsChildOf(Transform p)
+        {
+            for (Transform t = this; t != null; t = t.mParent)
+            {
+                if (t == p)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return mChildren.ToArray().GetEnumerator();
+        }
+
+        internal void CopyFrom(Transform t)
+        {
+            localPosition = t.localPosition;
+            localRotation = t.localRotation;
+            localScale = t.localScale;
+        }
+    }
+}
