@@ -9,8 +9,7 @@ namespace GardeVanCommon
     public class FrameTask
     {
         /// <summary>
-        /// Pause and over are separate states; Update only ever sets isPause, so IsOver stays
-        /// false.
+        /// Pause and over are separate states; a task is over once its repeats run out.
         /// </summary>
         bool isPause = false;
         bool isOver = false;
@@ -48,11 +47,10 @@ namespace GardeVanCommon
             {
                 callback();
                 repeatTimes++;
-                // Once the repeats run out the task pauses instead of ending, so FrameTaskQueue
-                // never removes it and the list keeps growing.
+                // Once the repeats run out the task ends, and FrameTaskQueue removes it.
                 if (repeatTimes >= repeatCount)//暂停。
                 {
-                    isPause = true;
+                    isOver = true;
                 }
             }
         }

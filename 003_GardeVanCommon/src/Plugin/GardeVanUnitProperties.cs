@@ -159,10 +159,9 @@ namespace GardeVanCommon.Plugin
         public float ExtraData3;
 
         /// <summary>
-        /// Copies each public stat. SkillInfo and mSkillInfoMap get new containers, but the list
-        /// holds the same SkillLevelData objects. mSkillOpenLv is not copied, so the clone reports
-        /// open level 0 for every skill until InitUnitPropertiesData runs on it. The clone also
-        /// takes the same Summoner.
+        /// Copies each public stat. SkillInfo, mSkillInfoMap and mSkillOpenLv get new containers,
+        /// but the list holds the same SkillLevelData objects. The clone also takes the same
+        /// Summoner.
         /// </summary>
         public object Clone()
         {
@@ -210,6 +209,7 @@ namespace GardeVanCommon.Plugin
             properties.LaunchSkillIntervalRate = this.LaunchSkillIntervalRate;
             properties.SkillInfo = new List<SkillLevelData>(this.SkillInfo);
             properties.mSkillInfoMap = new Dictionary<int, int>(this.mSkillInfoMap);
+            properties.mSkillOpenLv = new Dictionary<int, int>(this.mSkillOpenLv);
             properties.hurtPoro = this.hurtPoro;
             properties.defPoro = this.defPoro;
             properties.magicHurtPoro = this.magicHurtPoro;

@@ -1,5 +1,5 @@
-using CommonAI.Zone.Instance.InstanceUnit;
-using CommonAI.Zone.SkillTemplate;
+using static CommonAI.Zone.Instance.InstanceUnit;
+using static CommonAI.Zone.SkillTemplate;
 using CommonAI.Zone.Instance;
 
 namespace GardeVanCommon.Plugin

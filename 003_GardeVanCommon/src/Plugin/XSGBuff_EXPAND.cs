@@ -94,8 +94,8 @@ namespace GardeVanCommon.Plugin
         }
 
         /// <summary>
-        /// Returns the script's result cast to int, or 0 when there is no script, no function or an
-        /// error. The unboxing cast throws if the script returns a non-int.
+        /// Returns the script's number truncated to int, or 0 when there is no script, no function
+        /// or an error.
         /// </summary>
         public override int OnHit(GardeVanVirtualUnit hitter, GardeVanVirtualUnit attacker, AttackSource source)
         {
@@ -120,7 +120,7 @@ namespace GardeVanCommon.Plugin
 
                 if (luaRet != null)
                 {
-                    ret = (int)luaRet;
+                    ret = (int)(double)luaRet;
                 }
             }
             catch (Exception e)

@@ -3,7 +3,7 @@ using CommonAI.Zone;
 using CommonAI.Zone.Instance;
 using CommonLang;
 using CommonLang.IO;
-using CommonAI.Zone.Instance.InstanceUnit;
+using static CommonAI.Zone.Instance.InstanceUnit;
 using CommonAI.Zone.Instance.Formula;
 using CommonAI;
 using CommonLang.Log;

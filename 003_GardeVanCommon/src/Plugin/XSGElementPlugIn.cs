@@ -7,7 +7,7 @@ using CommonLang.Log;
 using CommonAI.Zone.Instance.Formula;
 using CommonLang.Math;
 using CommonLang.Utilities;
-using CommonAI.Zone.Instance.InstanceUnit;
+using static CommonAI.Zone.Instance.InstanceUnit;
 using GardeVanCommon;
 using CommonLang.IO;
 using CommonLang.IO.Attribute;

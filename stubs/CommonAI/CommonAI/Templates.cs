@@ -1,0 +1,287 @@
+// Stand-in for the CommonAI battle engine: templates (units, skills, spells, buffs, items, scenes) and the template manager.
+using System;
+using System.Collections.Generic;
+using CommonLang.IO;
+using CommonAI.Zone.Instance;
+
+namespace CommonAI.Zone
+{
+    // Extension data that the plug-in's factory gives every template.
+    public interface IUnitProperties : ICloneable { }
+    public interface ISkillProperties : ICloneable { }
+    public interface ISpellProperties : ICloneable { }
+    public interface IBuffProperties : ICloneable { }
+    public interface IItemProperties : ICloneable { }
+    public interface IAttackProperties : ICloneable { }
+    public interface ISceneProperties : ICloneable { }
+    public interface IUnitTriggerProperties : ICloneable { }
+    public interface ICommonConfig { }
+
+    /// <summary>Serialisable data kept by id; subclasses add their fields after the base's.</summary>
+    public abstract class ISNData : IExternalizable
+    {
+        public virtual void WriteExternal(IOutputStream output) { }
+        public virtual void ReadExternal(IInputStream input) { }
+    }
+
+    /// <summary>Engine settings.</summary>
+    public class CommonConfig
+    {
+        public int AI_MOVE_AI_HOLD_TIME_MS = 500;
+    }
+
+    /// <summary>One blow: its base value and the plug-in's attack data.</summary>
+    public class AttackProp : ICloneable
+    {
+        public int Attack;
+        public IAttackProperties Properties = TemplateManager.Factory.CreateAttackProperties();
+        /// <summary>Buffs the blow puts on its target.</summary>
+        public List<int> BuffIDs = new List<int>();
+
+        public object Clone()
+        {
+            var a = (AttackProp)MemberwiseClone();
+            a.Properties = (IAttackProperties)Properties.Clone();
+            a.BuffIDs = new List<int>(BuffIDs);
+            return a;
+        }
+    }
+
+    public class LaunchSkill
+    {
+        public int SkillID;
+        public LaunchSkill() { }
+        public LaunchSkill(int skillID) { SkillID = skillID; }
+    }
+
+    public class LaunchSpell
+    {
+        public int SpellID;
+        public LaunchSpell() { }
+    }
+
+    public class SummonUnit
+    {
+        public int UnitTemplateID;
+        public string Name;
+    }
+
+    public class SkillTemplate : ICloneable
+    {
+        public enum CastTarget { Enemy, Alias, Self, EnemyAndAlias }
+
+        public int TemplateID;
+        public string Name;
+        public CastTarget ExpectTarget = CastTarget.Enemy;
+        public float AttackRange = 2;
+        public int CoolDownMS = 1000;
+        /// <summary>Time from launch to the blow.</summary>
+        public int ActionTimeMS = 0;
+        public AttackProp Attack = new AttackProp();
+        public LaunchSpell Spell;
+        public SummonUnit Summon;
+        public ISkillProperties Properties = TemplateManager.Factory.CreateSkillProperties();
+
+        public int ID { get { return TemplateID; } }
+
+        public object Clone()
+        {
+            var s = (SkillTemplate)MemberwiseClone();
+            s.Attack = (AttackProp)Attack.Clone();
+            s.Properties = (ISkillProperties)Properties.Clone();
+            return s;
+        }
+    }
+
+    public class SpellTemplate : ICloneable
+    {
+        public int TemplateID;
+        public string Name;
+        public SkillTemplate.CastTarget ExpectTarget = SkillTemplate.CastTarget.Enemy;
+        /// <summary>Flight speed; 0 hits on the next tick.</summary>
+        public float MoveSpeedSEC = 0;
+        /// <summary>Blast radius of a spell launched at a point.</summary>
+        public float BodySize = 2;
+        public AttackProp Attack = new AttackProp();
+        public ISpellProperties Properties = TemplateManager.Factory.CreateSpellProperties();
+
+        public object Clone()
+        {
+            var s = (SpellTemplate)MemberwiseClone();
+            s.Attack = (AttackProp)Attack.Clone();
+            s.Properties = (ISpellProperties)Properties.Clone();
+            return s;
+        }
+    }
+
+    public class BuffTemplate : ICloneable
+    {
+        public int TemplateID;
+        public string Name;
+        public int LifeTimeMS = 1000;
+        public bool IsOverlay = false;
+        public int MaxOverlay = 1;
+        /// <summary>Interval of OnBuffUpdate calls; 0 means none.</summary>
+        public int HitIntervalMS = 0;
+        /// <summary>What the buff does at each interval: a blow to its owner, a spell from its owner.</summary>
+        public KeyFrame HitKeyFrame;
+
+        public class KeyFrame
+        {
+            public AttackProp Attack;
+            public LaunchSpell Spell;
+        }
+        public IBuffProperties Properties = TemplateManager.Factory.CreateBuffProperties();
+
+        public int ID { get { return TemplateID; } }
+
+        public object Clone()
+        {
+            var b = (BuffTemplate)MemberwiseClone();
+            b.Properties = (IBuffProperties)Properties.Clone();
+            return b;
+        }
+    }
+
+    public class ItemTemplate : ICloneable
+    {
+        public int TemplateID;
+        public string Name;
+        public IItemProperties Properties = TemplateManager.Factory.CreateItemProperties();
+
+        public object Clone()
+        {
+            var i = (ItemTemplate)MemberwiseClone();
+            i.Properties = (IItemProperties)Properties.Clone();
+            return i;
+        }
+    }
+
+    public class UnitTriggerTemplate
+    {
+        public int TemplateID;
+        public IUnitTriggerProperties Properties = TemplateManager.Factory.CreateTriggerProperties();
+    }
+
+    public class UnitInfo : ICloneable
+    {
+        public enum UnitType { NPC, PLAYER, Summon }
+
+        public int TemplateID;
+        public string Name;
+        public UnitType UType = UnitType.NPC;
+        public int HealthPoint = 100;
+        public int ManaPoint = 0;
+        public float MoveSpeedSEC = 2;
+        public float BodySize = 0.5f;
+        public float GuardRange = 10;
+        public int RebirthTimeMS = 0;
+        public LaunchSkill BaseSkillID;
+        public List<LaunchSkill> Skills = new List<LaunchSkill>();
+        public IUnitProperties Properties = TemplateManager.Factory.CreateUnitProperties();
+
+        public int ID { get { return TemplateID; } }
+
+        public object Clone()
+        {
+            var u = (UnitInfo)MemberwiseClone();
+            u.Skills = new List<LaunchSkill>(Skills);
+            u.Properties = (IUnitProperties)Properties.Clone();
+            return u;
+        }
+    }
+
+    /// <summary>The ground: a grid where a non-zero cell blocks.</summary>
+    public class ZoneInfo
+    {
+        public int GridCellW = 1;
+        public int GridCellH = 1;
+        public int XCount;
+        public int YCount;
+        public int[,] TerrainMatrix;
+
+        public ZoneInfo(int xCount, int yCount)
+        {
+            XCount = xCount;
+            YCount = yCount;
+            TerrainMatrix = new int[xCount, yCount];
+        }
+
+        public float TotalWidth { get { return XCount * GridCellW; } }
+        public float TotalHeight { get { return YCount * GridCellH; } }
+
+        public bool IsBlocked(float x, float y)
+        {
+            int cx = (int)Math.Floor(x / GridCellW);
+            int cy = (int)Math.Floor(y / GridCellH);
+            if (cx < 0 || cy < 0 || cx >= XCount || cy >= YCount) return true;
+            return TerrainMatrix[cx, cy] != 0;
+        }
+    }
+
+    public class SceneData
+    {
+        public int ID;
+        public string Name;
+        public ZoneInfo Terrain = new ZoneInfo(32, 32);
+        public ISceneProperties Properties = TemplateManager.Factory.CreateSceneProperties();
+    }
+
+    /// <summary>Every template by id, and the plug-in's factory.</summary>
+    public class TemplateManager
+    {
+        public static InstanceZoneFactory Factory { get; private set; }
+        public static MessageCodec MessageCodec { get; private set; }
+
+        /// <summary>Installs the plug-in: its factory, its formula's logger and its messages.</summary>
+        public static void SetFactory(InstanceZoneFactory factory)
+        {
+            Factory = factory;
+            factory.Formula.BindLogger(CommonLang.Log.LoggerFactory.GetLogger("Formula"));
+            MessageCodec = new MessageCodec();
+            MessageCodec.Register(typeof(TemplateManager).Assembly);
+            MessageCodec.Register(factory.GetType().Assembly);
+        }
+
+        public string ResourceVersion = "";
+        public readonly CommonConfig CFG = new CommonConfig();
+        public readonly ICommonConfig ExtConfig = Factory.CreateCommonCFG();
+
+        private readonly Dictionary<int, UnitInfo> mUnits = new Dictionary<int, UnitInfo>();
+        private readonly Dictionary<int, SkillTemplate> mSkills = new Dictionary<int, SkillTemplate>();
+        private readonly Dictionary<int, SpellTemplate> mSpells = new Dictionary<int, SpellTemplate>();
+        private readonly Dictionary<int, BuffTemplate> mBuffs = new Dictionary<int, BuffTemplate>();
+        private readonly Dictionary<int, ItemTemplate> mItems = new Dictionary<int, ItemTemplate>();
+
+        public void AddUnit(UnitInfo u) { mUnits[u.TemplateID] = u; }
+        public void AddSkill(SkillTemplate s) { mSkills[s.TemplateID] = s; }
+        public void AddSpell(SpellTemplate s) { mSpells[s.TemplateID] = s; }
+        public void AddBuff(BuffTemplate b) { mBuffs[b.TemplateID] = b; }
+        public void AddItem(ItemTemplate i) { mItems[i.TemplateID] = i; }
+
+        // Each getter hands out a copy, so a unit may change its own.
+        public UnitInfo getUnit(int id) { return Find(mUnits, id); }
+        public SkillTemplate getSkill(int id) { return Find(mSkills, id); }
+        public SpellTemplate getSpell(int id) { return Find(mSpells, id); }
+        public BuffTemplate getBuff(int id) { return Find(mBuffs, id); }
+        public ItemTemplate getItem(int id) { return Find(mItems, id); }
+
+        private static T Find<T>(Dictionary<int, T> map, int id) where T : class, ICloneable
+        {
+            T t;
+            return map.TryGetValue(id, out t) ? (T)t.Clone() : null;
+        }
+    }
+
+    /// <summary>The templates of one data folder; loading them runs the plug-in's setup.</summary>
+    public class EditorTemplates
+    {
+        public readonly TemplateManager Templates;
+
+        public EditorTemplates(TemplateManager templates)
+        {
+            Templates = templates;
+            TemplateManager.Factory.Formula.InitPluginsData(this);
+        }
+    }
+}
