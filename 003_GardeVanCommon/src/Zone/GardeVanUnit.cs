@@ -210,9 +210,14 @@ namespace GardeVanCommon.Zone
             }
         }
 
+        /// <summary>
+        /// Each tick the unit sees the field anew and spreads its halos.
+        /// </summary>
         protected override void onUpdate(int intervalMS)
         {
             mVirtual.Update();
+            mHateSystem.FreshHateList();
+            mVirtual.FreshHaloBuff();
             if (mLaunchWaitMS > 0)
             {
                 mLaunchWaitMS -= intervalMS;
