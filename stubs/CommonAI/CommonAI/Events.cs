@@ -207,12 +207,10 @@ namespace CommonAI.ZoneClient
         public SyncMode ActorSyncMode = SyncMode.SYNC_ACTOR_ONLY;
         public ZoneObject Actor;
         public readonly List<CommonAI.Zone.Event> Messages = new List<CommonAI.Zone.Event>();
-        public event Action<CommonAI.Zone.Event> OnMessage;
 
         public void ProcessMessage(CommonAI.Zone.Event e)
         {
             Messages.Add(e);
-            if (OnMessage != null) OnMessage(e);
         }
     }
 }

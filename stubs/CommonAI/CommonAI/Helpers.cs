@@ -84,8 +84,6 @@ namespace CommonAI.Zone.Helper
 
         public HateSystem(InstanceUnit owner) { Owner = owner; }
 
-        public int Count { get { return mHateList.Count; } }
-
         public void AddHate(InstanceUnit unit, long value)
         {
             HateInfo info = mHateList.Find(h => h.Unit == unit);
@@ -98,8 +96,6 @@ namespace CommonAI.Zone.Helper
             info.HateValue += value;
             Sort();
         }
-
-        public void Remove(InstanceUnit unit) { mHateList.RemoveAll(h => h.Unit == unit); }
 
         public void Clear() { mHateList.Clear(); }
 

@@ -126,11 +126,6 @@ namespace CommonAI.Zone.Instance
             get { foreach (var o in mObjects.ToArray()) if (o is InstanceUnit) yield return (InstanceUnit)o; }
         }
 
-        public IEnumerable<InstanceItem> Items
-        {
-            get { foreach (var o in mObjects.ToArray()) if (o is InstanceItem) yield return (InstanceItem)o; }
-        }
-
         public IEnumerable<InstanceSpell> Spells
         {
             get { foreach (var o in mObjects.ToArray()) if (o is InstanceSpell) yield return (InstanceSpell)o; }

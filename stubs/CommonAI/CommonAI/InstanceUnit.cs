@@ -71,7 +71,6 @@ namespace CommonAI.Zone.Instance
             {
                 if (mDead) return UnitActionStatus.Dead;
                 if (CurrentState is StateSkill) return UnitActionStatus.Attack;
-                if (CurrentState is StateMove) return UnitActionStatus.Move;
                 return UnitActionStatus.Idle;
             }
         }
@@ -96,8 +95,6 @@ namespace CommonAI.Zone.Instance
         }
 
         public void ReduceHP(int hp, InstanceUnit attacker) { AddHP(-hp, attacker); }
-
-        public void AddMP(int mp) { CurrentMP = mMP + mp; }
 
         public void AddMoveSpeedPct(float pct) { mMoveSpeedPct += pct; }
 
@@ -161,8 +158,6 @@ namespace CommonAI.Zone.Instance
         }
 
         public void idle() { changeState(null); }
-
-        public void moveTo(float x, float y) { changeState(new StateMove(this, x, y)); }
 
         // ---- buffs ----
 
@@ -334,19 +329,6 @@ namespace CommonAI.Zone.Instance
         {
             public StateIdle(InstanceUnit unit) : base(unit) { }
             public override void update(int intervalMS) { }
-        }
-
-        public class StateMove : State
-        {
-            public readonly float TargetX, TargetY;
-            public StateMove(InstanceUnit unit, float x, float y) : base(unit) { TargetX = x; TargetY = y; }
-
-            public override void update(int intervalMS)
-            {
-                unit.faceTo(TargetX, TargetY);
-                var r = unit.moveBlockTo(TargetX, TargetY, unit.MoveSpeedSEC, intervalMS);
-                if ((r.result & (byte)(MoveBlockCarrier.ClosedToEnd | MoveBlockCarrier.ObjectStucked)) != 0) unit.idle();
-            }
         }
 
         /// <summary>Casting a skill: the blow comes when its action time has passed.</summary>
