@@ -76,6 +76,7 @@ namespace Tests.GardeVanCommon
             Read(q, Write(p));
             Assert.Equal(7, q.HP);
             Assert.Equal(4, q.SkillInfo.Single().skillLv);
+            Assert.IsType<GardeVanSceneProperties>(new GardeVanSceneProperties().Clone());
 
             // An unknown attack type keeps the current one and the later fields still line up.
             var atk = new GardeVanAttackProperties { attackPropType = (GardeVanAttackProperties.GardeVanAttackPropType)9, buffFunctionName = "f" };
