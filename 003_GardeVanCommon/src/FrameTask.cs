@@ -48,7 +48,7 @@ namespace GardeVanCommon
                 callback();
                 repeatTimes++;
                 // Once the repeats run out the task ends, and FrameTaskQueue removes it.
-                if (repeatTimes >= repeatCount)//暂停。
+                if (repeatTimes >= repeatCount)//结束。
                 {
                     isOver = true;
                 }
