@@ -212,7 +212,7 @@ namespace CommonAI.Zone.Instance
             }
             foreach (InstanceZoneObject o in mObjects.ToArray())
             {
-                if (o.Parent == this) o.update(UpdateIntervalMS);
+                if (mObjects.Contains(o)) o.update(UpdateIntervalMS);
             }
             onUpdate();
             FlushEvents();
