@@ -198,7 +198,7 @@ namespace SLua
             bind(luaState.L);
         }
 
-        // Runs require(main) and returns what the module returned.
+        // Runs require(main) and returns the module.
         public object start(string main)
         {
             return luaState.getFunction("require").call(main);
