@@ -11,7 +11,7 @@ namespace SLua
 {
     public static class LuaDelegation
     {
-        // Compiled makers, one per delegate type: fn => (args) => fn.call(args).
+        // Compiled makers, one per delegate type: fn => (args) => fn.callFirst(args).
         static readonly ConcurrentDictionary<Type, Func<LuaFunction, Delegate>> makers = new ConcurrentDictionary<Type, Func<LuaFunction, Delegate>>();
 
         // Reads the value at p. Returns 0 to assign (a function, a delegate userdata or nil),
@@ -86,12 +86,18 @@ namespace SLua
         static Func<LuaFunction, Delegate> maker(Type t)
         {
             MethodInfo invoke = t.GetMethod("Invoke");
+            ParameterInfo[] pis = invoke.GetParameters();
             ParameterExpression fn = Expression.Parameter(typeof(LuaFunction), "fn");
-            ParameterExpression[] ps = invoke.GetParameters()
-                .Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+            ParameterExpression[] ps = pis.Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+            // a params array is handed to Lua as separate values
+            bool spreadLast = pis.Length > 0 && pis[pis.Length - 1].IsDefined(typeof(ParamArrayAttribute));
+            int fixedCount = spreadLast ? ps.Length - 1 : ps.Length;
             Expression args = Expression.NewArrayInit(typeof(object),
-                ps.Select(p => (Expression)Expression.Convert(p, typeof(object))));
-            Expression body = Expression.Call(fn, typeof(LuaFunction).GetMethod("call"), args);
+                ps.Take(fixedCount).Select(p => (Expression)Expression.Convert(p, typeof(object))));
+            if (spreadLast)
+                args = Expression.Call(typeof(LuaDelegation).GetMethod("spread", BindingFlags.NonPublic | BindingFlags.Static),
+                    args, Expression.Convert(ps[ps.Length - 1], typeof(Array)));
+            Expression body = Expression.Call(fn, typeof(LuaFunction).GetMethod("callFirst", BindingFlags.NonPublic | BindingFlags.Instance), args);
             if (invoke.ReturnType != typeof(void))
             {
                 MethodInfo change = typeof(LuaObject).GetMethod("changeType", BindingFlags.NonPublic | BindingFlags.Static);
@@ -99,6 +105,16 @@ namespace SLua
             }
             LambdaExpression inner = Expression.Lambda(t, body, ps);
             return Expression.Lambda<Func<LuaFunction, Delegate>>(inner, fn).Compile();
+        }
+
+        static object[] spread(object[] head, Array rest)
+        {
+            if (rest == null)
+                return head;
+            object[] all = new object[head.Length + rest.Length];
+            head.CopyTo(all, 0);
+            rest.CopyTo(all, head.Length);
+            return all;
         }
     }
 }

@@ -126,10 +126,10 @@ namespace SLua
 
         // With the traceback at top+1 and a function and nargs above it: calls it, returns
         // its results and restores the stack.
-        internal object pcall(int top, int nargs)
+        internal object pcall(int top, int nargs, int nresults = -1)
         {
             Lua L = lua;
-            if (L.PCall(nargs, -1, top + 1) != LuaStatus.OK)
+            if (L.PCall(nargs, nresults, top + 1) != LuaStatus.OK)
             {
                 string msg = LuaCore.toString(L, -1);
                 L.SetTop(top);

@@ -53,6 +53,17 @@ namespace SLua
         // A Lua error becomes an exception.
         public object call(params object[] args)
         {
+            return call(args, -1);
+        }
+
+        // For delegates: the first result only.
+        internal object callFirst(object[] args)
+        {
+            return call(args, 1);
+        }
+
+        object call(object[] args, int nresults)
+        {
             Lua L = state.main;
             int top = L.GetTop();
             state.pushTraceback();
@@ -60,7 +71,7 @@ namespace SLua
             int n = args == null ? 0 : args.Length;
             for (int i = 0; i < n; i++)
                 LuaObject.pushValue(L.Handle, args[i]);
-            return state.pcall(top, n);
+            return state.pcall(top, n, nresults);
         }
 
         // Calls the function and drops its results.
