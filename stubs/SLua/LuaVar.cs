@@ -65,10 +65,11 @@ namespace SLua
         object call(object[] args, int nresults)
         {
             Lua L = state.main;
+            int n = args == null ? 0 : args.Length;
+            L.CheckStack(n + 4);
             int top = L.GetTop();
             state.pushTraceback();
             push(L);
-            int n = args == null ? 0 : args.Length;
             for (int i = 0; i < n; i++)
                 LuaObject.pushValue(L.Handle, args[i]);
             return state.pcall(top, n, nresults);
