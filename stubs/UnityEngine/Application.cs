@@ -60,6 +60,8 @@ namespace UnityEngine
         IPhonePlayer = 8,
         Android = 11,
         LinuxPlayer = 13,
-        LinuxEditor = 16
+        LinuxEditor = 16,
+        WP8Player = 21,
+        BlackBerryPlayer = 22
     }
 }

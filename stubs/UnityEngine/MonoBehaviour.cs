@@ -91,6 +91,14 @@ namespace UnityEngine
             }
         }
 
+        internal void GuiTick()
+        {
+            if (!mDestroyed && mStarted && isActiveAndEnabled)
+            {
+                GameObject.Invoke(this, "OnGUI", null);
+            }
+        }
+
         internal void StepCoroutines()
         {
             for (int i = 0; i < mInvokes.Count; i++)
@@ -156,7 +164,9 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName)
         {
-            return StartCoroutine((IEnumerator)CallReturning(methodName));
+            Coroutine c = StartCoroutine((IEnumerator)CallReturning(methodName));
+            c.mMethodName = methodName;
+            return c;
         }
 
         public void StopCoroutine(Coroutine routine)
@@ -169,8 +179,10 @@ namespace UnityEngine
             mCoroutines.RemoveAll(c => c.mRoutine == routine);
         }
 
+        // Stops the coroutines started by this method name.
         public void StopCoroutine(string methodName)
         {
+            mCoroutines.RemoveAll(c => c.mMethodName == methodName);
         }
 
         public void StopAllCoroutines()
@@ -222,6 +234,11 @@ namespace UnityEngine
     {
     }
 
+    // The loop has no separate physics step, so this waits until the next frame.
+    public sealed class WaitForFixedUpdate : YieldInstruction
+    {
+    }
+
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -253,6 +270,7 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly IEnumerator mRoutine;
+        internal string mMethodName;
         private object mWait;
         private float mWaitUntil;
         internal bool mDone;

@@ -13,7 +13,7 @@ namespace UnityEngine
         // Hooks the host runs each frame before the behaviours, e.g. a library's own updater.
         public static event Action OnFrame;
 
-        // Runs one frame of fixedDelta seconds: Start/Update, coroutines, LateUpdate.
+        // Runs one frame of delta seconds: Start/Update, coroutines, LateUpdate, OnGUI.
         public static void RunFrame(float delta = 1f / 30f)
         {
             Time.Advance(delta);
@@ -32,6 +32,11 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in sBehaviours.ToArray())
             {
                 mb.LateTick();
+            }
+            GUI.labels.Clear();
+            foreach (MonoBehaviour mb in sBehaviours.ToArray())
+            {
+                mb.GuiTick();
             }
         }
 

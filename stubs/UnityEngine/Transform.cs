@@ -140,6 +140,11 @@ namespace UnityEngine
             return position + rotation * Vector3.Scale(lossyScale, p);
         }
 
+        public Vector3 TransformDirection(Vector3 d)
+        {
+            return rotation * d;
+        }
+
         public Vector3 InverseTransformPoint(Vector3 p)
         {
             Vector3 s = lossyScale;

@@ -1,0 +1,305 @@
+// Stand-in for the Unity engine: Animation, which holds its clips by name and plays, queues and
+// cross-fades them by state. A clip plays for its length (scaled by the state's speed); fades are
+// instant. Time is read from the player loop's clock whenever the component is asked.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class AnimationClip : Object
+    {
+        public float length { get; set; }
+
+        public WrapMode wrapMode { get; set; }
+    }
+
+    public class AnimationState
+    {
+        public string name { get; set; }
+
+        public AnimationClip clip { get; internal set; }
+
+        public float speed { get; set; } = 1f;
+
+        public WrapMode wrapMode { get; set; }
+
+        public bool enabled { get; set; }
+
+        public float time { get; set; }
+
+        public float weight { get; set; }
+
+        public float length { get { return clip.length; } }
+    }
+
+    public class Animation : Behaviour, IEnumerable
+    {
+        private List<AnimationState> mStates = new List<AnimationState>();
+        private List<AnimationState> mQueue = new List<AnimationState>();
+        private AnimationState mCurrent;
+        private float mStartTime;
+
+        public AnimationClip clip { get; set; }
+
+        public WrapMode wrapMode { get; set; }
+
+        public bool playAutomatically { get; set; } = true;
+
+        public void AddClip(AnimationClip newClip, string newName)
+        {
+            RemoveClip(newName);
+            AnimationState s = new AnimationState();
+            s.name = newName;
+            s.clip = newClip;
+            s.wrapMode = newClip.wrapMode;
+            mStates.Add(s);
+            if (clip == null)
+            {
+                clip = newClip;
+            }
+        }
+
+        public void RemoveClip(string clipName)
+        {
+            mStates.RemoveAll(s => s.name == clipName);
+        }
+
+        public int GetClipCount()
+        {
+            return mStates.Count;
+        }
+
+        public AnimationClip GetClip(string name)
+        {
+            AnimationState s = this[name];
+            return s == null ? null : s.clip;
+        }
+
+        public AnimationState this[string name]
+        {
+            get { return mStates.Find(s => s.name == name); }
+        }
+
+        public bool isPlaying
+        {
+            get
+            {
+                Advance();
+                return mCurrent != null;
+            }
+        }
+
+        public bool IsPlaying(string name)
+        {
+            Advance();
+            return mCurrent != null && mCurrent.name == name;
+        }
+
+        public bool Play()
+        {
+            return clip != null && Play(FindByClip(clip));
+        }
+
+        public bool Play(string animation)
+        {
+            return Play(this[animation]);
+        }
+
+        public bool Play(string animation, PlayMode mode)
+        {
+            return Play(this[animation]);
+        }
+
+        // The old overload: Queue waits for the current clip, Mix and Stop start at once.
+        public bool Play(string animation, AnimationPlayMode mode)
+        {
+            if (mode == AnimationPlayMode.Queue)
+            {
+                return PlayQueued(animation) != null;
+            }
+            return Play(this[animation]);
+        }
+
+        public void CrossFade(string animation)
+        {
+            Play(this[animation]);
+        }
+
+        public void CrossFade(string animation, float fadeLength)
+        {
+            Play(this[animation]);
+        }
+
+        public void CrossFade(string animation, float fadeLength, PlayMode mode)
+        {
+            Play(this[animation]);
+        }
+
+        public AnimationState PlayQueued(string animation)
+        {
+            return Queue(this[animation]);
+        }
+
+        public AnimationState PlayQueued(string animation, QueueMode queue)
+        {
+            return queue == QueueMode.PlayNow ? (Play(this[animation]) ? this[animation] : null) : Queue(this[animation]);
+        }
+
+        public AnimationState CrossFadeQueued(string animation)
+        {
+            return Queue(this[animation]);
+        }
+
+        public AnimationState CrossFadeQueued(string animation, float fadeLength)
+        {
+            return Queue(this[animation]);
+        }
+
+        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue)
+        {
+            return PlayQueued(animation, queue);
+        }
+
+        public void Stop()
+        {
+            if (mCurrent != null)
+            {
+                mCurrent.enabled = false;
+            }
+            mCurrent = null;
+            mQueue.Clear();
+        }
+
+        public void Stop(string name)
+        {
+            if (mCurrent != null && mCurrent.name == name)
+            {
+                Stop();
+            }
+        }
+
+        public void Rewind()
+        {
+            mStartTime = Time.time;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return mStates.ToArray().GetEnumerator();
+        }
+
+        // A copy holds its own states, with the same clips, and plays nothing.
+        internal override Component CloneFor(GameObject owner)
+        {
+            Animation a = (Animation)base.CloneFor(owner);
+            a.mStates = new List<AnimationState>();
+            a.mQueue = new List<AnimationState>();
+            a.mCurrent = null;
+            foreach (AnimationState s in mStates)
+            {
+                a.AddClip(s.clip, s.name);
+            }
+            return a;
+        }
+
+        private AnimationState FindByClip(AnimationClip c)
+        {
+            return mStates.Find(s => s.clip == c);
+        }
+
+        private bool Play(AnimationState s)
+        {
+            if (s == null)
+            {
+                return false;
+            }
+            Stop();
+            Start(s, Time.time);
+            return true;
+        }
+
+        private AnimationState Queue(AnimationState s)
+        {
+            if (s == null)
+            {
+                return null;
+            }
+            Advance();
+            if (mCurrent == null)
+            {
+                Start(s, Time.time);
+            }
+            else
+            {
+                mQueue.Add(s);
+            }
+            return s;
+        }
+
+        private void Start(AnimationState s, float at)
+        {
+            mCurrent = s;
+            mStartTime = at;
+            s.enabled = true;
+            s.time = 0;
+            s.weight = 1;
+        }
+
+        // Moves through the finished clips and starts the queued ones where the last one ended.
+        private void Advance()
+        {
+            while (mCurrent != null)
+            {
+                WrapMode wm = mCurrent.wrapMode != WrapMode.Default ? mCurrent.wrapMode : wrapMode;
+                float speed = Mathf.Abs(mCurrent.speed);
+                mCurrent.time = (Time.time - mStartTime) * speed;
+                if (wm == WrapMode.Loop || wm == WrapMode.PingPong || wm == WrapMode.ClampForever || speed == 0)
+                {
+                    return;
+                }
+                float end = mStartTime + mCurrent.length / speed;
+                if (Time.time <= end)
+                {
+                    return;
+                }
+                mCurrent.enabled = false;
+                mCurrent = null;
+                if (mQueue.Count > 0)
+                {
+                    AnimationState next = mQueue[0];
+                    mQueue.RemoveAt(0);
+                    Start(next, end);
+                }
+            }
+        }
+    }
+
+    public enum WrapMode
+    {
+        Default = 0,
+        Once = 1,
+        Clamp = 1,
+        Loop = 2,
+        PingPong = 4,
+        ClampForever = 8
+    }
+
+    public enum PlayMode
+    {
+        StopSameLayer = 0,
+        StopAll = 4
+    }
+
+    public enum AnimationPlayMode
+    {
+        Stop = 0,
+        Queue = 1,
+        Mix = 2
+    }
+
+    public enum QueueMode
+    {
+        CompleteOthers = 0,
+        PlayNow = 2
+    }
+}
