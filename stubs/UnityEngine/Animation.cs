@@ -27,8 +27,6 @@ namespace UnityEngine
 
         public float time { get; set; }
 
-        public float weight { get; set; }
-
         public float length { get { return clip.length; } }
     }
 
@@ -42,8 +40,6 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
 
         public WrapMode wrapMode { get; set; }
-
-        public bool playAutomatically { get; set; } = true;
 
         public void AddClip(AnimationClip newClip, string newName)
         {
@@ -62,11 +58,6 @@ namespace UnityEngine
         public void RemoveClip(string clipName)
         {
             mStates.RemoveAll(s => s.name == clipName);
-        }
-
-        public int GetClipCount()
-        {
-            return mStates.Count;
         }
 
         public AnimationClip GetClip(string name)
@@ -178,11 +169,6 @@ namespace UnityEngine
             }
         }
 
-        public void Rewind()
-        {
-            mStartTime = Time.time;
-        }
-
         public IEnumerator GetEnumerator()
         {
             return mStates.ToArray().GetEnumerator();
@@ -242,7 +228,6 @@ namespace UnityEngine
             mStartTime = at;
             s.enabled = true;
             s.time = 0;
-            s.weight = 1;
         }
 
         // Moves through the finished clips and starts the queued ones where the last one ended.

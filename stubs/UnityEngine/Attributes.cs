@@ -16,10 +16,7 @@ namespace UnityEngine
     {
         public AddComponentMenu(string menuName)
         {
-            componentMenu = menuName;
         }
-
-        public string componentMenu { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -27,10 +24,7 @@ namespace UnityEngine
     {
         public RequireComponent(Type requiredComponent)
         {
-            m_Type0 = requiredComponent;
         }
-
-        public Type m_Type0;
     }
 
     public sealed class ExecuteInEditMode : Attribute

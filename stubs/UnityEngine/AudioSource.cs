@@ -14,24 +14,6 @@ namespace UnityEngine
 
         public bool loop { get; set; }
 
-        public bool mute { get; set; }
-
-        public bool playOnAwake { get; set; } = true;
-
-        // The playing position in seconds.
-        public float time
-        {
-            get
-            {
-                if (mPausedAt >= 0)
-                {
-                    return mPausedAt;
-                }
-                float t = mPlaying ? Time.time - mStart : 0f;
-                return loop && clip != null && clip.length > 0 ? t % clip.length : t;
-            }
-        }
-
         public bool isPlaying
         {
             get
@@ -59,12 +41,6 @@ namespace UnityEngine
                 mPausedAt = Time.time - mStart;
                 mPlaying = false;
             }
-        }
-
-        public void Stop()
-        {
-            mPlaying = false;
-            mPausedAt = -1f;
         }
     }
 }

@@ -13,17 +13,7 @@ namespace UnityEngine
 
         public float orthographicSize { get; set; } = 5f;
 
-        public float nearClipPlane { get; set; } = 0.3f;
-
-        public float farClipPlane { get; set; } = 1000f;
-
         public int cullingMask { get; set; } = -1;
-
-        public float depth { get; set; }
-
-        public Color backgroundColor { get; set; }
-
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
 
         // The normalized viewport: (0, 0, 1, 1) is the whole screen.
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
@@ -47,15 +37,6 @@ namespace UnityEngine
             }
         }
 
-        public static Camera[] allCameras
-        {
-            get
-            {
-                Object[] all = FindObjectsOfType(typeof(Camera));
-                return Array.ConvertAll(all, o => (Camera)o);
-            }
-        }
-
         public Rect pixelRect
         {
             get
@@ -67,10 +48,6 @@ namespace UnityEngine
             }
         }
 
-        public int pixelWidth { get { return (int)pixelRect.width; } }
-
-        public int pixelHeight { get { return (int)pixelRect.height; } }
-
         public float aspect { get { return pixelRect.height == 0 ? 1f : pixelRect.width / pixelRect.height; } }
 
         public void CopyFrom(Camera other)
@@ -78,12 +55,7 @@ namespace UnityEngine
             fieldOfView = other.fieldOfView;
             orthographic = other.orthographic;
             orthographicSize = other.orthographicSize;
-            nearClipPlane = other.nearClipPlane;
-            farClipPlane = other.farClipPlane;
             cullingMask = other.cullingMask;
-            depth = other.depth;
-            backgroundColor = other.backgroundColor;
-            clearFlags = other.clearFlags;
             rect = other.rect;
             targetTexture = other.targetTexture;
             transform.position = other.transform.position;
@@ -157,13 +129,5 @@ namespace UnityEngine
             }
             RenderTexture.ReleaseTemporary(source);
         }
-    }
-
-    public enum CameraClearFlags
-    {
-        Skybox = 1,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
     }
 }

@@ -53,11 +53,7 @@ namespace UnityEngine
         }
     }
 
-    public class GUIElement : Behaviour
-    {
-    }
-
-    public sealed class GUIText : GUIElement
+    public sealed class GUIText : Behaviour
     {
         public string text { get; set; }
 

@@ -88,22 +88,6 @@ namespace UnityEngine
             return mProps.TryGetValue(propertyName, out v) ? (Texture)v : null;
         }
 
-        public void SetFloat(string propertyName, float value)
-        {
-            mProps[propertyName] = value;
-        }
-
-        public float GetFloat(string propertyName)
-        {
-            object v;
-            return mProps.TryGetValue(propertyName, out v) ? (float)v : 0f;
-        }
-
-        public bool HasProperty(string propertyName)
-        {
-            return mProps.ContainsKey(propertyName);
-        }
-
         public bool SetPass(int pass)
         {
             return shader != null;
@@ -118,16 +102,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
 
         public int sortingOrder { get; set; }
-
-        public int lightmapIndex { get; set; } = -1;
-
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
-
-        public Material sharedMaterial
-        {
-            get { return mShared.Length > 0 ? mShared[0] : null; }
-            set { mShared = new Material[] { value }; }
-        }
 
         public Material[] sharedMaterials
         {
@@ -208,8 +182,6 @@ namespace UnityEngine
     public sealed class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
-
-        public Color color { get; set; } = Color.white;
     }
 
     public enum RenderTextureFormat
@@ -239,25 +211,12 @@ namespace UnityEngine
 
         public RenderTextureFormat format { get; set; }
 
-        public bool IsCreated()
-        {
-            return mCreated;
-        }
-
-        private bool mCreated;
-
         // The target the next draw goes to; null is the screen.
         public static RenderTexture active { get; set; }
 
         public bool Create()
         {
-            mCreated = true;
             return true;
-        }
-
-        public void Release()
-        {
-            mCreated = false;
         }
 
         // Hands out a free pooled texture of the size, or a new one.
@@ -292,10 +251,6 @@ namespace UnityEngine
         {
         }
 
-        public static void Blit(Texture source, RenderTexture dest, Material mat)
-        {
-        }
-
         public static void BlitMultiTap(Texture source, RenderTexture dest, Material mat, params Vector2[] offsets)
         {
         }
@@ -326,12 +281,6 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static bool supportsImageEffects { get { return true; } }
-
-        public static string deviceUniqueIdentifier { get { return System.Environment.MachineName; } }
-
-        public static string deviceModel { get { return "PC"; } }
-
-        public static int systemMemorySize { get { return (int)(System.GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >> 20); } }
     }
 
     public sealed class LightmapData
@@ -366,11 +315,10 @@ namespace UnityEngine
         }
     }
 
-    // A particle system that plays on creation for its delay, duration and particle lifetime.
+    // A particle system: it plays from its creation for its delay, duration and particle lifetime.
     public class ParticleSystem : Component
     {
-        private float mStart = Time.time;
-        private bool mPlaying = true;
+        private readonly float mStart = Time.time;
 
         public float duration { get; set; } = 5f;
 
@@ -378,31 +326,14 @@ namespace UnityEngine
 
         public float startLifetime { get; set; } = 5f;
 
-        public bool loop { get; set; }
-
         public bool isPlaying
         {
-            get { return mPlaying && (loop || Time.time - mStart < startDelay + duration + startLifetime); }
-        }
-
-        public bool isStopped { get { return !isPlaying; } }
-
-        public void Play()
-        {
-            mPlaying = true;
-            mStart = Time.time;
-        }
-
-        public void Stop()
-        {
-            mPlaying = false;
+            get { return Time.time - mStart < startDelay + duration + startLifetime; }
         }
     }
 
     public class Collider : Component
     {
-        public bool enabled { get; set; } = true;
-
         public bool isTrigger { get; set; }
     }
 

@@ -9,7 +9,6 @@ namespace UnityEngine
         private static Vector3 sMousePosition;
         private static bool sMouseHeld;
         private static int sMouseDownFrame = -1;
-        private static int sMouseUpFrame = -1;
         private static Touch[] sTouches = new Touch[0];
         private static readonly Dictionary<KeyCode, int> sKeyDownFrames = new Dictionary<KeyCode, int>();
 
@@ -20,10 +19,6 @@ namespace UnityEngine
             if (buttonHeld && !sMouseHeld)
             {
                 sMouseDownFrame = Time.frameCount + 1;
-            }
-            else if (!buttonHeld && sMouseHeld)
-            {
-                sMouseUpFrame = Time.frameCount + 1;
             }
             sMouseHeld = buttonHeld;
         }
@@ -59,11 +54,6 @@ namespace UnityEngine
             return button == 0 && sMouseDownFrame == Time.frameCount;
         }
 
-        public static bool GetMouseButtonUp(int button)
-        {
-            return button == 0 && sMouseUpFrame == Time.frameCount;
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             int f;
@@ -79,11 +69,7 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
-
         public Vector2 position { get; set; }
-
-        public Vector2 deltaPosition { get; set; }
 
         public TouchPhase phase { get; set; }
     }

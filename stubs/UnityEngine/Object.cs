@@ -8,6 +8,9 @@ namespace UnityEngine
     {
         internal bool mDestroyed;
 
+        // Objects that Destroy has marked, with the time they go.
+        private static readonly List<KeyValuePair<Object, float>> sPendingDestroy = new List<KeyValuePair<Object, float>>();
+
         public virtual string name { get; set; }
 
         public HideFlags hideFlags { get; set; }
@@ -53,14 +56,31 @@ namespace UnityEngine
         {
         }
 
+        // As in Unity, the object goes at the end of the frame (or t seconds later).
         public static void Destroy(Object obj)
         {
-            DestroyImmediate(obj);
+            Destroy(obj, 0f);
         }
 
         public static void Destroy(Object obj, float t)
         {
-            DestroyImmediate(obj);
+            if (obj)
+            {
+                sPendingDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+            }
+        }
+
+        // Run by the player loop at the end of each frame.
+        internal static void DestroyPending(bool all)
+        {
+            foreach (KeyValuePair<Object, float> p in sPendingDestroy.ToArray())
+            {
+                if (all || p.Value <= Time.time)
+                {
+                    sPendingDestroy.Remove(p);
+                    DestroyImmediate(p.Key);
+                }
+            }
         }
 
         public static void DestroyImmediate(Object obj)

@@ -13,7 +13,8 @@ namespace UnityEngine
         // Hooks the host runs each frame before the behaviours, e.g. a library's own updater.
         public static event Action OnFrame;
 
-        // Runs one frame of delta seconds: Start/Update, coroutines, LateUpdate, OnGUI.
+        // Runs one frame of delta seconds: Start/Update, coroutines, LateUpdate, OnGUI, then the objects
+        // whose Destroy time has come.
         public static void RunFrame(float delta = 1f / 30f)
         {
             Time.Advance(delta);
@@ -38,6 +39,7 @@ namespace UnityEngine
             {
                 mb.GuiTick();
             }
+            Object.DestroyPending(false);
         }
 
         public static void RunFrames(int count, float delta = 1f / 30f)
@@ -69,6 +71,7 @@ namespace UnityEngine
         // Destroys every object of the scene, as loading a new scene does.
         public static void Reset()
         {
+            Object.DestroyPending(true);
             foreach (GameObject go in new List<GameObject>(GameObject.sRoots))
             {
                 Object.DestroyImmediate(go);

@@ -28,8 +28,6 @@ namespace MMT
 
         public bool IsPlaying { get; private set; }
 
-        public float PlayPosition { get { return mPlayTime; } }
-
         private void Start()
         {
             if (PlayAutomatically)
