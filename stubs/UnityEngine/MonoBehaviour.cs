@@ -10,8 +10,8 @@ namespace UnityEngine
         private bool mAwoken;
         private bool mStarted;
         private bool mEnabledCalled;
-        internal readonly List<Coroutine> mCoroutines = new List<Coroutine>();
-        internal readonly List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
+        internal List<Coroutine> mCoroutines = new List<Coroutine>();
+        internal List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
 
         internal void OnAdded()
         {
@@ -121,6 +121,18 @@ namespace UnityEngine
                     mCoroutines.Remove(c);
                 }
             }
+        }
+
+        // A copy starts afresh: it gets its own Awake and Start, and none of the original's coroutines.
+        internal override Component CloneFor(GameObject owner)
+        {
+            MonoBehaviour mb = (MonoBehaviour)base.CloneFor(owner);
+            mb.mAwoken = false;
+            mb.mStarted = false;
+            mb.mEnabledCalled = false;
+            mb.mCoroutines = new List<Coroutine>();
+            mb.mInvokes = new List<KeyValuePair<string, float>>();
+            return mb;
         }
 
         private object CallReturning(string method)
