@@ -10,8 +10,8 @@ namespace UnityEngine
         private bool mAwoken;
         private bool mStarted;
         private bool mEnabledCalled;
-        internal readonly List<Coroutine> mCoroutines = new List<Coroutine>();
-        internal readonly List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
+        internal List<Coroutine> mCoroutines = new List<Coroutine>();
+        internal List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
 
         internal void OnAdded()
         {
@@ -91,6 +91,14 @@ namespace UnityEngine
             }
         }
 
+        internal void GuiTick()
+        {
+            if (!mDestroyed && mStarted && isActiveAndEnabled)
+            {
+                GameObject.Invoke(this, "OnGUI", null);
+            }
+        }
+
         internal void StepCoroutines()
         {
             for (int i = 0; i < mInvokes.Count; i++)
@@ -113,6 +121,18 @@ namespace UnityEngine
                     mCoroutines.Remove(c);
                 }
             }
+        }
+
+        // A copy starts afresh: it gets its own Awake and Start, and none of the original's coroutines.
+        internal override Component CloneFor(GameObject owner)
+        {
+            MonoBehaviour mb = (MonoBehaviour)base.CloneFor(owner);
+            mb.mAwoken = false;
+            mb.mStarted = false;
+            mb.mEnabledCalled = false;
+            mb.mCoroutines = new List<Coroutine>();
+            mb.mInvokes = new List<KeyValuePair<string, float>>();
+            return mb;
         }
 
         private object CallReturning(string method)
@@ -156,7 +176,9 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName)
         {
-            return StartCoroutine((IEnumerator)CallReturning(methodName));
+            Coroutine c = StartCoroutine((IEnumerator)CallReturning(methodName));
+            c.mMethodName = methodName;
+            return c;
         }
 
         public void StopCoroutine(Coroutine routine)
@@ -169,8 +191,10 @@ namespace UnityEngine
             mCoroutines.RemoveAll(c => c.mRoutine == routine);
         }
 
+        // Stops the coroutines started by this method name.
         public void StopCoroutine(string methodName)
         {
+            mCoroutines.RemoveAll(c => c.mMethodName == methodName);
         }
 
         public void StopAllCoroutines()
@@ -222,6 +246,11 @@ namespace UnityEngine
     {
     }
 
+    // The loop has no separate physics step, so this waits until the next frame.
+    public sealed class WaitForFixedUpdate : YieldInstruction
+    {
+    }
+
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -253,6 +282,7 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly IEnumerator mRoutine;
+        internal string mMethodName;
         private object mWait;
         private float mWaitUntil;
         internal bool mDone;
