@@ -117,7 +117,8 @@ namespace IceStub
                 {
                     IceDll.Log(IceDll.LogTrace, "Network: established tcp connection to " + host + ":" + port);
                 }
-                Thread reader = new Thread(ReadLoop);
+                NetworkStream mine = net;
+                Thread reader = new Thread(() => ReadLoop(mine));
                 reader.IsBackground = true;
                 reader.Start();
 
@@ -153,7 +154,12 @@ namespace IceStub
                     closing = true;
                     tcp.Close();
                 }
-                NativeException ne = e as NativeException ?? new NativeException("Ice::ConnectFailedException", e.Message);
+                NativeException ne = e as NativeException;
+                if (ne == null)
+                {
+                    bool refused = e is SocketException && ((SocketException)e).SocketErrorCode == SocketError.ConnectionRefused;
+                    ne = new NativeException(refused ? "Ice::ConnectionRefusedException" : "Ice::ConnectFailedException", e.Message);
+                }
                 IceDll.Log(IceDll.LogWarning, "session connect failed: " + ne.Name + " " + ne.Message);
                 IceDll.SessionOnConnectFailed cb = onConnectFailed;
                 if (cb != null)
@@ -273,8 +279,13 @@ namespace IceStub
 
         public int Invoke(Proxy prx, string op, byte[] args, IceDll.InvokeResponseCallback response, IceDll.InvokeExceptionCallback exception, IceDll.InvokeSendCallback sent, IntPtr h)
         {
+            // The reply waits on the gate until the sent callback has run, as Ice orders them.
+            object gate = new object();
             Action<byte, Decoder> cb = (status, d) =>
             {
+                lock (gate)
+                {
+                }
                 if (d == null)
                 {
                     Raise(new NativeException(closing ? "Ice::CommunicatorDestroyedException" : "Ice::ConnectionLostException", op), ex => exception(ex, h));
@@ -296,21 +307,23 @@ namespace IceStub
                 cb(0, null);
                 return 0;
             }
-            int id;
             try
             {
-                id = Send(prx.name, prx.category, prx.facet, op, args, cb);
+                lock (gate)
+                {
+                    int id = Send(prx.name, prx.category, prx.facet, op, args, cb);
+                    if (sent != null)
+                    {
+                        sent(true, h);
+                    }
+                    return id;
+                }
             }
             catch (NativeException e)
             {
                 Raise(e, ex => exception(ex, h));
                 return 0;
             }
-            if (sent != null)
-            {
-                sent(true, h);
-            }
-            return id;
         }
 
         public Proxy AddServant(IceDll.ProxyDispatcher dispatcher, string name, IntPtr h)
@@ -348,14 +361,14 @@ namespace IceStub
             Send("router", "Glacier2", "", "addServant", e.ToArray(), null);
         }
 
-        void ReadLoop()
+        void ReadLoop(NetworkStream mine)
         {
             try
             {
                 while (true)
                 {
                     byte type;
-                    byte[] body = Wire.Read(net, out type);
+                    byte[] body = Wire.Read(mine, out type);
                     if (body == null || type == Wire.Close)
                     {
                         break;
@@ -380,7 +393,7 @@ namespace IceStub
                     }
                     else if (type == Wire.Request)
                     {
-                        Dispatch(d);
+                        Dispatch(d, mine);
                     }
                 }
             }
@@ -391,11 +404,11 @@ namespace IceStub
                     IceDll.Log(IceDll.LogWarning, "connection error: " + e.Message);
                 }
             }
-            Lost();
+            Lost(mine);
         }
 
         // Runs the server's call on the servant registered for its identity and facet.
-        void Dispatch(Decoder d)
+        void Dispatch(Decoder d, NetworkStream mine)
         {
             int id;
             string[] r = Wire.ReadRequest(d, out id);
@@ -438,18 +451,21 @@ namespace IceStub
             }
             if (id != 0)
             {
-                Wire.Send(net, Wire.Reply, reply.ToArray());
+                Wire.Send(mine, Wire.Reply, reply.ToArray());
             }
         }
 
         // The connection ended: pending requests fail, and a live session reports disconnected.
-        void Lost()
+        void Lost(NetworkStream mine)
         {
-            bool was = connected;
-            connected = false;
-            if (refresh != null)
+            bool was = connected && mine == net;
+            if (mine == net)
             {
-                refresh.Dispose();
+                connected = false;
+                if (refresh != null)
+                {
+                    refresh.Dispose();
+                }
             }
             List<Action<byte, Decoder>> calls;
             lock (pending)
