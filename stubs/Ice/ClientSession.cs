@@ -247,9 +247,15 @@ namespace IceStub
                     Raise(e, ex => cb(ex, refreshFails, handle));
                 }
             }
-            if (connected)
+            try
             {
-                refresh.Change((long)timeout * 500, Timeout.Infinite);
+                if (connected && !closing)
+                {
+                    refresh.Change((long)timeout * 500, Timeout.Infinite);
+                }
+            }
+            catch (ObjectDisposedException)
+            {
             }
         }
 
