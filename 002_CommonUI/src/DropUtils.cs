@@ -21,11 +21,11 @@ internal static class DropUtils
                     PropsItemData propsItemData = new PropsItemData();
                     propsItemData.itemView = item;
                     propsItemData.propsConfig = GameConfigManager.Instance.propsConfig.GetPropsTemplateByTemplateId(item.templateId);
-                    // A missing props template stops the whole loop with return, so the drops
-                    // after it are not added.
+                    // A drop without a props template is skipped; the drops after it are still
+                    // added.
                     if (propsItemData.propsConfig == null)
                     {
-                        return;
+                        continue;
                     }
  #region delete
                     // Props with ItemTypeID 0 have no use and are kept out of the prop bag.
@@ -47,10 +47,9 @@ internal static class DropUtils
                     equipsItemData.equipView = new EquipView(item);
                     equipsItemData.equipsConfig = GameConfigManager.Instance.equipConfig.GetEquipById(item.templateId);
 
-                    // The null check is on itemData.items, while the add goes to equipData.items.
-                    if (GameDataManager.Instance.itemData.items == null)
+                    if (GameDataManager.Instance.equipData.items == null)
                     {
-                        GameDataManager.Instance.itemData.items = new List<PropsItemData>();
+                        GameDataManager.Instance.equipData.items = new List<EquipsItemData>();
                     }
                     GameDataManager.Instance.equipData.items.Add(equipsItemData);
                 }

@@ -21,11 +21,13 @@ public class FormationBuffItem : Item
 	{
 		int exp = 0;
 		FormationBuffLevelUpConfig levelUp = GameConfigManager.Instance.formationConfig.GetFormationBuffLevelUpConfig(config.qColorId);
-		for (int i = 1; i <= info.level; i++) {
-			exp += levelUp.LvExpParsed[i];
-		}
-		if (info != null)
+		// Without server state the item provides nothing.
+		if (info != null) {
+			for (int i = 1; i <= info.level; i++) {
+				exp += levelUp.LvExpParsed[i];
+			}
 			exp += info.exp;
+		}
 		return exp;
 	}
 

@@ -242,8 +242,10 @@ public class FormationDetail
         HeroView view = hero.heroView;
         GardeVanUnitProperties unit = new GardeVanUnitProperties();
         unit.LaunchSkillInterval = config.ActSpace; //[c.custom_int]自动攻击间隔时间ms
-        // rebirthTimes is read from a freshly created unit, so this branch depends only on the
-        // GardeVanUnitProperties default.
+        // The active skills and the revive count come from the hero, as in HeroData; the revive
+        // time is read only when there is a revive.
+        unit.LaunchSkillActive = hero.getActiveSkill();
+        unit.rebirthTimes = hero.getRebirthTimes(unit.LaunchSkillActive);
         if (unit.rebirthTimes > 0) {
             unit.rebirthTimeMS = Util.BattleMgr.GetUnitProp(config.ID).rebirthTimeMS;
         } else {
@@ -451,8 +453,8 @@ public class FormationDetail
 		info.formation = new Formation();
 		info.formation.id = v.view.id;
 		info.formation.index = v.view.index;
-        // Break data is looked up from the buff advanced type and its level.
-        info.formation.formationBreak = FormationBreakConfig.Instance.GetData(v.view.GetBuffAdvancedLevel(v.view.buffAdvancedType), v.view.buffAdvancedType);
+        // Break data is looked up in the break table from the buff advanced type and its level.
+        info.formation.formationBreak = FormationBreakConfig.GetDataStatic(v.view.GetBuffAdvancedLevel(v.view.buffAdvancedType), v.view.buffAdvancedType);
 		
 		if (v.view.postions != null) {
 			foreach (FormationPosView vi in v.view.postions) {

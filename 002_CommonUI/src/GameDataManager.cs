@@ -118,13 +118,12 @@ public class GameDataManager
 		for (int i = 0; i < keys.Length - 1; i++) {
 			string ikey = keys[i];
 			object tmp = null;
-			if (dict.TryGetValue(ikey, out tmp)) {
-				// A non-dictionary value in the path makes the lookup return false.
-				if (tmp is Dictionary<string, object>) {
-					dict = tmp as Dictionary<string, object>;
-				} else {
-					dict = null;
-				}
+			// A missing key or a non-dictionary value in the path makes the lookup return false.
+			if (dict.TryGetValue(ikey, out tmp) && tmp is Dictionary<string, object>) {
+				dict = tmp as Dictionary<string, object>;
+			} else {
+				dict = null;
+				break;
 			}
 		}
 		if (dict != null)
@@ -145,12 +144,12 @@ public class GameDataManager
 		for (int i = 0; i < keys.Length - 1; i++) {
 			string ikey = keys[i];
 			object tmp = null;
-			if (dict.TryGetValue(ikey, out tmp)) {
-				if (tmp is Dictionary<string, object>) {
-					dict = tmp as Dictionary<string, object>;
-				} else {
-					dict = null;
-				}
+			// A missing key or a non-dictionary value in the path gives null.
+			if (dict.TryGetValue(ikey, out tmp) && tmp is Dictionary<string, object>) {
+				dict = tmp as Dictionary<string, object>;
+			} else {
+				dict = null;
+				break;
 			}
 		}
 		object value = null;
@@ -183,6 +182,11 @@ public class GameDataManager
 					dict[ikey] = tmp;
 					dict = (Dictionary<string, object>)tmp;
 				}
+			} else {
+				// A missing middle key gets a new node, so the value lands under the full path.
+				tmp = new Dictionary<string, object>();
+				dict[ikey] = tmp;
+				dict = (Dictionary<string, object>)tmp;
 			}
 		}
 		// Writes the value, then fires OnUserDataChanged with the full dotted key.

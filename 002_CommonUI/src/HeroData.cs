@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.GardeVan.Protocol;
 using UnityEngine;
 using CommonAI.Zone;
-using Common;
 using GardeVanCommon.Plugin;
 
 public class HeroData

@@ -33,4 +33,5 @@ public enum LangMsgType
     VIP = 22,
     MALL = 23,
     RANK = 24,
+    EQUIPFILENAME = 25,
 };

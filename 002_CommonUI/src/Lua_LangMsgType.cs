@@ -34,6 +34,7 @@ public class Lua_LangMsgType : LuaObject {
         addMember(l, 22, "VIP");
         addMember(l, 23, "MALL");
         addMember(l, 24, "RANK");
+        addMember(l, 25, "EQUIPFILENAME");
         // Without this pop the enum table would stay on the Lua stack after registration.
         LuaDLL.lua_pop(l, 1);
     }

@@ -9,6 +9,18 @@ namespace Protocol
 {
 
 /// <summary>
+/// An item as the server sends it: its kind, template and count.
+/// </summary>
+public class ItemView
+{
+    public string id;
+    public ItemType iType;
+    public string templateId;
+    public int num;
+    public string extendsProperty;
+}
+
+/// <summary>
 /// Protocol enum. Its values are implicit and follow declaration order, so the order must match the
 /// other side of the connection.
 /// </summary>

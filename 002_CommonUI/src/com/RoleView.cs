@@ -9,6 +9,24 @@ namespace Protocol
 {
 
 /// <summary>
+/// The player's role as the server sends it.
+/// </summary>
+public class RoleView
+{
+    public string id;
+    public string name;
+    public int sex;
+    /// <summary>Head image and frame as "head~frame".</summary>
+    public string head;
+    public int level;
+    public int vip;
+    public int yuanbao;
+    public long createDate;
+    public long levelUpDate;
+    public int[] completedGuides;
+}
+
+/// <summary>
 /// NONE is 0, and the three kingdoms take the values 1 to 3.
 /// </summary>
 public enum AdditionType

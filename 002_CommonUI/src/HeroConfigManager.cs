@@ -1,0 +1,25 @@
+/// <summary>
+/// Looks heroes up in the hero table.
+/// </summary>
+public class HeroConfigManager
+{
+    private readonly System.Collections.Generic.Dictionary<int, HeroConfig> mHeroes = new System.Collections.Generic.Dictionary<int, HeroConfig>();
+
+    /// <summary>
+    /// The hero of this template id, or null; rows are read once and kept.
+    /// </summary>
+    public HeroConfig QueryHeroById(int id)
+    {
+        HeroConfig cfg;
+        if (!mHeroes.TryGetValue(id, out cfg))
+        {
+            System.Collections.Generic.List<HeroConfig> rows = StaticDatabase.Instance.queryData<HeroConfig>("SELECT * FROM hero_config WHERE ID = @p0", id);
+            cfg = rows.Count > 0 ? rows[0] : null;
+            if (cfg != null)
+            {
+                mHeroes[id] = cfg;
+            }
+        }
+        return cfg;
+    }
+}

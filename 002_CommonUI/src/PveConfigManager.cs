@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Looks PvE stages and chapters up.
+/// </summary>
+public class PveConfigManager
+{
+    /// <summary>
+    /// The stages that drop this item.
+    /// </summary>
+    public List<PvEStageConfig> GetBigStageByItemID(string itemID)
+    {
+        List<PvEStageConfig> list = new List<PvEStageConfig>();
+        foreach (PvEStageConfig cfg in StaticDatabase.Instance.queryData<PvEStageConfig>("SELECT * FROM pve_stage_config ORDER BY ID"))
+        {
+            if (cfg.DropItems != null && System.Array.IndexOf(cfg.DropItems.Split('|'), itemID) >= 0)
+            {
+                list.Add(cfg);
+            }
+        }
+        return list;
+    }
+
+    public PvEChapterConfig GetPvEChapter(int chapterID)
+    {
+        List<PvEChapterConfig> rows = StaticDatabase.Instance.queryData<PvEChapterConfig>("SELECT * FROM pve_chapter_config WHERE ID = @p0", chapterID);
+        return rows.Count > 0 ? rows[0] : null;
+    }
+}
