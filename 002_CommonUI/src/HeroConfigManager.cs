@@ -1,9 +1,11 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// Looks heroes up in the hero table.
 /// </summary>
 public class HeroConfigManager
 {
-    private readonly System.Collections.Generic.Dictionary<int, HeroConfig> mHeroes = new System.Collections.Generic.Dictionary<int, HeroConfig>();
+    private readonly Dictionary<int, HeroConfig> mHeroes = new Dictionary<int, HeroConfig>();
 
     /// <summary>
     /// The hero of this template id, or null; rows are read once and kept.
@@ -13,7 +15,7 @@ public class HeroConfigManager
         HeroConfig cfg;
         if (!mHeroes.TryGetValue(id, out cfg))
         {
-            System.Collections.Generic.List<HeroConfig> rows = StaticDatabase.Instance.queryData<HeroConfig>("SELECT * FROM hero_config WHERE ID = @p0", id);
+            List<HeroConfig> rows = StaticDatabase.Instance.queryData<HeroConfig>("SELECT * FROM hero_config WHERE ID = @p0", id);
             cfg = rows.Count > 0 ? rows[0] : null;
             if (cfg != null)
             {
