@@ -1,0 +1,306 @@
+// Stand-in for NGUI: event delegates and the input widgets (camera, button, input, toggle,
+// slider, popup list, event listener). The host clicks and types through UICamera.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class EventDelegate
+{
+    public delegate void Callback();
+
+    private readonly Callback mCallback;
+    public bool oneShot;
+
+    public EventDelegate(Callback call)
+    {
+        mCallback = call;
+    }
+
+    public void Execute()
+    {
+        if (mCallback != null)
+        {
+            mCallback();
+        }
+    }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+    {
+        return Add(list, callback, false);
+    }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    {
+        EventDelegate del = new EventDelegate(callback);
+        del.oneShot = oneShot;
+        list.Add(del);
+        return del;
+    }
+
+    public static void Set(List<EventDelegate> list, Callback callback)
+    {
+        list.Clear();
+        Add(list, callback);
+    }
+
+    // Runs every delegate of the list; one-shot ones are removed.
+    public static void Execute(List<EventDelegate> list)
+    {
+        foreach (EventDelegate del in list.ToArray())
+        {
+            del.Execute();
+            if (del.oneShot)
+            {
+                list.Remove(del);
+            }
+        }
+    }
+}
+
+public class UICamera : MonoBehaviour
+{
+    public delegate void OnScreenResize();
+
+    public static OnScreenResize onScreenResize;
+    public static GameObject selectedObject;
+    public static GameObject hoveredObject;
+
+    // Host input: clicks the object found by name or path, as a tap on it would. False if absent.
+    public static bool Click(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null || !go.activeInHierarchy)
+        {
+            return false;
+        }
+        selectedObject = go;
+        hoveredObject = go;
+        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    // Host input: selects the named object's UIInput, types the text and submits it.
+    public static bool Type(string name, string text)
+    {
+        GameObject go = GameObject.Find(name);
+        UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+        if (input == null)
+        {
+            return false;
+        }
+        selectedObject = go;
+        input.value = text;
+        input.Submit();
+        return true;
+    }
+
+    // Host side: tells the listeners that the screen changed size.
+    public static void ScreenResized()
+    {
+        if (onScreenResize != null)
+        {
+            onScreenResize();
+        }
+    }
+}
+
+public class UIButton : MonoBehaviour
+{
+    public static UIButton current;
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+    public bool isEnabled = true;
+
+    protected virtual void OnClick()
+    {
+        if (current == null && isEnabled && enabled)
+        {
+            current = this;
+            EventDelegate.Execute(onClick);
+            current = null;
+        }
+    }
+}
+
+public class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+    public delegate void BoolDelegate(GameObject go, bool state);
+
+    public VoidDelegate onClick;
+    public BoolDelegate onPress;
+    public VoidDelegate onSubmit;
+
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        if (listener == null)
+        {
+            listener = go.AddComponent<UIEventListener>();
+        }
+        return listener;
+    }
+
+    private void OnClick()
+    {
+        if (onClick != null)
+        {
+            onClick(gameObject);
+        }
+    }
+
+    private void OnPress(bool isPressed)
+    {
+        if (onPress != null)
+        {
+            onPress(gameObject, isPressed);
+        }
+    }
+
+    private void OnSubmit()
+    {
+        if (onSubmit != null)
+        {
+            onSubmit(gameObject);
+        }
+    }
+}
+
+public class UIInput : MonoBehaviour
+{
+    public static UIInput current;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    public List<EventDelegate> onSubmit = new List<EventDelegate>();
+    public UILabel label;
+    public int characterLimit;
+    private string mValue = string.Empty;
+
+    public string value
+    {
+        get { return mValue; }
+        set
+        {
+            string v = value ?? string.Empty;
+            if (characterLimit > 0 && v.Length > characterLimit)
+            {
+                v = v.Substring(0, characterLimit);
+            }
+            if (v == mValue)
+            {
+                return;
+            }
+            mValue = v;
+            if (label != null)
+            {
+                label.text = v;
+            }
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+
+    // The player pressed enter.
+    public void Submit()
+    {
+        current = this;
+        EventDelegate.Execute(onSubmit);
+        current = null;
+        SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
+    }
+}
+
+public class UIToggle : MonoBehaviour
+{
+    public static UIToggle current;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    private bool mValue;
+
+    public bool value
+    {
+        get { return mValue; }
+        set
+        {
+            if (value == mValue)
+            {
+                return;
+            }
+            mValue = value;
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+
+    private void OnClick()
+    {
+        if (enabled)
+        {
+            value = !value;
+        }
+    }
+}
+
+public class UIProgressBar : MonoBehaviour
+{
+    public enum FillDirection
+    {
+        LeftToRight,
+        RightToLeft,
+        BottomToTop,
+        TopToBottom,
+    }
+
+    public static UIProgressBar current;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    public FillDirection fillDirection = FillDirection.LeftToRight;
+    public UIWidget foregroundWidget;
+    public Transform thumb;
+    private float mValue = 1f;
+
+    // 0..1.
+    public float value
+    {
+        get { return mValue; }
+        set
+        {
+            float v = Mathf.Clamp01(value);
+            if (v == mValue)
+            {
+                return;
+            }
+            mValue = v;
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+}
+
+public class UISlider : UIProgressBar
+{
+}
+
+public class UIPopupList : MonoBehaviour
+{
+    public static UIPopupList current;
+    public List<string> items = new List<string>();
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    private string mValue;
+
+    public string value
+    {
+        get { return mValue; }
+        set
+        {
+            if (value == mValue)
+            {
+                return;
+            }
+            mValue = value;
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+}
