@@ -7,8 +7,6 @@ using CommonAI;
 using CommonAI.ZoneClient;
 using CommonAI.ZoneServer;
 using System.Collections.Generic;
-using CommonAI.Zone.Event.Client;
-using CommonAI.Zone.Event;
 
 
 /// <summary>

@@ -20,6 +20,7 @@ namespace SLua
 		public static void Bind (IntPtr l) {
 			Lua_UnityEngine_Application.reg(l);
 			Lua_UnityEngine_SystemInfo.reg(l);
+			Lua_UnityEngine_YieldInstruction.reg(l);
 			Lua_UnityEngine_WaitForSeconds.reg(l);
 			Lua_UnityEngine_WaitForFixedUpdate.reg(l);
 			Lua_UnityEngine_WaitForEndOfFrame.reg(l);

@@ -145,3 +145,16 @@ namespace CommonAI.Zone.Attributes { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Command { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Command.Internal { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Instance.Component { internal static class NamespaceHolder { } }
+// Namespaces the Lua wrappers import that hold nothing they call.
+namespace CommonAI.ZoneServer { internal static class NamespaceHolder { } }
+namespace CommonAI.Zone.World { internal static class NamespaceHolder { } }
+namespace CommonAI.Zone.World.MoveMode { internal static class NamespaceHolder { } }
+namespace CommonAI.Zone.World.Technology { internal static class NamespaceHolder { } }
+namespace CommonLang.Config { internal static class NamespaceHolder { } }
+namespace CommonLang.Collections { internal static class NamespaceHolder { } }
+namespace CommonLang.DBF { internal static class NamespaceHolder { } }
+namespace CommonLang.Formula { internal static class NamespaceHolder { } }
+namespace CommonLang.MQ { internal static class NamespaceHolder { } }
+namespace CommonLang.Command { internal static class NamespaceHolder { } }
+namespace CommonLang.Util { internal static class NamespaceHolder { } }
+namespace SingleServer { internal static class NamespaceHolder { } }

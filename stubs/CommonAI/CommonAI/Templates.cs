@@ -47,11 +47,16 @@ namespace CommonAI.Zone
         }
     }
 
-    public class LaunchSkill
+    public class LaunchSkill : ISNData
     {
         public int SkillID;
+        public int Priority;
+        public bool AutoLaunch = true;
         public LaunchSkill() { }
         public LaunchSkill(int skillID) { SkillID = skillID; }
+
+        public override void WriteExternal(IOutputStream output) { output.PutS32(SkillID); output.PutS32(Priority); output.PutBool(AutoLaunch); }
+        public override void ReadExternal(IInputStream input) { SkillID = input.GetS32(); Priority = input.GetS32(); AutoLaunch = input.GetBool(); }
     }
 
     public class LaunchSpell

@@ -43,15 +43,14 @@ namespace CommonLang
     public class BitSet64 : IExternalizable
     {
         public long Mask;
-        public readonly int Count;
 
-        public BitSet64(int count) { Count = count; }
+        public BitSet64(long mask) { Mask = mask; }
 
         public bool Get(int index) { return (Mask & (1L << index)) != 0; }
 
         public void Set(int index, bool value)
         {
-            if (index < 0 || index >= Count) throw new ArgumentOutOfRangeException("index");
+            if (index < 0 || index >= 64) throw new ArgumentOutOfRangeException("index");
             if (value) Mask |= 1L << index;
             else Mask &= ~(1L << index);
         }
