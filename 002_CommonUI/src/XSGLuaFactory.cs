@@ -29,6 +29,8 @@ public class XSGLuaFactory : LuaFactory
         IntPtr l = mSvr.luaState.L;
         // The wrappers that no binder names.
         Lua_CommonAI_Zone_LaunchSkill.reg(l);
+        Lua_CommonAI_Zone_LaunchSpell.reg(l);
+        Lua_CommonAI_Zone_SkillTemplate.reg(l);
         Lua_CommonAI_Zone_UnitTriggers_OnDamageHpChanged.reg(l);
         Lua_CommonAI_Zone_UnitTriggers_OnDamageHpPctChanged.reg(l);
         Lua_CommonLang_BitSet64.reg(l);

@@ -32,6 +32,9 @@ bits.Mask = 8
 third = bits:Get(3)
 skill = CommonAI.Zone.LaunchSkill()
 skill.Priority = 4
+template = CommonAI.Zone.SkillTemplate(12)
+spell = CommonAI.Zone.LaunchSpell()
+spell.PType = 1
 trigger = CommonAI.Zone.UnitTriggers.OnDamageHpChanged()
 trigger.OP = 4
 magic = GardeVanCommon.Plugin.GardeVanAttackProperties.GardeVanAttackPropType.MAGIC
@@ -48,6 +51,8 @@ function get(name) return _G[name] end");
             Assert.Equal(true, get.Call("third"));
             Assert.Equal(8L, ((BitSet64)get.Call("bits")).Mask);
             Assert.Equal(4, ((LaunchSkill)get.Call("skill")).Priority);
+            Assert.Equal(12, ((SkillTemplate)get.Call("template")).GetID());
+            Assert.Equal(LaunchSpell.PosType.POS_TYPE_FAN, ((LaunchSpell)get.Call("spell")).PType);
             Assert.Equal(NumericComparisonOP.LESS, ((OnDamageHpChanged)get.Call("trigger")).OP);
             Assert.Equal((double)GardeVanAttackProperties.GardeVanAttackPropType.MAGIC, get.Call("magic"));
             Assert.Equal(false, get.Call("ok"));

@@ -59,10 +59,36 @@ namespace CommonAI.Zone
         public override void ReadExternal(IInputStream input) { SkillID = input.GetS32(); Priority = input.GetS32(); AutoLaunch = input.GetBool(); }
     }
 
-    public class LaunchSpell
+    public class LaunchSpell : ISNData
     {
+        /// <summary>Where the spells start: one at the launcher, or several spread over an arc.</summary>
+        public enum PosType { POS_TYPE_SINGLE, POS_TYPE_FAN }
+
         public int SpellID;
+        public float LaunchPercent = 100;
+        public PosType PType;
+        public int Count = 1;
+        public float Angle;
+        public float StartAngle;
+        public bool FromUnitBody = true;
+        public float LaunchSpellHeight;
+        public float LaunchSpellRadius;
+        public int ChainLevel;
         public LaunchSpell() { }
+
+        public override void WriteExternal(IOutputStream output)
+        {
+            output.PutS32(SpellID); output.PutF32(LaunchPercent); output.PutS32((int)PType); output.PutS32(Count);
+            output.PutF32(Angle); output.PutF32(StartAngle); output.PutBool(FromUnitBody);
+            output.PutF32(LaunchSpellHeight); output.PutF32(LaunchSpellRadius); output.PutS32(ChainLevel);
+        }
+
+        public override void ReadExternal(IInputStream input)
+        {
+            SpellID = input.GetS32(); LaunchPercent = input.GetF32(); PType = (PosType)input.GetS32(); Count = input.GetS32();
+            Angle = input.GetF32(); StartAngle = input.GetF32(); FromUnitBody = input.GetBool();
+            LaunchSpellHeight = input.GetF32(); LaunchSpellRadius = input.GetF32(); ChainLevel = input.GetS32();
+        }
     }
 
     public class SummonUnit
@@ -87,15 +113,70 @@ namespace CommonAI.Zone
         public SummonUnit Summon;
         public ISkillProperties Properties = TemplateManager.Factory.CreateSkillProperties();
 
-        public int ID { get { return TemplateID; } }
+        // Editor settings the Lua wrapper exposes.
+        public enum SelectRange { Round, Line, Fan }
+        public string IconName;
+        public List<UnitActionData> ActionQueue = new List<UnitActionData>();
+        public bool IsSingleAction;
+        public int SingleActionCoolDownMS;
+        public bool IsCoolDownWithAction;
+        public bool IsMoveable;
+        public bool IsFaceable = true;
+        public bool IsCounter;
+        public int ActionPriority;
+        public float ActionSpeedRate = 1;
+        public float BodyScale = 1;
+        public float AttackAngle;
+        public bool IsLaunchBody;
+        public bool IsSelectRange;
+        public SelectRange SelectRangeType;
+        public float SelectRangeSize;
+        public int CostHP;
+        public int CostMP;
+
+        public SkillTemplate() { }
+        public SkillTemplate(int id) { TemplateID = id; }
+
+        public int ID { get { return TemplateID; } set { TemplateID = value; } }
+        public int GetID() { return TemplateID; }
+
+        public UnitActionData GetActionByName(string name) { return ActionQueue.Find(a => a.ActionName == name); }
+
+        /// <summary>Play time of the whole action queue.</summary>
+        public int ActionQueueTimeMS { get { int t = 0; foreach (var a in ActionQueue) t += a.TotalTimeMS; return t; } }
+        public int[] ActionQueueTimeArray { get { return ActionQueue.ConvertAll(a => a.TotalTimeMS).ToArray(); } }
+
+        /// <summary>The action queue's play time at a speed rate (1 is normal speed).</summary>
+        public int ToUnitSkillTotalTime(float speedRate) { return (int)(ActionQueueTimeMS / (speedRate > 0 ? speedRate : 1)); }
+
+        public void WriteExternal(IOutputStream output)
+        {
+            output.PutS32(TemplateID); output.PutUTF(Name); output.PutS32(CoolDownMS); output.PutS32(ActionTimeMS); output.PutF32(AttackRange);
+            output.PutList(ActionQueue, a => { output.PutUTF(a.ActionName); output.PutS32(a.TotalTimeMS); });
+        }
+
+        public void ReadExternal(IInputStream input)
+        {
+            TemplateID = input.GetS32(); Name = input.GetUTF(); CoolDownMS = input.GetS32(); ActionTimeMS = input.GetS32(); AttackRange = input.GetF32();
+            ActionQueue = new List<UnitActionData>();
+            for (int n = input.GetS32(); n > 0; n--) ActionQueue.Add(new UnitActionData { ActionName = input.GetUTF(), TotalTimeMS = input.GetS32() });
+        }
 
         public object Clone()
         {
             var s = (SkillTemplate)MemberwiseClone();
             s.Attack = (AttackProp)Attack.Clone();
             s.Properties = (ISkillProperties)Properties.Clone();
+            s.ActionQueue = new List<UnitActionData>(ActionQueue);
             return s;
         }
+    }
+
+    /// <summary>One action a skill plays: its animation name and how long it lasts.</summary>
+    public class UnitActionData
+    {
+        public string ActionName;
+        public int TotalTimeMS;
     }
 
     public class SpellTemplate : ICloneable
