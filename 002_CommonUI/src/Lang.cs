@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The messages of one language. A table is a text asset under Resources whose lines read
+/// The messages of the current language. A table is a text asset under Resources whose lines read
 /// "TYPE.key=text"; Load keeps only the tables of the current language (names ending "_cn", "_en").
 /// </summary>
 public class Lang
@@ -15,7 +15,24 @@ public class Lang
 
     private readonly Dictionary<string, string> mMessages = new Dictionary<string, string>();
 
-    public LanguageType Language { get; set; }
+    private LanguageType mLanguage;
+
+    /// <summary>
+    /// Changing the language drops the loaded messages, which belong to the old one; Load then
+    /// reads the new language's tables.
+    /// </summary>
+    public LanguageType Language
+    {
+        get { return mLanguage; }
+        set
+        {
+            if (mLanguage != value)
+            {
+                mMessages.Clear();
+            }
+            mLanguage = value;
+        }
+    }
 
     /// <summary>
     /// The text of a key, or the key itself when no table has it.

@@ -34,4 +34,17 @@ public enum LangMsgType
     MALL = 23,
     RANK = 24,
     EQUIPFILENAME = 25,
+    // Message groups the forms and the login flow name.
+    ErrorMsg = 26,
+    StateMsg = 27,
+    UIMsg = 28,
+    LMT_MSG = 29,
+    LMT_STATE_CODE = 30,
+    common = 31,
+    Common = 32,
+    Detail = 33,
+    Unit = 34,
+    hero = 35,
+    pve = 36,
+    PveTip = 37,
 };

@@ -35,6 +35,18 @@ public class Lua_LangMsgType : LuaObject {
         addMember(l, 23, "MALL");
         addMember(l, 24, "RANK");
         addMember(l, 25, "EQUIPFILENAME");
+        addMember(l, 26, "ErrorMsg");
+        addMember(l, 27, "StateMsg");
+        addMember(l, 28, "UIMsg");
+        addMember(l, 29, "LMT_MSG");
+        addMember(l, 30, "LMT_STATE_CODE");
+        addMember(l, 31, "common");
+        addMember(l, 32, "Common");
+        addMember(l, 33, "Detail");
+        addMember(l, 34, "Unit");
+        addMember(l, 35, "hero");
+        addMember(l, 36, "pve");
+        addMember(l, 37, "PveTip");
         // Without this pop the enum table would stay on the Lua stack after registration.
         LuaDLL.lua_pop(l, 1);
     }

@@ -122,11 +122,13 @@ public class StringUtils
     
     /// <summary>
     /// Rounds to two decimals, then trims trailing zeros and the point: 1.50 gives "1.5", 2.00
-    /// gives "2". This assumes '.' is the decimal separator.
+    /// gives "2".
     /// </summary>
     public static string FormatDoubleDisplay(double val)
     {
-        string a = val.ToString("0.00");
+        // Mended: formatted with the invariant culture; under a culture with a ',' separator the
+        // trailing point was never trimmed ("2," for 2.00).
+        string a = val.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
         if (a[a.Length - 1] == '0')
         {
             a = a.Substring(0, a.Length - 1);

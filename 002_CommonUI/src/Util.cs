@@ -238,7 +238,9 @@ public class Util
         }
         if (isSameParent) clone.parent = cloneParent.parent;
 
-        clone.localPosition = cloneParent.position;
+        // Mended: the local position was set from cloneParent's world position, while rotation
+        // and scale copy the local values.
+        clone.localPosition = cloneParent.localPosition;
         clone.localRotation = cloneParent.localRotation;
         clone.localScale = cloneParent.localScale;
     }

@@ -33,6 +33,7 @@ public class XTimer : MonoBehaviour
         {
             ticks = ticks,
             interval = interval,
+            period = interval,
             callback = callback
         };
         _snap.Add(++_generator, data);
@@ -60,13 +61,14 @@ public class XTimer : MonoBehaviour
             XTimerData v;
             if (_snap.TryGetValue(k, out v))
             {
-                // The interval is not restored after firing. TickNumber(3, 1f, cb) fires near 1s,
-                // then on the next two frames.
                 v.interval -= Time.deltaTime;
 
                 if (v.interval <= 0)
                 {
                     v.ticks--;
+                    // Mended: the interval is restored after firing; it never was, so
+                    // TickNumber(3, 1f, cb) fired near 1s, then on the next two frames.
+                    v.interval = v.period;
 
                     if (v.callback != null)
                     {
@@ -88,6 +90,7 @@ public class XTimer : MonoBehaviour
     {
         public int ticks;
         public float interval;
+        public float period;
         public Action callback;
     }
 }

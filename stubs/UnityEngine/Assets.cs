@@ -121,9 +121,9 @@ namespace UnityEngine
                 t.LoadImage(File.ReadAllBytes(file));
                 asset = t;
             }
-            else if (typeof(AudioClip).IsAssignableFrom(type))
+            else if (typeof(AudioClip).IsAssignableFrom(type) || (type == typeof(Object) && IsAudio(file)))
             {
-                asset = new AudioClip();
+                asset = AudioClip.FromFile(file);
             }
             else
             {
@@ -131,6 +131,12 @@ namespace UnityEngine
             }
             asset.name = Path.GetFileName(name);
             return type.IsInstanceOfType(asset) ? asset : null;
+        }
+
+        private static bool IsAudio(string file)
+        {
+            string ext = Path.GetExtension(file).ToLowerInvariant();
+            return ext == ".wav" || ext == ".ogg" || ext == ".mp3";
         }
 
         internal static string Find(string folder, string name)
@@ -261,5 +267,19 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; }
+
+        // A clip from a sound file; a PCM WAV header gives its length, other files are silent.
+        internal static AudioClip FromFile(string file)
+        {
+            AudioClip clip = new AudioClip();
+            byte[] b = File.ReadAllBytes(file);
+            if (b.Length >= 44 && Encoding.ASCII.GetString(b, 0, 4) == "RIFF" && Encoding.ASCII.GetString(b, 36, 4) == "data")
+            {
+                int byteRate = BitConverter.ToInt32(b, 28);
+                int dataSize = BitConverter.ToInt32(b, 40);
+                clip.length = byteRate > 0 ? (float)dataSize / byteRate : 0f;
+            }
+            return clip;
+        }
     }
 }

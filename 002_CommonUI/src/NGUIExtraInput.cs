@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Interim (issue 9): the text input widget Util.isInputGUI looks for.
+/// </summary>
+public class NGUIExtraInput : MonoBehaviour
+{
+}
