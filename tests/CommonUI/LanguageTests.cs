@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    public class LanguageTests
+    {
+        // The shipped language tables in a fresh data folder, loaded by the scene's LangManager.
+        static LangManager Shipped()
+        {
+            string dir = DataEnv.Reset();
+            foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data/Resources/Script/Lang")))
+            {
+                File.Copy(f, dir + "/Resources/Script/Lang/" + Path.GetFileName(f), true);
+            }
+            LangManager.Instance.Reload();
+            return LangManager.Instance;
+        }
+
+        // Job 2: GetMsg answers by message type and key from the shipped tables, in the current language.
+        [Fact]
+        public void GetMsgAnswersInTheCurrentLanguage()
+        {
+            LangManager lang = Shipped();
+            Assert.Equal("网络连接失败，请稍后重试", LangManager.GetMsg(LangMsgType.ErrorMsg, "network_14"));
+            Assert.Equal("是否花费60元宝购买5技能点？", LangManager.GetMsg(LangMsgType.hero, "hero_skill_7", 5, 60));
+            Assert.Equal("UIMsg.missing", LangManager.GetMsg(LangMsgType.UIMsg, "missing"));
+
+            // Switching drops the old tables; a reload reads the new language's.
+            lang.Language = Lang.LanguageType.EN;
+            Assert.Equal("StateMsg.state_580", LangManager.GetMsg(LangMsgType.StateMsg, "state_580"));
+            lang.Reload();
+            Assert.Equal("The server is under maintenance", LangManager.GetMsg(LangMsgType.StateMsg, "state_580"));
+            Assert.Equal("Version: ", lang.GetMessage(LangMsgType.UIMsg, "version"));
+        }
+
+        // Job 2: LanguageText labels show their key's text; NGUIExtraMan refreshes a list's labels.
+        [Fact]
+        public void LabelsShowTheCurrentLanguage()
+        {
+            LangManager lang = Shipped();
+            GameObject list = new GameObject("Drop-down List");
+            GameObject quit = new GameObject("quit");
+            quit.transform.parent = list.transform;
+            UILabel quitLabel = quit.AddComponent<UILabel>();
+            quit.AddComponent<LanguageText>().key = "UIMsg.r_quit";
+            GameObject item = new GameObject("item");
+            item.transform.parent = list.transform;
+            UILabel itemLabel = item.AddComponent<UILabel>();
+            itemLabel.text = "pve.pve_diff_1";
+            PlayerLoop.RunFrame();
+            Assert.Equal("退出游戏", quitLabel.text);
+
+            lang.Language = Lang.LanguageType.EN;
+            lang.Reload();
+            Util.NGUIExtraMan.updateI18nString(list.transform);
+            Assert.Equal("Quit", quitLabel.text);
+            Assert.Equal("Elite", itemLabel.text);
+        }
+
+        // Job 2: LanguageSelection fills its popup with the known languages and switches on a pick.
+        [Fact]
+        public void SelectionSwitchesTheLanguage()
+        {
+            TestEnv.Reset();
+            Localization.tables.Clear();
+            Localization.tables["Chinese"] = new System.Collections.Generic.Dictionary<string, string> { { "quit", "退出" } };
+            Localization.tables["English"] = new System.Collections.Generic.Dictionary<string, string> { { "quit", "Quit" } };
+            Localization.language = "Chinese";
+            GameObject go = new GameObject("language");
+            UIPopupList popup = go.AddComponent<UIPopupList>();
+            go.AddComponent<LanguageSelection>();
+            PlayerLoop.RunFrame();
+            Assert.Equal(new[] { "Chinese", "English" }, popup.items);
+            Assert.Equal("Chinese", popup.value);
+
+            popup.value = "English";
+            Assert.Equal("English", Localization.language);
+            Assert.Equal("Quit", Localization.Get("quit"));
+            Localization.tables.Clear();
+            Localization.language = "Chinese";
+        }
+    }
+}
