@@ -206,6 +206,19 @@ namespace CommonUI.Action
     {
         public new static readonly string ACTIONTYPE = "ScaleActionEx";
 
+        public override void onUpdate(IActionCompment target, float deltaTime)
+        {
+            DisplayNode node = target as DisplayNode;
+            float oldX = target.ScaleX;
+            float oldY = target.ScaleY;
+            base.onUpdate(target, deltaTime);
+            if (node != null)
+            {
+                target.X -= node.Bounds.width * (target.ScaleX - oldX) / 2;
+                target.Y -= node.Bounds.height * (target.ScaleY - oldY) / 2;
+            }
+        }
+
         public override string GetActionType()
         {
             return ACTIONTYPE;

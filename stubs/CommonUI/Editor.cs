@@ -121,7 +121,7 @@ namespace CommonUI.Editor.Math
     // A draggable knob on a scroll bar track.
     public class UIXSlider : UICompment
     {
-        public new void Initialize()
+        public void Initialize()
         {
             setSize(12, 12);
         }

@@ -41,22 +41,32 @@ namespace CommonUI
             return mUIRoot;
         }
 
-        // Reads the file (a path under the root) and builds its tree.
         public virtual UICompment CreateFromFile(string file)
         {
-            string text = FileS.ReadFileString(Path.IsPathRooted(file) && File.Exists(file) ? file : mUIRoot + file);
+            UICompment root = LoadXmlFile(file);
+            if (mRoot == null)
+            {
+                mRoot = root;
+            }
+            return root;
+        }
+
+        // Reads the XML layout file (a path under the root) and builds its tree through
+        // CreateFromXml. Null if the file is not there.
+        protected UICompment LoadXmlFile(string file)
+        {
+            if (file == null)
+            {
+                return null;
+            }
+            string text = FileS.ReadFileString(File.Exists(file) ? file : mUIRoot + file);
             if (text == null)
             {
                 return null;
             }
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(text);
-            UICompment root = CreateFromXml(doc.DocumentElement);
-            if (mRoot == null)
-            {
-                mRoot = root;
-            }
-            return root;
+            return CreateFromXml(doc.DocumentElement);
         }
 
         public virtual UICompment CreateFromXml(XmlNode node)
@@ -143,6 +153,8 @@ namespace CommonUI.Layout
     public class UILayout
     {
         public UILayoutStyle.Style Style = UILayoutStyle.Style.Fill;
+        // Fill colour, RGBA.
+        public uint Color;
         public Image Image;
         public int ClipSize;
         public Rectangle2D ImageRegion;

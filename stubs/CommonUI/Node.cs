@@ -550,30 +550,38 @@ namespace CommonUI.Node
             return roots;
         }
 
-        // The first live node with that name, preferring a visible one.
+        // The first live node with that name that the player can see, or null.
         public static DisplayNode Find(string name)
         {
-            DisplayNode hidden = null;
             foreach (DisplayNode node in DisplayNode.GetReferenceList())
             {
-                if (node.IsDispose || node.Name != name)
-                {
-                    continue;
-                }
-                if (node.VisibleInTree)
+                if (!node.IsDispose && node.Name == name && node.VisibleInTree)
                 {
                     return node;
                 }
-                hidden = hidden ?? node;
             }
-            return hidden;
+            return null;
         }
 
-        // Host input: presses the named node (begin, end, click at its centre). False if not found.
+        // Whether touches reach the node: no parent shuts its children off.
+        private static bool Reachable(DisplayNode node)
+        {
+            for (DisplayNode p = node.Parent; p != null; p = p.Parent)
+            {
+                if (!p.EnableChildren)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        // Host input: presses the named visible node (begin, end, click at its centre). False if no
+        // such node or touches cannot reach it.
         public static bool Click(string name)
         {
             DisplayNode node = Find(name);
-            if (node == null)
+            if (node == null || !Reachable(node))
             {
                 return false;
             }
@@ -585,7 +593,7 @@ namespace CommonUI.Node
             return true;
         }
 
-        // Host input: types text into the named node (a text input or any node with Text).
+        // Host input: types text into the named visible node (a text input or any node with Text).
         public static bool Type(string name, string text)
         {
             DisplayNode node = Find(name);
@@ -599,7 +607,7 @@ namespace CommonUI.Node
                 input.Input(text);
                 return true;
             }
-            System.Reflection.PropertyInfo prop = node.GetType().GetProperty("Text");
+            System.Reflection.PropertyInfo prop = TextProperty(node);
             if (prop == null || !prop.CanWrite)
             {
                 return false;
@@ -619,6 +627,20 @@ namespace CommonUI.Node
             return sb.ToString();
         }
 
+        // The node's string Text property, the most derived one.
+        private static System.Reflection.PropertyInfo TextProperty(DisplayNode node)
+        {
+            for (Type t = node.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.PropertyInfo prop = t.GetProperty("Text", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (prop != null && prop.PropertyType == typeof(string))
+                {
+                    return prop;
+                }
+            }
+            return null;
+        }
+
         private static void Dump(DisplayNode node, int depth, StringBuilder sb)
         {
             sb.Append(' ', depth * 2).Append(node.GetType().Name).Append(' ').Append(node.Name);
@@ -626,8 +648,8 @@ namespace CommonUI.Node
             {
                 sb.Append(" [hidden]");
             }
-            System.Reflection.PropertyInfo prop = node.GetType().GetProperty("Text");
-            if (prop != null && prop.PropertyType == typeof(string))
+            System.Reflection.PropertyInfo prop = TextProperty(node);
+            if (prop != null)
             {
                 object text = prop.GetValue(node);
                 if (text != null && text.ToString().Length > 0)

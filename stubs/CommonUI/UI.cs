@@ -22,7 +22,7 @@ namespace CommonUI.UI
         public int UserTag;
         public string EditName;
         public object UserData;
-        public UILayout Layout;
+        public UILayout Layout = new UILayout();
         public string ResLink = string.Empty;
 
         private readonly List<UIPanXSlider> mListeners = new List<UIPanXSlider>();
@@ -191,11 +191,17 @@ namespace CommonUI.UI
 
     public class UILabel : UICompment
     {
-        public string Text = string.Empty;
+        private string mText = string.Empty;
         public uint FontColor = 0xFFFFFFFF;
         public int FontSize = 20;
         public Anchor TextAnchor = Anchor.L_T;
         public FontStyle Style = FontStyle.Normal;
+
+        public string Text
+        {
+            get { return mText; }
+            set { mText = value ?? string.Empty; }
+        }
 
         public void SetTextColor(uint color)
         {

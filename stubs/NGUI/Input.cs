@@ -206,7 +206,7 @@ public class UIInput : MonoBehaviour
         current = this;
         EventDelegate.Execute(onSubmit);
         current = null;
-        SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
+        gameObject.SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
     }
 }
 
