@@ -377,24 +377,6 @@ namespace CommonUI.Action
             action.onStart(this);
         }
 
-        public void RemoveAction(ActionBase action)
-        {
-            if (mActions.Remove(action))
-            {
-                action.onStop(this, false);
-            }
-        }
-
-        public void RemoveAllActions()
-        {
-            foreach (ActionBase action in mActions.ToArray())
-            {
-                RemoveAction(action);
-            }
-        }
-
-        public int ActionCount { get { return mActions.Count; } }
-
         protected override void Update(float deltaTime)
         {
             base.Update(deltaTime);

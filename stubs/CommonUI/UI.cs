@@ -338,9 +338,6 @@ namespace CommonUI.UI
 
         public bool IsInput;
         public bool IsSelectable;
-        public bool IsPassword;
-        public int MaxLength;
-        public KeyBoardType KeyBoard = KeyBoardType.Default;
 
         public void SetIsInput(bool value)
         {
@@ -355,10 +352,6 @@ namespace CommonUI.UI
         // Input from the player's keyboard.
         public void Input(string text)
         {
-            if (MaxLength > 0 && text != null && text.Length > MaxLength)
-            {
-                text = text.Substring(0, MaxLength);
-            }
             Text = text;
         }
     }

@@ -1,5 +1,5 @@
-// Stand-in for NGUI: event delegates and the input widgets (camera, button, input, toggle,
-// slider, popup list, event listener). The host clicks and types through UICamera.
+// Stand-in for NGUI: event delegates and the input widgets (camera, input, toggle, slider,
+// popup list). The host clicks and types through UICamera.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -62,7 +62,6 @@ public class UICamera : MonoBehaviour
 
     public static OnScreenResize onScreenResize;
     public static GameObject selectedObject;
-    public static GameObject hoveredObject;
 
     // Host input: clicks the object found by name or path, as a tap on it would. False if absent.
     public static bool Click(string name)
@@ -73,7 +72,6 @@ public class UICamera : MonoBehaviour
             return false;
         }
         selectedObject = go;
-        hoveredObject = go;
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
@@ -95,75 +93,34 @@ public class UICamera : MonoBehaviour
         return true;
     }
 
-    // Host side: tells the listeners that the screen changed size.
-    public static void ScreenResized()
+    // Host output: every active label and input, one a line as "path: text".
+    public static string Dump()
     {
-        if (onScreenResize != null)
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        foreach (Object o in Object.FindObjectsOfType(typeof(UILabel)))
         {
-            onScreenResize();
+            UILabel label = (UILabel)o;
+            if (label.gameObject.activeInHierarchy)
+            {
+                sb.Append(PathOf(label.transform)).Append(": \"").Append(label.text).AppendLine("\"");
+            }
         }
-    }
-}
-
-public class UIButton : MonoBehaviour
-{
-    public static UIButton current;
-    public List<EventDelegate> onClick = new List<EventDelegate>();
-    public bool isEnabled = true;
-
-    protected virtual void OnClick()
-    {
-        if (current == null && isEnabled && enabled)
+        foreach (Object o in Object.FindObjectsOfType(typeof(UIInput)))
         {
-            current = this;
-            EventDelegate.Execute(onClick);
-            current = null;
+            UIInput input = (UIInput)o;
+            if (input.gameObject.activeInHierarchy)
+            {
+                sb.Append(PathOf(input.transform)).Append(": [").Append(input.value).AppendLine("]");
+            }
         }
-    }
-}
-
-public class UIEventListener : MonoBehaviour
-{
-    public delegate void VoidDelegate(GameObject go);
-    public delegate void BoolDelegate(GameObject go, bool state);
-
-    public VoidDelegate onClick;
-    public BoolDelegate onPress;
-    public VoidDelegate onSubmit;
-
-    public static UIEventListener Get(GameObject go)
-    {
-        UIEventListener listener = go.GetComponent<UIEventListener>();
-        if (listener == null)
-        {
-            listener = go.AddComponent<UIEventListener>();
-        }
-        return listener;
+        return sb.ToString();
     }
 
-    private void OnClick()
+    private static string PathOf(Transform t)
     {
-        if (onClick != null)
-        {
-            onClick(gameObject);
-        }
+        return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
     }
 
-    private void OnPress(bool isPressed)
-    {
-        if (onPress != null)
-        {
-            onPress(gameObject, isPressed);
-        }
-    }
-
-    private void OnSubmit()
-    {
-        if (onSubmit != null)
-        {
-            onSubmit(gameObject);
-        }
-    }
 }
 
 public class UIInput : MonoBehaviour
@@ -171,8 +128,6 @@ public class UIInput : MonoBehaviour
     public static UIInput current;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
-    public UILabel label;
-    public int characterLimit;
     private string mValue = string.Empty;
 
     public string value
@@ -181,19 +136,11 @@ public class UIInput : MonoBehaviour
         set
         {
             string v = value ?? string.Empty;
-            if (characterLimit > 0 && v.Length > characterLimit)
-            {
-                v = v.Substring(0, characterLimit);
-            }
             if (v == mValue)
             {
                 return;
             }
             mValue = v;
-            if (label != null)
-            {
-                label.text = v;
-            }
             current = this;
             EventDelegate.Execute(onChange);
             current = null;

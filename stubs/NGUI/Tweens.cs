@@ -11,38 +11,16 @@ public abstract class UITweener : MonoBehaviour
 
     private float mFactor;
     private float mDelayLeft;
-    private bool mForward = true;
-
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set
-        {
-            mFactor = Mathf.Clamp01(value);
-            Sample(mFactor);
-        }
-    }
 
     public void ResetToBeginning()
     {
-        mFactor = mForward ? 0f : 1f;
+        mFactor = 0f;
         mDelayLeft = delay;
         Sample(mFactor);
     }
 
     public void PlayForward()
     {
-        Play(true);
-    }
-
-    public void PlayReverse()
-    {
-        Play(false);
-    }
-
-    public void Play(bool forward)
-    {
-        mForward = forward;
         mDelayLeft = delay;
         enabled = true;
     }
@@ -55,9 +33,9 @@ public abstract class UITweener : MonoBehaviour
             return;
         }
         float step = duration > 0f ? Time.deltaTime / duration : 1f;
-        mFactor = Mathf.Clamp01(mFactor + (mForward ? step : -step));
+        mFactor = Mathf.Clamp01(mFactor + step);
         Sample(mFactor);
-        if ((mForward && mFactor >= 1f) || (!mForward && mFactor <= 0f))
+        if (mFactor >= 1f)
         {
             enabled = false;
             current = this;

@@ -108,19 +108,16 @@ public class UIPanel : UIRect
     public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
     // Centre x, y and size x, y of the clip area.
     public Vector4 baseClipRegion;
-    public int depth;
 }
 
 // The top of the UI: keeps the screen-height scaling.
 public class UIRoot : MonoBehaviour
 {
     public int manualHeight = 720;
-    public int minimumHeight = 320;
-    public int maximumHeight = 1536;
 
     public int activeHeight
     {
-        get { return Mathf.Clamp(manualHeight, minimumHeight, maximumHeight); }
+        get { return manualHeight; }
     }
 
     // UI units per screen pixel.
@@ -164,18 +161,6 @@ public static class Localization
             return names;
         }
     }
-
-    // The text of a key in the current language, or the key itself.
-    public static string Get(string key)
-    {
-        Dictionary<string, string> table;
-        string value;
-        if (tables.TryGetValue(language, out table) && table.TryGetValue(key, out value))
-        {
-            return value;
-        }
-        return key;
-    }
 }
 
 // Text layout with the current settings: a fixed-width font of fontSize, wrapped at rectWidth.
@@ -183,7 +168,6 @@ public static class NGUIText
 {
     public static int fontSize = 16;
     public static int rectWidth = 1000000;
-    public static float spacingY;
 
     // Inserts line breaks so no line is wider than rectWidth. True if nothing had to be cut.
     public static bool WrapText(string text, out string finalText)
@@ -220,6 +204,6 @@ public static class NGUIText
         {
             longest = Mathf.Max(longest, line.Length);
         }
-        return new Vector2(longest * fontSize, lines.Length * fontSize + (lines.Length - 1) * spacingY);
+        return new Vector2(longest * fontSize, lines.Length * fontSize);
     }
 }
