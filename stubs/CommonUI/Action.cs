@@ -349,7 +349,7 @@ namespace CommonUI.Action
     // A node that runs actions each frame.
     public class ActionNode : DisplayNode, IActionCompment
     {
-        private readonly List<ActionBase> mActions = new List<ActionBase>();
+        private List<ActionBase> mActions = new List<ActionBase>();
 
         public float RotateAngle { get; set; }
 
@@ -375,6 +375,13 @@ namespace CommonUI.Action
             }
             mActions.Add(action);
             action.onStart(this);
+        }
+
+        // A clone runs no actions.
+        protected override void CloneFields(DisplayNode source)
+        {
+            mActions = new List<ActionBase>();
+            base.CloneFields(source);
         }
 
         protected override void Update(float deltaTime)

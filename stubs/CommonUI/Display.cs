@@ -156,6 +156,11 @@ namespace CommonUI.Display.Text
 
         public float Width { get { return mWidth; } }
 
+        public RichTextLayer Clone()
+        {
+            return (RichTextLayer)MemberwiseClone();
+        }
+
         public string Text { get { return mString.ToString(); } }
 
         public void SetString(AttributedString text)

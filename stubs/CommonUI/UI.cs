@@ -25,7 +25,7 @@ namespace CommonUI.UI
         public UILayout Layout = new UILayout();
         public string ResLink = string.Empty;
 
-        private readonly List<UIPanXSlider> mListeners = new List<UIPanXSlider>();
+        private List<UIPanXSlider> mListeners = new List<UIPanXSlider>();
 
         public UICompment()
         {
@@ -34,6 +34,14 @@ namespace CommonUI.UI
         public UICompment(UILayout layout)
         {
             Layout = layout;
+        }
+
+        protected override void CloneFields(DisplayNode source)
+        {
+            Position = (float[])Position.Clone();
+            Rotate = (float[])Rotate.Clone();
+            mListeners = new List<UIPanXSlider>();
+            base.CloneFields(source);
         }
 
         public float Width { get { return Bounds.width; } }
@@ -254,7 +262,13 @@ namespace CommonUI.UI
 
     public class UITextBoxHtml : UICompment
     {
-        private readonly RichTextLayer mLayer = new RichTextLayer();
+        private RichTextLayer mLayer = new RichTextLayer();
+
+        protected override void CloneFields(DisplayNode source)
+        {
+            mLayer = mLayer.Clone();
+            base.CloneFields(source);
+        }
 
         public RichTextLayer RichTextLayer { get { return mLayer; } }
 
@@ -464,6 +478,15 @@ namespace CommonUI.UI
             set { _texts.Text = value ?? string.Empty; }
         }
 
+        // The clone's parts are its own cloned children.
+        protected override void CloneFields(DisplayNode source)
+        {
+            base.CloneFields(source);
+            UIGauge gauge = (UIGauge)source;
+            _parts = (UIImageBox)GetChildAt(gauge.GetChildIndex(gauge._parts));
+            _texts = (UILabel)GetChildAt(gauge.GetChildIndex(gauge._texts));
+        }
+
         public void SetPTLayer(UILayout layout)
         {
             _parts.Layout = layout;
@@ -535,7 +558,7 @@ namespace CommonUI.UI
         public float BorderSize;
         public bool mAutoScrolling;
 
-        protected readonly UICompment mContainer = new UICanvas();
+        protected UICompment mContainer = new UICanvas();
         private Point2D mLastTouch;
 
         public UIScrollBase()
@@ -558,6 +581,16 @@ namespace CommonUI.UI
         public int PageIndex
         {
             get { return Height <= 0 ? 0 : (int)(-mContainer.Y / Height); }
+        }
+
+        // The clone's container is its own cloned child.
+        protected override void CloneFields(DisplayNode source)
+        {
+            UIScrollBase pane = (UIScrollBase)source;
+            mContainer = null;
+            base.CloneFields(source);
+            mContainer = (UICompment)GetChildAt(pane.GetChildIndex(pane.mContainer));
+            mLastTouch = null;
         }
 
         public UICompment GetmContainer()
@@ -681,7 +714,14 @@ namespace CommonUI.UI
         private float mCellHeight;
         private int mRows;
         private int mColumns;
-        private readonly Dictionary<long, DisplayNode> mGrid = new Dictionary<long, DisplayNode>();
+        private Dictionary<long, DisplayNode> mGrid = new Dictionary<long, DisplayNode>();
+
+        // The clone keeps the cells it copied but asks for no more until initialized.
+        protected override void CloneFields(DisplayNode source)
+        {
+            mGrid = new Dictionary<long, DisplayNode>();
+            base.CloneFields(source);
+        }
 
         // The area the cells are shown in, in this pane's coordinates.
         public Rectangle2D ItemArea
@@ -699,8 +739,10 @@ namespace CommonUI.UI
             return mColumns;
         }
 
+        // Lays out a new grid; the cells of the old one are let go first.
         public void Initialize(float cellWidth, float cellHeight, int rows, int columns)
         {
+            ClearGrid(false);
             base.Initialize();
             mCellWidth = cellWidth;
             mCellHeight = cellHeight;
@@ -816,7 +858,13 @@ namespace CommonUI.UI
         public int CacheRecordNum = 50;
         public float Gap;
         private UIDynamicScrollPan_Direction mDirection = UIDynamicScrollPan_Direction.Vertical;
-        private readonly List<DisplayNode> mRecords = new List<DisplayNode>();
+        private List<DisplayNode> mRecords = new List<DisplayNode>();
+
+        protected override void CloneFields(DisplayNode source)
+        {
+            mRecords = new List<DisplayNode>();
+            base.CloneFields(source);
+        }
 
         public void SetDirection(UIDynamicScrollPan_Direction direction)
         {
@@ -897,7 +945,13 @@ namespace CommonUI.UI
     // A rich text field for chat lines.
     public class ChatRichTextField : DisplayNode
     {
-        private readonly RichTextLayer mLayer = new RichTextLayer();
+        private RichTextLayer mLayer = new RichTextLayer();
+
+        protected override void CloneFields(DisplayNode source)
+        {
+            mLayer = mLayer.Clone();
+            base.CloneFields(source);
+        }
 
         public RichTextLayer RichTextLayer { get { return mLayer; } }
 
