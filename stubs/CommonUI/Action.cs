@@ -206,6 +206,19 @@ namespace CommonUI.Action
     {
         public new static readonly string ACTIONTYPE = "ScaleActionEx";
 
+        public override void onUpdate(IActionCompment target, float deltaTime)
+        {
+            DisplayNode node = target as DisplayNode;
+            float oldX = target.ScaleX;
+            float oldY = target.ScaleY;
+            base.onUpdate(target, deltaTime);
+            if (node != null)
+            {
+                target.X -= node.Bounds.width * (target.ScaleX - oldX) / 2;
+                target.Y -= node.Bounds.height * (target.ScaleY - oldY) / 2;
+            }
+        }
+
         public override string GetActionType()
         {
             return ACTIONTYPE;
@@ -336,7 +349,7 @@ namespace CommonUI.Action
     // A node that runs actions each frame.
     public class ActionNode : DisplayNode, IActionCompment
     {
-        private readonly List<ActionBase> mActions = new List<ActionBase>();
+        private List<ActionBase> mActions = new List<ActionBase>();
 
         public float RotateAngle { get; set; }
 
@@ -364,23 +377,12 @@ namespace CommonUI.Action
             action.onStart(this);
         }
 
-        public void RemoveAction(ActionBase action)
+        // A clone runs no actions.
+        protected override void CloneFields(DisplayNode source)
         {
-            if (mActions.Remove(action))
-            {
-                action.onStop(this, false);
-            }
+            mActions = new List<ActionBase>();
+            base.CloneFields(source);
         }
-
-        public void RemoveAllActions()
-        {
-            foreach (ActionBase action in mActions.ToArray())
-            {
-                RemoveAction(action);
-            }
-        }
-
-        public int ActionCount { get { return mActions.Count; } }
 
         protected override void Update(float deltaTime)
         {
