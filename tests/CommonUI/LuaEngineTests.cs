@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using LuaInterface;
 using SLua;
 using Xunit;
 
@@ -22,11 +25,12 @@ namespace Tests.CommonUI
             return dir;
         }
 
-        // As StateLogin.OnEnter does (StaticDatabase.registerLua belongs to the data layer).
+        // As StateLogin.OnEnter does.
         public static LuaState Start(string root)
         {
             XSanguoLuaEngine.ScriptRoot = root;
             XSanguoLuaEngine.Instance.Init();
+            StaticDatabase.registerLua();
             XSanguoLuaEngine.Instance.Launch();
             return XSanguoLuaEngine.Lua;
         }
@@ -100,6 +104,26 @@ namespace Tests.CommonUI
             Assert.Equal(typeof(CommonAI.Zone.UnitTriggers.NumericComparisonOP), LuaTypeRegistration.findType("CommonAI.Zone.UnitTriggers.NumericComparisonOP"));
             Assert.Equal(typeof(LuaEvent.DelegateCallback), LuaTypeRegistration.findType("LuaEvent.DelegateCallback"));
             Assert.Null(LuaTypeRegistration.findType("No.Such.Type"));
+        }
+   
+        // Every wrapper in the build registers in one state and leaves the stack as it found it;
+        // a game class's wrapper then serves scripts.
+        [Fact]
+        public void EveryWrapperInTheBuildRegisters()
+        {
+            LuaState lua = LuaEngine.Start(LuaEngine.Root());
+            MethodInfo[] regs = typeof(XSanguoLuaEngine).Assembly.GetTypes()
+                .Where(t => t.Name.StartsWith("Lua_"))
+                .Select(t => t.GetMethod("reg", new[] { typeof(IntPtr) }))
+                .Where(m => m != null).ToArray();
+            Assert.True(regs.Length >= 200, regs.Length + " wrappers");
+            foreach (MethodInfo m in regs)
+            {
+                m.Invoke(null, new object[] { lua.L });
+                Assert.True(LuaDLL.lua_gettop(lua.L) == 0, m.DeclaringType.Name + " left the stack unbalanced");
+            }
+            var detail = (FormationDetail)lua.doString("local d = FormationDetail(); d.roleName = 'Liu Bei'; return d");
+            Assert.Equal("Liu Bei", detail.roleName);
         }
     }
 }
