@@ -39,7 +39,10 @@ namespace SLua
             return XSanguoLuaEngine.Lua[path];
         }
 
-        /// <summary>Runs a C# coroutine, then calls the Lua function (when given).</summary>
+        /// <summary>
+        /// Runs a C# coroutine on the persistent XTimer object, then calls the Lua function (when
+        /// given).
+        /// </summary>
         public static void RunCoroutine(IEnumerator routine, LuaFunction onDone)
         {
             XTimer.Inst().StartCoroutine(run(routine, onDone));
