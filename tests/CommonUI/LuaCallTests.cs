@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
+    [Collection("GardeVan")]
     public class LuaCallTests
     {
         const string Config = @"

@@ -36,6 +36,8 @@ namespace Tests.CommonUI
         }
     }
 
+    // Init sets the plug-in's LuaFactory.Instance, global state of 003.
+    [Collection("GardeVan")]
     public class LuaEngineTests
     {
         // Job 1: the engine starts as StateLogin starts it, with the shipped main script.
