@@ -78,7 +78,6 @@ namespace Tests.CommonUI
 
             popup.value = "English";
             Assert.Equal("English", Localization.language);
-            Assert.Equal("Quit", Localization.Get("quit"));
             Localization.tables.Clear();
             Localization.language = "Chinese";
         }

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
+    [Collection("GardeVan")]
     public class PoolTests
     {
         const string Url = "/res/xSanguo/effect/diaoluobaoxiang.assetBundles";
