@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Ice;
-using Mogo.Util;
 using com.GardeVan.Protocol;
 
 /// <summary>

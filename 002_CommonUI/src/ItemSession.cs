@@ -31,12 +31,15 @@ public class ItemSession
     }
 
     /// <summary>
-    /// expCallback is accepted but never attached to the task. Failures go wherever CreateAsyncTask
-    /// sends them.
+    /// A failure goes to expCallback; without one, it goes wherever CreateAsyncTask sends it.
     /// </summary>
     public static void sale(string id, int count, Callback_Item_sale successCallback, ExceptionCallback expCallback)
     {
         AsyncTask task = GameSession.CreateAsyncTask("sale", 3);
+        if (expCallback != null)
+        {
+            task.eventException = expCallback;
+        }
 
         task.prepare = (OutputStream stream) =>
         {

@@ -323,6 +323,8 @@ namespace IceStub
                     o.WriteString(role.id);
                     o.WriteString(role.id);
                     o.WriteByte(0);
+                    // The head image, "head~frame"; none yet.
+                    o.WriteString("");
                     o.WriteInt(role.level);
                     o.WriteInt(role.vip);
                     o.WriteInt(role.yuanbao);

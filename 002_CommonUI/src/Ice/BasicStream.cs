@@ -62,11 +62,15 @@ namespace Ice
         }
 
         /// <summary>
-        /// The returned exception pointer is not checked, so an error here is not rethrown.
+        /// An error here is rethrown, as for every other read.
         /// </summary>
         public void endReadException()
         {
             IntPtr ex = IceDll.BasicStream_endReadException(_p);
+            if(ex != IntPtr.Zero)
+            {
+                UnmanagedException.throwAndFree(ex);
+            }
         }
 
 

@@ -3,9 +3,24 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A hero attending another hero at a slot.
     /// </summary>
-    public class AttendantView
+    public class AttendantView : Ice.IReadable, Ice.IWriteable
     {
         public string heroId;
         public byte pos;
+
+        /// <summary>
+        /// The position goes first on the wire.
+        /// </summary>
+        public void __read(Ice.BasicStream is__)
+        {
+            pos = is__.readByte();
+            heroId = is__.readString();
+        }
+
+        public void __write(Ice.OutputStream os__)
+        {
+            os__.writeByte(pos);
+            os__.writeString(heroId);
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Protocol
 /// <summary>
 /// The player's role as the server sends it.
 /// </summary>
-public class RoleView
+public class RoleView : Ice.IReadable, Ice.IWriteable
 {
     public string id;
     public string name;
@@ -24,6 +24,37 @@ public class RoleView
     public long createDate;
     public long levelUpDate;
     public int[] completedGuides;
+
+    /// <summary>
+    /// sex goes as one byte.
+    /// </summary>
+    public void __read(Ice.BasicStream is__)
+    {
+        id = is__.readString();
+        name = is__.readString();
+        sex = is__.readByte();
+        head = is__.readString();
+        level = is__.readInt();
+        vip = is__.readInt();
+        yuanbao = is__.readInt();
+        createDate = is__.readLong();
+        levelUpDate = is__.readLong();
+        completedGuides = is__.readIntSeq();
+    }
+
+    public void __write(Ice.OutputStream os__)
+    {
+        os__.writeString(id);
+        os__.writeString(name);
+        os__.writeByte((byte)sex);
+        os__.writeString(head);
+        os__.writeInt(level);
+        os__.writeInt(vip);
+        os__.writeInt(yuanbao);
+        os__.writeLong(createDate);
+        os__.writeLong(levelUpDate);
+        os__.writeIntSeq(completedGuides);
+    }
 }
 
 /// <summary>

@@ -1,0 +1,9 @@
+namespace com.GardeVan.Protocol
+{
+    /// <summary>
+    /// The protocol view of the end of a copy challenge; the client reads none of its fields yet.
+    /// </summary>
+    public class EndChallengeResultView
+    {
+    }
+}

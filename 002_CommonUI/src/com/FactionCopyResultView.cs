@@ -1,0 +1,9 @@
+namespace com.GardeVan.Protocol
+{
+    /// <summary>
+    /// The protocol view of the start of a faction copy challenge; the client reads none of its fields yet.
+    /// </summary>
+    public class FactionCopyResultView
+    {
+    }
+}
