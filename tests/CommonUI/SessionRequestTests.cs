@@ -58,11 +58,13 @@ namespace Tests.CommonUI
             ItemView[] got = SessionEnv.Call<ItemView[]>(k => ItemSession.useChestItem("i2", 1, v => k(v)));
             Assert.Equal("1001", got[0].templateId);
             Assert.Equal(5, got[0].num);
+            // From Lua through the binding.
             using (LuaState l = new LuaState())
             {
-                l.doString("function used() done = true end");
-                ItemSession.useItemForLua("i1", 1, "", l.getFunction("used"));
-                Assert.True(PlayerLoop.RunUntil(() => true.Equals(l["done"])));
+                Lua_ItemSession.reg(l.L);
+                l.doString("ItemSession.useItemForLua('i1', 1, '', function() used = true end)");
+                l.doString("ItemSession.sale('nothing', 1, function() end, function(e) failed = true end)");
+                Assert.True(PlayerLoop.RunUntil(() => true.Equals(l["used"]) && true.Equals(l["failed"])));
             }
         }
 
