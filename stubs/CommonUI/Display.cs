@@ -87,6 +87,20 @@ namespace CommonUI.Display
         {
             return CommonUI_Unity3D.Impl.UnityImage.Load(path, name);
         }
+
+        // An image named in a whole-image file rather than an atlas.
+        public static Image CreateDirect(string path, string name, string fullImg)
+        {
+            return CommonUI_Unity3D.Impl.UnityImage.Load(path, name);
+        }
+    }
+
+    // Something the framework builds, resets and disposes in a fixed order.
+    public interface IConstructor
+    {
+        void Init();
+        void Reset();
+        void Dispose();
     }
 }
 

@@ -2,6 +2,7 @@
 // file, image layouts, atlases and resource loaders, file access and anchor parsing.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using CommonUI.Cell;
@@ -365,6 +366,26 @@ namespace CommonUI
                 Anchor anchor;
                 return Enum.TryParse(text, true, out anchor) ? anchor : Anchor.L_T;
             }
+        }
+    }
+}
+
+namespace CommonUI
+{
+    // Number parsing for layout attributes.
+    public static class XmlUtil
+    {
+        // The attribute's int value, or 0 when it is empty or not a number.
+        public static int Int32TryParse(string text)
+        {
+            int v;
+            return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : 0;
+        }
+
+        public static uint UInt32TryParse(string text)
+        {
+            uint v;
+            return uint.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : 0;
         }
     }
 }

@@ -516,15 +516,11 @@ namespace CommonUI.Node
             eTouchOut,
         }
 
-        private static bool sTicking;
-
+        // Hooks the stage onto the player loop; again after the loop was reset with its scene.
         internal static void EnsureTicking()
         {
-            if (!sTicking)
-            {
-                sTicking = true;
-                UnityEngine.PlayerLoop.OnFrame += Tick;
-            }
+            UnityEngine.PlayerLoop.OnFrame -= Tick;
+            UnityEngine.PlayerLoop.OnFrame += Tick;
         }
 
         // Runs Update over every live tree.

@@ -13,6 +13,10 @@ namespace UnityEngine
 
         public float orthographicSize { get; set; } = 5f;
 
+        public float nearClipPlane { get; set; } = 0.3f;
+
+        public float farClipPlane { get; set; } = 1000f;
+
         public int cullingMask { get; set; } = -1;
 
         // The normalized viewport: (0, 0, 1, 1) is the whole screen.

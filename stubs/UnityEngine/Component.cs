@@ -73,6 +73,13 @@ namespace UnityEngine
             return mGameObject.GetComponentsInChildren(type, includeInactive);
         }
 
+        // The first active component of the type on this object or under it; null when none.
+        public Component GetComponentInChildren(Type type)
+        {
+            Component[] found = mGameObject.GetComponentsInChildren(type, false);
+            return found.Length > 0 ? found[0] : null;
+        }
+
         public T GetComponentInParent<T>()
         {
             return mGameObject.GetComponentInParent<T>();

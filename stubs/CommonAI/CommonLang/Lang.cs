@@ -121,6 +121,19 @@ namespace CommonLang.Xml
     }
 }
 
+namespace CommonLang.Parsers
+{
+    public static class JSONDeal
+    {
+        /// <summary>The object of type T that the JSON text describes (public fields and properties).</summary>
+        public static T GetObject<T>(string json)
+        {
+            var options = new System.Text.Json.JsonSerializerOptions { IncludeFields = true };
+            return System.Text.Json.JsonSerializer.Deserialize<T>(json, options);
+        }
+    }
+}
+
 // Namespaces the plug-in imports that hold nothing it calls.
 namespace CommonLang.Property { internal static class NamespaceHolder { } }
 namespace CommonLang.Utilities { internal static class NamespaceHolder { } }
