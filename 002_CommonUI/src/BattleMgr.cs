@@ -10,6 +10,9 @@ public class BattleMgr : MonoBehaviour
 {
     public bool isShowLog;
 
+    /// <summary>Whether a runtime (replayed) battle is on; tutorials keep away from it.</summary>
+    public bool isRunTimeBattle;
+
     /// <summary>The battle templates, set when the battle data is loaded.</summary>
     public TemplateManager TemplatesMgr;
 

@@ -79,17 +79,19 @@ public class EffectCameraManager : MonoBehaviour {
         // is divided by it.
         float rate_screen = MFUI.UIStage.SCREEN_HEIGHT*MFUI.UIStage.Instance.StageScale/Screen.height;
         effectCamera.orthographicSize /= rate_screen;
-        camera.transform.Translate(Vector3.up * effectCamera.orthographicSize* unusedCameraId*3);
+        // Each camera sits three view heights above the previous id, so their views never overlap.
+        // (Was: the position was zeroed after the move, which put every camera at the same spot.)
         camera.transform.localPosition = Vector3.zero;
+        camera.transform.Translate(Vector3.up * effectCamera.orthographicSize* unusedCameraId*3);
         return effectCamera;
     }
     
     public void ReleaseCamera(Camera effectCamera)
     {
-        // Reads the id from the name suffix, so "MFUIEffectCamera7" gives 7. XOR flips the bit, so
-        // each id must be released exactly once.
+        // Reads the id from the name suffix, so "MFUIEffectCamera7" gives 7. The bit is cleared, so
+        // releasing an id twice leaves it free. (Was: XOR, which took a released id again.)
         int unusedCameraId = int.Parse(effectCamera.name.Remove(0, CAMERA_PREFIX.Length));
-        MapCamera =  MapCamera ^ ( 1<<unusedCameraId );
+        MapCamera =  MapCamera & ~( 1<<unusedCameraId );
         effectCamera.enabled = false;
         Destroy( effectCamera.gameObject );
     }

@@ -24,15 +24,12 @@ public class GridLuaHelper {
 	public static List<object> ParseDataFromLua(LuaTable data)
 	{
 		List<object> listData = new List<object>();
-		foreach (var item in data)
+		foreach (LuaTable.TablePair item in data)
 		{
-			object tmp = item;
 			// Pairs from a Lua table lose their keys here. Only the values are kept, in
-			// enumeration order.
-			if (tmp is System.Collections.DictionaryEntry)
-				tmp = ((System.Collections.DictionaryEntry)tmp).Value;
-			
-			listData.Add(tmp);
+			// enumeration order. (Was: a DictionaryEntry test, which a TablePair never passes, so
+			// the pairs themselves were listed.)
+			listData.Add(item.value);
 		}
 		return listData;
 	}

@@ -50,9 +50,9 @@ public class MFUIImageNum
             box.X = center * currWidth + (center > 0 ? PaddingX : 0);
             box.Y = PaddingY;
             parent.AddChild(box);
-            // Width ends at the last digit's left edge. For example, three 20-wide digits with
-            // PaddingX 2 give 42.
-            rect.width = center * currWidth + PaddingX;
+            // Width ends at the last digit's right edge. For example, three 20-wide digits with
+            // PaddingX 2 give 62. (Was: the left edge, which left out the last digit.)
+            rect.width = box.X + currWidth;
             rect.height = currHeight + PaddingY;
             center++;
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -24,5 +25,51 @@ public class Util
     public static bool inSoloPos(int index)
     {
         return index == 3 || index == 4 || index == 5;
+    }
+
+    public static Camera uIEffectCamera;
+    public static Camera UIEffectCamera
+    {
+        get
+        {
+            return uIEffectCamera;
+        }
+        set
+        {
+            uIEffectCamera = value;
+        }
+    }
+
+    private static NGUIExtraMan nguiExtraMan = null;
+    public static NGUIExtraMan NGUIExtraMan
+    {
+        get
+        {
+            if (nguiExtraMan == null)
+            {
+                nguiExtraMan = new NGUIExtraMan();
+            }
+            return nguiExtraMan;
+        }
+    }
+
+    public static Transform getChildBone(Transform parent, string name, int mode)
+    {
+        // Interim: whole-name match only (mode 3), breadth-first from parent itself.
+        Queue<Transform> nodes = new Queue<Transform>();
+        nodes.Enqueue(parent);
+        while (nodes.Count > 0)
+        {
+            Transform t = nodes.Dequeue();
+            if (t.gameObject.name.Equals(name))
+            {
+                return t;
+            }
+            foreach (Transform child in t)
+            {
+                nodes.Enqueue(child);
+            }
+        }
+        return null;
     }
 }

@@ -109,6 +109,9 @@ public class MFUIDotTextLine : DisplayNode
         set
         {
             mDesc = value;
+            // The old marker and rows go first, so setting the text again does not add a second
+            // set of labels. (Was: Init alone, which added the labels twice.)
+            this.RemoveAllChildren(true);
             this.Init();
         }
     }

@@ -55,6 +55,7 @@ public enum MajorMenu
     BigDayConsumeMenu=29,//累日消费
     BigSumChargeMenu = 30,//累计充值送
 	BigSumConsumeMenu = 31,//累计消费送
+    OpenActivityMenu = 32,//opening activity, read by RedDotManager
 }
 
 }

@@ -7,6 +7,8 @@ using CommonUI.Loader;
 using CommonUI.Data;
 using CommonUI.Cell;
 using CommonUI.Layout;
+// The component kinds this factory builds. (Was missing, so none of them resolved.)
+using CommonUI.Editor.UI;
 
 namespace CommonUI.Editor
 {

@@ -74,6 +74,14 @@ namespace CommonUI.Editor.UI
 			
 			cCavnvas.AddNode(cDownBtn);
 
+            // Without a caller image the bar makes its own 12x12 one, as Create does. (Was: a null
+            // pDownBtn, as LoginBroadcastUI passes, was dereferenced here.)
+            if (pDownBtn == null)
+            {
+                pDownBtn = new UEImageBox();
+                pDownBtn.Initialize(12, 12);
+                mDownBtn = pDownBtn;
+            }
             // pDownBtn is reset to the origin of its 12x12 button canvas.
             pDownBtn.SetCoord(0, 0);
             cDownBtn.AddNode(pDownBtn);

@@ -17,7 +17,8 @@ namespace CommonUI.Editor.UI
     public class UEGauge : UIGauge
     {
 
-        public override void onRead(UIEditor editor, XmlNode xmlNode, UIEditorLoader loader)
+        // The framework's onRead takes the factory base: UIEditor (a UIFactory) lives in this part.
+        public override void onRead(UIFactory editor, XmlNode xmlNode, UIEditorLoader loader)
         {
             base.onRead(editor, xmlNode, loader);
 

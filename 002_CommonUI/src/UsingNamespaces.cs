@@ -1,0 +1,3 @@
+// Namespaces the forms and tips import that hold nothing they call.
+namespace XEngineActor { internal static class Marker { } }
+namespace MFUI.extend { internal static class Marker { } }
