@@ -301,6 +301,8 @@ public class UIPopupList : MonoBehaviour
             current = this;
             EventDelegate.Execute(onChange);
             current = null;
+            // As NGUI's older lists did, the object's scripts hear of the new selection too.
+            gameObject.SendMessage("OnSelectionChange", mValue, SendMessageOptions.DontRequireReceiver);
         }
     }
 }

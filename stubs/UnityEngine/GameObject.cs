@@ -270,8 +270,10 @@ namespace UnityEngine
             BroadcastMessage(methodName, null, options);
         }
 
+        // A method taking the value wins over one taking nothing, as in Unity.
         internal static bool Invoke(object target, string methodName, object value)
         {
+            MethodInfo bare = null;
             for (Type t = target.GetType(); t != null; t = t.BaseType)
             {
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -283,15 +285,27 @@ namespace UnityEngine
                     ParameterInfo[] ps = m.GetParameters();
                     if (ps.Length == 0)
                     {
-                        m.Invoke(target, null);
-                        return true;
+                        bare = bare ?? m;
+                        if (value == null)
+                        {
+                            break;
+                        }
                     }
-                    if (ps.Length == 1 && (value == null || ps[0].ParameterType.IsInstanceOfType(value)))
+                    else if (ps.Length == 1 && (value == null || ps[0].ParameterType.IsInstanceOfType(value)))
                     {
                         m.Invoke(target, new object[] { value });
                         return true;
                     }
                 }
+                if (bare != null && value == null)
+                {
+                    break;
+                }
+            }
+            if (bare != null)
+            {
+                bare.Invoke(target, null);
+                return true;
             }
             return false;
         }
