@@ -13,11 +13,14 @@ namespace Tests.CommonUI
     {
         public static readonly string ShippedRoot = Path.Combine(AppContext.BaseDirectory, "lua");
 
-        // A fresh folder with the shipped main.lua and the given scripts (module name, source).
+        // A fresh folder with the shipped scripts and the given ones (module name, source).
         public static string Root(params string[] scripts)
         {
             string dir = Path.Combine(Path.GetTempPath(), "client-tests", Guid.NewGuid().ToString("N"));
-            TestEnv.Write(Path.Combine(dir, "main.lua"), File.ReadAllText(Path.Combine(ShippedRoot, "main.lua")));
+            foreach (string file in Directory.GetFiles(ShippedRoot, "*.lua", SearchOption.AllDirectories))
+            {
+                TestEnv.Write(Path.Combine(dir, Path.GetRelativePath(ShippedRoot, file)), File.ReadAllText(file));
+            }
             for (int i = 0; i < scripts.Length; i += 2)
             {
                 TestEnv.Write(Path.Combine(dir, scripts[i].Replace('.', '/') + ".lua"), scripts[i + 1]);
