@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using CommonUI.UI;
 
 /// <summary>
@@ -30,15 +29,15 @@ public class XSanguoUIEditor : CommonUI.Editor.UIEditor
     }
 
     /// <summary>
-    /// The layouts are XML (.gui.xml); a missing file gives null.
+    /// The layouts are XML (.gui.xml), under the root or at a full path; a missing file gives null.
     /// </summary>
     public override UICompment CreateFromFile(string pFile)
     {
-        if (pFile == null || !File.Exists(mUIRoot + pFile))
+        UICompment ui = LoadXmlFile(pFile);
+        if (ui == null)
         {
             Debuger.LogError("layout not found: " + pFile);
-            return null;
         }
-        return LoadXmlFile(pFile);
+        return ui;
     }
 }

@@ -86,7 +86,7 @@ namespace CommonUI.Editor.UI
     {
     }
 
-    public class UEButton : UITextButton
+    public class UEButton : UETextButton
     {
     }
 
