@@ -706,8 +706,10 @@ namespace CommonUI.UI
             return mColumns;
         }
 
+        // Lays the grid out anew: the cells shown before are let go first.
         public void Initialize(float cellWidth, float cellHeight, int rows, int columns)
         {
+            ClearGrid(false);
             base.Initialize();
             mCellWidth = cellWidth;
             mCellHeight = cellHeight;
