@@ -115,7 +115,9 @@ public class MFUIDropManager  {
         {
             // Returns the first slot in list order whose global bounds contain the point. Later
             // slots that overlap it are not tested.
-            Rectangle2D rect = list[i].LocalToGlobal(list[i].Bounds);
+            // A slot's bounds hold its position in its parent, so they are converted from the
+            // parent's space. (Was: from the slot's own space, which counted the position twice.)
+            Rectangle2D rect = list[i].Parent != null ? list[i].Parent.LocalToGlobal(list[i].Bounds) : list[i].Bounds;
             if (rect.contains(globalPoint.x, globalPoint.y))
             {
                 mousePos = new Point2D(globalPoint.x, globalPoint.y);
