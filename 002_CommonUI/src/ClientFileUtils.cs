@@ -9,11 +9,16 @@ public static class ClientFileUtils
     public const string UI_RES_ROOT = "/ui";
 
     /// <summary>
-    /// The bundle path of a UI asset: "/common/.png" gives "/ui/common/.png", the folder whose
-    /// files are the atlas's images.
+    /// The bundle of a UI atlas: the atlas folder under the UI art, its images the files in it.
+    /// "/common/.png" (a folder and the image kind) gives "/ui/common".
     /// </summary>
     public static string GetAssetBundlePath(string path)
     {
+        int slash = path.LastIndexOf('/');
+        if (slash >= 0 && path.IndexOf('.', slash) == slash + 1)
+        {
+            path = path.Substring(0, slash);
+        }
         if (!path.StartsWith("/"))
         {
             path = "/" + path;
