@@ -13,12 +13,12 @@ end
 
 -- A one-step guide on a form's back button (btn_back), taking every touch.
 function GuideUtil.btn_back(root, compmentRoot)
-    GuideUtil.draw(root, compmentRoot, { { "btn_back", "tip", 0, 4, 0, 0, "" } }, true)
+    GuideUtil.draw(root, compmentRoot, { { "btn_back", "tip", 0, 4, 0, 0, "" } }, true, nil, false)
 end
 
 -- A one-step guide on a form's close button (btn_close); force takes every touch.
 function GuideUtil.btn_close(root, compmentRoot, force)
-    GuideUtil.draw(root, compmentRoot, { { "btn_close", "tip", 0, 4, 0, 0, "" } }, force)
+    GuideUtil.draw(root, compmentRoot, { { "btn_close", "tip", 0, 4, 0, 0, "" } }, force, nil, false)
 end
 
 return GuideUtil
