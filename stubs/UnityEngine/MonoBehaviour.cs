@@ -80,6 +80,8 @@ namespace UnityEngine
                 }
                 return;
             }
+            // One physics step a frame.
+            GameObject.Invoke(this, "FixedUpdate", null);
             GameObject.Invoke(this, "Update", null);
         }
 
