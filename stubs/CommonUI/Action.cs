@@ -349,7 +349,7 @@ namespace CommonUI.Action
     // A node that runs actions each frame.
     public class ActionNode : DisplayNode, IActionCompment
     {
-        private readonly List<ActionBase> mActions = new List<ActionBase>();
+        private List<ActionBase> mActions = new List<ActionBase>();
 
         public float RotateAngle { get; set; }
 
@@ -377,23 +377,12 @@ namespace CommonUI.Action
             action.onStart(this);
         }
 
-        public void RemoveAction(ActionBase action)
+        // A clone runs no actions.
+        protected override void CloneFields(DisplayNode source)
         {
-            if (mActions.Remove(action))
-            {
-                action.onStop(this, false);
-            }
+            mActions = new List<ActionBase>();
+            base.CloneFields(source);
         }
-
-        public void RemoveAllActions()
-        {
-            foreach (ActionBase action in mActions.ToArray())
-            {
-                RemoveAction(action);
-            }
-        }
-
-        public int ActionCount { get { return mActions.Count; } }
 
         protected override void Update(float deltaTime)
         {
