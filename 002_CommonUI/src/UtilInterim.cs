@@ -27,6 +27,20 @@ public class Util
         return index == 3 || index == 4 || index == 5;
     }
 
+    static GameObject nguiRoot;
+    public static GameObject NGUIRoot
+    {
+        get
+        {
+            if (nguiRoot != null)
+            {
+                return nguiRoot;
+            }
+            nguiRoot = GameObject.Find("UI Root");
+            return nguiRoot;
+        }
+    }
+
     public static Camera uIEffectCamera;
     public static Camera UIEffectCamera
     {
