@@ -11,7 +11,7 @@ public class ObjectPoolMgr
 {
     private static ObjectPoolMgr mInstance;
 
-    private readonly Dictionary<string, ObjectPoolData> mPool = new Dictionary<string, ObjectPoolData>();
+    internal readonly Dictionary<string, ObjectPoolData> mPool = new Dictionary<string, ObjectPoolData>();
     private readonly Dictionary<string, List<ObjectPoolDataLoadCallBack>> mLoading = new Dictionary<string, List<ObjectPoolDataLoadCallBack>>();
 
     public static ObjectPoolMgr Instance
