@@ -90,3 +90,15 @@ INSERT INTO pve_stage_config VALUES (21, 'Gate', 'stage_21', 2, 1, 'P2');
 CREATE TABLE notify_config (ID INTEGER PRIMARY KEY, Hour INTEGER, Minute INTEGER, Text TEXT);
 INSERT INTO notify_config VALUES (1, 12, 0, 'Lunch: stamina is ready.');
 INSERT INTO notify_config VALUES (2, 18, 30, 'Dinner: stamina is ready.');
+
+CREATE TABLE vip_config (Level INTEGER PRIMARY KEY, SkillLimit INTEGER, SkillNum INTEGER);
+INSERT INTO vip_config VALUES (0, 20, 2);
+INSERT INTO vip_config VALUES (1, 25, 3);
+INSERT INTO vip_config VALUES (5, 40, 5);
+
+CREATE TABLE skill_buy_config (Times INTEGER PRIMARY KEY, Getskillnum INTEGER, Spendingot INTEGER);
+INSERT INTO skill_buy_config VALUES (1, 10, 20);
+INSERT INTO skill_buy_config VALUES (2, 10, 20);
+INSERT INTO skill_buy_config VALUES (3, 10, 20);
+INSERT INTO skill_buy_config VALUES (4, 10, 20);
+INSERT INTO skill_buy_config VALUES (5, 10, 20);

@@ -7,6 +7,14 @@ using com.GardeVan.Protocol;
 public class QualityMapConfigManager
 {
     /// <summary>
+    /// The manager that GameConfigManager holds.
+    /// </summary>
+    public static QualityMapConfigManager Instance
+    {
+        get { return GameConfigManager.Instance.qualityMapConfig; }
+    }
+
+    /// <summary>
     /// The frame sprite of a quality colour.
     /// </summary>
     public string GetQualityColorName(int qColor)

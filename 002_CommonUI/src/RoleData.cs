@@ -11,6 +11,16 @@ public class RoleData
     public HeroSkillPointConfig skillPointConfig;
     public HeroSkillData skillData;
 
+    /// <summary>
+    /// Raised when a hero of the role changes, with its new view.
+    /// </summary>
+    public event System.Action<HeroView> OnCurrentHeroChange;
+
+    /// <summary>
+    /// Raised when the role's ingots change.
+    /// </summary>
+    public event System.Action OnGoldChange;
+
     public List<HeroData> heroList
     {
         get { return new List<HeroData>(heros.Values); }
@@ -40,5 +50,75 @@ public class RoleData
             return null;
         }
         return hero;
+    }
+
+    /// <summary>
+    /// Takes the server's skill point view, keeping when it came for RefreshSkillData.
+    /// </summary>
+    public void InitSkillData(HeroSkillPointView view)
+    {
+        skillData = new HeroSkillData();
+        skillData.InitSkillPoint = view.skillPoint;
+        skillData.SkillPoint = view.skillPoint;
+        skillData.LeftTimeSecs = view.leftTime;
+        skillData.LeftTimeSecsNow = view.leftTime;
+        skillData.AlreadyBuyCount = view.buyCount;
+        skillData.LastRefreshTime = UnityEngine.Time.realtimeSinceStartup;
+    }
+
+    /// <summary>
+    /// Brings the cached skill points up to now: a point comes back each cdSeconds, up to the cap.
+    /// </summary>
+    public void RefreshSkillData()
+    {
+        if (skillData == null || skillPointConfig == null || skillData.LeftTimeSecs <= 0 || skillPointConfig.cdSeconds <= 0)
+        {
+            return;
+        }
+        int passed = (int)(UnityEngine.Time.realtimeSinceStartup - skillData.LastRefreshTime);
+        int left = (int)skillData.LeftTimeSecs - passed;
+        int points = skillData.InitSkillPoint;
+        while (left <= 0 && points < skillPointConfig.maxPoint)
+        {
+            points++;
+            left += skillPointConfig.cdSeconds;
+        }
+        skillData.SkillPoint = points;
+        skillData.LeftTimeSecsNow = points >= skillPointConfig.maxPoint ? 0 : left;
+    }
+
+    /// <summary>
+    /// Spends points of the cached skill data after a level-up the server took.
+    /// </summary>
+    public void UseSkillPoint(int count)
+    {
+        if (skillData != null)
+        {
+            skillData.SkillPoint -= count;
+            skillData.InitSkillPoint -= count;
+        }
+    }
+
+    /// <summary>
+    /// Adds (or with a negative count takes) ingots and tells the listeners.
+    /// </summary>
+    public void ChangeYuanbao(int count)
+    {
+        roleView.yuanbao += count;
+        if (OnGoldChange != null)
+        {
+            OnGoldChange();
+        }
+    }
+
+    /// <summary>
+    /// Tells the listeners that a hero of the role changed.
+    /// </summary>
+    public void HeroChanged(HeroData hero)
+    {
+        if (OnCurrentHeroChange != null)
+        {
+            OnCurrentHeroChange(hero.heroView);
+        }
     }
 }

@@ -19,6 +19,11 @@ namespace IceStub
         public long SessionTimeout = 60;
         public int SkillPointInterval = 300;
         public int MaxSkillPoint = 20;
+        // Skill ids a summoned hero of a template starts with, at level 1; other templates get
+        // template * 10 + 1.
+        public Dictionary<int, int[]> HeroSkills = new Dictionary<int, int[]>();
+        // Hero templates a new role starts with.
+        public List<int> StartHeroes = new List<int>();
 
         TcpListener listener;
         Dictionary<string, Role> roles = new Dictionary<string, Role>();
@@ -46,7 +51,7 @@ namespace IceStub
         class Role
         {
             public string id;
-            public int level = 1, vip, yuanbao = 100, jinbi = 1000, skillPoint = 10, nextId;
+            public int level = 1, vip, yuanbao = 100, jinbi = 1000, skillPoint = 10, skillBuys, nextId;
             public long created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), pointTime;
             public List<Hero> heroes = new List<Hero>();
             public List<Item> items = new List<Item>();
@@ -307,7 +312,27 @@ namespace IceStub
             role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
             role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
             role.nextId = 4;
+            foreach (int tmp in StartHeroes)
+            {
+                AddHero(role, tmp);
+            }
             return role;
+        }
+
+        Hero AddHero(Role role, int tmp)
+        {
+            Hero h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
+            int[] skills;
+            if (!HeroSkills.TryGetValue(tmp, out skills))
+            {
+                skills = new int[] { tmp * 10 + 1 };
+            }
+            foreach (int skill in skills)
+            {
+                h.skills[skill] = 1;
+            }
+            role.heroes.Add(h);
+            return h;
         }
 
         static long Now()
@@ -362,10 +387,7 @@ namespace IceStub
                     {
                         throw new Refusal(1, "cannot summon hero " + tmp);
                     }
-                    h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
-                    h.skills[tmp * 10 + 1] = 1;
-                    role.heroes.Add(h);
-                    WriteHero(role, h, o);
+                    WriteHero(role, AddHero(role, tmp), o);
                     return 0;
                 case "setHeroEquip":
                     h = GetHero(role, d.ReadString());
@@ -432,6 +454,7 @@ namespace IceStub
                     Regen(role);
                     o.WriteInt(role.skillPoint);
                     o.WriteInt(role.skillPoint >= MaxSkillPoint ? 0 : (int)(SkillPointInterval - (Now() - role.pointTime) / 1000));
+                    o.WriteInt(role.skillBuys);
                     return 0;
                 case "heroSkillLevelUp":
                     h = GetHero(role, d.ReadString());
@@ -442,12 +465,20 @@ namespace IceStub
                     {
                         throw new Refusal(6, "cannot level up skill " + skill);
                     }
+                    // Each level gained costs ten ingots per level reached.
+                    int cost = 0;
+                    for (int k = 1; k <= up; k++)
+                    {
+                        cost += (h.skills[skill] + k) * 10;
+                    }
+                    Pay(role, 0, cost);
                     role.skillPoint -= up;
                     h.skills[skill] += up;
                     return 0;
                 case "buyHeroSkillPoint":
                     Pay(role, 0, 20);
                     role.skillPoint += 10;
+                    role.skillBuys++;
                     return 0;
                 case "activeHeroRelation":
                     h = GetHero(role, d.ReadString());
