@@ -5,3 +5,13 @@ DataManager = DataManager or {}
 -- The global modules C# calls by name: bubble tips and the tutorial.
 require "script.common.BubbleTips"
 require "script.State.StateGuide.GuideUtil"
+
+-- The hero screens: the card detail module, the tables the sources of an item write, and the
+-- default stage challenges.
+require "script.hero.HeroCardDetailModule"
+require "script.Config.CommonConfig"
+DataManager.pvp = DataManager.pvp or {}
+DataManager.northBattle = DataManager.northBattle or {}
+DataManager.events = DataManager.events or {}
+DataManager.vip = DataManager.vip or {}
+DataManager.heroWakeUp = DataManager.heroWakeUp or {}

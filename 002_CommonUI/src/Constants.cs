@@ -4,6 +4,12 @@
 public class Constants
 {
     /// <summary>
+    /// Text colours (RGBA) of the hero screens: brown for descriptions, green for quotes.
+    /// </summary>
+    public const uint COLOR_BROWN = 0x8B5A2BFF;
+    public const uint COLOR_GREEN = 0x00FF00FF;
+
+    /// <summary>
     /// Formation positions: 0 to 8 are the 3x3 grid in rows of three (3 to 5 the middle row),
     /// 9 and up the rescue slots.
     /// </summary>

@@ -24,4 +24,12 @@ public class HeroConfigManager
         }
         return cfg;
     }
+
+    /// <summary>
+    /// The icon of a hero kind (profession type), from the common icons.
+    /// </summary>
+    public CommonUI.Display.Image GetHeroTypeImage(int profType)
+    {
+        return LoaderUtils.LoadImage("/common/", "ui_common_leixing" + profType);
+    }
 }

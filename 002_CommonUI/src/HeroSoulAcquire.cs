@@ -4,6 +4,7 @@ using CommonUI.Node;
 using CommonUI.Editor.UI;
 using CommonUI.UI;
 using CommonUI.Gemo;
+using SLua; // LuaSupport (was missing)
 using GardeVanCommon;
 
 /// <summary>

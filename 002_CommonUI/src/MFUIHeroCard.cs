@@ -257,8 +257,12 @@ public class MFUIHeroCard : DisplayNode
         CommonAI.Zone.UnitInfo template = Util.BattleMgr.TemplatesMgr.getUnit(mHero.TemplateID);
         if (template != null)
         {
-            // A new 3D model is built on every UpdateUI call; Dispose releases only the one
-            // created last.
+            // The model of the previous update is disposed first, which hands its effect camera
+            // back. (Was: a new model on every update, the old one kept with its camera.)
+            if (_img3d != null)
+            {
+                _img3d.RemoveFromParent(true);
+            }
             _img3d = new UEHero3D();
             mImgHero.ReplaceUI(_img3d);
             _img3d.Show(template.FileName, _x, _y);

@@ -11,6 +11,7 @@ using CommonUI.Node;
 using CommonUI.UI;
 using UnityEngine;
 using com.GardeVan.Protocol;
+using SLua; // LuaSupport (was missing)
 
 /// <summary>
 /// Skill tab of the hero screen: shows the current hero's card, exp gauge, story text and skill
@@ -71,8 +72,9 @@ public class TabUISkillPro : DisplayNode
     private bool isAtlas;
 
 	/// <summary>
-	/// This constructor leaves ParentUI null, while ShowHero and GetCurrHeroIndex read
-	/// ParentUI.heroList during Init.
+	/// This constructor leaves ParentUI null: the tab shows this hero alone, without navigation.
+	/// (Was: ShowHero and GetCurrHeroIndex read ParentUI.heroList during Init, so the exception
+	/// swallowed in Init left the form half built.)
 	/// </summary>
 	public TabUISkillPro (HeroData hero) : base(string.Empty)
 	{
@@ -208,7 +210,8 @@ public class TabUISkillPro : DisplayNode
     /// </summary>
     private int GetCurrHeroIndex()
     {
-        if (ParentUI.heroList == null || ParentUI.heroList.Count <= 0)
+        // Without a parent there is no list. (Was: read ParentUI unchecked.)
+        if (ParentUI == null || ParentUI.heroList == null || ParentUI.heroList.Count <= 0)
         {
             return -1;
         }
@@ -232,7 +235,7 @@ public class TabUISkillPro : DisplayNode
         int index = GetCurrHeroIndex();
 
         // Both arrows stay hidden for a list of 0 or 1 heroes or a hero not in the list.
-        if (mHero == null || ParentUI.heroList == null || ParentUI.heroList.Count <= 1 || index == -1)
+        if (mHero == null || ParentUI == null || ParentUI.heroList == null || ParentUI.heroList.Count <= 1 || index == -1)
 		{
 			mNavLastPage.Visible = false;
 			mNavNextPage.Visible = false;
@@ -263,7 +266,7 @@ public class TabUISkillPro : DisplayNode
     {
         MusicMgr.Instance.PlayUIEffectMusic("ui_anniu");
 
-        if (ParentUI.heroList == null)
+        if (ParentUI == null || ParentUI.heroList == null)
         {
             return;
         }
@@ -284,7 +287,7 @@ public class TabUISkillPro : DisplayNode
     {
         MusicMgr.Instance.PlayUIEffectMusic("ui_anniu");
 
-        if (ParentUI.heroList == null)
+        if (ParentUI == null || ParentUI.heroList == null)
         {
             return;
         }
@@ -307,11 +310,14 @@ public class TabUISkillPro : DisplayNode
 	/// </summary>
 	private void ShowHero(HeroData hero)
 	{
-        ParentUI.CheckAttendantRedDot(hero);
-
         this.mHero = hero;
-        this.ParentUI.hero = hero;
-        ParentUI.heroIndex = GetCurrHeroIndex();
+        // A tab made without a parent has no parent to update. (Was: unchecked.)
+        if (ParentUI != null)
+        {
+            ParentUI.CheckAttendantRedDot(hero);
+            this.ParentUI.hero = hero;
+            ParentUI.heroIndex = GetCurrHeroIndex();
+        }
 
 		UpdateNav ();
 

@@ -255,6 +255,8 @@ namespace CommonAI.Zone
 
         public int TemplateID;
         public string Name;
+        // The unit's model: the asset bundle path the client shows it from.
+        public string FileName;
         public UnitType UType = UnitType.NPC;
         public int HealthPoint = 100;
         public int ManaPoint = 0;

@@ -1,0 +1,31 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+
+/// <summary>
+/// The tip over a hero's exp gauge while it is touched: the hero's exp and the exp of the next
+/// level, on a box the size of the gauge area.
+/// </summary>
+public class ExpTip : DisplayNode
+{
+    private UELabel mLabel;
+
+    public ExpTip(HeroData hero, float width, float height) : base("ExpTip")
+    {
+        UECanvas box = new UECanvas();
+        box.Name = "cav_exptip";
+        box.setSize(width, height);
+        AddChild(box);
+        mLabel = new UELabel();
+        mLabel.Name = "lbl_exptip";
+        mLabel.setSize(width, height);
+        mLabel.Text = LangManager.GetMsg(LangMsgType.ErrorMsg, "hero_skill_8", hero.heroView.exp, hero.heroView.levelupExp);
+        box.AddChild(mLabel);
+        Bounds.width = width;
+        Bounds.height = height;
+    }
+
+    public string Text
+    {
+        get { return mLabel.Text; }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.IO;
+using CommonAI.Zone;
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using com.GardeVan.Protocol;
+using IceStub;
+using SLua;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    /// <summary>
+    /// The hero screens' world: the UI stage, the Lua engine on the shipped scripts, the game
+    /// server with a role that owns Guan Yu (template 101, skills 1001-1003 at level 1), connected,
+    /// and the role's data in GameDataManager as the server holds it (100 ingots, VIP 0).
+    /// </summary>
+    public static class HeroEnv
+    {
+        public static GameServer Server;
+
+        public static HeroData Start(string account)
+        {
+            string dir = UIEnv.Reset();
+            foreach (string f in Directory.GetFiles(Path.Combine(System.AppContext.BaseDirectory, "data/Resources/Script/Lang")))
+            {
+                File.Copy(f, dir + "/Resources/Script/Lang/" + Path.GetFileName(f), true);
+            }
+            LangManager.Instance.Reload();
+            UnitInfo unit = Util.BattleMgr.TemplatesMgr.getUnit(101);
+            unit.FileName = "hero_101.assetBundles";
+            Tests.GardeVanCommon.World.Templates.AddUnit(unit);
+            // The scene's UI effect camera, which the hero models' cameras copy.
+            Util.UIEffectCamera = new GameObject("UIEffectCamera").AddComponent<Camera>();
+            UIEnv.Lua();
+            AsyncDispatcher.CreateInstance();
+            Server = new GameServer();
+            Server.HeroSkills[101] = new int[] { 1001, 1002, 1003 };
+            Server.Start(0);
+            SessionEnv.Start(Server.Port, account);
+            RoleData role = new RoleData();
+            role.roleView = new RoleView { id = account, name = account, vip = 0, yuanbao = 100 };
+            GameDataManager.Instance.roleData = role;
+            HeroView view = SessionEnv.Call<HeroView>(k => HeroSession.SummonHero(101, v => k(v)));
+            return role.AddHero(view);
+        }
+
+        /// <summary>
+        /// Runs frames until the condition holds (the server's replies come on later frames).
+        /// </summary>
+        public static void Until(System.Func<bool> done)
+        {
+            Assert.True(PlayerLoop.RunUntil(done));
+        }
+
+        public static string Text(string name)
+        {
+            DisplayNode node = DisplayStage.Find(name);
+            Assert.NotNull(node);
+            return (string)node.GetType().GetProperty("Text").GetValue(node);
+        }
+
+        public static void Click(string name)
+        {
+            Assert.True(DisplayStage.Click(name), name);
+        }
+
+        /// <summary>
+        /// The rows of a list whose label of that name shows that text.
+        /// </summary>
+        public static UERoot Row(string label, string text)
+        {
+            foreach (DisplayNode node in DisplayNode.GetReferenceList())
+            {
+                UERoot root = node as UERoot;
+                UELabel lbl = root == null || root.IsDispose ? null : root.GetUI(label) as UELabel;
+                if (lbl != null && lbl.Text == text && root.VisibleInTree)
+                {
+                    return root;
+                }
+            }
+            return null;
+        }
+    }
+}
