@@ -144,7 +144,11 @@ public class HeroInfoUI : MFUIFormBase
     {
         if (mTabSkill != null)
         {
-            mTabSkill.Close();
+            // After a logout the role's data, which the tab listens to, is gone already.
+            if (GameDataManager.Instance.roleData != null)
+            {
+                mTabSkill.Close();
+            }
             mTabSkill.RemoveFromParent(true);
             mTabSkill = null;
         }

@@ -33,14 +33,20 @@ namespace Tests.CommonUI
             Tests.GardeVanCommon.World.Templates.AddUnit(unit);
             // The scene's UI effect camera, which the hero models' cameras copy.
             Util.UIEffectCamera = new GameObject("UIEffectCamera").AddComponent<Camera>();
-            UIEnv.Lua();
+            // As LuaEngine.Start, with the GuideUtil binding the skill tab asks before the main
+            // script extends it (the custom binder does not run yet).
+            XSanguoLuaEngine.ScriptRoot = LuaEngine.ShippedRoot;
+            XSanguoLuaEngine.Instance.Init();
+            StaticDatabase.registerLua();
+            Lua_GuideUtil.reg(XSanguoLuaEngine.Lua.L);
+            XSanguoLuaEngine.Instance.Launch();
             AsyncDispatcher.CreateInstance();
             Server = new GameServer();
             Server.HeroSkills[101] = new int[] { 1001, 1002, 1003 };
             Server.Start(0);
             SessionEnv.Start(Server.Port, account);
             RoleData role = new RoleData();
-            role.roleView = new RoleView { id = account, name = account, vip = 0, yuanbao = 100 };
+            role.roleView = new RoleView { id = account, name = account, vip = 0, yuanbao = 100, completedGuides = new int[] { 11 } };
             GameDataManager.Instance.roleData = role;
             HeroView view = SessionEnv.Call<HeroView>(k => HeroSession.SummonHero(101, v => k(v)));
             return role.AddHero(view);

@@ -1,0 +1,126 @@
+using System.Linq;
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using com.GardeVan.Protocol;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    [Collection("GardeVan")]
+    public class HeroSkillTests
+    {
+        // The skill tab of Guan Yu open on the hero screen, once the server's skill points came.
+        static TabUISkillPro Open(string account, out HeroData hero)
+        {
+            hero = HeroEnv.Start(account);
+            HeroInfoUI ui = new HeroInfoUI(hero, (byte)HeroInfoUI.TAB_SKILL);
+            ui.Show();
+            TabUISkillPro tab = ui.SkillTab;
+            HeroEnv.Until(() => tab.mHeroSkillPoint != null);
+            return tab;
+        }
+
+        static UERoot Row(int skill)
+        {
+            return (UERoot)DisplayStage.Find("skill_" + skill).GetChildAt(0);
+        }
+
+        static string Toast()
+        {
+            return HeroEnv.Text("lbl_tishiwenzi");
+        }
+
+        // Job 3: the tab lists the hero's skills (the locked one without its button) and counts
+        // down to the next skill point.
+        [Fact]
+        public void SkillTabListsSkillsAndCountsDown()
+        {
+            HeroData hero;
+            Open("skill1", out hero);
+            Assert.Equal("10", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal(new[] { "Whirlwind", "Second Life" }, new[] { 1002, 1003 }.Select(s => ((UELabel)Row(s).GetUI("lbl_jinengming")).Text));
+            Assert.True(Row(1002).GetUI("btn_shengji").Visible);
+            Assert.False(Row(1003).GetUI("btn_shengji").Visible);
+            Assert.Equal("04:59", HeroEnv.Text("lbl_cdtime"));
+            UIEnv.Seconds(2);
+            Assert.Equal("04:57", HeroEnv.Text("lbl_cdtime"));
+        }
+
+        // Job 3: a level-up goes through heroSkillLevelUp; the level, the points and the ingots
+        // follow the server.
+        [Fact]
+        public void SkillLevelsUpOnTheServer()
+        {
+            HeroData hero;
+            TabUISkillPro tab = Open("skill2", out hero);
+            Assert.Equal("20", ((UELabel)Row(1002).GetUI("lbl_xiaohao")).Text);
+            HeroEnv.Click("btn_shengji");
+            HeroEnv.Until(() => hero.heroSkillLevels[1002] == 2);
+            Assert.Equal("Lv.2", ((UELabel)Row(1002).GetUI("lbl_dengji")).Text);
+            Assert.Equal("9", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal(80, GameDataManager.Instance.roleData.roleView.yuanbao);
+            Assert.Equal(9, SessionEnv.Call<HeroSkillPointView>(k => HeroSession.getHeroSkillView(v => k(v))).skillPoint);
+        }
+
+        // Job 3: buying points asks through HeroSkillConfirmUI, then buyHeroSkillPoint; the new
+        // count comes back from the server.
+        [Fact]
+        public void SkillPointsAreBoughtThroughTheConfirmPopup()
+        {
+            HeroData hero;
+            TabUISkillPro tab = Open("skill3", out hero);
+            HeroEnv.Click("btn_goumai");
+            Assert.Equal("技能点不足", HeroEnv.Text("lbl_tishilan"));
+            Assert.Equal("是否花费20元宝购买10技能点？", HeroEnv.Text("tbx_wenben"));
+            Assert.Equal("2/2", HeroEnv.Text("tbh_ky002"));
+            HeroEnv.Click("btn_queding");
+            HeroEnv.Until(() => HeroEnv.Text("lbl_jjdszhi") == "20");
+            Assert.Equal("购买技能点成功", Toast());
+            Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
+            UIEnv.Seconds(1);
+            Assert.Null(DisplayStage.Find("btn_queding"));
+        }
+
+        // Job 3: no points, too few ingots, full points and the day's purchases used up each show
+        // their message, and nothing goes to the server.
+        [Fact]
+        public void ShortOfPointsOrMoneyShowsItsMessage()
+        {
+            HeroData hero;
+            TabUISkillPro tab = Open("skill4", out hero);
+            tab.SkillPoint = 0;
+            HeroEnv.Click("btn_shengji");
+            Assert.Equal("技能点不足", Toast());
+            tab.SkillPoint = 10;
+            GameDataManager.Instance.roleData.ChangeYuanbao(-95);
+            Assert.Equal(0xFF0000FFu, ((UELabel)Row(1002).GetUI("lbl_xiaohao")).FontColor);
+            HeroEnv.Click("btn_shengji");
+            Assert.Equal("元宝不足", Toast());
+            UIEnv.Seconds(0.5f);
+            Assert.Equal(1, hero.heroSkillLevels[1002]);
+
+            tab.SkillPoint = 20;
+            HeroEnv.Click("btn_goumai");
+            Assert.Equal("技能点已满", Toast());
+            tab.SkillPoint = 10;
+            tab.mHeroSkillPoint.AlreadyBuyCount = 2;
+            HeroEnv.Click("btn_goumai");
+            Assert.Equal("今日购买次数已用完", ComfirmPop.Last.Title);
+            Assert.Null(DisplayStage.Find("btn_queding"));
+        }
+
+        // Slip: the one-argument constructor left ParentUI null, and the exception swallowed in
+        // Init left the tab without its skill rows.
+        [Fact]
+        public void TabWithoutParentIsFullyBuilt()
+        {
+            HeroData hero = HeroEnv.Start("skill5");
+            TabUISkillPro tab = new TabUISkillPro(hero);
+            MFUI.UIStage.Instance.UILayer.AddChild(tab);
+            HeroEnv.Until(() => tab.mHeroSkillPoint != null);
+            Assert.Equal(2, DisplayNode.GetReferenceList().OfType<MFUISkillItem>().Count(n => !n.IsDispose));
+            Assert.False(tab.mRoot.GetUI("img_shangyige").Visible);
+            Assert.Equal("10", HeroEnv.Text("lbl_jjdszhi"));
+        }
+    }
+}
