@@ -48,6 +48,7 @@ namespace Tests.CommonUI
             RoleData role = new RoleData();
             role.roleView = new RoleView { id = account, name = account, vip = 0, yuanbao = 100, completedGuides = new int[] { 11 } };
             GameDataManager.Instance.roleData = role;
+            GameDataManager.Instance.pveData = new PvEData();
             HeroView view = SessionEnv.Call<HeroView>(k => HeroSession.SummonHero(101, v => k(v)));
             return role.AddHero(view);
         }

@@ -1,0 +1,77 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    [Collection("GardeVan")]
+    public class HeroAcquireTests
+    {
+        // Where to get Guan Yu's souls (P2), opened from the stats tab of the hero screen.
+        static HeroInfoUI Open(string account)
+        {
+            HeroData hero;
+            return Open(account, out hero);
+        }
+
+        static HeroInfoUI Open(string account, out HeroData hero)
+        {
+            hero = HeroEnv.Start(account);
+            HeroInfoUI ui = new HeroInfoUI(hero, (byte)HeroInfoUI.TAB_HEROVALUE);
+            ui.Show();
+            HeroEnv.Click("btn_huoqu");
+            return ui;
+        }
+
+        static string Label(UERoot row, string name)
+        {
+            return ((UELabel)row.GetUI(name)).Text;
+        }
+
+        // Job 4: the stages that drop the item, open ones first with their challenges, locked ones
+        // marked, then the other sources of souls.
+        [Fact]
+        public void AcquireListsStagesAndSources()
+        {
+            HeroData hero;
+            Open("get1", out hero);
+            Assert.Equal("Guan Yu的武魂", HeroEnv.Text("lbl_wuhunming"));
+            Assert.Equal("(0/" + hero.getNeedSoulNum() + ")", HeroEnv.Text("lbl_shuliang"));
+            UERoot gate = HeroEnv.Row("lbl_zhongguanming", "Gate");
+            UERoot camp = HeroEnv.Row("lbl_zhongguanming", "Camp");
+            Assert.Equal(new[] { "精英", "Hulao Pass", "(5/5)" }, new[] { Label(gate, "lbl_nandu"), Label(gate, "lbl_tujing"), Label(gate, "lbl_cishu") });
+            Assert.Equal(new[] { "普通", "未开启" }, new[] { Label(camp, "lbl_nandu"), Label(camp, "lbl_cishu") });
+            Assert.True(gate.Y < camp.Y);
+            Assert.Equal("Duel for soul coins", Label(HeroEnv.Row("lb_rwname", "Arena"), "lbl_rwms"));
+            Assert.NotNull(HeroEnv.Row("lb_rwname", "Merchant"));
+            Assert.Null(HeroEnv.Row("lb_rwname", "Mall"));
+            Assert.False(DisplayStage.Find("scl_tujing") == null);
+        }
+
+        // Job 4: an open stage goes to the PvE state on that stage, a locked one only says so,
+        // and a feature goes to its state; the popup and the hero screen close on the way.
+        [Fact]
+        public void GoingToASourceNavigatesToItsState()
+        {
+            HeroInfoUI ui = Open("get2");
+            UERoot camp = HeroEnv.Row("lbl_zhongguanming", "Camp");
+            camp.GetUI("cav_tujing").OnTouchClick(camp);
+            Assert.Equal("未开启", HeroEnv.Text("lbl_tishiwenzi"));
+            Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
+
+            UERoot gate = HeroEnv.Row("lbl_zhongguanming", "Gate");
+            gate.GetUI("cav_tujing").OnTouchClick(gate);
+            Assert.Equal(21, GameDataManager.Instance.pveData.targetStageID);
+            Assert.Equal("StatePvE", ScreenViewMgr.Instance.currentState);
+            UIEnv.Seconds(1);
+            Assert.True(ui.IsDispose);
+            Assert.Null(DisplayStage.Find("lbl_wuhunming"));
+
+            Open("get3");
+            ScreenViewMgr.Instance.NavTo("StateBattleReplay");
+            HeroEnv.Row("lb_rwname", "Arena").GetUI("btn_qianwang").OnTouchClick(null);
+            Assert.Equal("StatePvP", ScreenViewMgr.Instance.currentState);
+            Assert.Equal("2", XSanguoLuaEngine.Lua.doString("return DataManager.pvp.currTabIndex"));
+        }
+    }
+}
