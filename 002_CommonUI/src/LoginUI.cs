@@ -466,7 +466,9 @@ public class LoginUI : MFUIFormBase
         PlayerPrefs.SetString("LastLoginName", username);
         BuglyAgent.SetUserId(username);
         // Starts an asset version check whose timestamp doLoading later compares against.
-        AssetsVersionChecker.checkVersion();
+        // Slip mended: checkVersion takes its force flag; an unforced check (the 60 s rule applies)
+        // is what a sign-in asks for.
+        AssetsVersionChecker.checkVersion(false);
 
         // With no login URL, or a .txt one, notices are fetched first and login only runs once
         // they arrive. If the notice fetch fails, login never happens.

@@ -95,6 +95,13 @@ namespace CommonUI.Editor.UI
     {
         public bool IsChecked;
 
+        // Shown as selected (the same state a press toggles).
+        public bool IsSelect
+        {
+            get { return IsChecked; }
+            set { IsChecked = value; }
+        }
+
         public override void TouchClick(CommonUI.Events.MFTouch e)
         {
             if (Enable)

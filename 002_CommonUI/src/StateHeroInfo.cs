@@ -1,0 +1,6 @@
+/// <summary>
+/// A hero's detail screen; registered at boot.
+/// </summary>
+public class StateHeroInfo : ScreenView
+{
+}
