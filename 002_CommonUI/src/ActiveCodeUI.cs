@@ -20,7 +20,7 @@ public class ActiveCodeUI : MFUIFormBase
     {
         tbx_jihuoma = (UETextInput)root.GetUI("tbx_jihuoma");
         ((UETextButton)root.GetUI("btn_queding")).OnTouchClick = OnOk;
-        ((UETextButton)root.GetUI("btn_guanbi")).OnTouchClick = (DisplayNode sender) => Close(false);
+        ((UETextButton)root.GetUI("btn_fanhui")).OnTouchClick = (DisplayNode sender) => Close(false);
     }
 
     private void OnOk(DisplayNode sender)

@@ -166,7 +166,10 @@ public class LoginUI : MFUIFormBase
         LoginHttpAgent.GetNotices((NoticeData content) =>
             {
                 List<ActivityAnnounceView> description = new List<ActivityAnnounceView>();
-                for (int i = 0; i < content.noticeList.Count; i++)
+                // Slip mended: noticeList is null when the server has no announcements; that now
+                // shows an empty pop-up instead of throwing.
+                int count = content.noticeList == null ? 0 : content.noticeList.Count;
+                for (int i = 0; i < count; i++)
                 {
                     Notice data = content.noticeList[i];
                     ActivityAnnounceView announ = new ActivityAnnounceView();
@@ -305,9 +308,8 @@ public class LoginUI : MFUIFormBase
         yield return 0;
         if (IsDispose)
             yield break;
-        // switchAccount is reset before it is tested, so this branch is never taken and the flow
-        // always goes to OpenMFLogin.
-        switchAccount = false;
+        // Slip mended: switchAccount was reset here before it was tested, so a switch never
+        // replayed its result and always went back to OpenMFLogin. The branch clears it itself.
         if (this.switchAccount)
         {
             switchAccount = false;

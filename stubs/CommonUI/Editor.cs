@@ -86,7 +86,8 @@ namespace CommonUI.Editor.UI
     {
     }
 
-    public class UEButton : UITextButton
+    // The editor's button: a text button (the game casts it to UETextButton).
+    public class UEButton : UETextButton
     {
     }
 
