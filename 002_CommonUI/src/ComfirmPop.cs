@@ -1,47 +1,61 @@
 using System;
+using CommonUI.Editor.UI;
+using CommonUI.Node;
 
 /// <summary>
-/// Interim (issue 5): the confirm popup, in the one-message form Util.PopDebugError opens and the
-/// titled form with its own button texts that the skill tab opens.
+/// A question on the alert layer with OK and (unless asked not to) Cancel; the answer goes to the
+/// callback once the pop-up has closed.
 /// </summary>
-public class ComfirmPop
+public class ComfirmPop : MFUIFormBase
 {
-    public string Title;
-    public string Message;
-    public string OkText;
-    public string CancelText;
+    public const string LayoutFile = "/ui_edit/xml/xSanguo/tanchuang/ui_tankuang_queren.gui.xml";
 
-    /// <summary>
-    /// The popup opened last.
-    /// </summary>
-    public static ComfirmPop Last;
-    public bool IsDispose;
     private Action<bool> mCallback;
 
-    public static ComfirmPop Popup(string msg, Action<bool> callback, bool showCancel)
+    /// <summary>
+    /// Shows the question. clickClose lets a touch outside close it (as Cancel); cancelText and
+    /// okText replace the buttons' captions when given.
+    /// </summary>
+    public static ComfirmPop Popup(string title, string msg, Action<bool> callback, bool clickClose = false, bool showCancel = true, string cancelText = null, string okText = null)
     {
         ComfirmPop pop = new ComfirmPop();
-        pop.Message = msg;
+        pop.layer = FormLayer.FORM_LAYER_ALERT;
+        pop.AddOpacity();
+        pop.LoadFromFile(LayoutFile, true);
         pop.mCallback = callback;
-        Last = pop;
+        ((UELabel)pop.root.GetUI("lbl_biaoti")).Text = title ?? string.Empty;
+        ((UELabel)pop.root.GetUI("lbl_neirong")).Text = msg ?? string.Empty;
+        UETextButton ok = (UETextButton)pop.root.GetUI("btn_queding");
+        UETextButton cancel = (UETextButton)pop.root.GetUI("btn_quxiao");
+        if (okText != null)
+        {
+            ok.Text = okText;
+        }
+        if (cancelText != null)
+        {
+            cancel.Text = cancelText;
+        }
+        cancel.Visible = showCancel;
+        ok.OnTouchClick = (DisplayNode sender) => pop.Answer(true);
+        cancel.OnTouchClick = (DisplayNode sender) => pop.Answer(false);
+        if (clickClose)
+        {
+            pop.maskLayer.Enable = true;
+            pop.maskLayer.OnTouchClick = (DisplayNode sender) => pop.Answer(false);
+        }
+        pop.Show(false);
         return pop;
     }
 
-    public static ComfirmPop Popup(string title, string msg, Action<bool> callback, bool showCancel, bool closeOnly, string okText, string cancelText)
+    /// <summary>A message with no title.</summary>
+    public static ComfirmPop Popup(string msg, Action<bool> callback, bool showCancel)
     {
-        ComfirmPop pop = Popup(msg, callback, showCancel);
-        pop.Title = title;
-        pop.OkText = okText;
-        pop.CancelText = cancelText;
-        return pop;
+        return Popup(null, msg, callback, false, showCancel);
     }
 
-    /// <summary>
-    /// Closes the popup and answers its callback.
-    /// </summary>
-    public void Close(bool ok)
+    private void Answer(bool ok)
     {
-        IsDispose = true;
+        Close(false);
         if (mCallback != null)
         {
             mCallback(ok);

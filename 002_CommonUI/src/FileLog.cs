@@ -1,7 +1,9 @@
+using System;
+using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 5): the log switch and a tagged log line when it is on.
+/// Appends tagged log lines to log.txt in the persistent data folder while switched on.
 /// </summary>
 public static class FileLog
 {
@@ -14,11 +16,17 @@ public static class FileLog
 
     public static bool IsOn;
 
+    public static string FilePath
+    {
+        get { return Application.persistentDataPath + "/log.txt"; }
+    }
+
     public static void Log(string tag, Level level, string msg)
     {
-        if (IsOn)
+        if (!IsOn)
         {
-            Debug.Log("[" + level + "][" + tag + "] " + msg);
+            return;
         }
+        File.AppendAllText(FilePath, DateTime.Now.ToString("HH:mm:ss") + " [" + level + "] " + tag + ": " + msg + Environment.NewLine);
     }
 }

@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 56 brings the navigation): the screen manager; the live views sit under its
-/// object. NavTo records the state navigated to, which the red dots and the hero screens read.
+/// The root screen layer, on its own object that lives across scenes.
 /// </summary>
-public class ScreenViewMgr : MonoBehaviour
+public class ScreenViewMgr : ScreenViewLayer
 {
     public static ScreenViewMgr instance;
 
@@ -14,21 +13,19 @@ public class ScreenViewMgr : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = new GameObject("ScreenViewMgr").AddComponent<ScreenViewMgr>();
+                GameObject go = new GameObject("ScreenViewMgr");
+                DontDestroyOnLoad(go);
+                instance = go.AddComponent<ScreenViewMgr>();
             }
             return instance;
         }
     }
 
-    public string currentState;
-
-    void Awake()
+    void OnDestroy()
     {
-        instance = this;
-    }
-
-    public void NavTo(string state)
-    {
-        currentState = state;
+        if (instance == this)
+        {
+            instance = null;
+        }
     }
 }

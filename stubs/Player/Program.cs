@@ -1,7 +1,10 @@
-// Stand-in for the Unity host: creates the first scene's objects, registers the Android side of the
-// app, and runs frames. Typed input on stdin stands in for the touch screen.
+// Stand-in for the Unity host: starts the stand-in servers on loopback, registers the Android side
+// of the app, builds the first scene's objects and runs frames. Typed input on stdin stands in for
+// the touch screen.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using MiniJSON;
 using UnityEngine;
 
 namespace Player
@@ -19,6 +22,7 @@ namespace Player
                     break;
                 }
             }
+            Host.Stop();
             return 0;
         }
     }
@@ -27,15 +31,90 @@ namespace Player
     {
         public const string UtilsClass = "com.galdenor.xsanguo.XSanguoUtils";
 
-        // Points the engine at a data folder, registers the Android side and builds the scene.
+        // Real time each frame takes, so replies over loopback come in while frames run.
+        public const int FrameMillis = 5;
+
+        public static IceStub.GameServer GameServer;
+        public static LoginServer.LoginServer LoginServer;
+
+        // The config JSON handed to the game: data/config.json with {login} set to the login server's URL.
+        public static string Config;
+
+        // Starts the servers and the scene from a data folder (the one beside the program by
+        // default); initState is the scene's com_main.initState.
         public static void Start(string initState, string dataPath = null)
         {
-            if (dataPath != null)
-            {
-                Application.dataPath = dataPath;
-            }
+            Stop();
+            PlayerLoop.Reset();
+            Application.dataPath = dataPath ?? Path.Combine(AppContext.BaseDirectory, "data");
+            GameServer = new IceStub.GameServer();
+            GameServer.Start(0);
+            string accounts = Application.dataPath + "/accounts.json";
+            LoginServer = new LoginServer.LoginServer(File.Exists(accounts) ? accounts : null, GameServer.Port);
+            LoginServer.Start(0);
+            Config = File.ReadAllText(Application.dataPath + "/config.json").Replace("{login}", LoginServer.Url);
+
+            // The sign-in service knows the configured account.
+            Dictionary<string, object> config = (Dictionary<string, object>)Json.Deserialize(Config);
+            object value;
+            MFSDK.Account = config.TryGetValue("SdkAccount", out value) ? (string)value : null;
+            MFSDK.Password = config.TryGetValue("SdkPassword", out value) ? (string)value : null;
+
             RegisterAndroid();
+            BuildScene(initState);
             PlayerLoop.RunFrame();
+        }
+
+        public static void Stop()
+        {
+            Config = null;
+            if (GameSessionConnected())
+            {
+                GameSession.Instance.disconnect();
+            }
+            if (LoginServer != null)
+            {
+                LoginServer.Stop();
+                LoginServer = null;
+            }
+            if (GameServer != null)
+            {
+                GameServer.Stop();
+                GameServer = null;
+            }
+        }
+
+        private static bool GameSessionConnected()
+        {
+            return GameSession.Instance.state != GameSession.State.Disconnected;
+        }
+
+        // The first scene: NGUI's root with its camera and the loading screen, the systems, the
+        // language manager, the effect camera, and last the main camera with com_main.
+        private static void BuildScene(string initState)
+        {
+            GameObject uiRoot = new GameObject("UI Root");
+            uiRoot.AddComponent<UIRoot>();
+            GameObject uiCamera = new GameObject("Camera");
+            uiCamera.transform.parent = uiRoot.transform;
+            uiCamera.AddComponent<Camera>();
+            uiCamera.AddComponent<UICamera>();
+            GameObject loading = new GameObject("ui_loading");
+            loading.transform.parent = uiRoot.transform;
+            loading.SetActive(false);
+
+            new GameObject("Systems").AddComponent<BattleMgr>();
+            new GameObject("LangManager").AddComponent<LangManager>();
+            GameObject effectCamera = new GameObject("UiEffectCamera");
+            effectCamera.AddComponent<Camera>();
+
+            GameObject main = new GameObject("Main Camera");
+            main.tag = "MainCamera";
+            main.AddComponent<Camera>();
+            main.AddComponent<BlurBackground>();
+            com_main boot = main.AddComponent<com_main>();
+            boot.initState = initState;
+            boot.ui_loading = loading;
         }
 
         public static void RegisterAndroid()
@@ -45,10 +124,15 @@ namespace Player
                 switch (method)
                 {
                     case "GetConfigData":
-                        return File.ReadAllText(Application.dataPath + "/config.json");
+                        return Config ?? File.ReadAllText(Application.dataPath + "/config.json");
                     case "copyAssetFile":
                         CopyAssetFile((string)args[0], (string)args[1], (string)args[2]);
                         return null;
+                    case "getAssetData":
+                        string file = Application.streamingAssetsPath + "/" + args[0];
+                        return File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
+                    case "getApkSign":
+                        return "player";
                 }
                 throw new InvalidOperationException("java.lang.NoSuchMethodError: " + method);
             });
@@ -83,7 +167,24 @@ namespace Player
             switch (parts[0])
             {
                 case "frames":
-                    PlayerLoop.RunFrames(parts.Length > 1 ? int.Parse(parts[1]) : 1);
+                    int count = parts.Length > 1 ? int.Parse(parts[1]) : 1;
+                    for (int i = 0; i < count; i++)
+                    {
+                        PlayerLoop.RunFrame();
+                        System.Threading.Thread.Sleep(FrameMillis);
+                    }
+                    break;
+                case "click":
+                    if (parts.Length < 2 || !(CommonUI.Node.DisplayStage.Click(parts[1]) || UICamera.Click(parts[1])))
+                    {
+                        output.WriteLine("nothing to click: " + (parts.Length > 1 ? parts[1] : ""));
+                    }
+                    break;
+                case "type":
+                    if (parts.Length < 3 || !(CommonUI.Node.DisplayStage.Type(parts[1], parts[2]) || UICamera.Type(parts[1], parts[2])))
+                    {
+                        output.WriteLine("nothing to type into: " + (parts.Length > 1 ? parts[1] : ""));
+                    }
                     break;
                 case "tree":
                     foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
@@ -93,6 +194,8 @@ namespace Player
                             PrintTree(go.transform, 0, output);
                         }
                     }
+                    output.Write(UICamera.Dump());
+                    output.Write(CommonUI.Node.DisplayStage.Dump());
                     break;
                 case "quit":
                     return false;

@@ -68,10 +68,8 @@ namespace Tests.CommonUI
             Assert.Null(DisplayStage.Find("lbl_wuhunming"));
 
             Open("get3");
-            ScreenViewMgr.Instance.NavTo("StateBattleReplay");
-            HeroEnv.Row("lb_rwname", "Arena").GetUI("btn_qianwang").OnTouchClick(null);
-            Assert.Equal("StatePvP", ScreenViewMgr.Instance.currentState);
-            Assert.Equal("2", XSanguoLuaEngine.Lua.doString("return DataManager.pvp.currTabIndex"));
+            HeroEnv.Row("lb_rwname", "Merchant").GetUI("btn_qianwang").OnTouchClick(null);
+            Assert.Equal("StateShopView", ScreenViewMgr.Instance.currentState);
         }
     }
 }

@@ -22,6 +22,11 @@ namespace Tests.CommonUI
 
         public static HeroData Start(string account)
         {
+            // The screens the hero screens go to, as com_main.InitNav registers them.
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateHeroView>("StateHeroView"));
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateHeroInfo>("StateHeroInfo"));
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StatePvE>("StatePvE"));
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateShopView>("StateShopView"));
             string dir = UIEnv.Reset();
             foreach (string f in Directory.GetFiles(Path.Combine(System.AppContext.BaseDirectory, "data/Resources/Script/Lang")))
             {

@@ -23,13 +23,15 @@ namespace Tests.CommonUI
             return ((UEImageBox)root.GetUI(name)).Layout.Image.Name;
         }
 
-        // Job 1: the card shows the hero's model, frame, stars, skills and country, and the star
-        // bought on the server plays the star-up effect, which ends with the stat tips.
+        // Job 1: the hero list screen opens on the card, which shows the hero's model, frame,
+        // stars, skills and country; the star bought on the server plays the star-up effect,
+        // which ends with the stat tips.
         [Fact]
         public void HeroCardShowsTheHeroAndPlaysStarUp()
         {
             HeroData hero = HeroEnv.Start("card1");
-            HeroInfoUI ui = Open(hero, HeroInfoUI.TAB_HEROVALUE);
+            ScreenViewMgr.Instance.NavTo("StateHeroView");
+            HeroInfoUI ui = ((StateHeroView)ScreenViewMgr.Instance.currentView).heroInfoUI;
             UERoot card = HeroEnv.Row("lbl_shengming", "100").GetUI("cav_wujiangkapai").GetChildAt(0).GetChildAt(0) as UERoot;
             Assert.Equal("ui_common_tulv", ImageName(card, "img_waikuang"));
             Assert.Equal("ui_common_shu", ImageName(card, "img_guojia"));

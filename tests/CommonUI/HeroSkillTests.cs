@@ -9,13 +9,13 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class HeroSkillTests
     {
-        // The skill tab of Guan Yu open on the hero screen, once the server's skill points came.
+        // The skill tab of Guan Yu open on his screen (StateHeroInfo), once the server's skill
+        // points came.
         static TabUISkillPro Open(string account, out HeroData hero)
         {
             hero = HeroEnv.Start(account);
-            HeroInfoUI ui = new HeroInfoUI(hero, (byte)HeroInfoUI.TAB_SKILL);
-            ui.Show();
-            TabUISkillPro tab = ui.SkillTab;
+            ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
+            TabUISkillPro tab = ((StateHeroInfo)ScreenViewMgr.Instance.currentView).heroInfoUI.SkillTab;
             HeroEnv.Until(() => tab.mHeroSkillPoint != null);
             return tab;
         }
@@ -105,8 +105,8 @@ namespace Tests.CommonUI
             tab.SkillPoint = 10;
             tab.mHeroSkillPoint.AlreadyBuyCount = 2;
             HeroEnv.Click("btn_goumai");
-            Assert.Equal("今日购买次数已用完", ComfirmPop.Last.Title);
-            Assert.Null(DisplayStage.Find("btn_queding"));
+            Assert.Equal("今日购买次数已用完", HeroEnv.Text("lbl_biaoti"));
+            Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
         // Slip: the one-argument constructor left ParentUI null, and the exception swallowed in

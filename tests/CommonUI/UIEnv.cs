@@ -26,7 +26,8 @@ namespace Tests.CommonUI
                 layer.RemoveAllChildren(true);
             }
             RedDotManager.Instance.Clear();
-            ScreenViewMgr.Instance.currentState = "StateMainMenu";
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateMainMenu>("StateMainMenu"));
+            ScreenViewMgr.Instance.NavTo("StateMainMenu");
             return dir;
         }
 

@@ -1,0 +1,47 @@
+-- The login screen's server picker: the last-login servers and all servers as buttons named
+-- last_<id> and server_<id>. A press hands the server to LoginUI.OnServerSelected and closes it.
+local MFServerListScrollPan = {}
+
+MFServerListScrollPan.LAYOUT = "/ui_edit/xml/xSanguo/login/ui_login_xuanqu.gui.xml"
+
+function MFServerListScrollPan:Show(loginUI)
+    self:Close()
+    local root = XSanguoUIEditor.Instance:CreateFromFile(self.LAYOUT)
+    local template = root:GetUI("btn_fuwuqi")
+    template:RemoveFromParent(false)
+    self:Fill(root:GetUI("cav_zuijin"), template, LoginSession.Instance.LastLoginedServers, "last_", loginUI)
+    self:Fill(root:GetUI("cav_quanbu"), template, LoginSession.Instance.ServerList, "server_", loginUI)
+    template:Dispose()
+    root:GetUI("btn_guanbi_xuanqu").OnTouchClick = function(sender)
+        self:Close()
+    end
+    loginUI:AddChild(root)
+    self.root = root
+end
+
+-- One button a server, top to bottom.
+function MFServerListScrollPan:Fill(list, template, servers, prefix, loginUI)
+    if servers == nil then
+        return
+    end
+    for i = 0, servers.Count - 1 do
+        local server = servers:get_Item(i)
+        local button = template:Clone()
+        button.Name = prefix .. server.ID
+        button.Y = i * template.Height
+        button.OnTouchClick = function(sender)
+            loginUI:OnServerSelected(server)
+            self:Close()
+        end
+        list:AddChild(button)
+    end
+end
+
+function MFServerListScrollPan:Close()
+    if self.root ~= nil then
+        self.root:RemoveFromParent(true)
+        self.root = nil
+    end
+end
+
+return MFServerListScrollPan

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// The persistent object that runs scheduled work, created once at boot.
+/// </summary>
+public class Scheduler : MonoBehaviour
+{
+    private static Scheduler sInstance;
+
+    public static Scheduler Instance
+    {
+        get { return sInstance; }
+    }
+
+    public static void CreateInstance()
+    {
+        if (sInstance == null)
+        {
+            GameObject go = new GameObject("Scheduler");
+            DontDestroyOnLoad(go);
+            sInstance = go.AddComponent<Scheduler>();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The screen before a battle; registered at boot.
+/// </summary>
+public class StateBattlePrepare : ScreenView
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The PvP battle screen; registered at boot.
+/// </summary>
+public class StatePVPBattle : ScreenView
+{
+}
