@@ -10,6 +10,12 @@ public class BattleMgr : MonoBehaviour
 {
     public bool isShowLog;
 
+    /// <summary>Whether logging is on; the config's EnableLog overrides it at boot.</summary>
+    public bool isEnableLog;
+
+    /// <summary>Where the loader reads assets from; boot sets MPQ.</summary>
+    public LoaderSourceType LOADER_SOURCE_TYPE;
+
     /// <summary>Whether a runtime (replayed) battle is on; tutorials keep away from it.</summary>
     public bool isRunTimeBattle;
 
@@ -25,6 +31,14 @@ public class BattleMgr : MonoBehaviour
     public GardeVanUnitProperties GetUnitProp(int templateId)
     {
         return TemplatesMgr.getUnit(templateId).Properties as GardeVanUnitProperties;
+    }
+
+    /// <summary>
+    /// Leaves the battle under way, if any (login calls it to start clean).
+    /// </summary>
+    public void BattleExit()
+    {
+        isRunTimeBattle = false;
     }
 
     /// <summary>

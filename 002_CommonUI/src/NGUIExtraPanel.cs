@@ -9,6 +9,18 @@ public class NGUIExtraPanel<T> : NGUIExtraSubWidget where T : NGUIExtraPanel<T>
 {
     private static T sInstance;
 
+    /// <summary>The single panel on screen, or null.</summary>
+    public static T Instance
+    {
+        get { return sInstance; }
+    }
+
+    /// <summary>Shows the single panel of the class under the NGUI root.</summary>
+    public static T CreateShow(string name)
+    {
+        return CreateShow(true, name, true, null, false, false);
+    }
+
     /// <summary>
     /// single: one panel of this kind at a time. inUI: under the NGUI root (when no parent is
     /// given). animate and modal choose show effects that draw no differently here.

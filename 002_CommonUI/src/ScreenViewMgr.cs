@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 5 brings the navigation): the screen manager as far as the red dots and Util
-/// read it, the name of the state on screen; the live views sit under its object.
+/// The root screen layer, on its own object that lives across scenes.
 /// </summary>
-public class ScreenViewMgr : MonoBehaviour
+public class ScreenViewMgr : ScreenViewLayer
 {
     public static ScreenViewMgr instance;
 
@@ -14,16 +13,19 @@ public class ScreenViewMgr : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = new GameObject("ScreenViewMgr").AddComponent<ScreenViewMgr>();
+                GameObject go = new GameObject("ScreenViewMgr");
+                DontDestroyOnLoad(go);
+                instance = go.AddComponent<ScreenViewMgr>();
             }
             return instance;
         }
     }
 
-    public string currentState;
-
-    void Awake()
+    void OnDestroy()
     {
-        instance = this;
+        if (instance == this)
+        {
+            instance = null;
+        }
     }
 }

@@ -86,6 +86,7 @@ namespace CommonUI.Editor.UI
     {
     }
 
+    // The editor's button: a text button (the game casts it to UETextButton).
     public class UEButton : UETextButton
     {
     }
@@ -94,6 +95,13 @@ namespace CommonUI.Editor.UI
     public class UEToggleButton : UEButton
     {
         public bool IsChecked;
+
+        // Shown as selected (the same state a press toggles).
+        public bool IsSelect
+        {
+            get { return IsChecked; }
+            set { IsChecked = value; }
+        }
 
         public override void TouchClick(CommonUI.Events.MFTouch e)
         {

@@ -97,9 +97,32 @@ namespace CommonUI.UI
             return null;
         }
 
+        // The component as T; a plain editor node takes the custom kind T in its place (same name,
+        // bounds, state and children), as the game's own components are set in the layout.
         public T GetUICustom<T>(string name) where T : class
         {
-            return GetUI(name) as T;
+            UICompment found = GetUI(name);
+            if (found == null || found is T || !typeof(UICompment).IsAssignableFrom(typeof(T)) || typeof(T).GetConstructor(Type.EmptyTypes) == null)
+            {
+                return found as T;
+            }
+            UICompment custom = (UICompment)Activator.CreateInstance(typeof(T));
+            custom.Name = found.Name;
+            custom.EditName = found.EditName;
+            custom.setSize(found.Width, found.Height);
+            custom.X = found.X;
+            custom.Y = found.Y;
+            custom.Visible = found.Visible;
+            custom.Enable = found.Enable;
+            foreach (DisplayNode child in found.GetChildren().ToArray())
+            {
+                child.RemoveFromParent(false);
+                custom.AddChild(child);
+            }
+            DisplayNode parent = found.Parent;
+            parent.AddChildAt(custom, parent.GetChildIndex(found));
+            found.RemoveFromParent(true);
+            return custom as T;
         }
 
         public string GetResLink()

@@ -78,6 +78,7 @@ namespace Tests.CommonUI
 
             popup.value = "English";
             Assert.Equal("English", Localization.language);
+            Assert.Equal("Quit", Localization.tables[Localization.language]["quit"]);
             Localization.tables.Clear();
             Localization.language = "Chinese";
         }

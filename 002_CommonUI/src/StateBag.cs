@@ -1,0 +1,6 @@
+/// <summary>
+/// The bag screen; registered at boot.
+/// </summary>
+public class StateBag : ScreenView
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The equipment screen; registered at boot.
+/// </summary>
+public class StateEquip : ScreenView
+{
+}

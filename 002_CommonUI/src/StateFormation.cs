@@ -1,0 +1,6 @@
+/// <summary>
+/// The formation screen; registered at boot.
+/// </summary>
+public class StateFormation : ScreenView
+{
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// The first loading screen: on a first run (or a new app package) it exports the packaged assets
+/// (AssetsExporter, which reports to this screen's object), then hands on to StateLogin, not
+/// switching account.
+/// </summary>
+public class StateLoading : ScreenView
+{
+    /// <summary>The file system opened while loading, closed when the app ends.</summary>
+    public static IDisposable filesystem;
+
+    private bool mExported;
+
+    /// <summary>Bytes exported so far.</summary>
+    public long copied;
+
+    public override void OnEnter()
+    {
+        StartCoroutine(Load());
+    }
+
+    private IEnumerator Load()
+    {
+        bool[] need = new bool[1];
+        yield return StartCoroutine(AssetsExporter.checkNeedExport(need));
+        if (need[0])
+        {
+            GameObject go = new GameObject("AssetsExporter");
+            go.AddComponent<AssetsExporter>().callbackObject = gameObject;
+            while (!mExported)
+            {
+                yield return null;
+            }
+            Destroy(go);
+        }
+        ScreenViewMgr.Instance.Replace("StateLogin", false);
+    }
+
+    void copyProgress(string bytes)
+    {
+        copied = long.Parse(bytes);
+    }
+
+    void copyOver(string error)
+    {
+        if (!string.IsNullOrEmpty(error))
+        {
+            Debuger.LogError("asset export failed: " + error);
+        }
+        mExported = true;
+    }
+
+    public override void OnExit()
+    {
+        com_main main = FindObjectOfType<com_main>();
+        if (main != null && main.ui_loading != null)
+        {
+            main.ui_loading.SetActive(false);
+        }
+    }
+}
