@@ -13,7 +13,8 @@ namespace MFUI
         public static void Start(GameObject host)
         {
             Host = host;
-            UIStage stage = UIStage.Instance;
+            // The stage and its layers stand from now on, before the first form opens.
+            UIStage.Instance.Root.Visible = true;
         }
 
         public static void AddToAlertLayer(DisplayNode node)
