@@ -1,20 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using CommonAI.Zone;
+using CommonAI.Zone.Replay;
+using CommonLang.IO;
 using GardeVanCommon.Plugin;
 using UnityEngine;
+using XSanguoClient.Battle;
 
 /// <summary>
-/// The battle system on the "Systems" object; here the battle templates and the battle tuning
-/// (HP rate, max anger) that building a hero's battle stats reads.
+/// The battle system on the "Systems" object: the battle templates, the battle tuning (HP rate,
+/// max anger) that building a hero's battle stats reads, and the battle being shown, which it
+/// runs a step each frame.
 /// </summary>
 public class BattleMgr : MonoBehaviour
 {
     public bool isShowLog;
+    public bool isEnableLog;
+    public LoaderSourceType LOADER_SOURCE_TYPE;
+    public bool isDrawAttack;
+    public bool isDrawBody;
 
     /// <summary>The battle templates, set when the battle data is loaded.</summary>
     public TemplateManager TemplatesMgr;
 
+    /// <summary>
+    /// The templates' data root. Making one runs the plug-in's setup, which may run only once a
+    /// process, so it is kept across BattleMgr objects.
+    /// </summary>
+    public static EditorTemplates DataRoot;
+
     /// <summary>The kind of battle being set up; its row of battle_hp_config tunes it.</summary>
     public BattleConfigType BattleType = BattleConfigType.Defalut;
+
+    /// <summary>The battle being shown, and the same when it is played on this device.</summary>
+    public ClientBattle clientBattle;
+    public RunTimeBattle clientRunTime;
+
+    public bool isRunTimeBattle
+    {
+        get { return clientBattle is RunTimeBattle; }
+    }
 
     /// <summary>
     /// The unit template's properties of a hero template id.
@@ -40,5 +66,139 @@ public class BattleMgr : MonoBehaviour
     {
         BattleHpConfig cfg = BattleHpConfig.GetInstance().GetData(BattleType);
         return cfg == null ? 0 : cfg.angerMax;
+    }
+
+    /// <summary>
+    /// Installs 003's plug-in (GardeVanZoneFactory with its GardeVanFormula) and, when no
+    /// templates are set, reads them from the battle_unit and battle_skill tables.
+    /// </summary>
+    public void LoadTemplates()
+    {
+        if (TemplateManager.Factory == null)
+        {
+            TemplateManager.SetFactory(new GardeVanZoneFactory());
+        }
+        if (TemplatesMgr == null)
+        {
+            TemplatesMgr = new TemplateManager();
+            ((GardeVanConfig)TemplatesMgr.ExtConfig).Version = "1.0";
+            foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_skill"))
+            {
+                SkillTemplate skill = new SkillTemplate(Int(row, "ID"));
+                row.GetString("Name", ref skill.Name);
+                skill.Attack.Attack = Int(row, "Attack");
+                skill.AttackRange = Int(row, "AttackRange");
+                skill.CoolDownMS = Int(row, "CoolDownMS");
+                skill.ActionTimeMS = Int(row, "ActionTimeMS");
+                ((GardeVanSkillProperties)skill.Properties).SkillType = (GardeVanSkillType)Int(row, "SkillType");
+                string actions = "";
+                row.GetString("Actions", ref actions);
+                foreach (string action in actions.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] parts = action.Split(':');
+                    skill.ActionQueue.Add(new UnitActionData { ActionName = parts[0], TotalTimeMS = int.Parse(parts[1]) });
+                }
+                TemplatesMgr.AddSkill(skill);
+            }
+            foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_unit"))
+            {
+                UnitInfo unit = new UnitInfo();
+                unit.TemplateID = Int(row, "ID");
+                row.GetString("Name", ref unit.Name);
+                GardeVanUnitProperties p = (GardeVanUnitProperties)unit.Properties;
+                unit.HealthPoint = p.HP = Int(row, "HP");
+                p.MPMax = Int(row, "MPMax");
+                p.PhysicsAttack = Int(row, "PhysicsAttack");
+                p.PhysicsDefense = Int(row, "PhysicsDefense");
+                string skills = "";
+                row.GetString("Skills", ref skills);
+                foreach (string id in skills.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    unit.Skills.Add(new LaunchSkill(int.Parse(id)));
+                }
+                TemplatesMgr.AddUnit(unit);
+            }
+        }
+        if (DataRoot == null || DataRoot.Templates != TemplatesMgr)
+        {
+            DataRoot = new EditorTemplates(TemplatesMgr);
+        }
+    }
+
+    private static int Int(XSanguoUnitDimic row, string name)
+    {
+        int v = 0;
+        row.GetIntValue(name, ref v);
+        return v;
+    }
+
+    /// <summary>
+    /// Starts a battle of the two formations on this device (the sandbox), optionally recording
+    /// its replay and its validation log, and shows its controls.
+    /// </summary>
+    public void InitRuntime(List<XSanguoUnitDimic> ourFormate, List<XSanguoUnitDimic> ourRescue, List<XSanguoUnitDimic> enemyFormate,
+        List<XSanguoUnitDimic> enemyRescue, bool isRecordReplay, bool isRecordValidate)
+    {
+        LoadTemplates();
+        BattleExit();
+        clientRunTime = new RunTimeBattle(DataRoot, ourFormate, ourRescue, enemyFormate, enemyRescue, isRecordReplay, isRecordValidate);
+        clientBattle = clientRunTime;
+        PanelRuntimeControl.Show();
+    }
+
+    /// <summary>
+    /// Plays a recorded battle (a replay or a validation log) from the stream's position. The
+    /// record is read whole here, so the caller may close the stream afterwards.
+    /// </summary>
+    public void BattleRuntimeReplay(Stream stream, bool isValidate)
+    {
+        LoadTemplates();
+        BattleExit();
+        InputStream input = new InputStream(stream, TemplateManager.MessageCodec);
+        BattleRecordData head = BattleRecordData.DecodeHead(input);
+        List<BattleRecordData.EventLog> logs = new List<BattleRecordData.EventLog>();
+        while (!input.IsEnd)
+        {
+            logs.Add(BattleRecordData.DecodeLog(TemplatesMgr, input));
+        }
+        if (isShowLog)
+        {
+            Debuger.Log("replay " + head.Name + " of scene " + head.SceneID + ": " + logs.Count + " logs");
+        }
+        clientBattle = new ClientBattle(logs, isValidate);
+    }
+
+    /// <summary>
+    /// Leaves the battle being shown: its units and controls go.
+    /// </summary>
+    public void BattleExit()
+    {
+        if (clientBattle != null)
+        {
+            clientBattle.Dispose();
+        }
+        clientBattle = null;
+        clientRunTime = null;
+        if (PanelRuntimeControl.Get() != null)
+        {
+            Destroy(PanelRuntimeControl.Get().gameObject);
+        }
+        NGUIExtraPanel<PanelUnitControl>.Hide(0f);
+    }
+
+    /// <summary>
+    /// The opening story: its movie plays.
+    /// </summary>
+    public void StoryEnter()
+    {
+        MovieTextureCtrl.Play("opening.mp4", false);
+    }
+
+    void Update()
+    {
+        if (clientBattle != null)
+        {
+            clientBattle.Update();
+        }
     }
 }

@@ -103,20 +103,21 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
         }
         else
         {
+            // Saved as strings, as the fill above reads them (SetIntKeyValue stored none of them).
             tempStr = inputIP.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputIP", tempStr);
+                setting.SetStringKeyValue("inputIP", tempStr);
             }
             tempStr = inputReportName.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputReportName", tempStr);
+                setting.SetStringKeyValue("inputReportName", tempStr);
             }
             tempStr = inputCount.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputCount", tempStr);
+                setting.SetStringKeyValue("inputCount", tempStr);
             }
         }
     }
@@ -135,10 +136,13 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
             // The report path is resolved from the process working directory.
             reportName = Path.GetFullPath("./" + inputReportName.value);
             // 加载战报
-            FileStream fs = new FileStream(reportName, FileMode.Open, FileAccess.Read);
-            labelError.text = "战报大小:" + fs.Length.ToKB();
-            Debuger.LogError(labelError.text);
-            reportBytes = fs.ToArray();
+            // Closed once read, so the report file is not held open (and locked) after the run.
+            using (FileStream fs = new FileStream(reportName, FileMode.Open, FileAccess.Read))
+            {
+                labelError.text = "战报大小:" + fs.Length.ToKB();
+                Debuger.LogError(labelError.text);
+                reportBytes = fs.ToArray();
+            }
             count = inputCount.value.ParseToInt();
             // Settings are saved only after the file opened and the count parsed, because a
             // failure above jumps to the catch first.

@@ -70,9 +70,15 @@ public class PanelRuntime : NGUIExtraPanel<PanelRuntime>
             result = new XSanguoUnitDimic();
             string[] strArr = str.Split(',');
             result.templateID = int.Parse(strArr[0]);
-            result.prop = Util.BattleMgr.TemplatesMgr.getUnit(result.templateID).Properties as GardeVanUnitProperties;
+            // An unknown ID leaves prop null, so IsValidate reports it (reading the missing
+            // template's Properties threw before the check).
+            CommonAI.Zone.UnitInfo info = Util.BattleMgr.TemplatesMgr.getUnit(result.templateID);
+            result.prop = info == null ? null : info.Properties as GardeVanUnitProperties;
             // Starts the unit at full health by setting its maximum HP to the template HP.
-            result.prop.HPMax = result.prop.HP;
+            if (result.prop != null)
+            {
+                result.prop.HPMax = result.prop.HP;
+            }
             if (strArr.Length > 1)
             {
                 result.FormateSpeed = float.Parse(strArr[1]);
@@ -283,28 +289,33 @@ public class PanelRuntime : NGUIExtraPanel<PanelRuntime>
 
     void ClickBtnReplayRuntime(NGUIExtraControl sender)
     {
-        FileStream stream = new FileStream(ProjectSystem.StorageDir + "\\reports/Report_Replay.zip", FileMode.Open, FileAccess.Read);
-        MemoryStream mmStream = new MemoryStream();
-        // Saved replays are GZip-compressed. The data is unpacked into memory and rewound to the
-        // start before being passed to the replay.
-        stream.ExtDecompressToGZip(mmStream);
-        mmStream.Seek(0, SeekOrigin.Begin);
+        // The paths join with '/', which every platform reads ("\\" named a file "Storage\\reports"
+        // off Windows), and the streams are closed once the replay has read them.
+        using (FileStream stream = new FileStream(ProjectSystem.StorageDir + "/reports/Report_Replay.zip", FileMode.Open, FileAccess.Read))
+        using (MemoryStream mmStream = new MemoryStream())
+        {
+            // Saved replays are GZip-compressed. The data is unpacked into memory and rewound to
+            // the start before being passed to the replay.
+            stream.ExtDecompressToGZip(mmStream);
+            mmStream.Seek(0, SeekOrigin.Begin);
 
-        Util.BattleMgr.BattleRuntimeReplay(mmStream, false);
+            Util.BattleMgr.BattleRuntimeReplay(mmStream, false);
+        }
         GameObject.Destroy(gameObject);
         PanelRuntimeControl.Show();
     }
 
     void ClickBtnReplayValidate(NGUIExtraControl sender)
     {
-        FileStream fs = new FileStream(ProjectSystem.StorageDir + "\\reports/Report_Validate.zip", FileMode.Open, FileAccess.Read);
-        Debuger.LogError(fs.Length);
-
-        MemoryStream mmStream = new MemoryStream();
-        fs.ExtDecompressToGZip(mmStream);
-        Debuger.LogError(mmStream.Length);
-        mmStream.Seek(0, SeekOrigin.Begin);
-        Util.BattleMgr.BattleRuntimeReplay(mmStream, true);
+        using (FileStream fs = new FileStream(ProjectSystem.StorageDir + "/reports/Report_Validate.zip", FileMode.Open, FileAccess.Read))
+        using (MemoryStream mmStream = new MemoryStream())
+        {
+            Debuger.LogError(fs.Length);
+            fs.ExtDecompressToGZip(mmStream);
+            Debuger.LogError(mmStream.Length);
+            mmStream.Seek(0, SeekOrigin.Begin);
+            Util.BattleMgr.BattleRuntimeReplay(mmStream, true);
+        }
 
         GameObject.Destroy(gameObject);
         PanelRuntimeControl.Show();
@@ -312,9 +323,11 @@ public class PanelRuntime : NGUIExtraPanel<PanelRuntime>
 
     void OnBtnReplayPVPClick(NGUIExtraControl sender)
     {
-        FileStream stream = new FileStream(ProjectSystem.StorageDir + "\\reports/Report_Generate.zip", FileMode.Open, FileAccess.Read);
-        // This file is passed as it is, without decompressing.
-        Util.BattleMgr.BattleRuntimeReplay(stream, false);
+        using (FileStream stream = new FileStream(ProjectSystem.StorageDir + "/reports/Report_Generate.zip", FileMode.Open, FileAccess.Read))
+        {
+            // This file is passed as it is, without decompressing.
+            Util.BattleMgr.BattleRuntimeReplay(stream, false);
+        }
         GameObject.Destroy(gameObject);
     }
 
@@ -326,7 +339,14 @@ public class PanelRuntime : NGUIExtraPanel<PanelRuntime>
     void OnBtnReplayFillClick(NGUIExtraControl sender)
     {
         SettingData.Instance.SetStringKeyValue("inputFill", inputFill.value);
-        FileStream fs = new FileStream(ProjectSystem.StorageDir + "\\" + inputFill.value, FileMode.Open, FileAccess.Read);
+        using (FileStream fs = new FileStream(ProjectSystem.StorageDir + "/" + inputFill.value, FileMode.Open, FileAccess.Read))
+        {
+            ReplayFill(fs);
+        }
+    }
+
+    void ReplayFill(FileStream fs)
+    {
         if (fs.Length < 8)
         {
             Debuger.LogError(" stream.Length < 8,not right formate ");

@@ -1,11 +1,49 @@
 using System;
 using System.Collections.Generic;
+using GardeVanCommon.Plugin;
+using GardeVanCommon.Zone;
 
 /// <summary>
-/// A row of named values that a config parses its fields from.
+/// A row of named values that a config parses its fields from; in a battle, one unit of a
+/// formation: its template, side and slot, and the zone unit it became.
 /// </summary>
 public class XSanguoUnitDimic
 {
+    public int templateID;
+    public GardeVanUnitProperties prop;
+    /// <summary>
+    /// Attack speed rate the unit enters with (0 keeps the template's).
+    /// </summary>
+    public float FormateSpeed;
+    public int force;
+    /// <summary>
+    /// Slot in the formation: 0 to 8 in the line, 9 and up for rescue units.
+    /// </summary>
+    public int index;
+    public int rescueIndex;
+    /// <summary>
+    /// The zone object id, once the unit is on the field.
+    /// </summary>
+    public int ID;
+    public U3DZoneUnit unit;
+    public GardeVanUnit XUnit;
+    public bool IsInFeature;
+
+    public bool isValidateTemplateID
+    {
+        get { return prop != null; }
+    }
+
+    public float HPPercent
+    {
+        get { return unit == null || unit.MaxHP <= 0 ? 0 : (float)unit.HP / unit.MaxHP; }
+    }
+
+    public float MPercent
+    {
+        get { return unit == null || unit.MaxMP <= 0 ? 0 : (float)unit.MP / unit.MaxMP; }
+    }
+
     public Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>

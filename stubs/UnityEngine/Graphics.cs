@@ -103,6 +103,11 @@ namespace UnityEngine
 
         public int sortingOrder { get; set; }
 
+        // The renderer's lightmap (-1 for none) and its place in it.
+        public int lightmapIndex { get; set; } = -1;
+
+        public Vector4 lightmapScaleOffset { get; set; }
+
         public Material[] sharedMaterials
         {
             get { return mShared; }

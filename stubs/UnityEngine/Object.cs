@@ -107,6 +107,11 @@ namespace UnityEngine
             return all.Length > 0 ? all[0] : null;
         }
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
+        }
+
         public static Object[] FindObjectsOfType(Type type)
         {
             List<Object> found = new List<Object>();
