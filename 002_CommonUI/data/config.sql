@@ -90,3 +90,15 @@ INSERT INTO pve_stage_config VALUES (21, 'Gate', 'stage_21', 2, 1, 'P2');
 CREATE TABLE notify_config (ID INTEGER PRIMARY KEY, Hour INTEGER, Minute INTEGER, Text TEXT);
 INSERT INTO notify_config VALUES (1, 12, 0, 'Lunch: stamina is ready.');
 INSERT INTO notify_config VALUES (2, 18, 30, 'Dinner: stamina is ready.');
+
+-- Battle templates (BattleMgr.LoadTemplates): the units with their stats and skills, and the skills
+-- with their blow, range, cool-down, time to the blow, type (1 normal, 3 big) and actions (clip:ms).
+CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT);
+INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600');
+INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600');
+INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400');
+
+CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax INTEGER, PhysicsAttack INTEGER, PhysicsDefense INTEGER, Skills TEXT);
+INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001');
+INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005');
+INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001');

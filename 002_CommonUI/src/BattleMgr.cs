@@ -68,9 +68,11 @@ public class BattleMgr : MonoBehaviour
         return cfg == null ? 0 : cfg.angerMax;
     }
 
+    private bool mTablesLoaded;
+
     /// <summary>
-    /// Installs 003's plug-in (GardeVanZoneFactory with its GardeVanFormula) and, when no
-    /// templates are set, reads them from the battle_unit and battle_skill tables.
+    /// Installs 003's plug-in (GardeVanZoneFactory with its GardeVanFormula), makes the templates
+    /// when none are set, and adds the battle_unit and battle_skill tables to them once.
     /// </summary>
     public void LoadTemplates()
     {
@@ -82,6 +84,10 @@ public class BattleMgr : MonoBehaviour
         {
             TemplatesMgr = new TemplateManager();
             ((GardeVanConfig)TemplatesMgr.ExtConfig).Version = "1.0";
+        }
+        if (!mTablesLoaded)
+        {
+            mTablesLoaded = true;
             foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_skill"))
             {
                 SkillTemplate skill = new SkillTemplate(Int(row, "ID"));

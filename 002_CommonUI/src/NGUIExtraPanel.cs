@@ -91,8 +91,9 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
     /// <summary>
     /// The layout file Resources/&lt;prefab&gt;.prefab says what the prefab holds beyond the
     /// panel's widget fields, one line each: a component of the panel object ("Camera"), the
-    /// length of a widget array ("ourFormate 9", one element otherwise), or a widget inside a
-    /// widget ("sldHP.foregroundWidget UISprite").
+    /// length of a widget array ("ourFormate 9", one element otherwise), a widget inside a
+    /// widget ("sldHP.foregroundWidget UISprite"), or another component on a widget's object
+    /// ("labTemplate TweenPosition").
     /// </summary>
     private void Bind(string prefabName)
     {
@@ -139,10 +140,19 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
         {
             string[] parts = line.Trim().Split(' ');
             string[] path = parts[0].Split('.');
-            if (parts.Length == 2 && path.Length == 2)
+            int count;
+            if (parts.Length != 2 || int.TryParse(parts[1], out count))
             {
-                Component owner = (Component)GetType().GetField(path[0]).GetValue(this);
+                continue;
+            }
+            Component owner = (Component)GetType().GetField(path[0]).GetValue(this);
+            if (path.Length == 2)
+            {
                 owner.GetType().GetField(path[1]).SetValue(owner, Child(owner.transform, path[1], TypeOf(parts[1])));
+            }
+            else
+            {
+                owner.gameObject.AddComponent(TypeOf(parts[1]));
             }
         }
     }

@@ -86,6 +86,12 @@ namespace XSanguoClient.Battle
         /// </summary>
         private void Enter(XSanguoUnitDimic dimic, bool isRescue)
         {
+            // Only our line is checked for unknown templates; any other such unit stays out.
+            if (dimic.prop == null)
+            {
+                Debuger.LogError("no unit template " + dimic.templateID);
+                return;
+            }
             UnitInfo info = Scene.Templates.getUnit(dimic.templateID);
             info.Properties = dimic.prop;
             if (dimic.FormateSpeed > 0)

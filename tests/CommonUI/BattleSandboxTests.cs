@@ -1,0 +1,98 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using XSanguoClient.Battle;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    [Collection("GardeVan")]
+    public class BattleSandboxTests
+    {
+        private static string StartBattle(string our, string enemy, string button)
+        {
+            string dir = BattleEnv.Reset();
+            PanelRuntime.Show();
+            BattleEnv.Type("PanelRuntime/ourFormate4", our);
+            BattleEnv.Type("PanelRuntime/enemyFormate4", enemy);
+            BattleEnv.Click("PanelRuntime/" + button);
+            return dir;
+        }
+
+        // Job 1: the sandbox plays the typed formations on 003's local play until one side wins,
+        // records it, and the replay and the validation log play back to the same result.
+        [Fact]
+        public void SandboxBattleRecordsAndReplaysToTheSameResult()
+        {
+            StartBattle("101", "103", "btnPlayRecord");
+            RunTimeBattle battle = Util.BattleMgr.clientRunTime;
+            Assert.Same(battle, Util.BattleMgr.clientBattle);
+            Assert.NotNull(PanelRuntimeControl.Get());
+            PlayerLoop.RunFrame();
+            Assert.Equal(2, battle.Units.Count);
+            BattleEnv.RunBattle();
+            Assert.True(battle.IsWin);
+            Assert.True(battle.Scene.IsOver);
+            UnitMono enemy = battle.Units.Values.Single(u => u.unit.Force == 1);
+            Assert.True(enemy.unit.IsDead);
+            Assert.Equal("101", SettingData.Instance.GetStringKeyValue("Our_formate_4"));
+
+            foreach (string button in new[] { "btnReplayRuntime", "btnReplayValidate" })
+            {
+                Util.BattleMgr.clientBattle.ShowResult(true);
+                Assert.Null(Util.BattleMgr.clientBattle);
+                BattleEnv.Click("PanelRuntime/" + button);
+                ClientBattle replay = Util.BattleMgr.clientBattle;
+                Assert.IsNotType<RunTimeBattle>(replay);
+                BattleEnv.RunBattle();
+                Assert.True(replay.IsWin);
+                Assert.Equal(button == "btnReplayValidate", replay.IsValidate);
+                Assert.Equal(0, replay.Units.Values.Single(u => u.unit.Force == 1).unit.HP);
+            }
+        }
+
+        // The saved inputs fill the panel again; an unknown template is reported, not thrown.
+        [Fact]
+        public void SandboxReportsUnknownTemplate()
+        {
+            StartBattle("999", "102", "btnPlayNormal");
+            Assert.Null(Util.BattleMgr.clientBattle);
+            Assert.Contains("999", PanelRuntime.Get().labError.text);
+            PanelRuntime.Get().ourFormate[4].value = "101";
+            BattleEnv.Click("PanelRuntime/btnPlayNormal");
+            Assert.NotNull(Util.BattleMgr.clientRunTime);
+            Util.BattleMgr.clientBattle.ShowResult(true);
+            Assert.Equal("101", PanelRuntime.Get().ourFormate[4].value);
+            Assert.Equal("102", PanelRuntime.Get().enemyFormate[4].value);
+        }
+
+        // The runtime controls fill our side's anger and leave the battle for the sandbox.
+        [Fact]
+        public void RuntimeControlsAddAngerAndGoBack()
+        {
+            StartBattle("101", "102", "btnPlayNormal");
+            PlayerLoop.RunFrame();
+            BattleEnv.Click("PanelRuntimeControl/btnOurAddMP");
+            XSanguoUnitDimic our = Util.BattleMgr.clientRunTime.Units.Values.Single(u => u.unit.Force == 0).XUnitDimic;
+            Assert.Equal(our.XUnit.max_mp, our.XUnit.current_mp);
+            BattleEnv.Click("PanelRuntimeControl/btnBack");
+            Assert.Null(Util.BattleMgr.clientBattle);
+            PlayerLoop.RunFrame();
+            Assert.Null(PanelRuntimeControl.Get());
+            Assert.NotNull(GameObject.Find("PanelRuntime"));
+            Assert.Null(GameObject.Find("unit_" + our.ID));
+        }
+
+        // Replays read their files from StorageDir/reports (not "Storage\reports") and let them go.
+        [Fact]
+        public void ReplayReadsReportsFolderAndClosesTheFile()
+        {
+            StartBattle("101", "102", "btnPlayRecord");
+            BattleEnv.RunBattle();
+            Util.BattleMgr.clientBattle.ShowResult(true);
+            string report = ProjectSystem.StorageDir + "/reports/Report_Replay.zip";
+            BattleEnv.Click("PanelRuntime/btnReplayRuntime");
+            new FileStream(report, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+    }
+}
