@@ -1,0 +1,177 @@
+using System.Collections.Generic;
+using System.Linq;
+using CommonAI.Zone;
+using GardeVanCommon.Plugin;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    [Collection("GardeVan")]
+    public class BattleVisualTests
+    {
+        private static UnitMono Unit(int id, int templateID, byte force)
+        {
+            U3DZoneUnit unit = new U3DZoneUnit { ObjectID = id, TemplateID = templateID, Force = force, HP = 80, MaxHP = 100, MaxMP = 1000 };
+            UnitMono mono = UnitMono.Create(unit, new XSanguoUnitDimic { ID = id, templateID = templateID, force = force }, id, 0);
+            mono.namePanel = NamePanel.Show().setup(mono);
+            return mono;
+        }
+
+        private static Animation Anim(UnitMono mono)
+        {
+            return mono.animater.GetComponent<Animation>();
+        }
+
+        // Job 2: a sandbox battle's events drive its units: hits show falling numbers on the bars,
+        // the fallen unit fades out and goes, the winner plays its win pose.
+        [Fact]
+        public void BattleEventsDriveUnitVisuals()
+        {
+            BattleEnv.Reset();
+            PanelRuntime.Show();
+            BattleEnv.Type("PanelRuntime/ourFormate0", "101");
+            BattleEnv.Type("PanelRuntime/enemyFormate0", "103");
+            BattleEnv.Click("PanelRuntime/btnPlayNormal");
+            BattleEnv.RunBattle();
+            var units = Util.BattleMgr.clientRunTime.Units.Values;
+            UnitMono our = units.Single(u => u.unit.Force == 0);
+            UnitMono enemy = units.Single(u => u.unit.Force == 1);
+            Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
+            Assert.Equal(0f, enemy.namePanel.sldHP.value);
+            Assert.Equal(our.XUnitDimic.HPPercent, our.namePanel.sldHP.value);
+            Assert.True(Anim(our).IsPlaying("f_win"));
+            Assert.True(Anim(enemy).IsPlaying("f_dead"));
+            PlayerLoop.RunFrames(80);
+            Assert.True(enemy == null);
+            Assert.True(our != null);
+        }
+
+        // Actions play queued and then idle; a feature freezes every other unit, a buff lock
+        // outlasts a resume, and a dead unit fades out.
+        [Fact]
+        public void AnimaterQueuesActionsAndFreezesForFeatures()
+        {
+            BattleEnv.Reset();
+            UnitMono a = Unit(1, 101, 0);
+            UnitMono b = Unit(2, 102, 1);
+            PlayerLoop.RunFrame();
+            Assert.True(Anim(a).IsPlaying("f_idle"));
+            a.animater.PlayQueueAction(new List<UnitActionData> { new UnitActionData { ActionName = "f_attack01" } });
+            Assert.True(Anim(a).IsPlaying("f_attack01"));
+            PlayerLoop.RunFrames(40);
+            Assert.True(Anim(a).IsPlaying("f_idle"));
+
+            SignalSlot.ExcFeatureStart(1);
+            Assert.All(Anim(b).Cast<AnimationState>(), s => Assert.Equal(0f, s.speed));
+            Assert.All(Anim(a).Cast<AnimationState>(), s => Assert.Equal(1f, s.speed));
+            SignalSlot.ExcFeatureOver();
+            Assert.Equal(1f, Anim(b)["f_idle"].speed);
+            b.animater.buffLock(true);
+            SignalSlot.ExcBattlePauseEvent(false, true);
+            Assert.Equal(0f, Anim(b)["f_idle"].speed);
+
+            b.animater.PlayDead();
+            PlayerLoop.RunFrames(75);
+            Assert.True(b == null);
+        }
+
+        // The name panel: damage falls as "-n" (critical hits pop larger), healing rises as "+n",
+        // and the bars show a while after a change.
+        [Fact]
+        public void NamePanelShowsNumbersAndBars()
+        {
+            BattleEnv.Reset();
+            NamePanel panel = Unit(1, 101, 0).namePanel;
+            PlayerLoop.RunFrames(50);
+            Assert.False(panel.sldHP.gameObject.activeSelf);
+            panel.showHurt(25, false);
+            UILabel hurt = panel.GetComponentsInChildren<UILabel>().Last();
+            Assert.Equal("-25", hurt.text);
+            Assert.Equal(new Vector3(1.5f, 1.5f, 1), hurt.GetComponent<TweenScale>().to);
+            Assert.True(panel.sldHP.gameObject.activeSelf);
+            Assert.Equal(0.8f, panel.sldHP.value);
+            panel.showHurt(40, true);
+            Assert.Equal(new Vector3(2, 2, 1), panel.GetComponentsInChildren<TweenScale>().Last().to);
+            panel.showHurt(-30, false);
+            Assert.Contains(panel.GetComponentsInChildren<UILabel>(), l => l.text == "+30");
+            PlayerLoop.RunFrames(50);
+            Assert.False(panel.sldHP.gameObject.activeSelf);
+            Assert.False(hurt.gameObject.activeSelf);
+        }
+
+        // Floating hit numbers rise and go; the close-up camera and the black overlay last as long
+        // as the feature; the mask shows while its count is positive.
+        [Fact]
+        public void HitNumbersCloseUpAndMask()
+        {
+            BattleEnv.Reset();
+            HitHPPanel hits = HitHPPanel.Show();
+            PlayerLoop.RunFrame();
+            hits.showHitHpNum(new Vector3(10, 0, 0), 120, "hit");
+            GameObject hit = GameObject.Find("hit");
+            Assert.Equal("120", hit.GetComponent<UILabel>().text);
+            PlayerLoop.RunFrames(40);
+            Assert.True(hit == null);
+
+            PanelRuntime.Show();
+            BattleEnv.Type("PanelRuntime/ourFormate0", "101");
+            BattleEnv.Type("PanelRuntime/enemyFormate0", "102");
+            BattleEnv.Click("PanelRuntime/btnPlayNormal");
+            PlayerLoop.RunFrame();
+            UnitMono our = Util.BattleMgr.clientRunTime.Units.Values.Single(u => u.unit.Force == 0);
+            FrontCamera close = FrontCamera.Show();
+            close.StartFeature(our.unit.ObjectID, 1f);
+            Assert.True(close.GetComponent<Camera>().enabled);
+            Assert.True(TransparentBlack.Instance.gameObject.activeSelf);
+            Assert.True(our.XUnitDimic.IsInFeature);
+            PlayerLoop.RunFrames(35);
+            Assert.False(close.GetComponent<Camera>().enabled);
+            Assert.False(TransparentBlack.Instance.Visible);
+            Assert.False(our.XUnitDimic.IsInFeature);
+
+            MaskCamera mask = MaskCamera.Show();
+            mask.Fresh(2);
+            mask.Fresh(-1);
+            Assert.True(mask.Visible);
+            mask.Fresh(-1);
+            Assert.False(mask.Visible);
+        }
+
+        // The background map swaps when another one is asked for; a drop flies to its place; the
+        // one-on-one scene shoots arrows that go on arrival, and cleans up.
+        [Fact]
+        public void BackgroundDropsAndOneOnOne()
+        {
+            BattleEnv.Reset();
+            RuntimeBgMap.Instance.Visible = true;
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_a.assetBundles");
+            GameObject a = GameObject.Find("map_a");
+            RuntimeBgMap.Instance.Visible = false;
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_a.assetBundles");
+            Assert.True(a != null && !a.activeSelf);
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_b.assetBundles");
+            PlayerLoop.RunFrame();
+            Assert.True(a == null);
+            Assert.False(RuntimeBgMap.Instance.Visible);
+
+            LootItemMono loot = LootItemMono.show(Vector3.zero, new Vector3(4, 0, 2));
+            PlayerLoop.RunFrames(20);
+            Assert.Equal(new Vector3(4, 0, 2), loot.transform.position);
+            Assert.NotNull(loot.transform.Find("diaoluobaoxiang"));
+
+            OneVsOneLocal solo = Util.OneVsOneLocal;
+            Assert.False(Util.UIEffectCamera.gameObject.activeSelf);
+            solo.Play(new XSGValidateSoloEvent { ourTemplateID = 101, enemyTemplateID = 102, isSoloOver = true, ourRemainHP = 30, enemyRemainHP = 0 });
+            Assert.True(solo.isOurWin);
+            Assert.True(Util.UIEffectCamera.gameObject.activeSelf);
+            OneVsOneArrow arrow = solo.Shoot(true);
+            PlayerLoop.RunFrames(20);
+            Assert.True(arrow == null);
+            solo.CleanScene();
+            PlayerLoop.RunFrame();
+            Assert.Null(GameObject.Find("OneVsOne"));
+            Assert.False(Util.UIEffectCamera.gameObject.activeSelf);
+        }
+    }
+}
