@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Keeps its renderer's place in the scene's lightmaps (index and scale-offset), saved with the
-/// scene's lightmaps and given back to the renderer when it wakes.
+/// scene's lightmaps and given back to the renderer when it wakes with a saved place.
 /// </summary>
 public class RendererLightMapSetting : MonoBehaviour
 {
@@ -31,7 +31,7 @@ public class RendererLightMapSetting : MonoBehaviour
 
     void Awake()
     {
-        if (Application.isPlaying)
+        if (Application.isPlaying && lightmapIndex >= 0)
         {
             LoadSettings();
         }

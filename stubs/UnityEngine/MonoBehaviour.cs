@@ -80,6 +80,8 @@ namespace UnityEngine
                 }
                 return;
             }
+            // One physics step a frame, before Update.
+            GameObject.Invoke(this, "FixedUpdate", null);
             GameObject.Invoke(this, "Update", null);
         }
 
