@@ -1,31 +1,63 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 12 owns ObjectPoolData): a loaded bundle that clones its object onto a holder.
+/// One pooled asset loaded from a bundle, with the count of live copies made from it. A
+/// GameObject asset can be cloned; any other asset (a clip, a texture) is handed out as it is.
 /// </summary>
 public class ObjectPoolData
 {
-    private readonly string mName;
+    public string resName;
+    public ObjectPoolType poolType;
+    public Object asset;
+    public int refCount;
 
-    public ObjectPoolData(string name)
+    public ObjectPoolData(string resName, Object asset, ObjectPoolType poolType)
     {
-        mName = name;
+        this.resName = resName;
+        this.asset = asset;
+        this.poolType = poolType;
     }
 
     public bool IsCanClone
     {
-        get { return true; }
+        get { return asset is GameObject; }
     }
 
     /// <summary>
-    /// Puts a copy of the bundle's object under the holder, at its origin.
+    /// A new copy of the asset at the scene root; the copy holds a reference until destroyed.
     /// </summary>
-    public GameObject ApplyGameObject(GameObject holder, bool isActive)
+    public GameObject Clone()
     {
-        GameObject clone = new GameObject(mName);
-        clone.transform.parent = holder.transform;
-        clone.transform.localPosition = Vector3.zero;
-        clone.SetActive(isActive);
-        return clone;
+        GameObject go = (GameObject)Object.Instantiate(asset);
+        go.name = asset.name;
+        go.AddComponent<ObjectPoolMono>().data = this;
+        refCount++;
+        return go;
+    }
+
+    /// <summary>
+    /// Puts a copy of the asset under holder; isNormalize zeroes its local position and rotation.
+    /// </summary>
+    public GameObject ApplyGameObject(GameObject holder, bool isNormalize)
+    {
+        GameObject go = Clone();
+        go.transform.parent = holder.transform;
+        if (isNormalize)
+        {
+            Util.Normalize(go);
+        }
+        return go;
+    }
+
+    /// <summary>
+    /// Drops one reference; the last one returns a non-constant asset to the manager.
+    /// </summary>
+    public void Release()
+    {
+        refCount--;
+        if (refCount <= 0 && poolType != ObjectPoolType.CONSTANT)
+        {
+            ObjectPoolMgr.Instance.Unload(resName);
+        }
     }
 }

@@ -48,10 +48,12 @@ public class OneVsOneLocal : MonoBehaviour
     }
 
     /// <summary>
-    /// The scene goes and the effect camera hides.
+    /// The scene goes and the effect camera hides; the battle roots go too, the constant ones
+    /// stay.
     /// </summary>
     public void CleanScene()
     {
+        Util.clearBattle();
         if (scene != null)
         {
             Destroy(scene);

@@ -18,7 +18,8 @@ public class UnitMono : MonoBehaviour
 
     /// <summary>
     /// Builds the unit under the "BattleUnits" root at its zone position (zone y is the ground's
-    /// z). The model's animations are the standard clips and the actions of the unit's skills.
+    /// z). The model comes from the hero's bundle when it has loaded; its animations are the
+    /// standard clips and the actions of the unit's skills.
     /// </summary>
     public static UnitMono Create(U3DZoneUnit unit, XSanguoUnitDimic dimic, float x, float y)
     {
@@ -38,7 +39,16 @@ public class UnitMono : MonoBehaviour
 
         ObjectPoolMgr.Instance.Load("/res/xSanguo/hero/" + unit.TemplateID + ".assetBundles", delegate (string error, Object target)
         {
-            GameObject model = (GameObject)target;
+            // A unit whose model is missing still fights, as an empty model.
+            if (error != null)
+            {
+                Debuger.LogError(error);
+            }
+            if (go == null)
+            {
+                return;
+            }
+            GameObject model = target as GameObject ?? new GameObject(unit.TemplateID.ToString());
             model.transform.parent = go.transform;
             model.transform.localPosition = Vector3.zero;
             Animation animation = model.AddComponent<Animation>();

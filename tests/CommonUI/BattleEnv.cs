@@ -8,14 +8,18 @@ using Xunit;
 namespace Tests.CommonUI
 {
     /// <summary>
-    /// DataEnv's scene with what a battle shows on: the panels' layouts, the UI root, the main and
-    /// UI effect cameras, and 003's data root handed to BattleMgr.
+    /// DataEnv's scene with what a battle shows on: the models' bundles, the panels' layouts, the
+    /// UI root, the main and UI effect cameras, and 003's data root handed to BattleMgr.
     /// </summary>
     public static class BattleEnv
     {
         public static string Reset()
         {
-            string dir = DataEnv.Reset();
+            string dir = Bundles.Reset();
+            foreach (string model in new[] { "hero/101", "hero/102", "hero/103", "scene/black_transparent", "effect/diaoluobaoxiang", "scene/map_a", "scene/map_b" })
+            {
+                Bundles.Write(dir, "/res/xSanguo/" + model + ".assetBundles", Path.GetFileName(model) + ".prefab", new byte[0]);
+            }
             Directory.CreateDirectory(dir + "/Resources");
             foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data/Resources")))
             {

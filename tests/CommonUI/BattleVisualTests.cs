@@ -55,7 +55,7 @@ namespace Tests.CommonUI
             BattleEnv.Reset();
             UnitMono a = Unit(1, 101, 0);
             UnitMono b = Unit(2, 102, 1);
-            PlayerLoop.RunFrame();
+            PlayerLoop.RunFrames(5);
             Assert.True(Anim(a).IsPlaying("f_idle"));
             a.animater.PlayQueueAction(new List<UnitActionData> { new UnitActionData { ActionName = "f_attack01" } });
             Assert.True(Anim(a).IsPlaying("f_attack01"));
@@ -118,7 +118,7 @@ namespace Tests.CommonUI
             BattleEnv.Type("PanelRuntime/ourFormate0", "101");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "102");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
-            PlayerLoop.RunFrame();
+            PlayerLoop.RunFrames(3);
             UnitMono our = Util.BattleMgr.clientRunTime.Units.Values.Single(u => u.unit.Force == 0);
             FrontCamera close = FrontCamera.Show();
             close.StartFeature(our.unit.ObjectID, 1f);
@@ -145,18 +145,19 @@ namespace Tests.CommonUI
         {
             BattleEnv.Reset();
             RuntimeBgMap.Instance.Visible = true;
-            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_a.assetBundles");
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/xSanguo/scene/map_a.assetBundles");
+            PlayerLoop.RunFrames(3);
             GameObject a = GameObject.Find("map_a");
             RuntimeBgMap.Instance.Visible = false;
-            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_a.assetBundles");
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/xSanguo/scene/map_a.assetBundles");
             Assert.True(a != null && !a.activeSelf);
-            RuntimeBgMap.Instance.PreLoadBgMap("/res/bg/map_b.assetBundles");
-            PlayerLoop.RunFrame();
+            RuntimeBgMap.Instance.PreLoadBgMap("/res/xSanguo/scene/map_b.assetBundles");
+            PlayerLoop.RunFrames(3);
             Assert.True(a == null);
             Assert.False(RuntimeBgMap.Instance.Visible);
 
             LootItemMono loot = LootItemMono.show(Vector3.zero, new Vector3(4, 0, 2));
-            PlayerLoop.RunFrames(20);
+            PlayerLoop.RunFrames(25);
             Assert.Equal(new Vector3(4, 0, 2), loot.transform.position);
             Assert.NotNull(loot.transform.Find("diaoluobaoxiang"));
 
