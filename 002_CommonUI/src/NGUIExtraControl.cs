@@ -1,10 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// An NGUI control: it takes the clicks NGUI sends to its object while it is enabled and shown.
+/// Base of the NGUI add-on controls: NGUI's OnClick message reaches OnClick while the control can
+/// take events.
 /// </summary>
-public class NGUIExtraControl : MonoBehaviour
+public class NGUIExtraControl : NGUIExtraSubWidget
 {
+    /// <summary>
+    /// Events reach the control while it is enabled and shown.
+    /// </summary>
     public bool canHandleEvent()
     {
         return enabled && gameObject.activeInHierarchy;

@@ -80,7 +80,7 @@ namespace UnityEngine
                 }
                 return;
             }
-            // One physics step a frame, before Update.
+            // One physics step a frame.
             GameObject.Invoke(this, "FixedUpdate", null);
             GameObject.Invoke(this, "Update", null);
         }
