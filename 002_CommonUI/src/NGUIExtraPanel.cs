@@ -4,13 +4,26 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 9 owns NGUIExtraPanel&lt;T&gt;): the smallest NGUI panel base the battle panels
-/// need. CreateShow makes the panel object from its prefab, gives the panel's unset widget fields
-/// child nodes named after them (as the prefab's saved references would), and starts it.
+/// Interim (issue 9 owns NGUIExtraPanel&lt;T&gt;): the smallest NGUI panel base the battle and
+/// login panels need. CreateShow makes the panel object (with its UIPanel) from its prefab, gives
+/// the panel's unset widget fields child nodes named after them (as the prefab's saved references
+/// would), and starts it.
 /// </summary>
 public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
 {
     private static T sInstance;
+
+    /// <summary>The panel of the class, once shown (single panels only).</summary>
+    public static T Instance
+    {
+        get { return sInstance; }
+    }
+
+    /// <summary>Shows the single panel of the class, making it the first time.</summary>
+    public static T CreateShow(string name)
+    {
+        return CreateShow(true, name, true, null, false, false);
+    }
 
     /// <summary>
     /// isSingle keeps one panel of the type (an existing one is shown again); isUI puts it under
@@ -33,6 +46,10 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
         {
             go.transform.parent = parent;
         }
+        if (isUI)
+        {
+            go.AddComponent<UIPanel>();
+        }
         T panel = go.AddComponent<T>();
         panel.Bind(prefabName);
         if (isSingle)
@@ -53,7 +70,7 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
         return typeof(T).Name;
     }
 
-    public static void Hide(float delay)
+    public static void Hide(float delay = 0f)
     {
         if (sInstance != null)
         {

@@ -2,31 +2,17 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 56 owns PanelHeadTips): the panel of floating texts over the battle, here only
-/// its pool of labels. A label carries two fades, two moves and a scale; it goes back to the pool
-/// when its second fade ends.
+/// The NGUI panel that holds the tips shown over units' heads, shown from login on. Its labels
+/// are pooled: a label carries two fades, two moves and a scale, and goes back to the pool when
+/// its second fade ends.
 /// </summary>
-public class PanelHeadTips : MonoBehaviour
+public class PanelHeadTips : NGUIExtraPanel<PanelHeadTips>
 {
-    private static PanelHeadTips sInstance;
     private readonly List<UILabel> mLabels = new List<UILabel>();
 
-    public static PanelHeadTips Instance
+    public static void Show()
     {
-        get
-        {
-            if (sInstance == null)
-            {
-                GameObject go = new GameObject("PanelHeadTips");
-                GameObject root = GameObject.Find("UI Root");
-                if (root != null)
-                {
-                    go.transform.parent = root.transform;
-                }
-                sInstance = go.AddComponent<PanelHeadTips>();
-            }
-            return sInstance;
-        }
+        CreateShow("PanelHeadTips");
     }
 
     public UILabel ApplyLabel()

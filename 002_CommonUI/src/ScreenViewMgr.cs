@@ -1,14 +1,31 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 5): the screen manager; the live views sit under its object.
+/// The root screen layer, on its own object that lives across scenes.
 /// </summary>
-public class ScreenViewMgr : MonoBehaviour
+public class ScreenViewMgr : ScreenViewLayer
 {
     public static ScreenViewMgr instance;
 
-    void Awake()
+    public static ScreenViewMgr Instance
     {
-        instance = this;
+        get
+        {
+            if (instance == null)
+            {
+                GameObject go = new GameObject("ScreenViewMgr");
+                DontDestroyOnLoad(go);
+                instance = go.AddComponent<ScreenViewMgr>();
+            }
+            return instance;
+        }
+    }
+
+    void OnDestroy()
+    {
+        if (instance == this)
+        {
+            instance = null;
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace Tests.CommonUI
             cam.tag = "MainCamera";
             cam.AddComponent<Camera>();
             new GameObject("UiEffectCamera").AddComponent<Camera>();
+            PanelHeadTips.Show();
             // As entering the sandbox state does.
             Util.BattleMgr.LoadTemplates();
             PlayerLoop.RunFrame();
