@@ -1,6 +1,22 @@
 /// <summary>
-/// The runtime battle screen; registered at boot.
+/// The battle sandbox screen; registered at boot. Entering it loads the battle templates and shows
+/// the sandbox panel, where two formations are typed in and played, or a recorded battle is played
+/// back; leaving it ends the battle and closes the panel.
 /// </summary>
 public class StateRunTime : ScreenView
 {
+    public override void OnEnter()
+    {
+        Util.BattleMgr.LoadTemplates();
+        PanelRuntime.Show();
+    }
+
+    public override void OnExit()
+    {
+        Util.BattleMgr.BattleExit();
+        if (PanelRuntime.Instance != null)
+        {
+            Destroy(PanelRuntime.Instance.gameObject);
+        }
+    }
 }

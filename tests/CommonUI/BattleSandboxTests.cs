@@ -51,6 +51,26 @@ namespace Tests.CommonUI
             }
         }
 
+        // Job 1: the sandbox screen shows the sandbox panel; leaving it ends the battle.
+        [Fact]
+        public void SandboxScreenShowsPanelAndEndsBattleOnLeaving()
+        {
+            BattleEnv.Reset();
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateRunTime>("StateRunTime"));
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("StateEmpty"));
+            ScreenViewMgr.Instance.NavTo("StateRunTime");
+            BattleEnv.Type("PanelRuntime/ourFormate0", "102");
+            BattleEnv.Type("PanelRuntime/enemyFormate0", "101");
+            BattleEnv.Click("PanelRuntime/btnPlayNormal");
+            BattleEnv.RunBattle();
+            Assert.False(Util.BattleMgr.clientBattle.IsWin);
+            ScreenViewMgr.Instance.NavTo("StateEmpty");
+            PlayerLoop.RunFrame();
+            Assert.Null(Util.BattleMgr.clientBattle);
+            Assert.Empty(Object.FindObjectsOfType<UnitMono>());
+            Assert.Null(PanelRuntime.Instance);
+        }
+
         // The saved inputs fill the panel again; an unknown template is reported, not thrown.
         [Fact]
         public void SandboxReportsUnknownTemplate()
