@@ -12,7 +12,7 @@ public class XSanguoUnitDimic
     public int templateID;
     public GardeVanUnitProperties prop;
     /// <summary>
-    /// Attack speed rate the unit enters with (0 keeps the template's).
+    /// Speed the unit moves at in the battle (0 keeps the template's).
     /// </summary>
     public float FormateSpeed;
     public int force;

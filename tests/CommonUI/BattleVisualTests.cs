@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CommonAI.Zone;
+using com.GardeVan.Protocol;
 using GardeVanCommon.Plugin;
 using UnityEngine;
 using Xunit;
@@ -138,8 +139,9 @@ namespace Tests.CommonUI
             Assert.False(mask.Visible);
         }
 
-        // The background map swaps when another one is asked for; a drop flies to its place; the
-        // one-on-one scene shoots arrows that go on arrival, and cleans up.
+        // The background map swaps when another one is asked for; a drop flies to its place and
+        // shows its item when touched, or is collected by itself; the one-on-one scene shoots
+        // arrows that go on arrival, and cleans up.
         [Fact]
         public void BackgroundDropsAndOneOnOne()
         {
@@ -156,10 +158,24 @@ namespace Tests.CommonUI
             Assert.True(a == null);
             Assert.False(RuntimeBgMap.Instance.Visible);
 
-            LootItemMono loot = LootItemMono.show(Vector3.zero, new Vector3(4, 0, 2));
+            LootItemMono loot = LootItemMono.show(Vector3.zero, new Vector3(4, 0, 2), new ItemView { templateId = "3003", num = 2 });
             PlayerLoop.RunFrames(25);
             Assert.Equal(new Vector3(4, 0, 2), loot.transform.position);
-            Assert.NotNull(loot.transform.Find("diaoluobaoxiang"));
+            // The chest model's bone, which the blank model lacks.
+            new GameObject("baoxiang").transform.parent = loot.transform.Find("diaoluobaoxiang");
+            loot.OnClick();
+            Assert.Equal("3003 x2", PanelLootItem.Get().labName.text);
+            LootItemMono auto = LootItemMono.show(Vector3.zero, Vector3.one);
+            int collected = 0;
+            System.Action onCollect = () => collected++;
+            SignalSlot.CollectDropItem += onCollect;
+            PlayerLoop.RunFrames(5);
+            new GameObject("baoxiang").transform.parent = auto.transform.GetChild(0);
+            auto.AutoColect();
+            PlayerLoop.RunFrames(70);
+            SignalSlot.CollectDropItem -= onCollect;
+            Assert.Equal(1, collected);
+            Assert.True(auto == null);
 
             OneVsOneLocal solo = Util.OneVsOneLocal;
             Assert.False(Util.UIEffectCamera.gameObject.activeSelf);
