@@ -80,6 +80,11 @@ public class BattleMgr : MonoBehaviour
         {
             TemplateManager.SetFactory(new GardeVanZoneFactory());
         }
+        if (TemplatesMgr == null && DataRoot != null)
+        {
+            // A BattleMgr made again takes the process's templates.
+            TemplatesMgr = DataRoot.Templates;
+        }
         if (TemplatesMgr == null)
         {
             TemplatesMgr = new TemplateManager();
