@@ -78,7 +78,11 @@ namespace UnityEngine
                 {
                     StartCoroutine(e);
                 }
-                return;
+                // Update follows Start in the same frame, as in Unity.
+                if (mDestroyed || !isActiveAndEnabled)
+                {
+                    return;
+                }
             }
             // One physics step a frame.
             GameObject.Invoke(this, "FixedUpdate", null);
