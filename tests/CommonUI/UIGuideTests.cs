@@ -95,9 +95,10 @@ namespace Tests.CommonUI
             Assert.True(DisplayStage.Click("btn_ok"));
             Assert.Equal(false, lua.doString("return DataManager.role.ShowChenXiao"));
 
-            Util.BattleMgr.isRunTimeBattle = true;
+            // A runtime battle on (its fields do not matter to the guide).
+            Util.BattleMgr.clientBattle = (XSanguoClient.Battle.ClientBattle)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(XSanguoClient.Battle.RunTimeBattle));
             Assert.False(GuideUtil.NeedGuide(99));
-            Util.BattleMgr.isRunTimeBattle = false;
+            Util.BattleMgr.clientBattle = null;
             Assert.True(GuideUtil.NeedGuide(99));
         }
     }
