@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using com.GardeVan.Protocol;
 
 /// <summary>
@@ -29,5 +30,42 @@ public class PropsConfig
     public QualityColor qualityColor
     {
         get { return (QualityColor)ColorId; }
+    }
+    /// <summary>The items a chest shows, from ItemShow.</summary>
+    public List<DropItemInfo> ItemShowParsed
+    {
+        get { return ParseItemShow(ItemShow); }
+    }
+
+    /// <summary>
+    /// Reads "templateId:count;templateId:count" into the props it names (unknown ids are
+    /// skipped).
+    /// </summary>
+    public static List<DropItemInfo> ParseItemShow(string itemShow)
+    {
+        List<DropItemInfo> items = new List<DropItemInfo>();
+        if (string.IsNullOrEmpty(itemShow))
+        {
+            return items;
+        }
+        foreach (string part in itemShow.Split(';'))
+        {
+            string[] pair = part.Split(':');
+            PropsConfig cfg = GameConfigManager.Instance.propsConfig.QueryPropsById(pair[0].Trim());
+            if (cfg == null)
+            {
+                continue;
+            }
+            DropItemInfo info = new DropItemInfo();
+            info.id = cfg.ItemID;
+            info.name = cfg.Name;
+            info.quality = cfg.ColorId;
+            info.icon = cfg.Icon;
+            info.num = pair.Length > 1 ? int.Parse(pair[1]) : 1;
+            info.ItemType = GardeVanCommon.ItemType.ITEM_TYPE_PROPS;
+            info.PropsType = (PropsType)cfg.ItemTypeID;
+            items.Add(info);
+        }
+        return items;
     }
 }

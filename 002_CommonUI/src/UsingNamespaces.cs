@@ -1,3 +1,5 @@
 // Namespaces the forms and tips import that hold nothing they call.
 namespace XEngineActor { internal static class Marker { } }
 namespace MFUI.extend { internal static class Marker { } }
+namespace Engine.Utility { internal static class Marker { } }
+namespace GardeVan.Protocol { internal static class Marker { } }

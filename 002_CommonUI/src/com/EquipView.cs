@@ -8,6 +8,17 @@ namespace com.GardeVan.Protocol
         public string id;
         public string templateId;
         public EquipType type;
+        // What the client learns of an equip besides id, template and type (the stand-in server
+        // sends only those three; the rest stays at its defaults until set here).
+        public ItemType iType;
+        public int num;
+        public int level;
+        public byte star;
+        public int starExp;
+        public int battlePower;
+        public GrowableProperty[] growableProperties;
+        public Property[] properties;
+        public IntString[] gems;
 
         public EquipView()
         {
@@ -17,6 +28,14 @@ namespace com.GardeVan.Protocol
         {
             id = item.id;
             templateId = item.templateId;
+            iType = item.iType;
+            num = item.num;
+        }
+
+        /// <summary>A shallow copy (the arrays are shared).</summary>
+        public EquipView MemberwiseCopy()
+        {
+            return (EquipView)MemberwiseClone();
         }
 
         public void __read(Ice.BasicStream is__)
