@@ -114,3 +114,14 @@ CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax I
 INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001');
 INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005');
 INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001');
+
+-- Help texts (HelperConfig): the "?" buttons of the PvP, lead-skill and taunt screens.
+CREATE TABLE helper_config (ID INTEGER PRIMARY KEY, Content TEXT, IsEffect INTEGER);
+INSERT INTO helper_config VALUES (1, 'One on one: your champion duels the other side''s.', 1);
+INSERT INTO helper_config VALUES (2, 'Many on many: both line-ups fight.', 1);
+INSERT INTO helper_config VALUES (3, 'Lead skills: each position may carry one.', 1);
+INSERT INTO helper_config VALUES (4, 'Taunts: shown to the opponent before the fight.', 0);
+
+-- The line-up the first-battle guide shows (GuideHeroPosConfig): three heroes and their places.
+CREATE TABLE guide_hero_pos_config (HeroID1 INTEGER, HeroName1 TEXT, Pos1 INTEGER, HeroID2 INTEGER, HeroName2 TEXT, Pos2 INTEGER, HeroID3 INTEGER, HeroName3 TEXT, Pos3 INTEGER, Pos4 INTEGER, Words TEXT);
+INSERT INTO guide_hero_pos_config VALUES (101, 'Guan Yu', 4, 102, 'Zhang Fei', 3, 103, 'Zhuge Liang', 7, 5, 'Put Zhuge Liang behind the front.');

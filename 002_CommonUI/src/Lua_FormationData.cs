@@ -1,4 +1,5 @@
 using System;
+using com.GardeVan.Protocol;
 using SLua;
 using System.Collections.Generic;
 using LuaInterface;

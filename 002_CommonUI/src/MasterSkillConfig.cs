@@ -1,0 +1,11 @@
+/// <summary>
+/// A lead (master) skill a formation position carries: the skill template and where it sits.
+/// </summary>
+public class MasterSkillConfig
+{
+    public int ID { get; set; }
+    public int TemplateID { get; set; }
+    public string Name { get; set; }
+    public string Icon { get; set; }
+    public int Pos { get; set; }
+}
