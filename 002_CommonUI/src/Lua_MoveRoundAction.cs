@@ -1,4 +1,5 @@
 using System;
+using CommonUI.Action;
 using LuaInterface;
 using SLua;
 /// <summary>
