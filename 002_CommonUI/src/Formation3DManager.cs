@@ -2,7 +2,7 @@
 /// The 3D formation shown behind the forms. A form's help button turns its clicks off while the
 /// help is up.
 /// </summary>
-public class Formation3DManager
+public partial class Formation3DManager
 {
     private static Formation3DManager sInstance;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 /// server entry check, push, exit and reboot. The SDK answers through MFSDKCallBack, which calls
 /// the delegates set here.
 /// </summary>
-public class MFSDKWrapper
+public partial class MFSDKWrapper
 {
     public delegate void DelegateInitSuccess();
     public delegate void DelegateFail(string msg);
