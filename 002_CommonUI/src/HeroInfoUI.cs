@@ -6,7 +6,7 @@ using CommonUI.Node;
 /// The hero screen: a form with the stats tab and the skill tab of one hero out of the role's
 /// hero list, tab buttons and a close button.
 /// </summary>
-public class HeroInfoUI : MFUIFormBase
+public partial class HeroInfoUI : MFUIFormBase
 {
     public const int TAB_HEROVALUE = 0;
     public const int TAB_SKILL = 1;

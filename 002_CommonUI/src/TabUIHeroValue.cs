@@ -5,7 +5,7 @@ using CommonUI.Node;
 /// The stats tab of the hero screen: the hero card, the hero's life, attack and defence, its souls
 /// toward the next star, star-up, where to get souls, and the card detail.
 /// </summary>
-public class TabUIHeroValue : DisplayNode
+public partial class TabUIHeroValue : DisplayNode
 {
     public HeroInfoUI heroInfoUI;
     public UERoot mRoot;

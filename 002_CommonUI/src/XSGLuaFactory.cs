@@ -28,6 +28,8 @@ public class XSGLuaFactory : LuaFactory
         mSvr.init();
         IntPtr l = mSvr.luaState.L;
         // The wrappers that no binder names.
+        Lua_CommonAI_Zone_Instance_InstanceZoneObject.reg(l);
+        Lua_CommonAI_Zone_Instance_InstanceUnit.reg(l);
         Lua_CommonAI_Zone_LaunchSkill.reg(l);
         Lua_CommonAI_Zone_LaunchSpell.reg(l);
         Lua_CommonAI_Zone_SkillTemplate.reg(l);

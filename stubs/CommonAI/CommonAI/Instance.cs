@@ -181,6 +181,7 @@ namespace CommonAI.Zone.Instance
             if (mObjects.Remove(obj))
             {
                 obj.removed();
+                obj.leaveZone();
                 queueObjectEvent(obj, new RemoveObjectEvent());
             }
         }
@@ -212,7 +213,7 @@ namespace CommonAI.Zone.Instance
             }
             foreach (InstanceZoneObject o in mObjects.ToArray())
             {
-                if (mObjects.Contains(o)) o.update(UpdateIntervalMS);
+                if (mObjects.Contains(o) && !o.IsPaused) o.update(UpdateIntervalMS);
             }
             onUpdate();
             FlushEvents();
@@ -278,20 +279,140 @@ namespace CommonAI.Zone.Instance
         }
     }
 
-    public abstract class InstanceZoneObject
+    /// <summary>The root of everything in a zone.</summary>
+    public abstract class GameObject
     {
+    }
+
+    public abstract class InstanceZoneObject : GameObject
+    {
+        /// <summary>Objects made and not yet removed from their zone.</summary>
+        public static int ActiveObjectCount { get; private set; }
+
         public readonly int ID;
         public InstanceZone Parent { get; private set; }
         public float X { get; private set; }
         public float Y { get; private set; }
-        public float Direction { get; private set; }
+        public float Z { get; set; }
+        public float Direction { get; set; }
+        public string UnitTag { get; set; }
+        public bool Enable { get; set; }
+        public bool IsPaused { get; private set; }
+        public bool IsInZone { get; private set; }
         public virtual float BodySize { get { return 0.5f; } }
+        public virtual float BodyBlockSize { get { return BodySize; } }
+        public virtual float BodyHitSize { get { return BodySize; } }
+        public virtual float BodyHeight { get { return 2f; } }
+        public virtual bool Moveable { get { return true; } }
         public virtual bool ClientVisible { get { return true; } }
+        /// <summary>The shortest step an object takes in a second, and in one tick.</summary>
+        public float MinStepSec { get { return 0.1f; } }
+        public float MinStep { get { return MinStepSec * Parent.UpdateIntervalMS / 1000f; } }
+        /// <summary>Time since the object entered its zone.</summary>
+        public long PassTimeMS { get { return Parent.PassTimeMS - mAddedTimeMS; } }
+        /// <summary>The ground cell the object stands on (x + y * columns).</summary>
+        public int CurrentSpaceCellNode
+        {
+            get { return (int)(X / Parent.Data.Terrain.GridCellW) + (int)(Y / Parent.Data.Terrain.GridCellH) * Parent.Data.Terrain.XCount; }
+        }
+        /// <summary>What the last blocked step ran into: the ground, or another object.</summary>
+        public bool IntersectMap { get; private set; }
+        public InstanceZoneObject IntersectObj { get; private set; }
+        /// <summary>The position the clients were last told of.</summary>
+        public CommonAI.RTS.Vector2 SyncPos { get; private set; }
+        private long mAddedTimeMS;
 
         protected InstanceZoneObject(InstanceZone zone)
         {
             Parent = zone;
             ID = zone.NextID();
+            Enable = true;
+            IsInZone = true;
+            mAddedTimeMS = zone.PassTimeMS;
+            ActiveObjectCount++;
+        }
+
+        public void Pause(bool pause) { IsPaused = pause; }
+
+        public void setPos(float x, float y, bool sync)
+        {
+            setPos(x, y);
+            if (sync) GenSyncInfo();
+        }
+
+        /// <summary>Notes the position as told to the clients, and gives it.</summary>
+        public CommonAI.ZoneClient.SyncUnitInfo GenSyncInfo()
+        {
+            SyncPos = new CommonAI.RTS.Vector2(X, Y);
+            return new CommonAI.ZoneClient.SyncUnitInfo { ObjectID = ID, X = X, Y = Y, Z = Z, Direction = Direction };
+        }
+
+        /// <summary>Moves straight to a point at once (flying over what is in between).</summary>
+        public void flyTo(float x, float y, int timeMS)
+        {
+            faceTo(x, y);
+            setPos(x, y);
+        }
+
+        /// <summary>One tick's flight toward a point; true once there.</summary>
+        public bool flyToTarget(float x, float y, float speedSEC, int intervalMS)
+        {
+            return moveImpactTo(x, y, speedSEC, intervalMS);
+        }
+
+        public void flyToTargetTunning(float x, float y, float speedSEC, float tunning, int intervalMS)
+        {
+            moveImpactTo(x, y, speedSEC * (1 + tunning), intervalMS);
+        }
+
+        public void jumpTo(float x, float y, int timeMS, bool faceTarget)
+        {
+            if (faceTarget) faceTo(x, y);
+            setPos(x, y);
+        }
+
+        /// <summary>One tick's step toward a point at a speed.</summary>
+        public MoveBlockResult moveBlockTo(float x, float y, float speedSEC)
+        {
+            return moveBlockTo(x, y, speedSEC, Parent.UpdateIntervalMS);
+        }
+
+        /// <summary>Moves by an offset, stopped by what blocks.</summary>
+        public MoveBlockResult moveBlock(float dx, float dy)
+        {
+            float d = Dist(0, 0, dx, dy);
+            return moveBlockTo(X + dx, Y + dy, d * 1000f / Math.Max(1, Parent.UpdateIntervalMS), Parent.UpdateIntervalMS);
+        }
+
+        public bool moveImpact(float dx, float dy, int intervalMS)
+        {
+            float d = Dist(0, 0, dx, dy);
+            return moveImpactTo(X + dx, Y + dy, d * 1000f / Math.Max(1, intervalMS), intervalMS);
+        }
+
+        /// <summary>Moves a distance along an angle (radians) through other bodies.</summary>
+        public bool moveImpactDistance(float angle, float distance)
+        {
+            return moveImpact((float)Math.Cos(angle) * distance, (float)Math.Sin(angle) * distance, Parent.UpdateIntervalMS);
+        }
+
+        /// <summary>Steps toward a point, going round the bodies in the way (sideways).</summary>
+        public MoveBlockResult moveBypassTo(float x, float y, float speedSEC, int intervalMS)
+        {
+            MoveBlockResult r = moveBlockTo(x, y, speedSEC, intervalMS);
+            if (r.result == (byte)MoveBlockCarrier.Intersect && r.obj != null)
+            {
+                float a = (float)Math.Atan2(y - Y, x - X) + (float)Math.PI / 2;
+                float step = speedSEC * intervalMS / 1000f;
+                moveImpactTo(X + (float)Math.Cos(a) * step, Y + (float)Math.Sin(a) * step, speedSEC, intervalMS);
+            }
+            return r;
+        }
+
+        public MoveBlockResult moveBypass(float dx, float dy, int intervalMS)
+        {
+            float d = Dist(0, 0, dx, dy);
+            return moveBypassTo(X + dx, Y + dy, d * 1000f / Math.Max(1, intervalMS), intervalMS);
         }
 
         public TemplateManager Templates { get { return Parent.Templates; } }
@@ -303,6 +424,7 @@ namespace CommonAI.Zone.Instance
 
         internal virtual void added() { }
         internal virtual void removed() { }
+        internal void leaveZone() { if (IsInZone) { IsInZone = false; ActiveObjectCount--; } }
         internal abstract void update(int intervalMS);
 
         /// <summary>Steps toward a point, stopped by blocked ground and by other bodies.</summary>
@@ -311,8 +433,11 @@ namespace CommonAI.Zone.Instance
             var r = new MoveBlockResult();
             float nx, ny;
             bool end = Step(x, y, speedSEC, intervalMS, out nx, out ny);
+            IntersectMap = false;
+            IntersectObj = null;
             if (Parent.Data.Terrain.IsBlocked(nx, ny))
             {
+                IntersectMap = true;
                 r.result = (byte)MoveBlockCarrier.ObjectStucked;
                 return r;
             }
@@ -324,6 +449,7 @@ namespace CommonAI.Zone.Instance
                 {
                     r.result = (byte)MoveBlockCarrier.Intersect;
                     r.obj = u;
+                    IntersectObj = u;
                     return r;
                 }
             }

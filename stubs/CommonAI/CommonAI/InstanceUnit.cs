@@ -6,7 +6,7 @@ using CommonAI.Zone.Instance.Formula;
 
 namespace CommonAI.Zone.Instance
 {
-    public class InstanceUnit : InstanceZoneObject
+    public partial class InstanceUnit : InstanceZoneObject
     {
         public delegate void DeadHandler(InstanceUnit unit, InstanceUnit attacker);
         public delegate void RebirthHandler(InstanceUnit unit);
@@ -52,15 +52,15 @@ namespace CommonAI.Zone.Instance
 
         public UnitInfo Info { get { return info; } }
         public override float BodySize { get { return info.BodySize; } }
-        public int CurrentHP { get { return mHP; } protected set { mHP = Math.Max(0, Math.Min(value, mMaxHP)); } }
-        public int MaxHP { get { return mMaxHP; } }
+        public int CurrentHP { get { return mHP; } set { mHP = Math.Max(0, Math.Min(value, mMaxHP)); } }
+        public int MaxHP { get { return mMaxHP; } set { SetMaxHP(value, false); } }
         public int current_hp { get { return mHP; } set { CurrentHP = value; } }
-        public int CurrentMP { get { return mMP; } protected set { mMP = Math.Max(0, Math.Min(value, mMaxMP)); } }
-        public int MaxMP { get { return mMaxMP; } }
+        public int CurrentMP { get { return mMP; } set { mMP = Math.Max(0, Math.Min(value, mMaxMP)); } }
+        public int MaxMP { get { return mMaxMP; } set { SetMaxMP(value, false); } }
         public bool IsDead { get { return mDead; } }
         public bool IsActive { get { return !mDead && Parent != null; } }
         public bool IsStun { get { return mStunTimeMS > 0; } }
-        public float MoveSpeedSEC { get { return info.MoveSpeedSEC * (1 + mMoveSpeedPct / 100f); } }
+        public float MoveSpeedSEC { get { return (mMoveSpeedSEC > 0 ? mMoveSpeedSEC : info.MoveSpeedSEC) * (1 + mMoveSpeedPct / 100f); } }
         public State CurrentState { get; private set; }
         public IEnumerable<SkillState> SkillStatus { get { return mSkills; } }
         public IEnumerable<BuffState> Buffs { get { return mBuffs; } }
@@ -89,8 +89,10 @@ namespace CommonAI.Zone.Instance
 
         public void AddHP(int hp, InstanceUnit sender)
         {
-            if (mDead) return;
+            if (mDead || (hp < 0 && IsInvincible)) return;
+            int before = mHP;
             CurrentHP = mHP + hp;
+            if (sender != null && hp < 0) sender.Statistic.Damage += before - mHP;
             if (mHP <= 0) dead(sender);
         }
 
@@ -163,13 +165,16 @@ namespace CommonAI.Zone.Instance
 
         public BuffState GetBuffByID(int id) { return mBuffs.Find(b => b.ID == id); }
 
-        public BuffState AddBuff(BuffTemplate buff, InstanceUnit sender) { return addBuff(buff, sender, true); }
+        public BuffState AddBuff(BuffTemplate buff, InstanceUnit sender) { return doAddBuff(buff, sender, true); }
+
+        /// <summary>Adds or renews a buff; false when it was refused.</summary>
+        public bool addBuff(BuffTemplate buff, InstanceUnit sender, bool checkFormula) { return doAddBuff(buff, sender, checkFormula) != null; }
 
         /// <summary>
         /// Adds a buff, or renews it: an overlay buff gains a level up to MaxOverlay. With
         /// checkFormula the formula may refuse or change the buff first.
         /// </summary>
-        public BuffState addBuff(BuffTemplate buff, InstanceUnit sender, bool checkFormula)
+        private BuffState doAddBuff(BuffTemplate buff, InstanceUnit sender, bool checkFormula)
         {
             if (mDead) return null;
             if (checkFormula && !Parent.Formula.TryAddBuff(this, sender, ref buff)) return null;
@@ -206,6 +211,9 @@ namespace CommonAI.Zone.Instance
         private void dead(InstanceUnit attacker)
         {
             mDead = true;
+            DeadCount++;
+            LastDeadTimeMS = Parent.PassTimeMS;
+            if (attacker != null) attacker.Statistic.KillCount++;
             changeState(null);
             Parent.Formula.OnUnitDead(this, attacker);
             clearBuffs();
@@ -229,6 +237,7 @@ namespace CommonAI.Zone.Instance
                 return;
             }
             if (mStunTimeMS > 0) mStunTimeMS = Math.Max(0, mStunTimeMS - intervalMS);
+            updateTimers(intervalMS);
             foreach (SkillState ss in mSkills) ss.update(intervalMS);
             foreach (BuffState bs in mBuffs.ToArray())
             {

@@ -268,7 +268,77 @@ namespace CommonAI.Zone
         public List<LaunchSkill> Skills = new List<LaunchSkill>();
         public IUnitProperties Properties = TemplateManager.Factory.CreateUnitProperties();
 
-        public int ID { get { return TemplateID; } }
+        // What the editor sets besides: looks and effects, body, guard, recovery, drops, the bag,
+        // timings, triggers; the battle reads what it needs of them.
+        public bool IsElite;
+        public LaunchEffect SpawnEffect;
+        public LaunchEffect DeadEffect;
+        public LaunchEffect RemovedEffect;
+        public LaunchEffect CrushEffect;
+        public LaunchEffect DamageEffect;
+        public float BodyScale = 1;
+        public float BodyHeight = 2;
+        public float BodyHitSize = 0.5f;
+        public float GuardRangeLimit;
+        public float GuardRangeGroup;
+        public int Weight;
+        public bool IsMoveable = true;
+        public bool IsTurnable = true;
+        public int DamageTimeMS;
+        public List<LaunchTrigger> Triggers = new List<LaunchTrigger>();
+        public float LaunchSpellHeight;
+        public float LaunchSpellRadius;
+        public LaunchSpell DeadLaunchSpell;
+        public int HealthRecoveryPoint;
+        public int ManaRecoveryPoint;
+        public int RecoveryIntervalMS = 1000;
+        public int StaminaPoint;
+        public int GenExp;
+        public List<DropItemList> DropItemsSet = new List<DropItemList>();
+        public int DropMoney;
+        public int InventorySize;
+        public List<InventoryItem> InventoryList = new List<InventoryItem>();
+        public int LifeTimeMS;
+        public int SpawnTimeMS;
+        public int DeadTimeMS;
+        public string UserTag;
+        public bool IsDynamic;
+        public string[] Attributes = new string[0];
+
+        public int ID { get { return TemplateID; } set { TemplateID = value; } }
+        public int UTypeAsInt { get { return (int)UType; } }
+
+        public int GetID() { return TemplateID; }
+
+        /// <summary>The skill of this id among the base skill and the others, or null.</summary>
+        public LaunchSkill GetSkillByID(int id)
+        {
+            if (BaseSkillID != null && BaseSkillID.SkillID == id) return BaseSkillID;
+            return Skills.Find(s => s.SkillID == id);
+        }
+
+        /// <summary>The numbers that travel: id, name, type, HP, MP, speed and body.</summary>
+        public void WriteExternal(IOutputStream output)
+        {
+            output.PutS32(TemplateID);
+            output.PutUTF(Name);
+            output.PutS32((int)UType);
+            output.PutS32(HealthPoint);
+            output.PutS32(ManaPoint);
+            output.PutF32(MoveSpeedSEC);
+            output.PutF32(BodySize);
+        }
+
+        public void ReadExternal(IInputStream input)
+        {
+            TemplateID = input.GetS32();
+            Name = input.GetUTF();
+            UType = (UnitType)input.GetS32();
+            HealthPoint = input.GetS32();
+            ManaPoint = input.GetS32();
+            MoveSpeedSEC = input.GetF32();
+            BodySize = input.GetF32();
+        }
 
         public object Clone()
         {
