@@ -222,5 +222,31 @@ hard = Constants.PvEDifficultyType.DIFF_HERO");
             Assert.Equal("h2", line.GetFormationPos(Constants.HeroPositionType.Pos4).heroId);
             Assert.Equal(2.0, lua["hard"]);
         }
+
+        // Slips: byte[] and int[] fields take Lua tables (not only arrays from C#), and
+        // WaitForSeconds finds YieldInstruction registered as its parent.
+        [Fact]
+        public void ArraysFromTablesAndYieldInstruction()
+        {
+            HeroData hero = HeroEnv.Start("wrap1");
+            HeroInfoUI ui = new HeroInfoUI(hero, (byte)HeroInfoUI.TAB_HEROVALUE);
+            ui.Show();
+            LuaState lua = XSanguoLuaEngine.Lua;
+            lua["tab"] = ui.HeroValueTab;
+            lua.doString(@"
+tab.previousPropValues = { 10, 20, 30 }
+ladder = com.GardeVan.Protocol.MonthBattleMovieView()
+ladder.fightMovie = { 7, 8 }
+ladder.ladderScore = 12
+wait = UnityEngine.WaitForSeconds(0.5)
+yieldKind = type(UnityEngine.YieldInstruction) == 'table' and getmetatable(UnityEngine.YieldInstruction) ~= nil");
+            Assert.Equal(new[] { 10, 20, 30 }, ui.HeroValueTab.previousPropValues);
+            var ladder = (com.GardeVan.Protocol.MonthBattleMovieView)lua["ladder"];
+            Assert.Equal(new byte[] { 7, 8 }, ladder.fightMovie);
+            Assert.Equal(12, ladder.ladderScore);
+            Assert.IsType<UnityEngine.WaitForSeconds>(lua["wait"]);
+            Assert.Equal(true, lua["yieldKind"]);
+            ui.Close();
+        }
 }
 }
