@@ -1,6 +1,6 @@
 // Stand-in for the game server: a plain TCP server on 127.0.0.1 speaking the Ice protocol of this
 // stub. It plays the Glacier2 router (createSession, refreshSession, destroySession, addServant) and
-// the role object with its facets "" (role), "hero" and "item", answering from a small per-account
+// the role object with its facets "" (role), "hero", "item" and "faction", answering from a small per-account
 // state built from the requests. Invalid requests raise the user exception
 // ::com::GardeVan::Protocol::GameException { int code; string reason; }.
 using System;
@@ -55,6 +55,9 @@ namespace IceStub
             public long created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), pointTime;
             public List<Hero> heroes = new List<Hero>();
             public List<Item> items = new List<Item>();
+            // The faction copy: challenges left today, its monsters' HP, the last fight's result.
+            public int copyChallenges = 3, lastWin, lastStar;
+            public Dictionary<int, int> copyHp = new Dictionary<int, int>();
         }
 
         class Conn
@@ -213,7 +216,7 @@ namespace IceStub
                     else if (r[1] == "role" && c.account != null && r[0] == c.account)
                     {
                         Role role = roles[c.account];
-                        status = r[2] == "" ? RoleOp(role, r[3], o) : r[2] == "hero" ? HeroOp(role, r[3], d, o) : r[2] == "item" ? ItemOp(role, r[3], d, o) : (byte)3;
+                        status = r[2] == "" ? RoleOp(role, r[3], o) : r[2] == "hero" ? HeroOp(role, r[3], d, o) : r[2] == "item" ? ItemOp(role, r[3], d, o) : r[2] == "faction" ? FactionOp(role, r[3], d, o) : (byte)3;
                     }
                     else
                     {
@@ -533,6 +536,52 @@ namespace IceStub
                     reward.num += count * 5;
                     o.WriteSize(1);
                     WriteItem(reward, count * 5, o);
+                    return 0;
+            }
+            return 4;
+        }
+
+        // The faction copy: three challenges a day; the monsters keep the HP the client reports.
+        byte FactionOp(Role role, string op, Decoder d, Encoder o)
+        {
+            switch (op)
+            {
+                case "beginChallenge":
+                    if (role.copyChallenges <= 0)
+                    {
+                        throw new Refusal(9, "no faction challenges left today");
+                    }
+                    return 0;
+                case "endChallenge":
+                    int n = d.ReadSize();
+                    for (int i = 0; i < n; i++)
+                    {
+                        int template = d.ReadInt();
+                        role.copyHp[template] = d.ReadInt();
+                    }
+                    role.lastWin = d.ReadBool() ? 1 : 0;
+                    d.ReadBool();
+                    role.lastStar = d.ReadInt();
+                    role.copyChallenges--;
+                    return 0;
+                case "getRivalFormation":
+                    Role rival;
+                    if (!roles.TryGetValue(d.ReadString(), out rival))
+                    {
+                        throw new Refusal(2, "no such role");
+                    }
+                    o.WriteInt(rival.heroes.Sum(h => h.level * 100));
+                    return 0;
+                case "getBattleMovie":
+                    d.ReadInt();
+                    d.ReadInt();
+                    d.ReadBool();
+                    d.ReadBool();
+                    o.WriteInt(role.lastWin);
+                    o.WriteInt(role.lastStar);
+                    o.WriteInt(role.lastWin);
+                    o.WriteSize(0);
+                    o.WriteSize(0);
                     return 0;
             }
             return 4;

@@ -248,5 +248,27 @@ yieldKind = type(UnityEngine.YieldInstruction) == 'table' and getmetatable(Unity
             Assert.Equal(true, lua["yieldKind"]);
             ui.Close();
         }
+
+        // A session class through its wrapper: a faction copy fight starts, reports its monsters
+        // (an array from a Lua table) and its result, and its record comes back.
+        [Fact]
+        public void FactionSessionThroughScripts()
+        {
+            SessionEnv.Connect("faction1");
+            LuaState lua = LuaEngine.Start(LuaEngine.ShippedRoot);
+            lua["m"] = new com.GardeVan.Protocol.MonsterView { templateId = 301, hp = 40 };
+            lua.doString(@"
+FactionSession.StartChallenge(function(r)
+  started = true
+  FactionSession.EndChallenge({ m }, true, false, 2, function()
+    FactionSession.getBattleMovie(1, 0, true, false, function(movie) won, stars = movie.isWin, movie.starCount end)
+  end, function(e) failed = tostring(e) end)
+end, function(e) failed = tostring(e) end)");
+            Assert.True(UnityEngine.PlayerLoop.RunUntil(() => lua["stars"] != null || lua["failed"] != null));
+            Assert.Null(lua["failed"]);
+            Assert.Equal(true, lua["started"]);
+            Assert.Equal(1.0, lua["won"]);
+            Assert.Equal(2.0, lua["stars"]);
+        }
 }
 }
