@@ -132,8 +132,15 @@ public class MFUISkillItem : DisplayNode
             int level;
             hero.heroSkillLevels.TryGetValue(skillID, out level);
             hero.heroSkillLevels[skillID] = level + 1;
-            GameDataManager.Instance.roleData.UseSkillPoint(1);
+            RoleData role = GameDataManager.Instance.roleData;
+            bool full = mTab.SkillPoint >= role.skillPointConfig.maxPoint;
+            role.UseSkillPoint(1);
             mTab.SkillPoint = mTab.SkillPoint - 1;
+            if (full)
+            {
+                // Leaving the cap starts a full countdown (the setter counts one second off).
+                mTab.CurrCDTime = role.skillPointConfig.cdSeconds + 1;
+            }
             GameDataManager.Instance.roleData.ChangeYuanbao(-cost);
             if (!IsDispose)
             {

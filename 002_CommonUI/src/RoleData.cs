@@ -88,15 +88,22 @@ public class RoleData
     }
 
     /// <summary>
-    /// Spends points of the cached skill data after a level-up the server took.
+    /// Spends points of the cached skill data after a level-up the server took. Points spent from
+    /// the cap start the regeneration: a full interval from now, as the server counts it.
     /// </summary>
     public void UseSkillPoint(int count)
     {
-        if (skillData != null)
+        if (skillData == null || skillPointConfig == null)
         {
-            skillData.SkillPoint -= count;
-            skillData.InitSkillPoint -= count;
+            return;
         }
+        RefreshSkillData();
+        bool full = skillData.SkillPoint >= skillPointConfig.maxPoint;
+        skillData.SkillPoint -= count;
+        skillData.InitSkillPoint = skillData.SkillPoint;
+        skillData.LeftTimeSecs = full ? skillPointConfig.cdSeconds : skillData.LeftTimeSecsNow;
+        skillData.LeftTimeSecsNow = (int)skillData.LeftTimeSecs;
+        skillData.LastRefreshTime = UnityEngine.Time.realtimeSinceStartup;
     }
 
     /// <summary>

@@ -79,6 +79,14 @@ namespace Tests.CommonUI
             Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
             UIEnv.Seconds(1);
             Assert.Null(DisplayStage.Find("btn_queding"));
+
+            // Spent from the cap, the next point comes a full interval later.
+            Assert.False(DisplayStage.Find("lbl_cdtime") != null);
+            HeroEnv.Click("btn_shengji");
+            HeroEnv.Until(() => hero.heroSkillLevels[1002] == 2);
+            UIEnv.Seconds(2);
+            Assert.Equal("19", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("04:58", HeroEnv.Text("lbl_cdtime"));
         }
 
         // Job 3: no points, too few ingots, full points and the day's purchases used up each show
