@@ -118,7 +118,7 @@ public class HeroInfoUI : MFUIFormBase
     /// </summary>
     public void RefreshBtnWakeUp()
     {
-        UICompmentVisible("btn_juexing", hero.heroView.star >= 5 && !hero.IsAwaken);
+        SetVisible("btn_juexing", hero.heroView.star >= 5 && !hero.IsAwaken);
     }
 
     /// <summary>
@@ -128,10 +128,10 @@ public class HeroInfoUI : MFUIFormBase
     public void CheckAttendantRedDot(HeroData hero)
     {
         int seated = hero.heroView.attendants == null ? 0 : hero.heroView.attendants.Length;
-        UICompmentVisible("img_hongdian", seated < 6 && heroList != null && heroList.Count > 1);
+        SetVisible("img_hongdian", seated < 6 && heroList != null && heroList.Count > 1);
     }
 
-    private void UICompmentVisible(string name, bool visible)
+    private void SetVisible(string name, bool visible)
     {
         DisplayNode node = root.GetUI(name);
         if (node != null)
