@@ -22,8 +22,6 @@ namespace IceStub
         // Skill ids a summoned hero of a template starts with, at level 1; other templates get
         // template * 10 + 1.
         public Dictionary<int, int[]> HeroSkills = new Dictionary<int, int[]>();
-        // Hero templates a new role starts with.
-        public List<int> StartHeroes = new List<int>();
 
         TcpListener listener;
         Dictionary<string, Role> roles = new Dictionary<string, Role>();
@@ -312,27 +310,7 @@ namespace IceStub
             role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
             role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
             role.nextId = 4;
-            foreach (int tmp in StartHeroes)
-            {
-                AddHero(role, tmp);
-            }
             return role;
-        }
-
-        Hero AddHero(Role role, int tmp)
-        {
-            Hero h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
-            int[] skills;
-            if (!HeroSkills.TryGetValue(tmp, out skills))
-            {
-                skills = new int[] { tmp * 10 + 1 };
-            }
-            foreach (int skill in skills)
-            {
-                h.skills[skill] = 1;
-            }
-            role.heroes.Add(h);
-            return h;
         }
 
         static long Now()
@@ -387,7 +365,18 @@ namespace IceStub
                     {
                         throw new Refusal(1, "cannot summon hero " + tmp);
                     }
-                    WriteHero(role, AddHero(role, tmp), o);
+                    h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
+                    int[] skills;
+                    if (!HeroSkills.TryGetValue(tmp, out skills))
+                    {
+                        skills = new int[] { tmp * 10 + 1 };
+                    }
+                    foreach (int s in skills)
+                    {
+                        h.skills[s] = 1;
+                    }
+                    role.heroes.Add(h);
+                    WriteHero(role, h, o);
                     return 0;
                 case "setHeroEquip":
                     h = GetHero(role, d.ReadString());
