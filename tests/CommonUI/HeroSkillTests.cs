@@ -117,6 +117,16 @@ namespace Tests.CommonUI
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
+        // Job 3: a role that has not had the skill guide gets it on the level-up button.
+        [Fact]
+        public void SkillTabStartsItsGuide()
+        {
+            HeroData hero = HeroEnv.Start("skill6");
+            GameDataManager.Instance.roleData.roleView.completedGuides = null;
+            ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
+            Assert.True(UETutoialSystem.GetInstance().IsRunning);
+        }
+
         // Slip: the one-argument constructor left ParentUI null, and the exception swallowed in
         // Init left the tab without its skill rows.
         [Fact]

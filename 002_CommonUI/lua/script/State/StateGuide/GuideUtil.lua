@@ -21,4 +21,9 @@ function GuideUtil.btn_close(root, compmentRoot, force)
     GuideUtil.draw(root, compmentRoot, { { "btn_close", "tip", 0, 4, 0, 0, "" } }, force)
 end
 
+-- The skill tab's guide (GUIDE_INDEX_HERO_SKILL): one step on the skill level-up button.
+function GuideUtil.pve_guide_hero_add_skill(root, compmentRoot)
+    GuideUtil.draw(root, compmentRoot, { { "btn_shengji", "tip", 0, 4, 0, 0, "" } }, true)
+end
+
 return GuideUtil
