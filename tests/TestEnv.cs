@@ -18,7 +18,10 @@ namespace Tests
             string dir = Path.Combine(Path.GetTempPath(), "client-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir + "/StreamingAssets");
             File.WriteAllText(dir + "/config.json", Config);
-            Player.Host.Start(null, dir);
+            Player.Host.Stop();
+            Application.dataPath = dir;
+            Player.Host.RegisterAndroid();
+            PlayerLoop.RunFrame();
             return dir;
         }
 

@@ -26,9 +26,12 @@ public class LoginHttpAgent
 
     private static string GetLoginUrl(string relpath)
     {
-        // Each call rereads the base URL from config. This overwrites any LoginUrl set earlier,
-        // including the one GetNotices took from the address response.
-        LoginUrl = GetAddrUrl();
+        // Slip mended: each call reread the base URL from config, dropping the address that
+        // GetNotices fetched. The config is now only the fallback until an address is known.
+        if (string.IsNullOrEmpty(LoginUrl))
+        {
+            LoginUrl = GetAddrUrl();
+        }
         return LoginUrl + relpath;
     }
 
@@ -247,20 +250,23 @@ public class LoginHttpAgent
             }
 
             SelectResponse response = SelectResponse.ParseFromJsonMini(www.text);
-            // When parsing fails, response is null, and the next line dereferences it.
+            // When parsing fails, response is null.
             if (response == null || !response.Success)
             {
                 Debuger.Log("Select Response Parse Error.original text is : " + www.text);
                 // The token "timeout" means the login session has expired. The saved login session
                 // is cleared, so the user has to log in again.
-                if (response.Token == "timeout")
+                // Slip mended: response is null when the reply does not parse; that is reported
+                // as a failure instead of throwing here.
+                string token = response == null ? string.Empty : response.Token;
+                if (token == "timeout")
                 {
                     onFail(LangManager.GetMsg(LangMsgType.ErrorMsg, "network_16"));
                     LoginSession.Instance.Clear();
                 }
                 else 
                 {
-                    onFail(LangManager.GetMsg(LangMsgType.ErrorMsg, "network_17") + response.Token);
+                    onFail(LangManager.GetMsg(LangMsgType.ErrorMsg, "network_17") + token);
                 }
             }
             else
@@ -389,8 +395,11 @@ public class LoginResponse
         var serverList = data["serverList"] as Dictionary<string, object>;
         if (serverList != null)
         {
-            var lastLogin = serverList["lastLogin"] as List<Dictionary<string, object>>;
-            var totalList = serverList["totalList"] as List<Dictionary<string, object>>;
+            // Slip mended: MiniJSON makes List<object> of Dictionary<string, object>, never
+            // List<Dictionary<string, object>>, so these casts always gave null and dropped both
+            // lists.
+            var lastLogin = (serverList["lastLogin"] as List<object>)?.ConvertAll(o => o as Dictionary<string, object>);
+            var totalList = (serverList["totalList"] as List<object>)?.ConvertAll(o => o as Dictionary<string, object>);
 
             if (lastLogin != null)
             {
@@ -578,6 +587,11 @@ public class SelectResponse
         var response = new SelectResponse();
 
         var select = data as Dictionary<string, object>;
+        // A reply that is not a JSON object does not parse: null, as the caller expects.
+        if (select == null)
+        {
+            return null;
+        }
         object suc = null;
         object token = null;
         select.TryGetValue("success", out suc);

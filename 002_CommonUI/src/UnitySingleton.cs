@@ -1,24 +1,31 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 5): a hidden object kept over scene loads that hosts coroutines for classes
-/// that are not MonoBehaviours.
+/// A persistent object that runs coroutines for code that is not a component.
 /// </summary>
 public class UnitySingleton : MonoBehaviour
 {
-    private static UnitySingleton mInstance;
+    private static UnitySingleton sInstance;
 
     public static UnitySingleton Instance
     {
         get
         {
-            if (mInstance == null)
+            if (sInstance == null)
             {
                 GameObject go = new GameObject("UnitySingleton");
                 DontDestroyOnLoad(go);
-                mInstance = go.AddComponent<UnitySingleton>();
+                sInstance = go.AddComponent<UnitySingleton>();
             }
-            return mInstance;
+            return sInstance;
+        }
+    }
+
+    void OnDestroy()
+    {
+        if (sInstance == this)
+        {
+            sInstance = null;
         }
     }
 }
