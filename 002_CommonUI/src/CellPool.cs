@@ -3,34 +3,36 @@ using CommonUI.Node;
 using CommonUI.UI;
 
 /// <summary>
-/// Keeps the cells that left a scroll pane's view so that rows coming into view reuse them.
+/// The cells a grid pane has let go, kept for the rows that come into view next. A cell comes
+/// back here when it leaves the pane, if its container is this pool.
 /// </summary>
 public class CellPool
 {
-    private List<CellNode> mFree = new List<CellNode>();
+    private readonly List<CellNode> mFree = new List<CellNode>();
 
     public CellPool(UIScrollPan pan)
     {
-        pan.OnChildExitBounds += OnExit;
-    }
-
-    private void OnExit(int gx, int gy, DisplayNode node)
-    {
-        CellNode cell = node as CellNode;
-        if (cell != null && cell.container == this && !mFree.Contains(cell))
+        pan.OnChildExitBounds += (gx, gy, node) =>
         {
-            mFree.Add(cell);
-        }
+            CellNode cell = node as CellNode;
+            if (cell != null && cell.container == this && !mFree.Contains(cell))
+            {
+                mFree.Add(cell);
+            }
+        };
     }
 
-    /// <summary>A free cell (the one last showing this index if free), or null when none is free.</summary>
+    /// <summary>
+    /// A free cell for the row (the one that showed it last when there is one), or null when
+    /// none is free and the caller makes one.
+    /// </summary>
     public CellNode Get(int index)
     {
         if (mFree.Count == 0)
         {
             return null;
         }
-        CellNode cell = mFree.Find(c => c.index == index) ?? mFree[mFree.Count - 1];
+        CellNode cell = mFree.Find(c => c.index == index) ?? mFree[0];
         mFree.Remove(cell);
         return cell;
     }
@@ -39,10 +41,7 @@ public class CellPool
     {
         foreach (CellNode cell in mFree)
         {
-            if (!cell.IsDispose)
-            {
-                cell.Dispose();
-            }
+            cell.Dispose();
         }
         mFree.Clear();
     }

@@ -12,7 +12,7 @@ public class PanelHeadTips : NGUIExtraPanel<PanelHeadTips>
 
     public static void Show()
     {
-        CreateShow("PanelHeadTips");
+        CreateShow(true, "PanelHeadTips", true, null, false, false);
     }
 
     public UILabel ApplyLabel()

@@ -79,6 +79,14 @@ namespace Tests.CommonUI
             Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
             UIEnv.Seconds(1);
             Assert.Null(DisplayStage.Find("btn_queding"));
+
+            // Spent from the cap, the next point comes a full interval later.
+            Assert.False(DisplayStage.Find("lbl_cdtime") != null);
+            HeroEnv.Click("btn_shengji");
+            HeroEnv.Until(() => hero.heroSkillLevels[1002] == 2);
+            UIEnv.Seconds(2);
+            Assert.Equal("19", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("04:58", HeroEnv.Text("lbl_cdtime"));
         }
 
         // Job 3: no points, too few ingots, full points and the day's purchases used up each show
@@ -107,6 +115,16 @@ namespace Tests.CommonUI
             HeroEnv.Click("btn_goumai");
             Assert.Equal("今日购买次数已用完", HeroEnv.Text("lbl_biaoti"));
             Assert.Null(DisplayStage.Find("tbx_wenben"));
+        }
+
+        // Job 3: a role that has not had the skill guide gets it on the level-up button.
+        [Fact]
+        public void SkillTabStartsItsGuide()
+        {
+            HeroData hero = HeroEnv.Start("skill6");
+            GameDataManager.Instance.roleData.roleView.completedGuides = null;
+            ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
+            Assert.True(UETutoialSystem.GetInstance().IsRunning);
         }
 
         // Slip: the one-argument constructor left ParentUI null, and the exception swallowed in
