@@ -23,7 +23,7 @@ public class ComfirmPop : MFUIFormBase
         pop.AddOpacity();
         pop.LoadFromFile(LayoutFile, true);
         pop.mCallback = callback;
-        ((UELabel)pop.root.GetUI("lbl_biaoti")).Text = title ?? string.Empty;
+        ((UELabel)pop.root.GetUI("lbl_tishi")).Text = title ?? string.Empty;
         ((UELabel)pop.root.GetUI("lbl_neirong")).Text = msg ?? string.Empty;
         UETextButton ok = (UETextButton)pop.root.GetUI("btn_queding");
         UETextButton cancel = (UETextButton)pop.root.GetUI("btn_quxiao");

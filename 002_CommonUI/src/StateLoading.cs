@@ -19,6 +19,8 @@ public class StateLoading : ScreenView
 
     public override void OnEnter()
     {
+        // The remote asset server, whose version.json the version checks read.
+        AssetsUpdater.url = ((DictParam)AppConfig.Instance).GetString("AssetsUrl", AssetsUpdater.url);
         StartCoroutine(Load());
     }
 

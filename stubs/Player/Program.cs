@@ -61,6 +61,8 @@ namespace Player
             MFSDK.Password = config.TryGetValue("SdkPassword", out value) ? (string)value : null;
 
             RegisterAndroid();
+            // A new start of the app reads its config anew.
+            typeof(AppConfig).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             BuildScene(initState);
             PlayerLoop.RunFrame();
         }
@@ -104,7 +106,8 @@ namespace Player
             loading.SetActive(false);
 
             new GameObject("Systems").AddComponent<BattleMgr>();
-            new GameObject("LangManager").AddComponent<LangManager>();
+            // The scene's language manager comes with the built-in languages loaded.
+            new GameObject("LangManager").AddComponent<LangManager>().Reload();
             GameObject effectCamera = new GameObject("UiEffectCamera");
             effectCamera.AddComponent<Camera>();
 

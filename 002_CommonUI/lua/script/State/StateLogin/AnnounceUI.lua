@@ -1,5 +1,5 @@
--- The login server's announcement text (LoginUI.ShowAnnouncement): kept until closed, when the
--- callback runs.
+-- The login server's announcement text (LoginUI.ShowAnnouncement), kept with the callback that
+-- LoginUI hands over until the announcement is closed.
 local AnnounceUI = {}
 
 AnnounceUI.text = nil
@@ -11,11 +11,7 @@ end
 
 function AnnounceUI.Close()
     AnnounceUI.text = nil
-    local callback = AnnounceUI.callback
     AnnounceUI.callback = nil
-    if callback ~= nil then
-        callback()
-    end
 end
 
 return AnnounceUI

@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // Issue 5: the program's start, from the player's scene to the login screen.
+    [Collection("GardeVan")]
+    public class BootTests
+    {
+        [Fact]
+        public void StartRunsComMainThroughLoadingToTheLoginScreen()
+        {
+            BootEnv.Start("StateLogin");
+            com_main main = Camera.main.GetComponent<com_main>();
+            // Awake: config switches, loader, background, crash reporter.
+            Assert.True(Util.BattleMgr.isEnableLog && FileLog.IsOn && Loader.Debuger.EnableLog);
+            Assert.Equal(LoaderSourceType.MPQ, Util.BattleMgr.LOADER_SOURCE_TYPE);
+            Assert.NotNull(GameObject.Find("login_bg"));
+            // Start: frame rate, camera, navigation to StateLoading (initState has no live view).
+            Assert.Equal(30, Application.targetFrameRate);
+            Assert.Same(Camera.main, GlobalData.Instance.gameCamera);
+            Assert.True(main.ui_loading.activeSelf);
+            Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
+
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
+            // The first run exported the app package's assets; loading is hidden again.
+            Assert.True(File.Exists(ProjectSystem.AssetsRoot + "/version.json"));
+            Assert.False(main.ui_loading.activeSelf);
+            Assert.Equal(new object[] { false }, ScreenViewMgr.Instance.currentView.args);
+            string tree = BootEnv.Run("frames 5\ntree");
+            Assert.Contains("UEButton btn_jinru \"Enter\"", tree);
+            Assert.Contains("lbl_banben \"版本：1.0.0\"", tree);
+        }
+
+        [Fact]
+        public void SplashHandsOnToLoadingAndASecondRunExportsNothing()
+        {
+            BootEnv.Start(null, c => c.Replace("\"OpenCustomSplash\": 0", "\"OpenCustomSplash\": 1"));
+            Assert.Equal("StateSplash", ScreenViewMgr.Instance.currentState);
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLoading");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
+
+            // Same data folder again: the export is done, so loading goes straight on.
+            Player.Host.Start(null, BootEnv.Dir);
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
+            Assert.Null(GameObject.Find("AssetsExporter"));
+        }
+
+        [Fact]
+        public void PauseFocusAndDestroyReachScreensAndNotices()
+        {
+            BootEnv.Start();
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
+            GameObject main = Camera.main.gameObject;
+            main.SendMessage("OnApplicationPause", true);
+            Assert.True(NoticeManager.Instance.paused);
+            main.GetComponent<com_main>().enabled = false;
+            Assert.True(NoticeManager.Instance.paused);
+            main.GetComponent<com_main>().enabled = true;
+            Assert.False(NoticeManager.Instance.paused);
+
+            bool closed = false;
+            StateLoading.filesystem = new Closer(() => closed = true);
+            UnityEngine.Object.DestroyImmediate(main);
+            Assert.True(closed);
+            Assert.Null(StateLoading.filesystem);
+        }
+
+        class Closer : IDisposable
+        {
+            private Action mOnDispose;
+
+            public Closer(Action onDispose)
+            {
+                mOnDispose = onDispose;
+            }
+
+            public void Dispose()
+            {
+                mOnDispose();
+            }
+        }
+
+        [Fact]
+        public void ScreensNavigateWithArgsAndTheBackStackPops()
+        {
+            TestEnv.Reset();
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("A"));
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("B"));
+            ScreenViewMgr mgr = ScreenViewMgr.Instance;
+            mgr.NavToWithArgs("A", 1);
+            ScreenView a = mgr.currentView;
+            mgr.Push("B", 2);
+            Assert.Equal("B", mgr.currentState);
+            Assert.Equal(new object[] { 2 }, mgr.currentView.args);
+            Assert.False(a.isRunning);
+            Assert.Same(a, ScreenViewLayer.GetView("A"));
+            mgr.Pop();
+            Assert.Same(a, mgr.currentView);
+            Assert.True(a.isRunning);
+            mgr.Replace("B");
+            Assert.Equal(ScreenView.State.ENDED, a.state);
+            Assert.Null(ScreenViewLayer.GetView("A"));
+            mgr.NavBack();
+            Assert.Equal("B", mgr.currentState);
+            mgr.NavTo("missing");
+            Assert.Null(mgr.currentView);
+
+            NavOperationManager nav = NavOperationFactory.Manager(NavOperationType.PvE);
+            string shown = "";
+            nav.LogNavWithClear(() => shown += "1");
+            nav.LogNav(() => shown += "2", () => shown += "x");
+            nav.NavBack();
+            bool first = false;
+            nav.NavBack(() => first = true);
+            Assert.Equal("x1", shown);
+            Assert.True(first);
+        }
+
+        [Fact]
+        public void LoginStateStartsLuaMusicTipsAndOverlayAndRestartsClean()
+        {
+            BootEnv.Login();
+            Assert.Equal(true, XSanguoLuaEngine.Lua.doString("return StaticDatabase.Instance.isReady"));
+            Assert.True(GameObject.Find("MusicMgrInstance").GetComponent<AudioSource>().isPlaying);
+            Assert.True(PanelHeadTips.Instance.gameObject.activeSelf);
+            Assert.False(TransparentBlack.Instance.Visible);
+            LoginUI first = LoginUI.Inst;
+
+            // Entering again tears the used session down and builds a new form.
+            ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);
+            Assert.True(first.IsDispose);
+            Assert.Null(LoginSession.Instance.ServerList);
+            Assert.NotSame(first, LoginUI.Inst);
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            ScreenViewMgr.Instance.NavTo("StateEmpty");
+            Assert.Null(LoginUI.Inst);
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // Issue 6: sign-in, login server, announcements, server list, select and connect, driven as
+    // the player types them.
+    [Collection("GardeVan")]
+    public class LoginTests
+    {
+        [Fact]
+        public void SignInLogsInAndFillsTheLoginScreen()
+        {
+            BootEnv.Login();
+            // The configured account signed in; the address fetched from serverlist.txt was kept.
+            Assert.Equal("player1", LoginSession.Instance.AccountMeta);
+            Assert.Equal("dev", LoginSession.Instance.Tag);
+            Assert.Equal(3, LoginSession.Instance.ServerCount);
+            Assert.True(LoginSession.Instance.IsActive);
+            Assert.Equal("player1", PlayerPrefs.GetString("LastLoginName"));
+            Assert.Equal("player1", MFSDK.PushAccount);
+            // The last server played is preselected.
+            Assert.Equal("Server Two", BootEnv.Text("lbl_server"));
+            Assert.Equal("02区 ", BootEnv.Text("lbl_qu"));
+        }
+
+        [Fact]
+        public void AWrongPasswordShowsTheServersMessage()
+        {
+            BootEnv.Start(null, c => c.Replace("\"SdkPassword\": \"123123\"", "\"SdkPassword\": \"bad\""));
+            BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == "wrong password");
+            Assert.Null(LoginSession.Instance.ServerList);
+        }
+
+        [Fact]
+        public void AnnouncementsShowAndCloseToTheCartoon()
+        {
+            BootEnv.Login();
+            BootEnv.Until(() => BootEnv.Run("tree").Contains("lbl_biaoti \"Welcome\""));
+            Assert.Contains("ChatRichTextLabel  \"Welcome to the test server.", BootEnv.Run("frames 2\ntree"));
+            BootEnv.Run("click btn_guanbi\nframes 1");
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_guanbi"));
+            Assert.True(GameObject.Find("UI Root/login_cartoon").activeSelf);
+
+            // The login server's announcement text goes to the Lua AnnounceUI.
+            LoginUI.Inst.ShowAnnouncement("Maintenance at 5", () => { });
+            Assert.Equal("Maintenance at 5", XSanguoLuaEngine.Lua.doString("return require('script.State.StateLogin.AnnounceUI').text"));
+        }
+
+        [Fact]
+        public void NoAnnouncementsStillOpenAnEmptyPopup()
+        {
+            // Slip mended: a null noticeList threw in the notices callback.
+            BootEnv.Login(null, a => a.Substring(0, a.IndexOf("\"announcements\"")) + "\"announcements\": [] }");
+            BootEnv.Until(() => global::CommonUI.Node.DisplayStage.Find("btn_guanbi") != null);
+            Assert.DoesNotContain("ActivityTitleCell", BootEnv.Run("tree"));
+        }
+
+        [Fact]
+        public void ThePickerSelectsAServerAndEnterConnectsToTheGameServer()
+        {
+            BootEnv.Login();
+            string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
+            Assert.Contains("UEButton last_2", tree);
+            Assert.Contains("UEButton server_3", tree);
+            BootEnv.Run("click server_1");
+            Assert.Equal("Server One", BootEnv.Text("lbl_server"));
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_2"));
+
+            BootEnv.Run("click btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainLoading");
+            Assert.Equal(GameSession.State.Connected, GameSession.Instance.state);
+            Assert.Equal(1, GameSession.Instance.server.ID);
+            Assert.Equal("player1", GameSession.Instance.uid);
+            Assert.False(string.IsNullOrEmpty(GameSession.Instance.token));
+            Assert.Null(LoginUI.Inst);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));
+        }
+
+        [Fact]
+        public void ARefusedConnectionIsReportedAndLoginStays()
+        {
+            BootEnv.Login();
+            Player.Host.GameServer.Stop();
+            StringWriter log = new StringWriter();
+            TextWriter console = Console.Error;
+            Console.SetError(log);
+            try
+            {
+                BootEnv.Run("click btn_jinru");
+                BootEnv.Until(() => log.ToString().Contains("GameSession: connect failed"));
+                BootEnv.Run("frames 2");
+            }
+            finally
+            {
+                Console.SetError(console);
+            }
+            Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));
+        }
+
+        [Fact]
+        public void AnExpiredSessionSendsThePlayerBackToSignIn()
+        {
+            BootEnv.Login();
+            string error = null;
+            LoginHttpAgent.Select(1, "stale", token => { }, msg => error = msg);
+            BootEnv.Until(() => error != null);
+            Assert.Equal(LangManager.GetMsg(LangMsgType.ErrorMsg, "network_16"), error);
+            Assert.Null(LoginSession.Instance.ServerList);
+            Assert.Equal(string.Empty, BootEnv.Text("lbl_server"));
+        }
+
+        [Fact]
+        public void AnInactiveAccountIsAskedForACodeThatIsRefused()
+        {
+            BootEnv.Login(c => c.Replace("player1", "newbie"));
+            Assert.False(LoginSession.Instance.IsActive);
+            BootEnv.Run("click btn_guanbi\ntype tbx_jihuoma ABC123\nclick btn_queding");
+            BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == "invalid activation code");
+            Assert.False(LoginSession.Instance.IsActive);
+            // Enter does nothing while the account is inactive.
+            BootEnv.Run("click btn_jinru\nframes 5");
+            Assert.Null(GameSession.Instance.server);
+        }
+
+        [Fact]
+        public void ANewerRemoteVersionOffersARebootAndTheSameGoesOn()
+        {
+            BootEnv.Login();
+            AssetsVersionChecker.checkVersion(true);
+            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_queding"));
+
+            Player.Host.LoginServer.Version = "1.0.1";
+            int reboots = MFSDK.Reboots;
+            AssetsVersionChecker.checkVersion(true);
+            BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "发现新版本");
+            BootEnv.Run("click btn_queding");
+            Assert.Equal(reboots + 1, MFSDK.Reboots);
+        }
+
+        [Fact]
+        public void TheTestAccountWindowSignsInThroughYhtAndLogsIn()
+        {
+            BootEnv.Login();
+            PlayerPrefs.SetString("mfsdk_name", "demo");
+            TestAccountUI window = Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
+            window.onLoginSuccess = (name, sign, time) => LoginUI.Inst.TestLogin(name, sign, time, null, null);
+            LoginSession.Instance.Clear();
+            window.StartCoroutine(window.sdklogin());
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("demo", LoginSession.Instance.AccountMeta);
+        }
+
+        [Fact]
+        public void SwitchingAccountReplaysTheNewSignIn()
+        {
+            BootEnv.Login();
+            MFSDKWrapper.Instance.SwitchAccount();
+            Assert.Null(LoginSession.Instance.ServerList);
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("player1", LoginSession.Instance.AccountMeta);
+
+            // Slip mended: the result handed over is replayed, not a fresh SDK sign-in (which
+            // would sign player1 in again).
+            StateLogin login = (StateLogin)ScreenViewMgr.Instance.currentView;
+            login.OnUserSwitchAccountSuc(new LoginResultBrief { username = "demo", sign = "", time = "1" });
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("demo", LoginSession.Instance.AccountMeta);
+        }
+
+        [Fact]
+        public void RepliesThatDoNotParseAreFailuresAndServerListsParse()
+        {
+            // Slip mended: a select reply that is not JSON gave a null response that was read.
+            Assert.Null(SelectResponse.ParseFromJsonMini("<html>"));
+            // Slip mended: the strict parser cast to a list type MiniJSON never makes.
+            LoginResponse r = LoginResponse.ParseFromJson("{\"errorMsg\":\"\",\"account\":\"a\",\"sessionId\":\"s\",\"announcement\":\"\","
+                + "\"serverList\":{\"lastLogin\":[{\"id\":2}],\"totalList\":[{\"id\":1},{\"id\":2}]}}");
+            Assert.Equal(2, r.LastLoginedServers[0].ID);
+            Assert.Equal(2, r.TotalServerList.Count);
+        }
+    }
+}
