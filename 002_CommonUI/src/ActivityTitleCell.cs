@@ -8,6 +8,9 @@ using CommonUI.UI;
 /// </summary>
 public class ActivityTitleCell : CellNode
 {
+    /// <summary>The cell's own copy of the title template.</summary>
+    public UICompment root;
+
     public UEToggleButton tbn_gganniu;
     public UELabel lbl_biaoti;
 

@@ -1,40 +1,76 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 9 owns NGUIExtraPanel&lt;T&gt;): an NGUI panel of its own under the UI Root, one
-/// per panel class, made the first time it is shown.
+/// Base of the NGUI panels: a panel is made from the prefab of its name, shown under the NGUI
+/// root (or a given parent), and hidden by destroying it. A single panel is shown once; showing
+/// it again gives the one on screen.
 /// </summary>
-public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
+public class NGUIExtraPanel<T> : NGUIExtraSubWidget where T : NGUIExtraPanel<T>
 {
-    public static T Instance { get; private set; }
+    private static T sInstance;
 
-    /// <summary>Shows the panel, making it (an object with a UIPanel, named name) the first time.</summary>
-    public static T CreateShow(string name)
+    /// <summary>
+    /// single: one panel of this kind at a time. inUI: under the NGUI root (when no parent is
+    /// given). animate and modal choose show effects that draw no differently here.
+    /// </summary>
+    public static T CreateShow(bool single, string prefabName, bool inUI, Transform parent, bool animate, bool modal)
     {
-        if (Instance == null)
+        if (single && sInstance != null)
         {
-            GameObject go = new GameObject(name);
-            go.transform.parent = Util.UIRoot.transform;
-            go.AddComponent<UIPanel>();
-            Instance = go.AddComponent<T>();
+            sInstance.gameObject.SetActive(true);
+            return sInstance;
         }
-        Instance.gameObject.SetActive(true);
-        return Instance;
+        GameObject prefab = Resources.Load<GameObject>(prefabName);
+        GameObject go = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject();
+        go.name = prefabName;
+        if (parent == null && inUI && Util.NGUIRoot != null)
+        {
+            parent = Util.NGUIRoot.transform;
+        }
+        if (parent != null)
+        {
+            go.transform.parent = parent;
+        }
+        T panel = go.GetComponent<T>();
+        if (panel == null)
+        {
+            panel = go.AddComponent<T>();
+        }
+        if (single)
+        {
+            sInstance = panel;
+        }
+        return panel;
     }
 
+    /// <summary>
+    /// The single panel on screen, or null.
+    /// </summary>
+    public static T Get()
+    {
+        return sInstance;
+    }
+
+    public static string GetClassName()
+    {
+        return typeof(T).Name;
+    }
+
+    /// <summary>
+    /// Destroys the single panel after delay seconds.
+    /// </summary>
     public static void Hide(float delay = 0f)
     {
-        if (Instance != null)
+        if (sInstance != null)
         {
-            Instance.gameObject.SetActive(false);
+            Object.Destroy(sInstance.gameObject, delay);
+            sInstance = null;
         }
     }
 
-    void OnDestroy()
+    public bool Visible
     {
-        if (Instance == this)
-        {
-            Instance = null;
-        }
+        get { return gameObject.activeSelf; }
+        set { gameObject.SetActive(value); }
     }
 }

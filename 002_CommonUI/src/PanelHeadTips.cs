@@ -5,6 +5,6 @@ public class PanelHeadTips : NGUIExtraPanel<PanelHeadTips>
 {
     public static void Show()
     {
-        CreateShow("PanelHeadTips");
+        CreateShow(true, "PanelHeadTips", true, null, false, false);
     }
 }

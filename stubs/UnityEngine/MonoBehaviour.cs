@@ -78,8 +78,14 @@ namespace UnityEngine
                 {
                     StartCoroutine(e);
                 }
-                return;
+                // Update follows Start in the same frame, as in Unity.
+                if (mDestroyed || !isActiveAndEnabled)
+                {
+                    return;
+                }
             }
+            // One physics step a frame.
+            GameObject.Invoke(this, "FixedUpdate", null);
             GameObject.Invoke(this, "Update", null);
         }
 

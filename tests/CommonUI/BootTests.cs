@@ -125,7 +125,7 @@ namespace Tests.CommonUI
             BootEnv.Login();
             Assert.Equal(true, XSanguoLuaEngine.Lua.doString("return StaticDatabase.Instance.isReady"));
             Assert.True(GameObject.Find("MusicMgrInstance").GetComponent<AudioSource>().isPlaying);
-            Assert.True(PanelHeadTips.Instance.gameObject.activeSelf);
+            Assert.True(PanelHeadTips.Get().gameObject.activeSelf);
             Assert.False(TransparentBlack.Instance.Visible);
             LoginUI first = LoginUI.Inst;
 
