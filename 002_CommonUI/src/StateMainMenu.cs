@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 5): the main-city state, with the building lookups Util makes.
+/// The main-city state; registered at boot, with the building lookups Util makes.
 /// </summary>
 public class StateMainMenu : ScreenView
 {
