@@ -129,6 +129,14 @@ namespace Tests.CommonUI
             Assert.False(TransparentBlack.Instance.Visible);
             LoginUI first = LoginUI.Inst;
 
+            // The back key asks to quit; a second press closes the question.
+            Input.PressKey(KeyCode.Escape);
+            PlayerLoop.RunFrames(2);
+            Assert.Equal("退出游戏", BootEnv.Text("lbl_tishi"));
+            Input.PressKey(KeyCode.Escape);
+            PlayerLoop.RunFrames(15);
+            Assert.Null(BootEnv.Text("lbl_tishi"));
+
             // Entering again tears the used session down and builds a new form.
             ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);
             Assert.True(first.IsDispose);
