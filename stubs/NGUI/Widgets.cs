@@ -161,18 +161,6 @@ public static class Localization
             return names;
         }
     }
-
-    // The text of key in the current language, or the key itself.
-    public static string Get(string key)
-    {
-        Dictionary<string, string> table;
-        string value;
-        if (tables.TryGetValue(language, out table) && table.TryGetValue(key, out value))
-        {
-            return value;
-        }
-        return key;
-    }
 }
 
 // Text layout with the current settings: a fixed-width font of fontSize, wrapped at rectWidth.
