@@ -23,6 +23,9 @@ namespace Tests.CommonUI
             Assert.Same(Camera.main, GlobalData.Instance.gameCamera);
             Assert.True(main.ui_loading.activeSelf);
             Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
+            Assert.NotNull(Scheduler.Instance);
+            Assert.NotNull(GameObject.Find("MFSDKCallBack"));
+            Assert.NotNull(GameObject.Find("AsyncDispatcher"));
 
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
             // The first run exported the app package's assets; loading is hidden again.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -22,6 +23,7 @@ namespace Tests.CommonUI
             Assert.True(LoginSession.Instance.IsActive);
             Assert.Equal("player1", PlayerPrefs.GetString("LastLoginName"));
             Assert.Equal("player1", MFSDK.PushAccount);
+            Assert.Equal("player1", BuglyAgent.UserId);
             // The last server played is preselected.
             Assert.Equal("Server Two", BootEnv.Text("lbl_server"));
             Assert.Equal("02区 ", BootEnv.Text("lbl_qu"));
@@ -147,13 +149,24 @@ namespace Tests.CommonUI
         public void TheTestAccountWindowSignsInThroughYhtAndLogsIn()
         {
             BootEnv.Login();
-            PlayerPrefs.SetString("mfsdk_name", "demo");
+            PlayerPrefs.SetString("mfsdk_name", "fresh");
             TestAccountUI window = Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
             window.onLoginSuccess = (name, sign, time) => LoginUI.Inst.TestLogin(name, sign, time, null, null);
+            // Its register button (a private handler) makes the account, then it signs in with it.
+            IEnumerator register = (IEnumerator)typeof(TestAccountUI).GetMethod("sdkregister", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(window, null);
+            bool registered = false;
+            window.StartCoroutine(Then(window, register, () => registered = true));
+            BootEnv.Until(() => registered);
             LoginSession.Instance.Clear();
             window.StartCoroutine(window.sdklogin());
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
-            Assert.Equal("demo", LoginSession.Instance.AccountMeta);
+            Assert.Equal("fresh", LoginSession.Instance.AccountMeta);
+        }
+
+        static IEnumerator Then(MonoBehaviour runner, IEnumerator routine, Action done)
+        {
+            yield return runner.StartCoroutine(routine);
+            done();
         }
 
         [Fact]
