@@ -86,6 +86,7 @@ namespace CommonUI.Editor.UI
     {
     }
 
+    // The editor's button: a text button (the game casts it to UETextButton).
     public class UEButton : UETextButton
     {
     }

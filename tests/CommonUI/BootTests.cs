@@ -131,14 +131,15 @@ namespace Tests.CommonUI
             Assert.True(PanelHeadTips.Get().gameObject.activeSelf);
             Assert.False(TransparentBlack.Instance.Visible);
             LoginUI first = LoginUI.Inst;
+            BootEnv.Run("click btn_guanbi");
 
             // The back key asks to quit; a second press closes the question.
             Input.PressKey(KeyCode.Escape);
             PlayerLoop.RunFrames(2);
-            Assert.Equal("退出游戏", BootEnv.Text("lbl_tishi"));
+            Assert.Equal("退出游戏", BootEnv.Text("lbl_biaoti"));
             Input.PressKey(KeyCode.Escape);
             PlayerLoop.RunFrames(15);
-            Assert.Null(BootEnv.Text("lbl_tishi"));
+            Assert.Null(BootEnv.Text("lbl_biaoti"));
 
             // Entering again tears the used session down and builds a new form.
             ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);

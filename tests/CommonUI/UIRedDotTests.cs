@@ -40,7 +40,8 @@ namespace Tests.CommonUI
             Assert.False(mail.Visible);
             Assert.False(dots.IsOpen(RedDotManager.TYPE_MAIL));
 
-            UIEnv.State("StateHero");
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("StateHero"));
+            ScreenViewMgr.Instance.NavTo("StateHero");
             dots.UpdateStates(new[] { Note(MajorMenu.Activity), Note(MajorMenu.OpenActivityMenu), Note(MajorMenu.LadderMenu) });
             Assert.True(dots.IsOpen(RedDotManager.TYPE_ACTIVITY_ALL));
             Assert.False(dots.isMenuOpen(RedDotManager.TYPE_ACTIVITY_ALL));
@@ -49,7 +50,7 @@ namespace Tests.CommonUI
             Assert.True(GameDataManager.Instance.canDoActivityOpen);
             Assert.Equal(1.0, lua.doString("return require('script.State.StateMonthBattle.MonthBattleMainUI').newsChecks"));
 
-            UIEnv.State("StateMainMenu");
+            ScreenViewMgr.Instance.NavTo("StateMainMenu");
             dots.UpdateStateInMainState();
             Assert.True(activity.Visible);
             Assert.True(dots.isMenuOpen(RedDotManager.TYPE_ACTIVITY_ALL));
