@@ -5,6 +5,7 @@ using CommonUI.UI;
 /// </summary>
 public class CellNode : UICanvas
 {
+    public UICompment root;
     public CellPool container;
     public int index;
 }

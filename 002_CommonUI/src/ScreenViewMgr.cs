@@ -1,8 +1,9 @@
+using UnityEngine;
+
 /// <summary>
-/// Interim: the screen-state manager as far as the red dots read it, the name of the state on
-/// screen. The boot-path issue brings the navigation.
+/// The root screen layer, on its own object that lives across scenes.
 /// </summary>
-public class ScreenViewMgr
+public class ScreenViewMgr : ScreenViewLayer
 {
     public static ScreenViewMgr instance;
 
@@ -12,11 +13,19 @@ public class ScreenViewMgr
         {
             if (instance == null)
             {
-                instance = new ScreenViewMgr();
+                GameObject go = new GameObject("ScreenViewMgr");
+                DontDestroyOnLoad(go);
+                instance = go.AddComponent<ScreenViewMgr>();
             }
             return instance;
         }
     }
 
-    public string currentState;
+    void OnDestroy()
+    {
+        if (instance == this)
+        {
+            instance = null;
+        }
+    }
 }

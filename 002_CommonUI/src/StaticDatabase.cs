@@ -134,10 +134,29 @@ public class StaticDatabase
     }
 
     /// <summary>
-    /// Makes the database's functions known to Lua. The Lua runtime (stubs/SLua) is not in the
-    /// build yet; the registration goes here when it lands.
+    /// Makes the database known to Lua: its type, with Instance and isReady, so scripts can wait
+    /// for the tables as doloading does.
     /// </summary>
     public static void registerLua()
     {
+        IntPtr l = XSanguoLuaEngine.Lua.L;
+        SLua.LuaObject.getTypeTable(l, "StaticDatabase");
+        SLua.LuaObject.addMember(l, "Instance", get_Instance, null, false);
+        SLua.LuaObject.addMember(l, "isReady", get_isReady, null, true);
+        SLua.LuaObject.createTypeMetatable(l, null, typeof(StaticDatabase));
+    }
+
+    [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+    static int get_Instance(IntPtr l)
+    {
+        SLua.LuaObject.pushValue(l, Instance);
+        return 1;
+    }
+
+    [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+    static int get_isReady(IntPtr l)
+    {
+        SLua.LuaObject.pushValue(l, ((StaticDatabase)SLua.LuaObject.checkSelf(l)).isReady);
+        return 1;
     }
 }

@@ -31,7 +31,7 @@ namespace Tests.CommonUI
             {
                 anim.AddClip(new AnimationClip { length = 1, wrapMode = clip == "f_idle" ? WrapMode.Loop : WrapMode.Once }, clip);
             }
-            ObjectPoolMgr.Instance.mOriginals[path] = model;
+            ObjectPoolMgr.Instance.mPool[path] = new ObjectPoolData(path, model, ObjectPoolType.CONSTANT);
             return model;
         }
 

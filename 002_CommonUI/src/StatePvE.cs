@@ -1,0 +1,6 @@
+/// <summary>
+/// The campaign map screen; registered at boot, entered from the main city.
+/// </summary>
+public class StatePvE : ScreenView
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A campaign stage's detail screen; registered at boot.
+/// </summary>
+public class StatePvEDetail : ScreenView
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The shop screen; registered at boot.
+/// </summary>
+public class StateShopView : ScreenView
+{
+}
