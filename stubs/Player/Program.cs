@@ -70,10 +70,7 @@ namespace Player
         public static void Stop()
         {
             Config = null;
-            if (GameSessionConnected())
-            {
-                GameSession.Instance.disconnect();
-            }
+            GameSession.Instance.disconnect();
             if (LoginServer != null)
             {
                 LoginServer.Stop();
@@ -84,11 +81,6 @@ namespace Player
                 GameServer.Stop();
                 GameServer = null;
             }
-        }
-
-        private static bool GameSessionConnected()
-        {
-            return GameSession.Instance.state != GameSession.State.Disconnected;
         }
 
         // The first scene: NGUI's root with its camera and the loading screen, the systems, the
