@@ -61,6 +61,8 @@ namespace Player
             MFSDK.Password = config.TryGetValue("SdkPassword", out value) ? (string)value : null;
 
             RegisterAndroid();
+            // A new start of the app reads its config anew.
+            typeof(AppConfig).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             BuildScene(initState);
             PlayerLoop.RunFrame();
         }
@@ -68,10 +70,7 @@ namespace Player
         public static void Stop()
         {
             Config = null;
-            if (GameSessionConnected())
-            {
-                GameSession.Instance.disconnect();
-            }
+            GameSession.Instance.disconnect();
             if (LoginServer != null)
             {
                 LoginServer.Stop();
@@ -82,11 +81,6 @@ namespace Player
                 GameServer.Stop();
                 GameServer = null;
             }
-        }
-
-        private static bool GameSessionConnected()
-        {
-            return GameSession.Instance.state != GameSession.State.Disconnected;
         }
 
         // The first scene: NGUI's root with its camera and the loading screen, the systems, the
@@ -104,7 +98,8 @@ namespace Player
             loading.SetActive(false);
 
             new GameObject("Systems").AddComponent<BattleMgr>();
-            new GameObject("LangManager").AddComponent<LangManager>();
+            // The scene's language manager comes with the built-in languages loaded.
+            new GameObject("LangManager").AddComponent<LangManager>().Reload();
             GameObject effectCamera = new GameObject("UiEffectCamera");
             effectCamera.AddComponent<Camera>();
 
