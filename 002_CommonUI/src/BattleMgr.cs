@@ -37,10 +37,8 @@ public class BattleMgr : MonoBehaviour
     public ClientBattle clientBattle;
     public RunTimeBattle clientRunTime;
 
-    public bool isRunTimeBattle
-    {
-        get { return clientBattle is RunTimeBattle; }
-    }
+    /// <summary>Whether a sandbox battle (played here or replayed) is on; tutorials keep away from it.</summary>
+    public bool isRunTimeBattle;
 
     /// <summary>
     /// The unit template's properties of a hero template id.
@@ -154,6 +152,7 @@ public class BattleMgr : MonoBehaviour
         BattleExit();
         clientRunTime = new RunTimeBattle(DataRoot, ourFormate, ourRescue, enemyFormate, enemyRescue, isRecordReplay, isRecordValidate);
         clientBattle = clientRunTime;
+        isRunTimeBattle = true;
         PanelRuntimeControl.Show();
     }
 
@@ -177,6 +176,7 @@ public class BattleMgr : MonoBehaviour
             Debuger.Log("replay " + head.Name + " of scene " + head.SceneID + ": " + logs.Count + " logs");
         }
         clientBattle = new ClientBattle(logs, isValidate);
+        isRunTimeBattle = true;
     }
 
     /// <summary>
@@ -190,10 +190,8 @@ public class BattleMgr : MonoBehaviour
         }
         clientBattle = null;
         clientRunTime = null;
-        if (PanelRuntimeControl.Get() != null)
-        {
-            Destroy(PanelRuntimeControl.Get().gameObject);
-        }
+        isRunTimeBattle = false;
+        NGUIExtraPanel<PanelRuntimeControl>.Hide(0f);
         NGUIExtraPanel<PanelUnitControl>.Hide(0f);
     }
 

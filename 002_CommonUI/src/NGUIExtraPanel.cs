@@ -2,64 +2,56 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 /// <summary>
-/// Interim (issue 9 owns NGUIExtraPanel&lt;T&gt;): the smallest NGUI panel base the battle and
-/// login panels need. CreateShow makes the panel object (with its UIPanel) from its prefab, gives
-/// the panel's unset widget fields child nodes named after them (as the prefab's saved references
-/// would), and starts it.
+/// Base of the NGUI panels: a panel is made from the prefab of its name, shown under the NGUI
+/// root (or a given parent), and hidden by destroying it. A single panel is shown once; showing
+/// it again gives the one on screen. The panel's unset widget fields get child nodes named after
+/// them, as the prefab's saved references would.
 /// </summary>
-public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
+public class NGUIExtraPanel<T> : NGUIExtraSubWidget where T : NGUIExtraPanel<T>
 {
     private static T sInstance;
 
-    /// <summary>The panel of the class, once shown (single panels only).</summary>
-    public static T Instance
-    {
-        get { return sInstance; }
-    }
-
-    /// <summary>Shows the single panel of the class, making it the first time.</summary>
-    public static T CreateShow(string name)
-    {
-        return CreateShow(true, name, true, null, false, false);
-    }
-
     /// <summary>
-    /// isSingle keeps one panel of the type (an existing one is shown again); isUI puts it under
-    /// the UI root, or under parent when one is given.
+    /// single: one panel of this kind at a time. inUI: under the NGUI root (when no parent is
+    /// given). animate and modal choose show effects that draw no differently here.
     /// </summary>
-    public static T CreateShow(bool isSingle, string prefabName, bool isUI, Transform parent, bool isModal, bool isAnimate)
+    public static T CreateShow(bool single, string prefabName, bool inUI, Transform parent, bool animate, bool modal)
     {
-        if (isSingle && sInstance != null)
+        if (single && sInstance != null)
         {
-            sInstance.Visible = true;
+            sInstance.gameObject.SetActive(true);
             return sInstance;
         }
-        GameObject go = new GameObject(prefabName);
-        if (parent == null && isUI)
+        GameObject prefab = Resources.Load<GameObject>(prefabName);
+        GameObject go = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject();
+        go.name = prefabName;
+        if (parent == null && inUI && Util.NGUIRoot != null)
         {
-            GameObject root = GameObject.Find("UI Root");
-            parent = root != null ? root.transform : null;
+            parent = Util.NGUIRoot.transform;
         }
         if (parent != null)
         {
             go.transform.parent = parent;
         }
-        if (isUI)
+        T panel = go.GetComponent<T>();
+        if (panel == null)
         {
-            go.AddComponent<UIPanel>();
+            panel = go.AddComponent<T>();
         }
-        T panel = go.AddComponent<T>();
         panel.Bind(prefabName);
-        if (isSingle)
+        if (single)
         {
             sInstance = panel;
         }
-        panel.starting();
         return panel;
     }
 
+    /// <summary>
+    /// The single panel on screen, or null.
+    /// </summary>
     public static T Get()
     {
         return sInstance;
@@ -70,11 +62,15 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
         return typeof(T).Name;
     }
 
+    /// <summary>
+    /// Destroys the single panel after delay seconds.
+    /// </summary>
     public static void Hide(float delay = 0f)
     {
         if (sInstance != null)
         {
-            sInstance.Visible = false;
+            Object.Destroy(sInstance.gameObject, delay);
+            sInstance = null;
         }
     }
 
@@ -82,27 +78,6 @@ public class NGUIExtraPanel<T> : MonoBehaviour where T : NGUIExtraPanel<T>
     {
         get { return gameObject.activeSelf; }
         set { gameObject.SetActive(value); }
-    }
-
-    protected virtual void starting()
-    {
-    }
-
-    protected virtual void initialize()
-    {
-    }
-
-    protected virtual void terminate()
-    {
-        if (sInstance == this)
-        {
-            sInstance = null;
-        }
-    }
-
-    private void OnDestroy()
-    {
-        terminate();
     }
 
     /// <summary>

@@ -10,9 +10,14 @@ public class PanelHeadTips : NGUIExtraPanel<PanelHeadTips>
 {
     private readonly List<UILabel> mLabels = new List<UILabel>();
 
+    public static PanelHeadTips Instance
+    {
+        get { return Get(); }
+    }
+
     public static void Show()
     {
-        CreateShow("PanelHeadTips");
+        CreateShow(true, "PanelHeadTips", true, null, false, false);
     }
 
     public UILabel ApplyLabel()

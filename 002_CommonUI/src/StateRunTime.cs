@@ -14,9 +14,6 @@ public class StateRunTime : ScreenView
     public override void OnExit()
     {
         Util.BattleMgr.BattleExit();
-        if (PanelRuntime.Instance != null)
-        {
-            Destroy(PanelRuntime.Instance.gameObject);
-        }
+        NGUIExtraPanel<PanelRuntime>.Hide(0f);
     }
 }

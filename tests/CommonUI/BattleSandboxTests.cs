@@ -13,6 +13,7 @@ namespace Tests.CommonUI
         {
             string dir = BattleEnv.Reset();
             PanelRuntime.Show();
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate4", our);
             BattleEnv.Type("PanelRuntime/enemyFormate4", enemy);
             BattleEnv.Click("PanelRuntime/" + button);
@@ -41,6 +42,7 @@ namespace Tests.CommonUI
             {
                 Util.BattleMgr.clientBattle.ShowResult(true);
                 Assert.Null(Util.BattleMgr.clientBattle);
+                PlayerLoop.RunFrame();
                 BattleEnv.Click("PanelRuntime/" + button);
                 ClientBattle replay = Util.BattleMgr.clientBattle;
                 Assert.IsNotType<RunTimeBattle>(replay);
@@ -59,6 +61,7 @@ namespace Tests.CommonUI
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateRunTime>("StateRunTime"));
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("StateEmpty"));
             ScreenViewMgr.Instance.NavTo("StateRunTime");
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate0", "102");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "101");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
@@ -68,7 +71,7 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrame();
             Assert.Null(Util.BattleMgr.clientBattle);
             Assert.Empty(Object.FindObjectsOfType<UnitMono>());
-            Assert.Null(PanelRuntime.Instance);
+            Assert.True(PanelRuntime.Get() == null);
         }
 
         // The saved inputs fill the panel again; an unknown template is reported, not thrown.
@@ -82,6 +85,7 @@ namespace Tests.CommonUI
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             Assert.NotNull(Util.BattleMgr.clientRunTime);
             Util.BattleMgr.clientBattle.ShowResult(true);
+            PlayerLoop.RunFrame();
             Assert.Equal("101", PanelRuntime.Get().ourFormate[4].value);
             Assert.Equal("102", PanelRuntime.Get().enemyFormate[4].value);
         }
@@ -110,6 +114,7 @@ namespace Tests.CommonUI
             StartBattle("101", "102", "btnPlayRecord");
             BattleEnv.RunBattle();
             Util.BattleMgr.clientBattle.ShowResult(true);
+            PlayerLoop.RunFrame();
             string report = ProjectSystem.StorageDir + "/reports/Report_Replay.zip";
             BattleEnv.Click("PanelRuntime/btnReplayRuntime");
             new FileStream(report, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();

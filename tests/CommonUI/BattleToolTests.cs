@@ -55,6 +55,7 @@ namespace Tests.CommonUI
             using (HttpListener http = Server(out url, out received))
             {
                 PanelReportPressTest panel = PanelReportPressTest.Show();
+                PlayerLoop.RunFrame();
                 panel.inputIP.value = url;
                 panel.inputReportName.value = Path.GetRelativePath(Directory.GetCurrentDirectory(), dir + "/Report_7");
                 panel.inputCount.value = "3";
@@ -71,6 +72,7 @@ namespace Tests.CommonUI
                 Object.DestroyImmediate(panel.gameObject);
 
                 panel = PanelReportPressTest.Show();
+                PlayerLoop.RunFrame();
                 Assert.Equal(url, panel.inputIP.value);
                 Assert.Equal("3", panel.inputCount.value);
                 Assert.EndsWith("Report_8", panel.inputReportName.value);

@@ -31,6 +31,7 @@ namespace Tests.CommonUI
         {
             BattleEnv.Reset();
             PanelRuntime.Show();
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate0", "101");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "103");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
@@ -116,6 +117,7 @@ namespace Tests.CommonUI
             Assert.True(hit == null);
 
             PanelRuntime.Show();
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate0", "101");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "102");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
