@@ -107,7 +107,8 @@ namespace Tests.CommonUI
             Assert.Null(GameObject.Find("unit_" + our.ID));
         }
 
-        // Replays read their files from StorageDir/reports (not "Storage\reports") and let them go.
+        // Replays read their files from StorageDir/reports (not "Storage\reports") and let them
+        // go; a plain record and a packed one play too.
         [Fact]
         public void ReplayReadsReportsFolderAndClosesTheFile()
         {
@@ -118,6 +119,28 @@ namespace Tests.CommonUI
             string report = ProjectSystem.StorageDir + "/reports/Report_Replay.zip";
             BattleEnv.Click("PanelRuntime/btnReplayRuntime");
             new FileStream(report, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            BattleEnv.RunBattle();
+
+            // A plain record (the PVP button) and one packed after a header and other data (the
+            // fill button) play to the same end.
+            MemoryStream raw = new MemoryStream();
+            using (FileStream fs = File.OpenRead(report))
+            {
+                CMPLib.StreamExtensions.ExtDecompressToGZip(fs, raw);
+            }
+            File.WriteAllBytes(ProjectSystem.StorageDir + "/reports/Report_Generate.zip", raw.ToArray());
+            byte[] packed = System.BitConverter.GetBytes((int)raw.Length + 7).Concat(System.BitConverter.GetBytes(3)).Concat(new byte[3]).Concat(raw.ToArray()).ToArray();
+            File.WriteAllBytes(ProjectSystem.StorageDir + "/packed.bin", packed);
+            foreach (string button in new[] { "btnReplayPVP", "btnReplayFill" })
+            {
+                Util.BattleMgr.clientBattle.ShowResult(true);
+                PlayerLoop.RunFrame();
+                PanelRuntime.Get().inputFill.value = "packed.bin";
+                BattleEnv.Click("PanelRuntime/" + button);
+                BattleEnv.RunBattle();
+                Assert.True(Util.BattleMgr.clientBattle.IsWin);
+            }
+            new FileStream(ProjectSystem.StorageDir + "/packed.bin", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
 }
