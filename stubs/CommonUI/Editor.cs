@@ -86,7 +86,6 @@ namespace CommonUI.Editor.UI
     {
     }
 
-    // The editor's button: a text button (the game casts it to UETextButton).
     public class UEButton : UETextButton
     {
     }

@@ -81,6 +81,7 @@ namespace Tests.CommonUI
 
         private static void Press(Vector2 guiCenter)
         {
+            Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), false);
             Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), true);
             PlayerLoop.RunFrame();
             Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), false);
