@@ -91,6 +91,18 @@ CREATE TABLE notify_config (ID INTEGER PRIMARY KEY, Hour INTEGER, Minute INTEGER
 INSERT INTO notify_config VALUES (1, 12, 0, 'Lunch: stamina is ready.');
 INSERT INTO notify_config VALUES (2, 18, 30, 'Dinner: stamina is ready.');
 
+CREATE TABLE vip_config (Level INTEGER PRIMARY KEY, SkillLimit INTEGER, SkillNum INTEGER);
+INSERT INTO vip_config VALUES (0, 20, 2);
+INSERT INTO vip_config VALUES (1, 25, 3);
+INSERT INTO vip_config VALUES (5, 40, 5);
+
+CREATE TABLE skill_buy_config (Times INTEGER PRIMARY KEY, Getskillnum INTEGER, Spendingot INTEGER);
+INSERT INTO skill_buy_config VALUES (1, 10, 20);
+INSERT INTO skill_buy_config VALUES (2, 10, 20);
+INSERT INTO skill_buy_config VALUES (3, 10, 20);
+INSERT INTO skill_buy_config VALUES (4, 10, 20);
+INSERT INTO skill_buy_config VALUES (5, 10, 20);
+
 -- Battle templates (BattleMgr.LoadTemplates): the units with their stats and skills, and the skills
 -- with their blow, range, cool-down, time to the blow, type (1 normal, 3 big) and actions (clip:ms).
 CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT);

@@ -26,15 +26,9 @@ namespace Tests.CommonUI
                 layer.RemoveAllChildren(true);
             }
             RedDotManager.Instance.Clear();
-            State("StateMainMenu");
+            ScreenViewLayer.RegViews(new ScreenViewProxy<StateMainMenu>("StateMainMenu"));
+            ScreenViewMgr.Instance.NavTo("StateMainMenu");
             return dir;
-        }
-
-        // Puts an empty screen of that name on the screen layer, as the running state.
-        public static void State(string name)
-        {
-            ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>(name));
-            ScreenViewMgr.Instance.NavTo(name);
         }
 
         public static LuaState Lua()
