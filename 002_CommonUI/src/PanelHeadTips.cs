@@ -10,6 +10,11 @@ public class PanelHeadTips : NGUIExtraPanel<PanelHeadTips>
 {
     private readonly List<UILabel> mLabels = new List<UILabel>();
 
+    public static PanelHeadTips Instance
+    {
+        get { return Get(); }
+    }
+
     public static void Show()
     {
         CreateShow(true, "PanelHeadTips", true, null, false, false);

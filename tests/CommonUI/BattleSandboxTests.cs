@@ -13,6 +13,7 @@ namespace Tests.CommonUI
         {
             string dir = BattleEnv.Reset();
             PanelRuntime.Show();
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate4", our);
             BattleEnv.Type("PanelRuntime/enemyFormate4", enemy);
             BattleEnv.Click("PanelRuntime/" + button);
@@ -41,6 +42,7 @@ namespace Tests.CommonUI
             {
                 Util.BattleMgr.clientBattle.ShowResult(true);
                 Assert.Null(Util.BattleMgr.clientBattle);
+                PlayerLoop.RunFrame();
                 BattleEnv.Click("PanelRuntime/" + button);
                 ClientBattle replay = Util.BattleMgr.clientBattle;
                 Assert.IsNotType<RunTimeBattle>(replay);
@@ -59,6 +61,7 @@ namespace Tests.CommonUI
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateRunTime>("StateRunTime"));
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateEmpty>("StateEmpty"));
             ScreenViewMgr.Instance.NavTo("StateRunTime");
+            PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate0", "102");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "101");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
@@ -68,7 +71,7 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrame();
             Assert.Null(Util.BattleMgr.clientBattle);
             Assert.Empty(Object.FindObjectsOfType<UnitMono>());
-            Assert.Null(PanelRuntime.Instance);
+            Assert.True(PanelRuntime.Get() == null);
         }
 
         // The saved inputs fill the panel again; an unknown template is reported, not thrown.
@@ -82,6 +85,7 @@ namespace Tests.CommonUI
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             Assert.NotNull(Util.BattleMgr.clientRunTime);
             Util.BattleMgr.clientBattle.ShowResult(true);
+            PlayerLoop.RunFrame();
             Assert.Equal("101", PanelRuntime.Get().ourFormate[4].value);
             Assert.Equal("102", PanelRuntime.Get().enemyFormate[4].value);
         }
@@ -103,16 +107,40 @@ namespace Tests.CommonUI
             Assert.Null(GameObject.Find("unit_" + our.ID));
         }
 
-        // Replays read their files from StorageDir/reports (not "Storage\reports") and let them go.
+        // Replays read their files from StorageDir/reports (not "Storage\reports") and let them
+        // go; a plain record and a packed one play too.
         [Fact]
         public void ReplayReadsReportsFolderAndClosesTheFile()
         {
             StartBattle("101", "102", "btnPlayRecord");
             BattleEnv.RunBattle();
             Util.BattleMgr.clientBattle.ShowResult(true);
+            PlayerLoop.RunFrame();
             string report = ProjectSystem.StorageDir + "/reports/Report_Replay.zip";
             BattleEnv.Click("PanelRuntime/btnReplayRuntime");
             new FileStream(report, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            BattleEnv.RunBattle();
+
+            // A plain record (the PVP button) and one packed after a header and other data (the
+            // fill button) play to the same end.
+            MemoryStream raw = new MemoryStream();
+            using (FileStream fs = File.OpenRead(report))
+            {
+                CMPLib.StreamExtensions.ExtDecompressToGZip(fs, raw);
+            }
+            File.WriteAllBytes(ProjectSystem.StorageDir + "/reports/Report_Generate.zip", raw.ToArray());
+            byte[] packed = System.BitConverter.GetBytes((int)raw.Length + 7).Concat(System.BitConverter.GetBytes(3)).Concat(new byte[3]).Concat(raw.ToArray()).ToArray();
+            File.WriteAllBytes(ProjectSystem.StorageDir + "/packed.bin", packed);
+            foreach (string button in new[] { "btnReplayPVP", "btnReplayFill" })
+            {
+                Util.BattleMgr.clientBattle.ShowResult(true);
+                PlayerLoop.RunFrame();
+                PanelRuntime.Get().inputFill.value = "packed.bin";
+                BattleEnv.Click("PanelRuntime/" + button);
+                BattleEnv.RunBattle();
+                Assert.True(Util.BattleMgr.clientBattle.IsWin);
+            }
+            new FileStream(ProjectSystem.StorageDir + "/packed.bin", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
 }

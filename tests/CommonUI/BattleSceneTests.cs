@@ -87,6 +87,7 @@ namespace Tests.CommonUI
             main.max = 3;
             main.dragSyncList = new[] { linked };
             PlayerLoop.RunFrame();
+            Input.SetMouse(new Vector2(100, 100), false);
             Input.SetMouse(new Vector2(100, 100), true);
             PlayerLoop.RunFrame();
             Input.SetMouse(new Vector2(300, 100), true);

@@ -95,10 +95,9 @@ namespace Tests.CommonUI
             Assert.True(DisplayStage.Click("btn_ok"));
             Assert.Equal(false, lua.doString("return DataManager.role.ShowChenXiao"));
 
-            // A runtime battle on (its fields do not matter to the guide).
-            Util.BattleMgr.clientBattle = (XSanguoClient.Battle.ClientBattle)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(XSanguoClient.Battle.RunTimeBattle));
+            Util.BattleMgr.isRunTimeBattle = true;
             Assert.False(GuideUtil.NeedGuide(99));
-            Util.BattleMgr.clientBattle = null;
+            Util.BattleMgr.isRunTimeBattle = false;
             Assert.True(GuideUtil.NeedGuide(99));
         }
     }
