@@ -270,5 +270,26 @@ end, function(e) failed = tostring(e) end)");
             Assert.Equal(1.0, lua["won"]);
             Assert.Equal(2.0, lua["stars"]);
         }
+
+        // Forms that only their wrappers name show their data: the hero list a script opens to
+        // pick a hero lists the role's heroes, and a tapped row goes back to the script.
+        [Fact]
+        public void HeroListPicksForTheScript()
+        {
+            HeroEnv.Start("forms1");
+            LuaState lua = XSanguoLuaEngine.Lua;
+            lua.doString(@"
+list = HeroViewUI()
+list:ShowSelect(1, function(h) picked = h end, function(h) return h.heroConfig.ID ~= 103 end)
+");
+            HeroViewUI list = (HeroViewUI)lua["list"];
+            var names = list.Cells.Select(c => ((global::CommonUI.Editor.UI.UELabel)c.FindChildByName("ui_wujiang_liebiao_tiao").FindChildByName("lbl_mingzi")).Text).ToList();
+            var expected = GameDataManager.Instance.roleData.heroList.Where(h => h.heroConfig.ID != 103).Select(h => h.heroConfig.Name);
+            Assert.Equal(expected, names);
+            Assert.Contains("Guan Yu", names);
+            Assert.True(global::CommonUI.Node.DisplayStage.Click("HeroViewCell"));
+            Assert.Same(list.Cells[0].data, lua["picked"]);
+            Assert.Null(list.Parent);
+        }
 }
 }
