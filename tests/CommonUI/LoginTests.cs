@@ -141,7 +141,7 @@ namespace Tests.CommonUI
             Player.Host.LoginServer.Version = "1.0.1";
             int reboots = MFSDK.Reboots;
             AssetsVersionChecker.checkVersion(true);
-            BootEnv.Until(() => BootEnv.Text("lbl_biaoti") == "发现新版本");
+            BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "发现新版本");
             BootEnv.Run("click btn_queding");
             Assert.Equal(reboots + 1, MFSDK.Reboots);
         }
