@@ -136,10 +136,10 @@ namespace Tests.CommonUI
             // The back key asks to quit; a second press closes the question.
             Input.PressKey(KeyCode.Escape);
             PlayerLoop.RunFrames(2);
-            Assert.Equal("退出游戏", BootEnv.Text("lbl_biaoti"));
+            Assert.Equal("退出游戏", BootEnv.Text("lbl_tishi"));
             Input.PressKey(KeyCode.Escape);
             PlayerLoop.RunFrames(15);
-            Assert.Null(BootEnv.Text("lbl_biaoti"));
+            Assert.Null(BootEnv.Text("lbl_tishi"));
 
             // Entering again tears the used session down and builds a new form.
             ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);

@@ -113,7 +113,7 @@ namespace Tests.CommonUI
             tab.SkillPoint = 10;
             tab.mHeroSkillPoint.AlreadyBuyCount = 2;
             HeroEnv.Click("btn_goumai");
-            Assert.Equal("今日购买次数已用完", HeroEnv.Text("lbl_biaoti"));
+            Assert.Equal("今日购买次数已用完", HeroEnv.Text("lbl_tishi"));
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
