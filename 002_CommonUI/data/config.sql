@@ -110,7 +110,7 @@ INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01
 INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600');
 INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400');
 
-CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax INTEGER, PhysicsAttack INTEGER, PhysicsDefense INTEGER, Skills TEXT);
-INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001');
-INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005');
-INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001');
+CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax INTEGER, PhysicsAttack INTEGER, PhysicsDefense INTEGER, Skills TEXT, FileName TEXT);
+INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001', '/res/xSanguo/hero/101.assetBundles');
+INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005', '/res/xSanguo/hero/102.assetBundles');
+INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001', '/res/xSanguo/hero/103.assetBundles');

@@ -114,6 +114,8 @@ public class BattleMgr : MonoBehaviour
                 UnitInfo unit = new UnitInfo();
                 unit.TemplateID = Int(row, "ID");
                 row.GetString("Name", ref unit.Name);
+                // The hero model's bundle, which the hero card shows.
+                row.GetString("FileName", ref unit.FileName);
                 GardeVanUnitProperties p = (GardeVanUnitProperties)unit.Properties;
                 unit.HealthPoint = p.HP = Int(row, "HP");
                 p.MPMax = Int(row, "MPMax");

@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The first loading screen: on a first run (or a new app package) it exports the packaged assets
-/// (AssetsExporter, which reports to this screen's object), then hands on to StateLogin, not
-/// switching account.
+/// (AssetsExporter, which reports to this screen's object), then hands on to the scene's initState
+/// when one is set, else to StateLogin, not switching account.
 /// </summary>
 public class StateLoading : ScreenView
 {
@@ -38,7 +38,10 @@ public class StateLoading : ScreenView
             }
             Destroy(go);
         }
-        ScreenViewMgr.Instance.Replace("StateLogin", false);
+        // The scene's initState when it names another screen, else StateLogin, not switching account.
+        com_main main = FindObjectOfType<com_main>();
+        string next = main != null && !string.IsNullOrEmpty(main.initState) && main.initState != name && main.initState != "StateSplash" ? main.initState : "StateLogin";
+        ScreenViewMgr.Instance.Replace(next, next == "StateLogin" ? new object[] { false } : new object[0]);
     }
 
     void copyProgress(string bytes)

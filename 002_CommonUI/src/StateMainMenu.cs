@@ -1,10 +1,36 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
 using UnityEngine;
 
 /// <summary>
-/// The main-city state; registered at boot, with the building lookups Util makes.
+/// The main-city state; registered at boot, with the building lookups Util makes. Its menu
+/// (the hero button) stands on the HUD layer while the city is shown.
 /// </summary>
 public class StateMainMenu : ScreenView
 {
+    private UERoot mMenu;
+
+    public override void OnEnter()
+    {
+        mMenu = XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/xml/xSanguo/main/ui_main_zhujiemian.gui.xml") as UERoot;
+        (mMenu.GetUI("btn_wujiang") as UETextButton).OnTouchClick += OnClickHero;
+        MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
+    }
+
+    public override void OnExit()
+    {
+        if (mMenu != null)
+        {
+            mMenu.RemoveFromParent();
+            mMenu = null;
+        }
+    }
+
+    private void OnClickHero(DisplayNode sender)
+    {
+        ScreenViewMgr.Instance.NavTo("StateHeroView");
+    }
+
     /// <summary>
     /// The building menu whose object is named nameKey, or null.
     /// </summary>

@@ -8,6 +8,9 @@ public class StateRunTime : ScreenView
     public override void OnEnter()
     {
         Util.BattleMgr.LoadTemplates();
+        // The head tips that the battle's floating numbers come from (StateLogin shows them; a start
+        // straight into the sandbox skips it).
+        PanelHeadTips.Show();
         PanelRuntime.Show();
     }
 

@@ -128,13 +128,14 @@ public class com_main : MonoBehaviour
 		{
             ui_loading.SetActive(true);
 	        // A view that is already loaded needs no loading screen; otherwise StateLoading is
-	        // shown.
+	        // shown, and hands on to initState, which is kept.
+	        string state = initState;
 	        if (ScreenViewLayer.GetView(initState) == null)
             {
                 //如果NavTo不是loading，则对应的界面已经加载，不需要loading
-                initState = "StateLoading";
+                state = "StateLoading";
             }
-	        ScreenViewMgr.Instance.NavTo(initState);
+	        ScreenViewMgr.Instance.NavTo(state);
 		}
 	}
 

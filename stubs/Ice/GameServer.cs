@@ -22,6 +22,8 @@ namespace IceStub
         // Skill ids a summoned hero of a template starts with, at level 1; other templates get
         // template * 10 + 1.
         public Dictionary<int, int[]> HeroSkills = new Dictionary<int, int[]>();
+        // The hero templates a new role starts with.
+        public List<int> FirstHeroes = new List<int>();
 
         TcpListener listener;
         Dictionary<string, Role> roles = new Dictionary<string, Role>();
@@ -310,7 +312,28 @@ namespace IceStub
             role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
             role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
             role.nextId = 4;
+            foreach (int tmp in FirstHeroes)
+            {
+                NewHero(role, tmp);
+            }
             return role;
+        }
+
+        // A hero of that template joins the role, its skills at level 1.
+        Hero NewHero(Role role, int tmp)
+        {
+            Hero h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
+            int[] skills;
+            if (!HeroSkills.TryGetValue(tmp, out skills))
+            {
+                skills = new int[] { tmp * 10 + 1 };
+            }
+            foreach (int s in skills)
+            {
+                h.skills[s] = 1;
+            }
+            role.heroes.Add(h);
+            return h;
         }
 
         static long Now()
@@ -365,18 +388,7 @@ namespace IceStub
                     {
                         throw new Refusal(1, "cannot summon hero " + tmp);
                     }
-                    h = new Hero { id = "h" + (++role.nextId), templateId = tmp };
-                    int[] skills;
-                    if (!HeroSkills.TryGetValue(tmp, out skills))
-                    {
-                        skills = new int[] { tmp * 10 + 1 };
-                    }
-                    foreach (int s in skills)
-                    {
-                        h.skills[s] = 1;
-                    }
-                    role.heroes.Add(h);
-                    WriteHero(role, h, o);
+                    WriteHero(role, NewHero(role, tmp), o);
                     return 0;
                 case "setHeroEquip":
                     h = GetHero(role, d.ReadString());

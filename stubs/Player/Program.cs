@@ -48,6 +48,9 @@ namespace Player
             PlayerLoop.Reset();
             Application.dataPath = dataPath ?? Path.Combine(AppContext.BaseDirectory, "data");
             GameServer = new IceStub.GameServer();
+            // A new role starts with Guan Yu, his skills as the hero table lists them.
+            GameServer.FirstHeroes.Add(101);
+            GameServer.HeroSkills[101] = new int[] { 1001, 1002, 1003 };
             GameServer.Start(0);
             string accounts = Application.dataPath + "/accounts.json";
             LoginServer = new LoginServer.LoginServer(File.Exists(accounts) ? accounts : null, GameServer.Port);
