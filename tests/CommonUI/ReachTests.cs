@@ -1,0 +1,45 @@
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // The screens reached from the program's start: after login, the main loading screen loads the
+    // role and its heroes and opens the main city, whose hero button opens the hero screen; the
+    // scene's initState is entered after loading.
+    [Collection("GardeVan")]
+    public class ReachTests
+    {
+        [Fact]
+        public void AfterLoginTheMainCityOpensTheHeroScreen()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            // The role as the game server holds it: a new role, with its first hero.
+            RoleData role = GameDataManager.Instance.roleData;
+            Assert.Equal("player1", role.roleView.id);
+            Assert.Equal(100, role.roleView.yuanbao);
+            Assert.Equal(101, Assert.Single(role.heroList).heroView.templateId);
+            Assert.NotNull(GameDataManager.Instance.itemData);
+
+            string tree = BootEnv.Run("click btn_wujiang\nframes 5\ntree");
+            Assert.Equal("StateHeroView", ScreenViewMgr.Instance.currentState);
+            Assert.Contains("UERoot ui_wujiang_xinxi_shuxing", tree);
+            Assert.DoesNotContain("btn_wujiang", tree);
+            // Closing the hero screen goes back to the main city.
+            Assert.Contains("UEButton btn_wujiang", BootEnv.Run("click btn_guanbi\nframes 2\ntree"));
+            Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
+        }
+
+        [Fact]
+        public void LoadingHandsOnToTheScenesInitState()
+        {
+            BootEnv.Start("StateRunTime");
+            Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateRunTime");
+            Assert.Empty(ScreenViewMgr.Instance.currentView.args);
+            BootEnv.Run("frames 2\ntype ourFormate4 101\ntype enemyFormate4 103\nclick btnPlayNormal");
+            BootEnv.Until(() => Util.BattleMgr.clientBattle != null && Util.BattleMgr.clientBattle.IsOver);
+            Assert.True(Util.BattleMgr.clientBattle.IsWin);
+        }
+    }
+}
