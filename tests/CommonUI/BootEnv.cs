@@ -45,6 +45,9 @@ namespace Tests.CommonUI
             LoginHttpAgent.LoginUrl = null;
             AssetsVersionChecker.lastCheckTime = 0;
             XSanguoLuaEngine.ScriptRoot = LuaEngine.ShippedRoot;
+            // 003's data root of the test process (its plug-in data is set up once a process), which
+            // the battle templates loaded after login or in the sandbox join.
+            BattleMgr.DataRoot = Tests.GardeVanCommon.World.Root;
             Player.Host.Start(initState, Dir);
         }
 
