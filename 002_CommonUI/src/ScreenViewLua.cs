@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using SLua;
 
 /// <summary>
-/// Interim (issue 5/6 may own it): a screen written in Lua. Its Lua class table gets the screen's
-/// calls (OnEnter, OnExit, OnAppPause, OnDispose) as methods, with the table as self.
+/// A screen written in Lua: its Lua class table gets the screen's calls (OnEnter, OnExit,
+/// OnAppPause, OnDispose) as methods, with the table as self.
 /// </summary>
 public class ScreenViewLua : ScreenView
 {

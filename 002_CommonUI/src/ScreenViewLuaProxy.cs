@@ -1,8 +1,7 @@
 using SLua;
 
 /// <summary>
-/// Interim (issue 5/6 may own it): registers a Lua screen under a name; each view it makes runs
-/// the given Lua class.
+/// Registers a Lua screen under a name; each view it makes runs the given Lua class.
 /// </summary>
 public class ScreenViewLuaProxy : ScreenViewProxy<ScreenViewLua>
 {
