@@ -11,6 +11,11 @@ public class StateRunTime : ScreenView
         // The head tips that the battle's floating numbers come from (StateLogin shows them; a start
         // straight into the sandbox skips it).
         PanelHeadTips.Show();
+        // Likewise the Lua engine, which the battle's skill scripts run on.
+        if (XSanguoLuaEngine.Lua == null)
+        {
+            XSanguoLuaEngine.Instance.Init();
+        }
         PanelRuntime.Show();
     }
 
