@@ -66,6 +66,8 @@ CREATE TABLE props_config (ItemID TEXT PRIMARY KEY, Name TEXT, ColorId INTEGER, 
 INSERT INTO props_config VALUES ('P1', 'Iron Ore', 1, 4, 0, '', '', 1, 1, 10, 0, 'Smelts into steel.', 'prop_p1', 'Stages', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('P2', 'Guan Yu Soul', 3, 2, 0, '', '101', 1, 0, 0, 0, 'Recruits Guan Yu.', 'prop_p2', 'Stages', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('P3', 'Old Coin', 0, 0, 0, '', '', 1, 1, 1, 0, 'Worth nothing.', 'prop_p3', '', '', '', 0, 1, 0);
+INSERT INTO props_config VALUES ('1001', 'Ingot Pouch', 2, 3, 1, '', '10', 1, 1, 10, 0, 'Gives ten ingots.', 'prop_1001', 'Chests', '', '', 0, 1, 0);
+INSERT INTO props_config VALUES ('2001', 'Bronze Chest', 2, 5, 1, '', '', 1, 1, 10, 0, 'Holds five Ingot Pouches and an equip.', 'prop_2001', 'Stages', '', '1001:5', 0, 1, 0);
 
 CREATE TABLE equip_config (ID TEXT PRIMARY KEY, EquipID INTEGER, EquipType TEXT, SetID INTEGER, Name TEXT, qColor TEXT, qColorId INTEGER, lv INTEGER, MainProp1 TEXT, Value1 INTEGER, Desc TEXT, Icon TEXT, IsGot INTEGER);
 INSERT INTO equip_config VALUES ('E100', 100, 'Weapon', 0, 'Green Dragon Blade', 'Orange', 4, 1, 'power', 120, 'Guan Yu''s blade.', 'equip_e100', 0);

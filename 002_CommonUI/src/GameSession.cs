@@ -130,6 +130,8 @@ public class GameSession
         role = new ObjectPrx(p);
         HeroSession.InitSession(this);
         ItemSession.InitSession(this);
+        // The client's observer, for the server's pushes: the role's, and the items' on its facet.
+        h.addServantFacet(new ItemObserver(), h.addServant(new RoleObserver(), "observer"), "item");
         state = State.Connected;
         Debuger.Log("GameSession: connected to " + server.Name + " as " + uid);
         List<AsyncTask> tasks = waiting;

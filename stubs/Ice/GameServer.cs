@@ -1,7 +1,8 @@
 // Stand-in for the game server: a plain TCP server on 127.0.0.1 speaking the Ice protocol of this
 // stub. It plays the Glacier2 router (createSession, refreshSession, destroySession, addServant) and
 // the role object with its facets "" (role), "hero", "item" and "faction", answering from a small per-account
-// state built from the requests. Invalid requests raise the user exception
+// state built from the requests; an item request pushes the changes it made to the client's
+// "observer" servant (items to its "item" facet). Invalid requests raise the user exception
 // ::com::GardeVan::Protocol::GameException { int code; string reason; }.
 using System;
 using System.Collections.Generic;
@@ -509,6 +510,7 @@ namespace IceStub
                     int count = d.ReadInt();
                     Take(role, item, count);
                     role.jinbi += count * 10;
+                    PushItem(role, item);
                     return 0;
                 case "useItem":
                     item = GetItem(role, d.ReadString());
@@ -519,6 +521,10 @@ namespace IceStub
                         throw new Refusal(8, "item " + item.id + " cannot be used");
                     }
                     Take(role, item, count);
+                    // A used prop gives ten ingots each.
+                    role.yuanbao += count * 10;
+                    PushItem(role, item);
+                    PushYuanbao(role);
                     return 0;
                 case "useChestItem":
                     item = GetItem(role, d.ReadString());
@@ -528,15 +534,15 @@ namespace IceStub
                         throw new Refusal(8, "item " + item.id + " is not a chest");
                     }
                     Take(role, item, count);
-                    Item reward = role.items.FirstOrDefault(x => x.templateId == "1001");
-                    if (reward == null)
-                    {
-                        reward = new Item { id = "i" + (++role.nextId), templateId = "1001" };
-                        role.items.Add(reward);
-                    }
-                    reward.num += count * 5;
-                    o.WriteSize(1);
-                    WriteItem(reward, count * 5, o);
+                    PushItem(role, item);
+                    // Each chest drops five of prop 1001 and an equip 3001, as new stacks.
+                    Item reward = new Item { id = "i" + (++role.nextId), templateId = "1001", num = count * 5 };
+                    Item equip = new Item { id = "i" + (++role.nextId), templateId = "3001", num = 1, iType = 2 };
+                    role.items.Add(reward);
+                    role.items.Add(equip);
+                    o.WriteSize(2);
+                    WriteItem(reward, reward.num, o);
+                    WriteItem(equip, 1, o);
                     return 0;
             }
             return 4;
@@ -586,6 +592,22 @@ namespace IceStub
                     return 0;
             }
             return 4;
+        }
+
+        // Tells the client's item observer the item's new count (0: gone).
+        void PushItem(Role role, Item item)
+        {
+            Push(role.id, "observer", "item", "itemsChanged", e =>
+            {
+                e.WriteSize(1);
+                WriteItem(item, item.num, e);
+            });
+        }
+
+        // Tells the client's observer the role's new ingots.
+        void PushYuanbao(Role role)
+        {
+            Push(role.id, "observer", "", "yuanbaoChanged", e => e.WriteInt(role.yuanbao));
         }
 
         Hero GetHero(Role role, string id)
