@@ -65,6 +65,7 @@ INSERT INTO formation_break_config VALUES (5, 1, 7, 'Break V', 'Seven heroes fig
 CREATE TABLE props_config (ItemID TEXT PRIMARY KEY, Name TEXT, ColorId INTEGER, ItemTypeID INTEGER, IsUse INTEGER, Property TEXT, PropValue TEXT, IsGroup INTEGER, IsSale INTEGER, Price INTEGER, RMB INTEGER, Desc TEXT, Icon TEXT, Produce TEXT, Joke TEXT, ItemShow TEXT, IsAuction INTEGER, UseLevel INTEGER, VipLevel INTEGER);
 INSERT INTO props_config VALUES ('P1', 'Iron Ore', 1, 4, 0, '', '', 1, 1, 10, 0, 'Smelts into steel.', 'prop_p1', 'Stages', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('P2', 'Guan Yu Soul', 3, 2, 0, '', '101', 1, 0, 0, 0, 'Recruits Guan Yu.', 'prop_p2', 'Stages', '', '', 0, 1, 0);
+INSERT INTO props_config VALUES ('P4', 'Zhang Fei Soul', 3, 2, 0, '', '102', 1, 0, 0, 0, 'Recruits Zhang Fei.', 'prop_p4', 'Stages', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('P3', 'Old Coin', 0, 0, 0, '', '', 1, 1, 1, 0, 'Worth nothing.', 'prop_p3', '', '', '', 0, 1, 0);
 
 CREATE TABLE equip_config (ID TEXT PRIMARY KEY, EquipID INTEGER, EquipType TEXT, SetID INTEGER, Name TEXT, qColor TEXT, qColorId INTEGER, lv INTEGER, MainProp1 TEXT, Value1 INTEGER, Desc TEXT, Icon TEXT, IsGot INTEGER);

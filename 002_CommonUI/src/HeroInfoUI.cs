@@ -79,6 +79,34 @@ public class HeroInfoUI : MFUIFormBase
         {
             Close();
         };
+        (root.GetUI("btn_zhaohuan") as UETextButton).OnTouchClick = (DisplayNode s) =>
+        {
+            Summon();
+        };
+    }
+
+    /// <summary>
+    /// Summons the first hero the role lacks whose souls in the bag are enough; it joins the
+    /// heroes to page through.
+    /// </summary>
+    public void Summon()
+    {
+        RoleData role = GameDataManager.Instance.roleData;
+        foreach (PropsItemData soul in GameDataManager.Instance.itemData.GetItemByType(PropsType.PROPS_TYPE_SOUL))
+        {
+            int tmp;
+            HeroConfig cfg = int.TryParse(soul.propsConfig.PropValue, out tmp) ? GameConfigManager.Instance.heroConfig.QueryHeroById(tmp) : null;
+            if (cfg == null || soul.itemView.num < cfg.getNeedSoulNum() || role.heroList.Exists(h => h.heroView.templateId == tmp))
+            {
+                continue;
+            }
+            HeroSession.SummonHero(tmp, (com.GardeVan.Protocol.HeroView view) =>
+            {
+                heroList.Add(role.AddHero(view));
+                CheckAttendantRedDot(hero);
+            });
+            return;
+        }
     }
 
     protected override void OnShow()

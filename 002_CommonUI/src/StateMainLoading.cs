@@ -5,7 +5,7 @@ using Ice;
 /// <summary>
 /// The loading screen between login and the main city, entered once the game server is connected.
 /// It loads the player's data through the sessions (the configs they need and the battle templates,
-/// then the role and its heroes from the role object) and then enters the main city.
+/// then the role, its heroes and its items from the role object) and then enters the main city.
 /// </summary>
 public class StateMainLoading : ScreenView
 {
@@ -39,6 +39,12 @@ public class StateMainLoading : ScreenView
                 view.__read(stream);
                 role.AddHero(view);
             }
+        });
+        // The role's items, each into its bag.
+        GameDataManager.Instance.equipData = new EquipData();
+        Request("getItems", (BasicStream stream) =>
+        {
+            DropUtils.ParseDropItems(stream.readSeq<ItemView>());
         });
         while (mWaiting > 0)
         {

@@ -65,6 +65,26 @@ public class TabUIHeroValue : DisplayNode
         {
             MFUIHeroCardDetail.Show(mHero);
         };
+        btn_jinjiezi = mRoot.GetUI("btn_jinjiezi") as UETextButton;
+        btn_jinjiezi.Visible = !isAtlas;
+        btn_jinjiezi.OnTouchClick = (DisplayNode s) =>
+        {
+            ColorUp();
+        };
+        (mRoot.GetUI("btn_yuanfen") as UETextButton).OnTouchClick = (DisplayNode s) =>
+        {
+            ActiveRelation();
+        };
+        for (int i = 0; i < equips.Length; i++)
+        {
+            equips[i] = mRoot.GetUI("cav_equip" + i) as UECanvas;
+            equips[i].OnTouchClick = OnEquipCavansClick;
+            int pos = i;
+            (mRoot.GetUI("btn_hushi" + i) as UETextButton).OnTouchClick = (DisplayNode s) =>
+            {
+                ChangeAttendant((byte)pos);
+            };
+        }
         card = new MFUIHeroCard(mHero, heroInfoUI);
         cardContainer.AddChild(card);
         update();
@@ -91,6 +111,17 @@ public class TabUIHeroValue : DisplayNode
         lblDefence.Text = values[1] + string.Empty;
         lblLife.Text = values[2] + string.Empty;
         lblSoul.Text = SoulCount() + "/" + mHero.getNeedSoulNum();
+        HeroView view = mHero.heroView;
+        (mRoot.GetUI("lbl_pinzhi") as UELabel).Text = GetTipByLevel(view.qColor) + ", " + view.star + " star";
+        (mRoot.GetUI("btn_yuanfen") as UETextButton).Text = "Relation Lv." + RelationLevel();
+        for (int i = 0; i < equips.Length; i++)
+        {
+            EquipsItemData equip = view.equips != null && i < view.equips.Length ? BagEquip(view.equips[i]) : null;
+            (mRoot.GetUI("lbl_equip" + i) as UELabel).Text = equip == null ? string.Empty : equip.equipsConfig != null ? equip.equipsConfig.Name : equip.equipView.templateId;
+            AttendantView seat = Seat((byte)i);
+            HeroData attendant = seat == null ? null : GameDataManager.Instance.roleData.GetHeroByID(seat.heroId);
+            (mRoot.GetUI("btn_hushi" + i) as UETextButton).Text = attendant == null ? "+" : attendant.heroConfig.Name;
+        }
     }
 
     private int SoulCount()
@@ -130,8 +161,164 @@ public class TabUIHeroValue : DisplayNode
             {
                 card.Update(mHero);
                 card.showStatUpEffect(this);
+                update();
             }
         });
+    }
+
+    /// <summary>
+    /// Raises the quality colour on the server, which takes the advance props it answers with.
+    /// </summary>
+    public void ColorUp()
+    {
+        HeroSession.heroColorUp(mHero.heroView.id, (ItemView[] used) =>
+        {
+            jinjieContent = new JinJieContent { hero = mHero, fromColor = mHero.heroView.qColor, toColor = mHero.heroView.qColor + 1 };
+            mHero.heroView.qColor++;
+            ItemData bag = GameDataManager.Instance.itemData;
+            foreach (ItemView v in used)
+            {
+                PropsItemData item = bag != null ? bag.GetItemById(v.id) : null;
+                if (item != null)
+                {
+                    bag.UpdateItemNum(v.id, item.itemView.num - v.num);
+                }
+            }
+            GameDataManager.Instance.roleData.HeroChanged(mHero);
+            if (!IsDispose)
+            {
+                card.Update(mHero);
+                update();
+            }
+        });
+    }
+
+    /// <summary>The hero's first hero relation (its base entry) and its active level.</summary>
+    private YuanfenBuffConfig Relation()
+    {
+        List<YuanfenBuffConfig> list = mHero.heroConfig == null ? null : mHero.GetRelationHeros();
+        return list != null && list.Count > 0 ? list[0] : null;
+    }
+
+    private int RelationLevel()
+    {
+        YuanfenBuffConfig rel = Relation();
+        IntIntPair[] active = mHero.heroView.activeRelations;
+        IntIntPair p = rel == null || active == null ? null : System.Array.Find(active, x => x.first == rel.UniID);
+        return p == null ? 0 : p.second;
+    }
+
+    /// <summary>Activates the next level of the hero's relation.</summary>
+    public void ActiveRelation()
+    {
+        YuanfenBuffConfig rel = Relation();
+        if (rel == null)
+        {
+            return;
+        }
+        int level = RelationLevel() + 1;
+        HeroSession.activeHeroRelation(mHero.heroView.id, rel.UniID, level, () =>
+        {
+            List<IntIntPair> active = new List<IntIntPair>(mHero.heroView.activeRelations ?? new IntIntPair[0]);
+            active.RemoveAll(x => x.first == rel.UniID);
+            active.Add(new IntIntPair { first = rel.UniID, second = level });
+            mHero.heroView.activeRelations = active.ToArray();
+            if (!IsDispose)
+            {
+                update();
+            }
+        });
+    }
+
+    private EquipsItemData BagEquip(string id)
+    {
+        EquipData bag = GameDataManager.Instance.equipData;
+        return bag == null || bag.items == null ? null : bag.items.Find(e => e.equipView.id == id);
+    }
+
+    /// <summary>
+    /// A tapped slot: the equip worn there comes off, or an empty slot takes the first equip of
+    /// the bag that no hero wears.
+    /// </summary>
+    public void ChangeEquip(int slot)
+    {
+        List<string> worn = new List<string>(mHero.heroView.equips ?? new string[0]);
+        string heroId = mHero.heroView.id;
+        if (slot >= 0 && slot < worn.Count)
+        {
+            string id = worn[slot];
+            HeroSession.removeHeroEquip(heroId, id, () =>
+            {
+                worn.Remove(id);
+                mHero.heroView.equips = worn.ToArray();
+                equip_heroEquipRefreshHandler(slot);
+            });
+            return;
+        }
+        EquipData bag = GameDataManager.Instance.equipData;
+        EquipsItemData free = bag == null || bag.items == null ? null : bag.items.Find(e =>
+            !GameDataManager.Instance.roleData.heroList.Exists(h => h.heroView.equips != null && System.Array.IndexOf(h.heroView.equips, e.equipView.id) >= 0));
+        if (free == null)
+        {
+            return;
+        }
+        HeroSession.SetHeroEquip(heroId, free.equipView.id, () =>
+        {
+            worn.Add(free.equipView.id);
+            mHero.heroView.equips = worn.ToArray();
+            equip_heroEquipRefreshHandler(slot);
+        });
+    }
+
+    private AttendantView Seat(byte pos)
+    {
+        AttendantView[] seats = mHero.heroView.attendants;
+        return seats == null ? null : System.Array.Find(seats, a => a.pos == pos);
+    }
+
+    /// <summary>
+    /// A tapped attendant seat: its attendant leaves, or the hero list opens to pick one of the
+    /// role's heroes that attends nobody.
+    /// </summary>
+    public void ChangeAttendant(byte pos)
+    {
+        List<AttendantView> seats = new List<AttendantView>(mHero.heroView.attendants ?? new AttendantView[0]);
+        string heroId = mHero.heroView.id;
+        if (Seat(pos) != null)
+        {
+            HeroSession.resetAttendant(heroId, pos, (AttendantView view) =>
+            {
+                seats.RemoveAll(a => a.pos == view.pos);
+                mHero.heroView.attendants = seats.ToArray();
+                AttendantChanged();
+            });
+            return;
+        }
+        // Over the hero screen, which a full-screen form would hide (and so close).
+        HeroViewUI list = new HeroViewUI();
+        list.IsFullScreen = false;
+        list.ShowSelect(HeroInfoUI.TAB_ACCOMPANY, (HeroData picked) =>
+        {
+            HeroSession.setHeroAttendant(heroId, pos, picked.heroView.id, () =>
+            {
+                seats.Add(new AttendantView { pos = pos, heroId = picked.heroView.id });
+                mHero.heroView.attendants = seats.ToArray();
+                AttendantChanged();
+            });
+        }, (HeroData h) => h != mHero && !GameDataManager.Instance.roleData.heroList.Exists(x =>
+            x.heroView.attendants != null && System.Array.Exists(x.heroView.attendants, a => a.heroId == h.heroView.id)));
+    }
+
+    private void AttendantChanged()
+    {
+        if (!IsDispose)
+        {
+            update();
+            if (heroInfoUI != null)
+            {
+                heroInfoUI.CheckAttendantRedDot(mHero);
+            }
+        }
     }
 
     /// <summary>
@@ -298,6 +485,7 @@ public class TabUIHeroValue : DisplayNode
     public void OnEquipCavansClick(DisplayNode sender)
     {
         ShowEquipInfo(sender);
+        ChangeEquip(openedEquipSlot);
     }
 
     public void showEquipList(DisplayNode sender)

@@ -1,0 +1,84 @@
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // The hero requests, reached from the start: the hero screen's stats tab raises the star and the
+    // colour, puts equips on and off, seats and unseats attendants and activates the relation; its
+    // summon button recruits the hero whose souls the bag holds. Refusals reach the exception callback.
+    [Collection("GardeVan")]
+    public class ReachHeroTests
+    {
+        static HeroData OpenHeroScreen()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.Run("click btn_wujiang\nframes 5");
+            return Assert.Single(GameDataManager.Instance.roleData.heroList);
+        }
+
+        [Fact]
+        public void StarUpRaisesTheStarUntilTheServerRefuses()
+        {
+            HeroData hero = OpenHeroScreen();
+            for (int star = 2; star <= 5; star++)
+            {
+                BootEnv.Run("click btn_shengxing");
+                BootEnv.Until(() => hero.heroView.star == star);
+            }
+            Assert.Equal("Silver, 5 star", BootEnv.Text("lbl_pinzhi"));
+            Assert.Equal("500", BootEnv.Text("lbl_shengming"));
+            string refused = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: star is at its top";
+            Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shengxing"), refused));
+        }
+
+        [Fact]
+        public void AdvanceRaisesTheColourUntilItsPropsRunOut()
+        {
+            HeroData hero = OpenHeroScreen();
+            BootEnv.Run("click btn_jinjiezi");
+            BootEnv.Until(() => hero.heroView.qColor == 1);
+            BootEnv.Run("click btn_jinjiezi");
+            BootEnv.Until(() => BootEnv.Text("lbl_pinzhi") == "Blue, 1 star");
+            string refused = "heroColorUp failed: com::GardeVan::Protocol::GameException code 4: cannot raise the colour";
+            Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_jinjiezi"), refused));
+            Assert.Equal(2, hero.heroView.qColor);
+        }
+
+        [Fact]
+        public void AnEquipSlotPutsOnAndTakesOffAnEquip()
+        {
+            HeroData hero = OpenHeroScreen();
+            BootEnv.Run("click cav_equip0");
+            BootEnv.Until(() => BootEnv.Text("lbl_equip0") == "3001");
+            Assert.Equal(new[] { "i3" }, hero.heroView.equips);
+            BootEnv.Run("click cav_equip0");
+            BootEnv.Until(() => hero.heroView.equips.Length == 0);
+            Assert.Equal("", BootEnv.Text("lbl_equip0"));
+        }
+
+        [Fact]
+        public void ASummonedHeroTakesAndLeavesAnAttendantSeat()
+        {
+            HeroData hero = OpenHeroScreen();
+            BootEnv.Run("click btn_zhaohuan");
+            BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
+            BootEnv.Run("click btn_hushi0\nframes 2\nclick HeroViewCell");
+            BootEnv.Until(() => BootEnv.Text("btn_hushi0") == "Zhang Fei");
+            Assert.Equal("h6", hero.heroView.attendants[0].heroId);
+            BootEnv.Run("click btn_hushi0");
+            BootEnv.Until(() => BootEnv.Text("btn_hushi0") == "+");
+            Assert.Empty(hero.heroView.attendants);
+        }
+
+        [Fact]
+        public void TheRelationButtonActivatesTheNextLevel()
+        {
+            OpenHeroScreen();
+            BootEnv.Run("click btn_yuanfen");
+            BootEnv.Until(() => BootEnv.Text("btn_yuanfen") == "Relation Lv.1");
+            BootEnv.Run("click btn_yuanfen");
+            BootEnv.Until(() => BootEnv.Text("btn_yuanfen") == "Relation Lv.2");
+        }
+    }
+}
