@@ -173,13 +173,14 @@ namespace Player
                     }
                     break;
                 case "click":
-                    if (parts.Length < 2 || !(CommonUI.Node.DisplayStage.Click(parts[1]) || UICamera.Click(parts[1])))
+                    // Else the immediate-mode GUI button with that text (which may hold spaces).
+                    if (parts.Length < 2 || !(CommonUI.Node.DisplayStage.Click(parts[1]) || UICamera.Click(parts[1]) || GUI.Click(line.Substring(6).Trim())))
                     {
                         output.WriteLine("nothing to click: " + (parts.Length > 1 ? parts[1] : ""));
                     }
                     break;
                 case "type":
-                    if (parts.Length < 3 || !(CommonUI.Node.DisplayStage.Type(parts[1], parts[2]) || UICamera.Type(parts[1], parts[2])))
+                    if (parts.Length < 3 || !(CommonUI.Node.DisplayStage.Type(parts[1], parts[2]) || UICamera.Type(parts[1], parts[2]) || GUI.Type(parts[1], parts[2])))
                     {
                         output.WriteLine("nothing to type into: " + (parts.Length > 1 ? parts[1] : ""));
                     }
@@ -194,6 +195,7 @@ namespace Player
                     }
                     output.Write(UICamera.Dump());
                     output.Write(CommonUI.Node.DisplayStage.Dump());
+                    output.Write(GUI.Dump());
                     break;
                 case "quit":
                     return false;

@@ -34,7 +34,7 @@ namespace UnityEngine
             {
                 mb.LateTick();
             }
-            GUI.labels.Clear();
+            GUI.NewFrame();
             foreach (MonoBehaviour mb in sBehaviours.ToArray())
             {
                 mb.GuiTick();
