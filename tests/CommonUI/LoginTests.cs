@@ -47,9 +47,13 @@ namespace Tests.CommonUI
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_guanbi"));
             Assert.True(GameObject.Find("UI Root/login_cartoon").activeSelf);
 
-            // The login server's announcement text goes to the Lua AnnounceUI.
-            LoginUI.Inst.ShowAnnouncement("Maintenance at 5", () => { });
+            // The login server's announcement text goes to the Lua AnnounceUI, whose closing calls
+            // LoginUI's C# callback.
+            bool closed = false;
+            LoginUI.Inst.ShowAnnouncement("Maintenance at 5", () => closed = true);
             Assert.Equal("Maintenance at 5", XSanguoLuaEngine.Lua.doString("return require('script.State.StateLogin.AnnounceUI').text"));
+            XSanguoLuaEngine.Lua.doString("require('script.State.StateLogin.AnnounceUI').Close()");
+            Assert.True(closed);
         }
 
         [Fact]
@@ -66,8 +70,8 @@ namespace Tests.CommonUI
         {
             BootEnv.Login();
             string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
-            Assert.Contains("UEButton last_2", tree);
-            Assert.Contains("UEButton server_3", tree);
+            Assert.Contains("UEButton last_2 \"Server Two\"", tree);
+            Assert.Contains("UEButton server_3 \"Server Closed\"", tree);
             BootEnv.Run("click server_1");
             Assert.Equal("Server One", BootEnv.Text("lbl_server"));
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_2"));

@@ -218,11 +218,6 @@ public class Lua_CommonUI_UI_UITextBoxHtml
     public static void reg(IntPtr l) { LuaTypeRegistration.reg(l, "CommonUI.UI.UITextBoxHtml"); }
 }
 
-public class Lua_CommonUI_UI_UITextButton
-{
-    public static void reg(IntPtr l) { LuaTypeRegistration.reg(l, "CommonUI.UI.UITextButton"); }
-}
-
 public class Lua_CommonUI_UI_UITextInput
 {
     public static void reg(IntPtr l) { LuaTypeRegistration.reg(l, "CommonUI.UI.UITextInput"); }

@@ -9,9 +9,14 @@ function AnnounceUI.ShowAnnounce(text, callback)
     AnnounceUI.callback = callback
 end
 
+-- Closing the announcement hands back to LoginUI through its callback.
 function AnnounceUI.Close()
+    local callback = AnnounceUI.callback
     AnnounceUI.text = nil
     AnnounceUI.callback = nil
+    if callback ~= nil then
+        callback()
+    end
 end
 
 return AnnounceUI

@@ -1,5 +1,5 @@
 -- The login screen's server picker: the last-login servers and all servers as buttons named
--- last_<id> and server_<id>. A press hands the server to LoginUI.OnServerSelected and closes it.
+-- last_<id> and server_<id>, showing the server names. A press hands the server to LoginUI.OnServerSelected and closes it.
 local MFServerListScrollPan = {}
 
 MFServerListScrollPan.LAYOUT = "/ui_edit/xml/xSanguo/login/ui_login_xuanqu.gui.xml"
@@ -28,6 +28,7 @@ function MFServerListScrollPan:Fill(list, template, servers, prefix, loginUI)
         local server = servers:get_Item(i)
         local button = template:Clone()
         button.Name = prefix .. server.ID
+        button.Text = server.Name
         button.Y = i * template.Height
         button.OnTouchClick = function(sender)
             loginUI:OnServerSelected(server)
