@@ -154,6 +154,16 @@ namespace Tests.CommonUI
         public void TheTestAccountWindowSignsInThroughYhtAndLogsIn()
         {
             BootEnv.Login();
+            // The window as LoginUI.OnChangeAccount opens it: the typed account goes to TestLogin,
+            // which logs in and closes the window.
+            LoginSession.Instance.Clear();
+            Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
+            Assert.Contains("GUI field1 []", BootEnv.Run("frames 1\ntree"));
+            BootEnv.Run("type field1 newbie\nclick 登录");
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("newbie", LoginSession.Instance.AccountMeta);
+            Assert.Null(Util.BattleMgr.gameObject.GetComponent<TestAccountUI>());
+
             PlayerPrefs.SetString("mfsdk_name", "fresh");
             TestAccountUI window = Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
             window.onLoginSuccess = (name, sign, time) => LoginUI.Inst.TestLogin(name, sign, time, null, null);
