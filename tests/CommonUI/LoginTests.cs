@@ -47,9 +47,13 @@ namespace Tests.CommonUI
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_guanbi"));
             Assert.True(GameObject.Find("UI Root/login_cartoon").activeSelf);
 
-            // The login server's announcement text goes to the Lua AnnounceUI.
-            LoginUI.Inst.ShowAnnouncement("Maintenance at 5", () => { });
+            // The login server's announcement text goes to the Lua AnnounceUI, whose closing calls
+            // LoginUI's C# callback.
+            bool closed = false;
+            LoginUI.Inst.ShowAnnouncement("Maintenance at 5", () => closed = true);
             Assert.Equal("Maintenance at 5", XSanguoLuaEngine.Lua.doString("return require('script.State.StateLogin.AnnounceUI').text"));
+            XSanguoLuaEngine.Lua.doString("require('script.State.StateLogin.AnnounceUI').Close()");
+            Assert.True(closed);
         }
 
         [Fact]
@@ -66,8 +70,8 @@ namespace Tests.CommonUI
         {
             BootEnv.Login();
             string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
-            Assert.Contains("UEButton last_2", tree);
-            Assert.Contains("UEButton server_3", tree);
+            Assert.Contains("UEButton last_2 \"Server Two\"", tree);
+            Assert.Contains("UEButton server_3 \"Server Closed\"", tree);
             BootEnv.Run("click server_1");
             Assert.Equal("Server One", BootEnv.Text("lbl_server"));
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_2"));
@@ -150,6 +154,16 @@ namespace Tests.CommonUI
         public void TheTestAccountWindowSignsInThroughYhtAndLogsIn()
         {
             BootEnv.Login();
+            // The window as LoginUI.OnChangeAccount opens it: the typed account goes to TestLogin,
+            // which logs in and closes the window.
+            LoginSession.Instance.Clear();
+            Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
+            Assert.Contains("GUI field1 []", BootEnv.Run("frames 1\ntree"));
+            BootEnv.Run("type field1 newbie\nclick 登录");
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("newbie", LoginSession.Instance.AccountMeta);
+            Assert.Null(Util.BattleMgr.gameObject.GetComponent<TestAccountUI>());
+
             PlayerPrefs.SetString("mfsdk_name", "fresh");
             TestAccountUI window = Util.BattleMgr.gameObject.AddComponent<TestAccountUI>();
             window.onLoginSuccess = (name, sign, time) => LoginUI.Inst.TestLogin(name, sign, time, null, null);
