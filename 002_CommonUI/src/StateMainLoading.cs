@@ -1,11 +1,12 @@
 using System.Collections;
+using System.Collections.Generic;
 using com.GardeVan.Protocol;
 using Ice;
 
 /// <summary>
 /// The loading screen between login and the main city, entered once the game server is connected.
 /// It loads the player's data through the sessions (the configs they need and the battle templates,
-/// then the role and its heroes from the role object) and then enters the main city.
+/// then the role, its heroes and its formations from the role object) and then enters the main city.
 /// </summary>
 public class StateMainLoading : ScreenView
 {
@@ -40,13 +41,61 @@ public class StateMainLoading : ScreenView
                 role.AddHero(view);
             }
         });
+        FormationData formations = new FormationData();
+        List<FormationView> views = new List<FormationView>();
+        Request("getFormationBuffs", (BasicStream stream) =>
+        {
+            int n = stream.readSize();
+            for (int i = 0; i < n; i++)
+            {
+                FormationBuffView view = new FormationBuffView();
+                view.__read(stream);
+                formations.FormationChange(view);
+            }
+        });
+        Request("getFormations", (BasicStream stream) =>
+        {
+            int n = stream.readSize();
+            for (int i = 0; i < n; i++)
+            {
+                FormationView view = new FormationView();
+                view.__read(stream);
+                views.Add(view);
+            }
+        });
         while (mWaiting > 0)
         {
             yield return null;
         }
+        foreach (FormationView view in views)
+        {
+            formations.FormationList.Add(ToFormation(view, formations));
+        }
+        GameDataManager.Instance.formationData = formations;
         GameDataManager.Instance.roleData = role;
         GameDataManager.Instance.pveData = new PvEData();
         ScreenViewMgr.Instance.NavTo("StateMainMenu");
+    }
+
+    // A formation as the server sends it, with its buff item from the role's items.
+    private static Formation ToFormation(FormationView view, FormationData formations)
+    {
+        Formation f = new Formation();
+        f.id = view.id;
+        f.index = view.index;
+        foreach (FormationPosView pos in view.postions)
+        {
+            f.PosInfo[(Constants.HeroPositionType)pos.index] = pos;
+        }
+        f.currFormationBuff = formations.GetFormationBuff(view.buffItemId);
+        f.CompositeCombat = view.battlePower;
+        f.currBreakType = view.buffAdvancedType;
+        foreach (IntIntPair level in view.buffAdvancedLevels)
+        {
+            f.BreakLevels[level.first] = level.second;
+        }
+        f.formationBreak = FormationBreakConfig.GetDataStatic(view.GetBuffAdvancedLevel(view.buffAdvancedType), view.buffAdvancedType);
+        return f;
     }
 
     // A request to the role object itself; the reply is read by read.

@@ -14,6 +14,7 @@ public class StateMainMenu : ScreenView
     {
         mMenu = XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/xml/xSanguo/main/ui_main_zhujiemian.gui.xml") as UERoot;
         (mMenu.GetUI("btn_wujiang") as UETextButton).OnTouchClick += OnClickHero;
+        (mMenu.GetUI("btn_buzhen") as UETextButton).OnTouchClick += (DisplayNode sender) => ScreenViewMgr.Instance.NavTo("StateZhenfa");
         MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
     }
 

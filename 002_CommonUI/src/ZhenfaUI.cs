@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 using CommonUI.Editor.UI;
+using CommonUI.Gemo;
 using CommonUI.Node;
 using SLua;
 
 /// <summary>
 /// The formation screen: five tabs (line-up, formation bonus, lead, partners, links), the chosen
-/// line-up and its bonus. Whoever opened it hears of the line-up when it closes.
+/// line-up and its bonus. Whoever opened it hears of the line-up when it closes. On the line-up
+/// tab the heroes stand on the 3x3 grid (cells cav_pos0 to cav_pos8, as Formation3DManager
+/// numbers them); a hero dragged onto another cell moves there, off the grid it leaves the line-up.
 /// </summary>
-public class ZhenfaUI : MFUIFormBase
+public class ZhenfaUI : MFUIFormBase, MFUIIDrop
 {
     public const string LayoutFile = "/ui_edit/xml/xSanguo/wujiang/ui_zhenfa.gui.xml";
     public const int TAB_BUZHEN = 1;
@@ -25,6 +28,8 @@ public class ZhenfaUI : MFUIFormBase
     public FormationBuffItem CurrSelectedFormationBuff;
     private LuaFunction mSaveCallback;
     private DelegateHeroCallback mHeroCallback;
+    private List<DisplayNode> mCells = new List<DisplayNode>();
+    private int mDragFrom = -1;
 
     public ZhenfaUI()
     {
@@ -36,6 +41,13 @@ public class ZhenfaUI : MFUIFormBase
             mTabContainer.GetUI("tbn_tab" + i).OnTouchClick = (DisplayNode sender) => ShowTab(tab);
         }
         root.GetUI("btn_fanhui").OnTouchClick = (DisplayNode sender) => Close(false);
+        for (int i = 0; i < Formation.FirstHelpPos; i++)
+        {
+            int pos = i;
+            DisplayNode cell = root.GetUI("cav_pos" + i);
+            cell.OnTouchBegin = (DisplayNode sender) => BeginDrag(pos);
+            mCells.Add(cell);
+        }
     }
 
     /// <summary>Takes the default line-up and its bonus from the player's data.</summary>
@@ -45,6 +57,7 @@ public class ZhenfaUI : MFUIFormBase
         FormationData data = GameDataManager.Instance.formationData;
         CurrSelectedFormation = data != null ? data.GetDefaultFormation() : null;
         CurrSelectedFormationBuff = CurrSelectedFormation != null ? CurrSelectedFormation.currFormationBuff : null;
+        Formation3DManager.Instance.ShowFormation();
         Refresh();
     }
 
@@ -91,6 +104,7 @@ public class ZhenfaUI : MFUIFormBase
         {
             ((UEToggleButton)mTabContainer.GetUI("tbn_tab" + i)).IsChecked = i == index;
         }
+        root.GetUI("cav_buzhen").Visible = index == TAB_BUZHEN;
     }
 
     /// <summary>The heroes of the chosen line-up, in position order.</summary>
@@ -112,20 +126,77 @@ public class ZhenfaUI : MFUIFormBase
         return heroes;
     }
 
+    /// <summary>
+    /// The line-up as FormationDetail gives it (its heroes on their cells, the fight value) and
+    /// the bonus item with its level, experience and the money for the next level.
+    /// </summary>
     private void Refresh()
     {
-        List<string> names = new List<string>();
-        foreach (HeroData hero in SelectedHeroes())
+        for (int i = 0; i < mCells.Count; i++)
         {
-            names.Add(hero.heroConfig != null ? hero.heroConfig.Name : hero.heroView.id);
+            ((UELabel)root.GetUI("lbl_pos" + i)).Text = string.Empty;
+        }
+        List<string> names = new List<string>();
+        if (CurrSelectedFormation != null)
+        {
+            FormationDetail detail = GameDataManager.Instance.formationData.GetMyFormationDetail(CurrSelectedFormation);
+            foreach (HeroData hero in detail.formationHeroList)
+            {
+                string name = hero.heroConfig != null ? hero.heroConfig.Name : hero.heroView.id;
+                names.Add(name);
+                ((UELabel)root.GetUI("lbl_pos" + CurrSelectedFormation.GetFormationPosByHeroID(hero.heroView.id).index)).Text = name;
+            }
+            ((UELabel)root.GetUI("lbl_zhanli")).Text = detail.roleFightVal.ToString();
         }
         ((UELabel)root.GetUI("lbl_zhenrong")).Text = string.Join(", ", names);
-        ((UELabel)root.GetUI("lbl_zhenfa")).Text = CurrSelectedFormationBuff != null && CurrSelectedFormationBuff.config != null ? CurrSelectedFormationBuff.config.Name : string.Empty;
+        FormationBuffItem buff = CurrSelectedFormationBuff;
+        bool hasBuff = buff != null && buff.config != null && buff.info != null;
+        ((UELabel)root.GetUI("lbl_zhenfa")).Text = hasBuff ? buff.config.Name : string.Empty;
+        ((UELabel)root.GetUI("lbl_dengji")).Text = hasBuff ? "Lv." + buff.info.level : string.Empty;
+        ((UELabel)root.GetUI("lbl_jingyan")).Text = hasBuff ? buff.info.exp + "/" + buff.GetNextLvNeedExp() : string.Empty;
+        ((UELabel)root.GetUI("lbl_jinqian")).Text = hasBuff ? buff.GetNextLvNeedMoney().ToString() : string.Empty;
+    }
+
+    // A press on a cell with a hero drags a copy of its name.
+    private void BeginDrag(int pos)
+    {
+        if (Formation3DManager.Instance.Heros.ContainsKey(Formation3DManager.Instance.ScenePos2HeroPos(pos)))
+        {
+            mDragFrom = pos;
+            MFUIDropManager.GetInstance().BeginDrop(this, root.GetUI("lbl_pos" + pos));
+        }
+    }
+
+    public DisplayNode GetStage()
+    {
+        return root;
+    }
+
+    public List<DisplayNode> GetGridList()
+    {
+        return mCells;
+    }
+
+    public Rectangle2D GetBounds()
+    {
+        return new Rectangle2D(0, 0, root.Width, root.Height);
+    }
+
+    /// <summary>
+    /// The dragged hero is released on a cell (or off the grid): Formation3DManager moves it.
+    /// </summary>
+    public void ChildDrop(DisplayNode target, Point2D mousePos)
+    {
+        Formation3DManager.Instance.OnFormationPosMouseDown(mDragFrom);
+        Formation3DManager.Instance.OnFormationPosMouseUp(target != null ? mCells.IndexOf(target) : -1);
+        mDragFrom = -1;
+        Refresh();
     }
 
     protected override void OnClose()
     {
         base.OnClose();
+        Formation3DManager.Instance.HideFormation();
         if (mSaveCallback != null)
         {
             mSaveCallback.call(CurrSelectedFormation);

@@ -58,6 +58,17 @@ namespace IceStub
             // The faction copy: challenges left today, its monsters' HP, the last fight's result.
             public int copyChallenges = 3, lastWin, lastStar;
             public Dictionary<int, int> copyHp = new Dictionary<int, int>();
+            // The line-up (hero id by position, 0-8 the grid) and its formation buff item; the
+            // role's formation buff items.
+            public SortedDictionary<int, string> lineUp = new SortedDictionary<int, string>();
+            public string lineUpBuff;
+            public List<FormationBuff> buffs = new List<FormationBuff>();
+        }
+
+        class FormationBuff
+        {
+            public string id, templateId;
+            public int level, exp;
         }
 
         class Conn
@@ -315,10 +326,18 @@ namespace IceStub
             role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
             role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
             role.nextId = 4;
+            // The first heroes stand in the middle row, centre first; the first buff item goes with them.
+            int[] middle = { 4, 3, 5 };
             foreach (int tmp in FirstHeroes)
             {
-                NewHero(role, tmp);
+                Hero h = NewHero(role, tmp);
+                if (role.lineUp.Count < middle.Length)
+                {
+                    role.lineUp[middle[role.lineUp.Count]] = h.id;
+                }
             }
+            role.buffs.Add(new FormationBuff { id = "fb1", templateId = "B1", level = 1, exp = 30 });
+            role.lineUpBuff = "fb1";
             return role;
         }
 
@@ -373,6 +392,37 @@ namespace IceStub
                     foreach (Item i in role.items)
                     {
                         WriteItem(i, i.num, o);
+                    }
+                    return 0;
+                // FormationView: id, index, positions (index, hero id), buff item id, advanced type,
+                // advanced levels, battle power (the fight values of its heroes, as in WriteHero).
+                case "getFormations":
+                    o.WriteSize(1);
+                    o.WriteString("f1");
+                    o.WriteInt(0);
+                    o.WriteSize(role.lineUp.Count);
+                    foreach (var p in role.lineUp)
+                    {
+                        o.WriteInt(p.Key);
+                        o.WriteString(p.Value);
+                    }
+                    o.WriteString(role.lineUpBuff ?? "");
+                    o.WriteInt(0);
+                    o.WriteSize(0);
+                    o.WriteInt(role.heroes.Where(h => role.lineUp.ContainsValue(h.id)).Sum(h => 130 * h.level * h.star));
+                    return 0;
+                // FormationBuffView: id, iType, level, num, templateId, exp, provideExp.
+                case "getFormationBuffs":
+                    o.WriteSize(role.buffs.Count);
+                    foreach (FormationBuff b in role.buffs)
+                    {
+                        o.WriteString(b.id);
+                        o.WriteEnum(1, 2);
+                        o.WriteInt(b.level);
+                        o.WriteInt(1);
+                        o.WriteString(b.templateId);
+                        o.WriteInt(b.exp);
+                        o.WriteInt(0);
                     }
                     return 0;
             }

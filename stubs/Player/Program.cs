@@ -184,6 +184,12 @@ namespace Player
                         output.WriteLine("nothing to type into: " + (parts.Length > 1 ? parts[1] : ""));
                     }
                     break;
+                case "drag":
+                    if (parts.Length < 3 || !Drag(parts[1], parts[2]))
+                    {
+                        output.WriteLine("nothing to drag: " + (parts.Length > 1 ? parts[1] : ""));
+                    }
+                    break;
                 case "tree":
                     foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
                     {
@@ -201,6 +207,24 @@ namespace Player
                     output.WriteLine("unknown command: " + parts[0]);
                     break;
             }
+            return true;
+        }
+
+        // A finger pressed on the named visible CommonUI node, moved to the other's centre and lifted
+        // there; the move and the lift go to the node that took the touch (MFUI's stage).
+        private static bool Drag(string from, string to)
+        {
+            CommonUI.Node.DisplayNode a = CommonUI.Node.DisplayStage.Find(from);
+            CommonUI.Node.DisplayNode b = CommonUI.Node.DisplayStage.Find(to);
+            if (a == null || b == null)
+            {
+                return false;
+            }
+            CommonUI.Gemo.Point2D p = a.LocalToGlobal(new CommonUI.Gemo.Point2D(a.Bounds.width / 2, a.Bounds.height / 2));
+            CommonUI.Gemo.Point2D q = b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2));
+            a.TouchBegin(new CommonUI.Events.MFTouch(p.x, p.y));
+            MFUI.UIStage.Instance.TouchMove(q.x, q.y);
+            MFUI.UIStage.Instance.TouchEnd(q.x, q.y);
             return true;
         }
 

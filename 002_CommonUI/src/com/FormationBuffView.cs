@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A formation buff item: its level and experience; a dropped buff item becomes one.
     /// </summary>
-    public class FormationBuffView
+    public class FormationBuffView : Ice.IReadable
     {
         public string id;
         public ItemType iType;
@@ -23,6 +23,17 @@ namespace com.GardeVan.Protocol
             iType = item.iType;
             num = item.num;
             templateId = item.templateId;
+        }
+
+        public void __read(Ice.BasicStream is__)
+        {
+            id = is__.readString();
+            iType = (ItemType)is__.readEnum(2);
+            level = is__.readInt();
+            num = is__.readInt();
+            templateId = is__.readString();
+            exp = is__.readInt();
+            provideExp = is__.readInt();
         }
     }
 }

@@ -4,7 +4,7 @@ namespace com.GardeVan.Protocol
     /// A formation as the server sends it: its positions, buff item and the break level per
     /// advanced type.
     /// </summary>
-    public class FormationView
+    public class FormationView : Ice.IReadable
     {
         public string id;
         public int index;
@@ -14,6 +14,27 @@ namespace com.GardeVan.Protocol
         /// <summary>Break level by advanced type (first) and level (second).</summary>
         public IntIntPair[] buffAdvancedLevels;
         public int battlePower;
+
+        public void __read(Ice.BasicStream is__)
+        {
+            id = is__.readString();
+            index = is__.readInt();
+            postions = new FormationPosView[is__.readSize()];
+            for (int i = 0; i < postions.Length; i++)
+            {
+                postions[i] = new FormationPosView();
+                postions[i].__read(is__);
+            }
+            buffItemId = is__.readString();
+            buffAdvancedType = is__.readInt();
+            buffAdvancedLevels = new IntIntPair[is__.readSize()];
+            for (int i = 0; i < buffAdvancedLevels.Length; i++)
+            {
+                buffAdvancedLevels[i] = new IntIntPair();
+                buffAdvancedLevels[i].__read(is__);
+            }
+            battlePower = is__.readInt();
+        }
 
         /// <summary>
         /// The break level reached for an advanced type, 0 when none.
