@@ -105,13 +105,14 @@ INSERT INTO skill_buy_config VALUES (5, 10, 20);
 
 -- Battle templates (BattleMgr.LoadTemplates): the units with their stats and skills, and the skills
 -- with their blow, range, cool-down, time to the blow, type (1 normal, 3 big) and actions (clip:ms).
-CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT);
-INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600');
-INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600');
-INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400');
+CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT, TotalTimeMS INTEGER);
+INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600', 0);
+INSERT INTO battle_skill VALUES (1004, 'Dragon Blade', 60, 3, 900, 300, 3, 'f_skill01:800', 1500);
+INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600', 0);
+INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400', 0);
 
 CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax INTEGER, PhysicsAttack INTEGER, PhysicsDefense INTEGER, Skills TEXT, FileName TEXT);
-INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001', '/res/xSanguo/hero/101.assetBundles');
+INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001,1004', '/res/xSanguo/hero/101.assetBundles');
 INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005', '/res/xSanguo/hero/102.assetBundles');
 INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001', '/res/xSanguo/hero/103.assetBundles');
 

@@ -100,6 +100,7 @@ public class BattleMgr : MonoBehaviour
                 skill.CoolDownMS = Int(row, "CoolDownMS");
                 skill.ActionTimeMS = Int(row, "ActionTimeMS");
                 ((GardeVanSkillProperties)skill.Properties).SkillType = (GardeVanSkillType)Int(row, "SkillType");
+                ((GardeVanSkillProperties)skill.Properties).totalTimeMS = Int(row, "TotalTimeMS");
                 string actions = "";
                 row.GetString("Actions", ref actions);
                 foreach (string action in actions.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))

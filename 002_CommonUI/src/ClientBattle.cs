@@ -158,6 +158,13 @@ namespace XSanguoClient.Battle
             {
                 mono.namePanel.showTips(((XSGFlyWordTipsEvent)e).tips);
             }
+            else if (e is XSGBigSkillFeatureEvent)
+            {
+                if (((XSGBigSkillFeatureEvent)e).IsInFeature)
+                {
+                    FrontCamera.Show().StartFeature(unit.ObjectID, FeatureTime(unit.TemplateID));
+                }
+            }
             else if (e is UnitDeadEvent)
             {
                 unit.HP = 0;
@@ -167,6 +174,24 @@ namespace XSanguoClient.Battle
                     mono.animater.PlayDead(true);
                 }
             }
+        }
+
+        /// <summary>
+        /// The length of the unit's ultimate close-up, in seconds (0 when it has none).
+        /// </summary>
+        private static float FeatureTime(int templateID)
+        {
+            UnitInfo info = Util.BattleMgr.TemplatesMgr.getUnit(templateID);
+            foreach (LaunchSkill ls in info != null ? info.Skills : new List<LaunchSkill>())
+            {
+                SkillTemplate skill = Util.BattleMgr.TemplatesMgr.getSkill(ls.SkillID);
+                GardeVanSkillProperties sp = skill != null ? skill.Properties as GardeVanSkillProperties : null;
+                if (sp != null && sp.SkillType == GardeVanSkillType.BigSkill)
+                {
+                    return sp.totalTimeMS / 1000f;
+                }
+            }
+            return 0;
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// The main-city state; registered at boot, with the building lookups Util makes. Its menu
-/// (the hero button) stands on the HUD layer while the city is shown.
+/// (the hero button, the music and sound switches) stands on the HUD layer while the city is shown.
 /// </summary>
 public class StateMainMenu : ScreenView
 {
@@ -14,7 +14,31 @@ public class StateMainMenu : ScreenView
     {
         mMenu = XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/xml/xSanguo/main/ui_main_zhujiemian.gui.xml") as UERoot;
         (mMenu.GetUI("btn_wujiang") as UETextButton).OnTouchClick += OnClickHero;
+        (mMenu.GetUI("btn_yinyue") as UETextButton).OnTouchClick += OnClickMusic;
+        (mMenu.GetUI("btn_yinxiao") as UETextButton).OnTouchClick += OnClickSound;
+        ShowSwitches();
         MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
+    }
+
+    // The music and sound switches: saved in the settings, followed by the music player.
+    private void OnClickMusic(DisplayNode sender)
+    {
+        SettingData.Instance.BackgroundSound = !SettingData.Instance.BackgroundSound;
+        MusicMgr.Instance.SetBgMusicOnOff(SettingData.Instance.BackgroundSound);
+        ShowSwitches();
+    }
+
+    private void OnClickSound(DisplayNode sender)
+    {
+        SettingData.Instance.GameSound = !SettingData.Instance.GameSound;
+        MusicMgr.Instance.SetEffectMusicOnOff(SettingData.Instance.GameSound);
+        ShowSwitches();
+    }
+
+    private void ShowSwitches()
+    {
+        (mMenu.GetUI("btn_yinyue") as UETextButton).Text = "Music " + (SettingData.Instance.BackgroundSound ? "on" : "off");
+        (mMenu.GetUI("btn_yinxiao") as UETextButton).Text = "Sound " + (SettingData.Instance.GameSound ? "on" : "off");
     }
 
     public override void OnExit()

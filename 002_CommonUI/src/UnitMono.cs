@@ -51,7 +51,7 @@ public class UnitMono : MonoBehaviour
             GameObject model = target as GameObject ?? new GameObject(unit.TemplateID.ToString());
             model.transform.parent = go.transform;
             model.transform.localPosition = Vector3.zero;
-            Animation animation = model.AddComponent<Animation>();
+            Animation animation = model.GetComponent<Animation>() ?? model.AddComponent<Animation>();
             foreach (string clip in new string[] { "f_idle", "f_run", "f_attack01", "f_hurt", "f_dead", "f_win" })
             {
                 AddClip(animation, clip, 1f);

@@ -78,10 +78,18 @@ public class UICamera : MonoBehaviour
         return true;
     }
 
-    // Host input: selects the named object's UIInput, types the text and submits it.
+    // Host input: selects the named object's UIInput, types the text and submits it; on a popup
+    // list, picks the item of that text.
     public static bool Type(string name, string text)
     {
         GameObject go = GameObject.Find(name);
+        UIPopupList list = go != null ? go.GetComponent<UIPopupList>() : null;
+        if (list != null && go.activeInHierarchy && list.items.Contains(text))
+        {
+            selectedObject = go;
+            list.value = text;
+            return true;
+        }
         UIInput input = go != null ? go.GetComponent<UIInput>() : null;
         if (input == null)
         {
@@ -93,7 +101,7 @@ public class UICamera : MonoBehaviour
         return true;
     }
 
-    // Host output: every active label and input, one a line as "path: text".
+    // Host output: every active label, input and popup list, one a line as "path: text".
     public static string Dump()
     {
         System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -111,6 +119,14 @@ public class UICamera : MonoBehaviour
             if (input.gameObject.activeInHierarchy)
             {
                 sb.Append(PathOf(input.transform)).Append(": [").Append(input.value).AppendLine("]");
+            }
+        }
+        foreach (Object o in Object.FindObjectsOfType(typeof(UIPopupList)))
+        {
+            UIPopupList list = (UIPopupList)o;
+            if (list.gameObject.activeInHierarchy)
+            {
+                sb.Append(PathOf(list.transform)).Append(": <").Append(list.value).Append("> ").AppendLine(string.Join(",", list.items));
             }
         }
         return sb.ToString();

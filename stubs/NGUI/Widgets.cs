@@ -156,9 +156,39 @@ public static class Localization
     {
         get
         {
+            if (tables.Count == 0)
+            {
+                Load();
+            }
             string[] names = new string[tables.Count];
             tables.Keys.CopyTo(names, 0);
             return names;
+        }
+    }
+
+    // Reads the tables from the "Localization" text asset, as NGUI does: a header "KEY,<language>,..."
+    // and a line "key,<text>,..." per key.
+    private static void Load()
+    {
+        TextAsset asset = Resources.Load("Localization", typeof(TextAsset)) as TextAsset;
+        if (asset == null)
+        {
+            return;
+        }
+        string[] lines = asset.text.Replace("\r", "").Split('\n');
+        string[] header = lines[0].Split(',');
+        for (int i = 1; i < header.Length; i++)
+        {
+            Dictionary<string, string> table = new Dictionary<string, string>();
+            for (int j = 1; j < lines.Length; j++)
+            {
+                string[] cells = lines[j].Split(',');
+                if (cells.Length > i)
+                {
+                    table[cells[0]] = cells[i];
+                }
+            }
+            tables[header[i]] = table;
         }
     }
 }

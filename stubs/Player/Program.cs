@@ -100,7 +100,25 @@ namespace Player
             loading.transform.parent = uiRoot.transform;
             loading.SetActive(false);
 
-            new GameObject("Systems").AddComponent<BattleMgr>();
+            // The systems with the developer menu and its frame-rate readout (off until switched on).
+            GameObject systems = new GameObject("Systems");
+            systems.AddComponent<BattleMgr>();
+            systems.AddComponent<FPSMono>().enabled = false;
+            systems.AddComponent<DebugMenu>();
+            systems.AddComponent<XSGDebugMenu>();
+            GameObject fps = new GameObject("FPS");
+            fps.AddComponent<GUIText>();
+            fps.AddComponent<FPS>();
+            fps.AddComponent<FpsCounter>();
+            // The movie screen that plays the opening story.
+            GameObject movie = new GameObject("MobileMovieTexture");
+            new GameObject("MovieTextureCamera").AddComponent<Camera>().transform.parent = movie.transform;
+            movie.AddComponent<MovieTextureCtrl>();
+            // NGUI's language popup.
+            GameObject language = new GameObject("language");
+            language.transform.parent = uiRoot.transform;
+            language.AddComponent<UIPopupList>();
+            language.AddComponent<LanguageSelection>();
             // The scene's language manager comes with the built-in languages loaded.
             new GameObject("LangManager").AddComponent<LangManager>().Reload();
             GameObject effectCamera = new GameObject("UiEffectCamera");

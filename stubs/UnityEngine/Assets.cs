@@ -106,9 +106,11 @@ namespace UnityEngine
                 {
                     return null;
                 }
-                // A prefab is a placeholder object, kept out of the scene as Unity keeps assets.
+                // A prefab is a placeholder object, kept out of the scene as Unity keeps assets. It
+                // is a model without clips: an Animation that plays nothing.
                 GameObject go = new GameObject(name);
                 GameObject.sRoots.Remove(go);
+                go.AddComponent<Animation>();
                 asset = go;
             }
             else if (file == null)

@@ -148,6 +148,10 @@ namespace GardeVanCommon.Zone
                     QueueXSGMPChangeEvent(-cost);
                     SendValidateUniqueMPChangeEvent(XSGValidateMPEvent.MPChange.Skill, -cost);
                 }
+                // The client shows the ultimate's close-up.
+                XSGBigSkillFeatureEvent feature = new XSGBigSkillFeatureEvent();
+                feature.IsInFeature = true;
+                Parent.queueObjectEvent(this, feature);
             }
             else
             {
