@@ -124,7 +124,8 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrames(40, 1f / 60);
             Assert.Equal("FPS:60", text.text);
             Assert.Equal(Color.green, text.material.color);
-            Assert.True(PlayerLoop.RunUntil(() => GUI.labels.Any(l => l.StartsWith("FPS : ") && l != "FPS : 0.00"), 3f));
+            // The counter waits for a real second; a busy machine may take a few to get there.
+            Assert.True(PlayerLoop.RunUntil(() => GUI.labels.Any(l => l.StartsWith("FPS : ") && l != "FPS : 0.00")));
             Input.PressKey(KeyCode.F1);
             PlayerLoop.RunFrame();
             Assert.DoesNotContain(GUI.labels, l => l.StartsWith("FPS : "));

@@ -43,6 +43,8 @@ namespace Tests.CommonUI
             // Singletons of the app's process that hold objects of the last scene.
             typeof(MusicMgr).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             LoginHttpAgent.LoginUrl = null;
+            Localization.tables.Clear();
+            Localization.language = "Chinese";
             AssetsVersionChecker.lastCheckTime = 0;
             XSanguoLuaEngine.ScriptRoot = LuaEngine.ShippedRoot;
             // 003's data root of the test process (its plug-in data is set up once a process), which

@@ -1,0 +1,89 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // The developer tools, the battle close-up, placeholder models, the language popup and the
+    // sound switches, reached from the program's start.
+    [Collection("GardeVan")]
+    public class ReachToolTests
+    {
+        // Issue 11, job 5: the scene's debug menu switches the FPS readout and the battle log,
+        // plays the opening story and drops the connection; the readouts draw their labels.
+        [Fact]
+        public void DebugMenuFromTheStart()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            string tree = BootEnv.Run("click Debug\nframes 2\ntree");
+            Assert.Contains("GUI button \"显示FPS [off]\"", tree);
+            Assert.Contains("GUI label \"FPS : ", tree);
+            BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
+            Assert.True(GameObject.Find("Systems").GetComponent<FPSMono>().enabled);
+            Assert.True(Util.BattleMgr.isShowLog);
+            MMT.MobileMovieTexture movie = GameObject.Find("MobileMovieTexture").GetComponent<MMT.MobileMovieTexture>();
+            Assert.True(movie.IsPlaying);
+            Assert.Equal("opening.mp4", movie.Path);
+            Assert.Contains("GUI label \"FPS:", BootEnv.Run("click Debug\nframes 2\nclick 断开连接\nframes 2\ntree"));
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
+        }
+
+        // Issue 11, job 2: Guan Yu alone against two fills his rage, and his ultimate opens the
+        // close-up of the battle's FrontCamera for the skill's close-up time.
+        [Fact]
+        public void UltimateOpensTheCloseUp()
+        {
+            BootEnv.Start("StateRunTime");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateRunTime");
+            BootEnv.Run("frames 2\ntype ourFormate4 101\ntype enemyFormate4 102\ntype enemyFormate3 103\nclick btnPlayNormal");
+            BootEnv.Until(() => FrontCamera.Get() != null && FrontCamera.Get().GetComponent<Camera>().enabled);
+            UnitMono guanYu = Util.BattleMgr.clientBattle.Units.Values.Single(u => u.unit.TemplateID == 101);
+            Assert.True(guanYu.XUnitDimic.IsInFeature);
+            Assert.True(TransparentBlack.Instance.Visible);
+            BootEnv.Until(() => !FrontCamera.Get().GetComponent<Camera>().enabled);
+            Assert.False(guanYu.XUnitDimic.IsInFeature);
+        }
+
+        // Issue 11: the hero screen's card loads the hero's placeholder model, which carries an
+        // Animation, and plays its pose.
+        [Fact]
+        public void HeroCardLoadsThePlaceholderModel()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.Run("click btn_wujiang\nframes 5");
+            GameObject model = GameObject.Find("MFUIEffectCamera0/101");
+            Assert.NotNull(model.GetComponent<Animation>());
+            Assert.NotNull(model.GetComponent<AnimaterMono>());
+        }
+
+        // Issue 12, job 2: the scene's language popup lists the known languages and switches.
+        [Fact]
+        public void LanguagePopupSwitchesTheLanguage()
+        {
+            BootEnv.Start();
+            string tree = BootEnv.Run("frames 2\ntype language English\ntree");
+            Assert.Contains("UI Root/language: <English> Chinese,English", tree);
+            Assert.Equal("English", Localization.language);
+        }
+
+        // Issue 12, job 1: the main city's switches turn music and sound off, saved in the settings.
+        [Fact]
+        public void MainCitySoundSwitchesAreSaved()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            string tree = BootEnv.Run("click btn_yinyue\nclick btn_yinxiao\ntree");
+            Assert.Contains("UEButton btn_yinyue \"Music off\"", tree);
+            Assert.Contains("UEButton btn_yinxiao \"Sound off\"", tree);
+            Assert.False(MusicMgr.Instance.IsPlayBg);
+            Assert.False(MusicMgr.Instance.IsPlayEffect);
+            Assert.Equal(0, PlayerPrefs.GetInt("BackgroundSound", 1));
+            Assert.Equal(0, PlayerPrefs.GetInt("GameSound", 1));
+        }
+    }
+}
