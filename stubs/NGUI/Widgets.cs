@@ -1,5 +1,5 @@
 // Stand-in for NGUI: the widgets (label, sprite, texture), panel, root, anchor and draw-call
-// settings, as components that hold their state.
+// settings, as components that hold their state, and the localization tables.
 using System.Collections.Generic;
 using UnityEngine;
 
