@@ -130,6 +130,7 @@ public class GameSession
         role = new ObjectPrx(p);
         HeroSession.InitSession(this);
         ItemSession.InitSession(this);
+        NoticeObserver.InitSession(this);
         state = State.Connected;
         Debuger.Log("GameSession: connected to " + server.Name + " as " + uid);
         List<AsyncTask> tasks = waiting;

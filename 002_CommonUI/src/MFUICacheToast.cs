@@ -107,7 +107,13 @@ public class MFUICacheToast : UECanvas
         // toast on screen.
         if (expectedX > 0 || expectedY > 0)
         {
-            Point2D point = mRoot.GlobalToLocal(new Point2D(expectedX, expectedY));
+            // Converted against the parent, where X and Y are; the root moves with the toast.
+            // (Was: against mRoot, which took off the toast's current place.)
+            Point2D point = new Point2D(expectedX, expectedY);
+            if (Parent != null)
+            {
+                point = Parent.GlobalToLocal(point);
+            }
             this.X = point.x;
             this.Y = point.y;
         }

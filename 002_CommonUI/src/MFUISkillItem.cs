@@ -39,6 +39,27 @@ public class MFUISkillItem : DisplayNode
         {
             LevelUp();
         };
+        // A tap on the icon shows the skill's tip beside it; the next tap takes it away.
+        mImgIcon.OnTouchClick = (DisplayNode s) =>
+        {
+            ShowTip();
+        };
+    }
+
+    private SkillTip mTip;
+
+    public void ShowTip()
+    {
+        if (mTip != null)
+        {
+            mTip.RemoveFromParent(true);
+            mTip = null;
+            return;
+        }
+        mTip = new SkillTip("<font size='22' color='ffeeeb9e'>" + mSkill.Name + "</font> Lv." + Level);
+        mTip.X = mImgIcon.X + mImgIcon.Width;
+        mTip.Y = mImgIcon.Y;
+        AddChild(mTip);
     }
 
     public SkillConfig Skill

@@ -15,6 +15,9 @@ public class StateMainMenu : ScreenView
         mMenu = XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/xml/xSanguo/main/ui_main_zhujiemian.gui.xml") as UERoot;
         (mMenu.GetUI("btn_wujiang") as UETextButton).OnTouchClick += OnClickHero;
         MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
+        // The mail badge shows the server's notes, those that came while away too.
+        RedDotManager.Instance.RegisteRedDot(RedDotManager.TYPE_MAIL, mMenu.GetUI("img_hongdian_youjian"));
+        RedDotManager.Instance.UpdateStateInMainState();
     }
 
     public override void OnExit()

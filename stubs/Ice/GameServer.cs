@@ -58,6 +58,8 @@ namespace IceStub
             // The faction copy: challenges left today, its monsters' HP, the last fight's result.
             public int copyChallenges = 3, lastWin, lastStar;
             public Dictionary<int, int> copyHp = new Dictionary<int, int>();
+            // The main-menu notes (MajorMenu -> clear when opened); a new role has its welcome mail.
+            public SortedDictionary<int, bool> notes = new SortedDictionary<int, bool> { { MailMenu, true } };
         }
 
         class Conn
@@ -302,6 +304,7 @@ namespace IceStub
                 case "addServant":
                     string name = d.ReadString();
                     c.servants.Add(name + "#" + d.ReadString());
+                    PushNotices(c, name);
                     return 0;
             }
             return 4;
@@ -705,6 +708,36 @@ namespace IceStub
             {
                 o.WriteInt(p.Key);
                 o.WriteInt(p.Value);
+            }
+        }
+
+        // The client's servant that takes notices, and the MajorMenu number of the mail menu.
+        public const string NoticeServant = "notice";
+        const int MailMenu = 3;
+        // The marquee's announcements, pushed to each client that registers the notice servant.
+        public List<string> Announcements = new List<string> { "Welcome to the Three Kingdoms!" };
+
+        // Pushes the role's main-menu notes and the announcements once the client registers its
+        // notice servant.
+        void PushNotices(Conn c, string servant)
+        {
+            Role role;
+            if (servant != NoticeServant || c.account == null || !roles.TryGetValue(c.account, out role))
+            {
+                return;
+            }
+            Push(c.account, servant, "", "redPointNotes", e =>
+            {
+                e.WriteSize(role.notes.Count);
+                foreach (KeyValuePair<int, bool> note in role.notes)
+                {
+                    e.WriteEnum(note.Key, 32);
+                    e.WriteBool(note.Value);
+                }
+            });
+            foreach (string text in Announcements)
+            {
+                Push(c.account, servant, "", "announce", e => e.WriteString(text));
             }
         }
     }

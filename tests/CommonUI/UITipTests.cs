@@ -62,6 +62,22 @@ namespace Tests.CommonUI
             Assert.True(toast.IsDispose);
         }
 
+        // Mended slip: a queued message with a position was placed against the toast's current
+        // (centred) place.
+        [Fact]
+        public void CachedToastPositionIsOnTheScreen()
+        {
+            UIEnv.Reset();
+            MFUICacheToast toast = new MFUICacheToast();
+            MFUISystem.AddToAlertLayer(toast);
+            toast.Show("one", 1f);
+            toast.Show("two", 1f, 100, 50);
+            UIEnv.Seconds(1.3f);
+            Assert.Equal("two", Label(toast));
+            Assert.Equal(100, toast.X);
+            Assert.Equal(50, toast.Y);
+        }
+
         // Job 4: fly text rises, reports the end of its move, then fades and goes.
         [Fact]
         public void FlyTextRisesThenGoes()
