@@ -9,9 +9,23 @@ function BubbleTips.ShowText(msg, fontsize, pos, color)
     table.insert(BubbleTips.shown, { text = msg, fontsize = fontsize, pos = pos, color = color, special = false })
 end
 
--- The special bubble (a hero card's notice) is drawn the same way, marked special.
-function BubbleTips.SpecialShowText(msg, fontsize, pos, color)
-    table.insert(BubbleTips.shown, { text = msg, fontsize = fontsize, pos = pos, color = color, special = true })
+-- The special bubble (a hero card's notice) is marked special; given the card, it rises there as
+-- fly text from pos, and once risen the card takes its overlay away.
+function BubbleTips.SpecialShowText(msg, fontsize, pos, color, parent)
+    local bubble = { text = msg, fontsize = fontsize, pos = pos, color = color, special = true }
+    table.insert(BubbleTips.shown, bubble)
+    if parent then
+        local fly = MFUIFlyText(msg, 20, 0.6)
+        if pos then
+            fly.X = pos.x
+            fly.Y = pos.y
+        end
+        fly.TextColor = color
+        fly:Show(parent, function()
+            bubble.gone = true
+            parent:FinishTipShow()
+        end, fontsize)
+    end
 end
 
 return BubbleTips
