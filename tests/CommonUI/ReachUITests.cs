@@ -1,0 +1,67 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using MFUI;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // The UI widgets reached from the program's start: the game server's notices in the main city,
+    // the skill tip of the skill tab, and the star-up bubbles of the hero screen.
+    [Collection("GardeVan")]
+    public class ReachUITests
+    {
+        const string EnterGame = "click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru";
+
+        static void MainCity()
+        {
+            MFUISclAnnounce.Instance = null;
+            BootEnv.Login();
+            BootEnv.Run(EnterGame);
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+        }
+
+        // Job 6: the server's mail note, come while loading, shows the main menu's badge.
+        [Fact]
+        public void ServerNotesShowTheMainMenuBadge()
+        {
+            MainCity();
+            BootEnv.Until(() => DisplayStage.Find("img_hongdian_youjian").Visible);
+            Assert.True(RedDotManager.Instance.isMenuOpen(RedDotManager.TYPE_MAIL));
+        }
+
+        // Job 4: the server's announcement scrolls across the marquee.
+        [Fact]
+        public void ServerAnnouncementScrollsInTheMarquee()
+        {
+            MainCity();
+            BootEnv.Until(() => BootEnv.Text("tbh_zoumadeng") == "Welcome to the Three Kingdoms!");
+            Assert.Contains("UETextBoxHtml tbh_zoumadeng \"Welcome to the Three Kingdoms!\"", BootEnv.Run("tree"));
+            Assert.Same(UIStage.Instance.AlertLayer, MFUISclAnnounce.Instance.Parent);
+        }
+
+        // Job 4: a tap on a skill's icon shows its tip, the next one takes it away.
+        [Fact]
+        public void SkillIconOpensTheSkillTip()
+        {
+            MainCity();
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5\nclick img_jineng");
+            Assert.Contains("SkillTip", BootEnv.Run("tree"));
+            BootEnv.Run("click img_jineng");
+            Assert.DoesNotContain("SkillTip", BootEnv.Run("tree"));
+        }
+
+        // Jobs 4 and 5: a star-up lists the stat gains as Lua bubbles rising as fly text over the
+        // card, which then takes its overlay away; the star row grows.
+        [Fact]
+        public void StarUpBubblesRiseAsFlyText()
+        {
+            MainCity();
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_shengxing");
+            string tree = null;
+            BootEnv.Until(() => (tree = BootEnv.Run("tree")).Contains("MFUIFlyText"));
+            Assert.Contains("UELabel  \"生命+100\"", tree);
+            BootEnv.Until(() => BootEnv.Run("tree").Contains("img_zhe [hidden]"));
+            Assert.Equal(2, DisplayStage.Find("cav_xingxing").GetChildAt(0).GetChildAt(0).NumChildren);
+        }
+    }
+}
