@@ -42,6 +42,7 @@ namespace Tests.CommonUI
             GameSession.Instance.server = null;
             // Singletons of the app's process that hold objects of the last scene.
             typeof(MusicMgr).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            MFUISclAnnounce.Instance = null;
             LoginHttpAgent.LoginUrl = null;
             AssetsVersionChecker.lastCheckTime = 0;
             XSanguoLuaEngine.ScriptRoot = LuaEngine.ShippedRoot;
