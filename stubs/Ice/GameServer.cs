@@ -3,6 +3,7 @@
 // the role object with its facets "" (role), "hero", "item" and "faction", answering from a small per-account
 // state built from the requests. Invalid requests raise the user exception
 // ::com::GardeVan::Protocol::GameException { int code; string reason; }.
+// A client's "notice" servant gets the role's main-menu notes and the announcements pushed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
