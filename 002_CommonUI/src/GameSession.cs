@@ -132,6 +132,7 @@ public class GameSession
         ItemSession.InitSession(this);
         // The client's observer, for the server's pushes: the role's, and the items' on its facet.
         h.addServantFacet(new ItemObserver(), h.addServant(new RoleObserver(), "observer"), "item");
+        NoticeObserver.InitSession(this);
         state = State.Connected;
         Debuger.Log("GameSession: connected to " + server.Name + " as " + uid);
         List<AsyncTask> tasks = waiting;

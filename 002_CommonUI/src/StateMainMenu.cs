@@ -20,6 +20,9 @@ public class StateMainMenu : ScreenView
         (mMenu.GetUI("btn_yinxiao") as UETextButton).OnTouchClick += OnClickSound;
         ShowSwitches();
         MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
+        // The mail badge shows the server's notes, those that came while away too.
+        RedDotManager.Instance.RegisteRedDot(RedDotManager.TYPE_MAIL, mMenu.GetUI("img_hongdian_youjian"));
+        RedDotManager.Instance.UpdateStateInMainState();
     }
 
     // The music and sound switches: saved in the settings, followed by the music player.
