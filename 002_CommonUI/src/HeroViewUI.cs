@@ -5,7 +5,8 @@ using SLua;
 
 /// <summary>
 /// The hero list: a row per hero of the player (those a filter lets through), with the heroes and
-/// hero-info tabs. Opened to pick a hero, a tapped row goes to the caller and the list closes.
+/// hero-info tabs. Opened to pick a hero, a tapped row goes to the caller and the list closes; a
+/// row's hero icon held down shows the hero's tip.
 /// </summary>
 public class HeroViewUI : MFUIFormBase
 {
@@ -61,6 +62,8 @@ public class HeroViewUI : MFUIFormBase
             y += cell.Height;
             cell.Enable = true;
             cell.OnTouchClick = (DisplayNode sender) => Pick(cell);
+            // Held down, a row's hero icon shows the hero's tip until the finger lifts or leaves.
+            cell.cav_wujiang001.OnTouchBegin = (DisplayNode sender) => new MFUIHeroTip(hero.heroConfig != null ? hero.heroConfig.Depict : string.Empty).Show(cell.cav_wujiang001);
             list.AddChild(cell);
             mCells.Add(cell);
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CommonUI.Editor.UI;
 using CommonUI.Node;
 using com.GardeVan.Protocol;
@@ -6,16 +7,20 @@ using com.GardeVan.Protocol;
 /// The bag screen; registered at boot, opened from the main city. It lists the props the session
 /// loaded, the equips' count and the ingots; a picked prop shows its info, and its buttons sell or
 /// use the typed count of it (a chest is opened, its drops going into their bags). The counts
-/// follow the server's pushes; a refused sale shows the server's reason.
+/// follow the server's pushes; a refused sale shows the server's reason. The rows are a paged grid,
+/// PageSize props at a time, whose "more" button shows the next page.
 /// </summary>
 public class StateBag : ScreenView
 {
     public const string LayoutFile = "/ui_edit/xml/xSanguo/beibao/ui_beibao.gui.xml";
+    public const int PageSize = 4;
 
     private UERoot mRoot;
     private ItemData mItems;
     private RoleData mRole;
     private PropsItemData mItem;
+    private MFUIVPageGrid<PropsItemData> mGrid;
+    private int mShown;
 
     public override void OnEnter()
     {
@@ -26,7 +31,21 @@ public class StateBag : ScreenView
         ((UETextButton)mRoot.GetUI("btn_shiyong")).OnTouchClick += OnClickUse;
         ((UETextButton)mRoot.GetUI("btn_guanbi")).OnTouchClick += (DisplayNode sender) => ScreenViewMgr.Instance.NavTo("StateMainMenu");
         mItems.itemChanged += OnItemChanged;
-        mRole.OnGoldChange += Refresh;
+        mRole.OnGoldChange += OnGoldChange;
+        mShown = PageSize;
+        mGrid = new MFUIVPageGrid<PropsItemData>();
+        mGrid.OnItemClick = (DisplayNode node, PropsItemData item, int index) =>
+        {
+            mItem = item;
+            ((UELabel)mRoot.GetUI("lbl_tishi")).Text = string.Empty;
+            Refresh();
+        };
+        mGrid.OnMoreButtonClick = () =>
+        {
+            mShown += PageSize;
+            Refresh();
+        };
+        mGrid.Init(new List<PropsItemData>(), new BagItemAdapter(), mRoot.GetUI("scl_liebiao"));
         MFUI.UIStage.Instance.HUDLayerAddChild(mRoot);
         Refresh();
     }
@@ -34,10 +53,11 @@ public class StateBag : ScreenView
     public override void OnExit()
     {
         mItems.itemChanged -= OnItemChanged;
-        mRole.OnGoldChange -= Refresh;
+        mRole.OnGoldChange -= OnGoldChange;
         mRoot.RemoveFromParent();
         mRoot = null;
         mItem = null;
+        mGrid = null;
     }
 
     private void OnItemChanged(PropsItemData item)
@@ -45,27 +65,20 @@ public class StateBag : ScreenView
         Refresh();
     }
 
+    // The ingots changed: they zoom in and out.
+    private void OnGoldChange()
+    {
+        Refresh();
+        UIEffects.ZoomInOut(mRoot.GetUI("lbl_yuanbao"));
+    }
+
     /// <summary>The rows, counts and the picked prop's info, as the bags hold them now.</summary>
     private void Refresh()
     {
-        UECanvas list = (UECanvas)mRoot.GetUI("cav_liebiao");
-        list.RemoveAllChildren();
-        for (int i = 0; i < mItems.items.Count; i++)
-        {
-            PropsItemData item = mItems.items[i];
-            UETextButton row = new UETextButton();
-            row.Name = "item_" + item.itemView.id;
-            row.Text = Name(item) + " x" + item.itemView.num;
-            row.Y = i * 50;
-            row.setSize(400, 44);
-            row.OnTouchClick = (DisplayNode sender) =>
-            {
-                mItem = item;
-                ((UELabel)mRoot.GetUI("lbl_tishi")).Text = string.Empty;
-                Refresh();
-            };
-            list.AddChild(row);
-        }
+        // The old rows are disposed; the grid builds new ones from the data.
+        mGrid.RemoveAll();
+        mGrid.HasMore = mItems.items.Count > mShown;
+        mGrid.ResetData(mItems.items.GetRange(0, System.Math.Min(mShown, mItems.items.Count)));
         EquipData equips = GameDataManager.Instance.equipData;
         ((UELabel)mRoot.GetUI("lbl_zhuangbei")).Text = "Equips " + (equips != null && equips.items != null ? equips.items.Count : 0);
         ((UELabel)mRoot.GetUI("lbl_yuanbao")).Text = "Ingots " + mRole.roleView.yuanbao;
@@ -74,12 +87,21 @@ public class StateBag : ScreenView
             mItem = null;
         }
         ((UELabel)mRoot.GetUI("lbl_mingzi")).Text = mItem != null ? Name(mItem) : string.Empty;
-        ((UETextBoxHtml)mRoot.GetUI("tbh_neirong")).Text = mItem != null && mItem.propsConfig != null ? mItem.propsConfig.Desc : string.Empty;
+        // The description as a numbered line, wrapped every 20 characters.
+        UECanvas info = (UECanvas)mRoot.GetUI("cav_neirong");
+        info.RemoveAllChildren(true);
+        if (mItem != null && mItem.propsConfig != null)
+        {
+            MFUIDotTextLine line = new MFUIDotTextLine((int)info.Width, 20, mItem.propsConfig.Desc);
+            line.Index = 1;
+            line.Init();
+            info.AddChild(line);
+        }
         ((UELabel)mRoot.GetUI("lbl_shuliang")).Text = mItem != null ? "Owned " + mItem.itemView.num : string.Empty;
         ((UETextButton)mRoot.GetUI("btn_shiyong")).Text = mItems.HasCanOpenChest(mItem) ? "Open" : "Use";
     }
 
-    private static string Name(PropsItemData item)
+    public static string Name(PropsItemData item)
     {
         return item.propsConfig != null ? item.propsConfig.Name : item.itemView.templateId;
     }

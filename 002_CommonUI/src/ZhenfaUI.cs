@@ -136,6 +136,8 @@ public class ZhenfaUI : MFUIFormBase, MFUIIDrop
         {
             ((UELabel)root.GetUI("lbl_pos" + i)).Text = string.Empty;
         }
+        UECanvas zhanli = (UECanvas)root.GetUI("cav_zhanli");
+        zhanli.RemoveAllChildren(true);
         List<string> names = new List<string>();
         if (CurrSelectedFormation != null)
         {
@@ -146,7 +148,8 @@ public class ZhenfaUI : MFUIFormBase, MFUIIDrop
                 names.Add(name);
                 ((UELabel)root.GetUI("lbl_pos" + CurrSelectedFormation.GetFormationPosByHeroID(hero.heroView.id).index)).Text = name;
             }
-            ((UELabel)root.GetUI("lbl_zhanli")).Text = detail.roleFightVal.ToString();
+            // The fight value in image digits.
+            new MFUIImageNum().Show(zhanli, detail.roleFightVal);
         }
         ((UELabel)root.GetUI("lbl_zhenrong")).Text = string.Join(", ", names);
         FormationBuffItem buff = CurrSelectedFormationBuff;

@@ -589,6 +589,19 @@ namespace CommonUI.Node
             return true;
         }
 
+        // Host input: a finger put on the named visible node and held there (begin only).
+        public static bool Press(string name)
+        {
+            DisplayNode node = Find(name);
+            if (node == null || !Reachable(node))
+            {
+                return false;
+            }
+            Point2D p = node.LocalToGlobal(new Point2D(node.Bounds.width / 2, node.Bounds.height / 2));
+            node.TouchBegin(new MFTouch(p.x, p.y));
+            return true;
+        }
+
         // Host input: types text into the named visible node (a text input or any node with Text).
         public static bool Type(string name, string text)
         {
@@ -645,13 +658,19 @@ namespace CommonUI.Node
                 sb.Append(" [hidden]");
             }
             System.Reflection.PropertyInfo prop = TextProperty(node);
-            if (prop != null)
+            // A write-only Text (MFUIDotTextLine) has nothing to print.
+            if (prop != null && prop.CanRead)
             {
                 object text = prop.GetValue(node);
                 if (text != null && text.ToString().Length > 0)
                 {
                     sb.Append(" \"").Append(text).Append('"');
                 }
+            }
+            CommonUI.UI.UICompment ui = node as CommonUI.UI.UICompment;
+            if (ui != null && ui.Layout != null && ui.Layout.Image != null && !string.IsNullOrEmpty(ui.Layout.Image.Name))
+            {
+                sb.Append(" <").Append(ui.Layout.Image.Name).Append('>');
             }
             sb.AppendLine();
             foreach (DisplayNode child in node.GetChildren())

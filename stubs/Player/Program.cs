@@ -203,6 +203,12 @@ namespace Player
                         output.WriteLine("nothing to type into: " + (parts.Length > 1 ? parts[1] : ""));
                     }
                     break;
+                case "press":
+                    if (parts.Length < 2 || !CommonUI.Node.DisplayStage.Press(parts[1]))
+                    {
+                        output.WriteLine("nothing to press: " + (parts.Length > 1 ? parts[1] : ""));
+                    }
+                    break;
                 case "drag":
                     if (parts.Length < 3 || !Drag(parts[1], parts[2]))
                     {

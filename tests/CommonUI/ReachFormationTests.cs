@@ -39,7 +39,7 @@ namespace Tests.CommonUI
             Assert.Equal("fb1", f.currFormationBuff.info.id);
             BootEnv.Run("click btn_buzhen\nframes 5");
             Assert.Equal("StateZhenfa", ScreenViewMgr.Instance.currentState);
-            Assert.Equal(("Guan Yu", "Guan Yu", "130"), (BootEnv.Text("lbl_pos4"), BootEnv.Text("lbl_zhenrong"), BootEnv.Text("lbl_zhanli")));
+            Assert.Equal(("Guan Yu", "Guan Yu"), (BootEnv.Text("lbl_pos4"), BootEnv.Text("lbl_zhenrong")));
             Assert.Equal(("Crane Wing", "Lv.1", "30/200", "200"), (BootEnv.Text("lbl_zhenfa"), BootEnv.Text("lbl_dengji"), BootEnv.Text("lbl_jingyan"), BootEnv.Text("lbl_jinqian")));
             BootEnv.Run("click btn_fanhui\nframes 2");
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);

@@ -1,0 +1,31 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+
+/// <summary>
+/// The bag's rows: a button per prop with its name and count, and the "more" button that shows
+/// the next page.
+/// </summary>
+public class BagItemAdapter : MFUICollectionAdapter<PropsItemData>
+{
+    public override DisplayNode CreateItem()
+    {
+        UETextButton row = new UETextButton();
+        row.setSize(400, 44);
+        return row;
+    }
+
+    public override void ParseData(DisplayNode item, PropsItemData data, int dataIndex)
+    {
+        item.Name = "item_" + data.itemView.id;
+        ((UETextButton)item).Text = StateBag.Name(data) + " x" + data.itemView.num;
+    }
+
+    public override DisplayNode CreateMoreButton(out DisplayNode btn)
+    {
+        UETextButton more = (UETextButton)CreateItem();
+        more.Name = "btn_gengduo";
+        more.Text = "More";
+        btn = more;
+        return more;
+    }
+}

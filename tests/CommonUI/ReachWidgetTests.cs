@@ -1,0 +1,82 @@
+using System.Linq;
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using Xunit;
+
+namespace Tests.CommonUI
+{
+    // Issue 9's widgets, reached from the start: the bag's paged grid, its dotted description line
+    // and its zooming ingots, the line-up's fight value in image digits, the hero list's hero tip.
+    [Collection("GardeVan")]
+    public class ReachWidgetTests
+    {
+        static void EnterCity()
+        {
+            BootEnv.Login();
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+        }
+
+        // Job 2: the bag's props are a paged grid of four; the fifth brings the "more" button,
+        // which shows the next page.
+        [Fact]
+        public void TheBagPagesItsPropsWithAMoreButton()
+        {
+            EnterCity();
+            BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\nclick btn_shiyong");
+            BootEnv.Until(() => BootEnv.Text("item_i6") != null);
+            Assert.Null(BootEnv.Text("btn_gengduo"));
+            BootEnv.Run("click btn_shiyong");
+            BootEnv.Until(() => BootEnv.Text("btn_gengduo") == "More");
+            Assert.Equal(5, GameDataManager.Instance.itemData.items.Count);
+            Assert.Null(BootEnv.Text("item_i8"));
+            BootEnv.Run("click btn_gengduo");
+            UEScrollPan list = (UEScrollPan)DisplayStage.Find("scl_liebiao");
+            Assert.Equal("item_i1,item_i2,item_i6,item_i8,item_s1", string.Join(",", list.GetmContainer().GetChildren().Select(n => n.Name).OrderBy(n => n)));
+        }
+
+        // Job 5: the picked prop's description is a numbered dotted line, 20 characters a row.
+        [Fact]
+        public void TheBagShowsTheDescriptionAsADottedLine()
+        {
+            EnterCity();
+            string tree = BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\ntree");
+            Assert.Contains("MFUIDotTextLine \n          UELabel  \"1\"\n          UELabel  \"Holds five Ingot Pou\"\n          UELabel  \"ches and an equip.\"", tree.Replace("\r", ""));
+        }
+
+        // Job 5: the ingots zoom in and out when they change, and the label goes back in place.
+        [Fact]
+        public void TheBagsIngotsZoomWhenTheyChange()
+        {
+            EnterCity();
+            BootEnv.Run("click btn_beibao\nframes 2\nclick item_i1\nclick btn_shiyong");
+            BootEnv.Until(() => BootEnv.Text("lbl_yuanbao") == "Ingots 110");
+            DisplayNode label = DisplayStage.Find("lbl_yuanbao");
+            Assert.IsType<UECanvasEx>(label.Parent);
+            BootEnv.Run("frames 100");
+            Assert.IsType<UERoot>(label.Parent);
+        }
+
+        // Job 5: the line-up's fight value 130 is drawn as three digit images.
+        [Fact]
+        public void TheLineUpDrawsTheFightValueInImageDigits()
+        {
+            EnterCity();
+            string tree = BootEnv.Run("click btn_buzhen\nframes 5\ntree");
+            Assert.Contains("cav_zhanli\n          UEImageBox  <ui_common_shuzi1>\n          UEImageBox  <ui_common_shuzi3>\n          UEImageBox  <ui_common_shuzi0>\n", tree.Replace("\r", ""));
+        }
+
+        // Job 4: a hero icon held down in the hero list shows the hero tip (the hero's depiction,
+        // 15 characters a row); lifting takes it away.
+        [Fact]
+        public void AHeldHeroIconShowsTheHeroTip()
+        {
+            EnterCity();
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_zhaohuan\nframes 5\nclick btn_hushi0\nframes 2");
+            string tree = BootEnv.Run("press cav_wujiang001\ntree");
+            Assert.Contains("MFUIHeroTip", tree);
+            Assert.Contains("UETextBox  \"The serpent spe\nar.\"", tree.Replace("\r", ""));
+            Assert.DoesNotContain("MFUIHeroTip", BootEnv.Run("click cav_wujiang001\ntree"));
+        }
+    }
+}
