@@ -293,6 +293,38 @@ public class PvEData
         mChapterResets[diff] = new Dictionary<int, int>(resets);
     }
 
+    /// <summary>A chapter the server reports as the session loads: its resets, its stages' stars and counts.</summary>
+    public void LoadChapter(BigCopyView view)
+    {
+        if (mChapters == null)
+        {
+            LoadConfig();
+        }
+        PvEChapterConfig chapter = mChapters.Find(c => c.ID == view.chapterId);
+        if (chapter == null)
+        {
+            return;
+        }
+        Constants.PvEDifficultyType diff = (Constants.PvEDifficultyType)chapter.Diff;
+        if (!mChapterResets.ContainsKey(diff))
+        {
+            mChapterResets[diff] = new Dictionary<int, int>();
+        }
+        mChapterResets[diff][chapter.ID] = view.resetTimes;
+        if (!stageStars.ContainsKey(diff))
+        {
+            stageStars[diff] = new Dictionary<int, int>();
+        }
+        foreach (CopyDetail detail in view.copies)
+        {
+            stageViews[detail.stageId] = detail;
+            if (detail.star > 0)
+            {
+                stageStars[diff][detail.stageId] = detail.star;
+            }
+        }
+    }
+
     /// <summary>A reset: every stage of the chapter gets its daily challenges back.</summary>
     public void ClearChpaterChallengeTimes(PvEChapterConfig chapter)
     {

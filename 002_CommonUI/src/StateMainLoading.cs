@@ -6,7 +6,7 @@ using Ice;
 /// <summary>
 /// The loading screen between login and the main city, entered once the game server is connected.
 /// It loads the player's data through the sessions (the configs they need and the battle templates,
-/// then the role, its heroes, its items and its formations from the role object) and then enters the main city.
+/// then the role, its heroes, its items, its formations and its PvE progress from the role object) and then enters the main city.
 /// </summary>
 public class StateMainLoading : ScreenView
 {
@@ -69,6 +69,15 @@ public class StateMainLoading : ScreenView
                 views.Add(view);
             }
         });
+        // The PvE progress, a chapter at a time.
+        PvEData pve = new PvEData();
+        Request("getBigCopyViews", (BasicStream stream) =>
+        {
+            foreach (BigCopyView view in stream.readSeq<BigCopyView>())
+            {
+                pve.LoadChapter(view);
+            }
+        });
         while (mWaiting > 0)
         {
             yield return null;
@@ -79,7 +88,7 @@ public class StateMainLoading : ScreenView
         }
         GameDataManager.Instance.formationData = formations;
         GameDataManager.Instance.roleData = role;
-        GameDataManager.Instance.pveData = new PvEData();
+        GameDataManager.Instance.pveData = pve;
         ScreenViewMgr.Instance.NavTo("StateMainMenu");
     }
 

@@ -67,7 +67,18 @@ namespace IceStub
             public List<FormationBuff> buffs = new List<FormationBuff>();
             // The main-menu notes (MajorMenu -> clear when opened); a new role has its welcome mail.
             public SortedDictionary<int, bool> notes = new SortedDictionary<int, bool> { { MailMenu, true } };
+            // The PvE stages the role has records of, by stage id.
+            public SortedDictionary<int, Stage> stages = new SortedDictionary<int, Stage>();
         }
+
+        // A PvE stage of a chapter: the stars won and the challenges left today.
+        class Stage
+        {
+            public int chapter, star, challenges = StageChallenges;
+        }
+
+        // A PvE stage's challenges a day.
+        public const int StageChallenges = 3;
 
         class FormationBuff
         {
@@ -345,6 +356,9 @@ namespace IceStub
             }
             role.buffs.Add(new FormationBuff { id = "fb1", templateId = "B1", level = 1, exp = 30 });
             role.lineUpBuff = "fb1";
+            // The first stage of each chapter (normal 11, elite 21) is open, nothing cleared yet.
+            role.stages[11] = new Stage { chapter = 1 };
+            role.stages[21] = new Stage { chapter = 2 };
             return role;
         }
 
@@ -430,6 +444,25 @@ namespace IceStub
                         o.WriteString(b.templateId);
                         o.WriteInt(b.exp);
                         o.WriteInt(0);
+                    }
+                    return 0;
+                // BigCopyView per chapter: chapter id, resets today, its stages (CopyDetail: stage
+                // id, stars, challenges left, challenges a day).
+                case "getBigCopyViews":
+                    var chapters = role.stages.GroupBy(p => p.Value.chapter).ToList();
+                    o.WriteSize(chapters.Count);
+                    foreach (var chapter in chapters)
+                    {
+                        o.WriteInt(chapter.Key);
+                        o.WriteInt(0);
+                        o.WriteSize(chapter.Count());
+                        foreach (var p in chapter)
+                        {
+                            o.WriteInt(p.Key);
+                            o.WriteInt(p.Value.star);
+                            o.WriteInt(p.Value.challenges);
+                            o.WriteInt(StageChallenges);
+                        }
                     }
                     return 0;
             }

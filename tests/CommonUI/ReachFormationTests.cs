@@ -15,16 +15,18 @@ namespace Tests.CommonUI
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
         }
 
-        // Issue 8 job 1 (PvE): hero screen, where to get souls, the open elite stage.
+        // Issue 8 job 1 (PvE): the PvE progress loaded with the role; hero screen, where to get
+        // souls, the open elite stage with the game server's challenges left.
         [Fact]
         public void SoulSourceOpensThePvEScreenOnItsStage()
         {
             EnterCity();
+            Assert.Equal(3, GameDataManager.Instance.pveData.GetStageView(Constants.PvEDifficultyType.DIFF_ELITE, 21).smallView.maxTime);
             string tree = BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_huoqu\nframes 5\nclick cav_tujing\nframes 30\ntree");
             Assert.Equal("StatePvE", ScreenViewMgr.Instance.currentState);
             Assert.Equal(21, GameDataManager.Instance.pveData.targetStageID);
             Assert.Equal(("Hulao Pass", "精英", "0/3", "Gate"), (BootEnv.Text("lbl_zhangjie"), BootEnv.Text("lbl_nandu"), BootEnv.Text("lbl_xingshu"), BootEnv.Text("lbl_guanka")));
-            Assert.Contains("UELabel lbl_cishu \"(5/5)\"", tree);
+            Assert.Contains("UELabel lbl_cishu \"(3/3)\"", tree);
             BootEnv.Run("click btn_guanbi\nframes 2");
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
         }
