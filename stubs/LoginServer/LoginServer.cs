@@ -1,7 +1,8 @@
 // Stand-in for the game's login web server and the SDK account service (YhtUrl): a plain HTTP
 // server on 127.0.0.1 answering the address text, announcements, login, activation (always
 // refused), server selection, test-account register/login and the remote version.json, from a
-// small accounts-and-servers JSON file. Every server's game address is the game-server stand-in.
+// small accounts-and-servers JSON file. A server's game address is the game-server stand-in, at
+// the server's own "port" where the file gives one.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -34,7 +35,7 @@ namespace LoginServer
 
         class Server
         {
-            public long id, state, showId;
+            public long id, state, showId, port;
             public string name;
             public bool isNew;
         }
@@ -103,6 +104,7 @@ namespace LoginServer
                 srv.state = s.TryGetProperty("state", out e) ? e.GetInt64() : 1;
                 srv.isNew = s.TryGetProperty("isNew", out e) && e.GetBoolean();
                 srv.showId = s.TryGetProperty("showId", out e) ? e.GetInt64() : srv.id;
+                srv.port = s.TryGetProperty("port", out e) ? e.GetInt64() : 0;
                 servers.Add(srv);
             }
             foreach (JsonElement n in Items(root, "announcements"))
@@ -303,7 +305,7 @@ namespace LoginServer
         {
             return new Dictionary<string, object>
             {
-                { "id", s.id }, { "name", s.name }, { "ip", GameServerIP }, { "port", GameServerPort },
+                { "id", s.id }, { "name", s.name }, { "ip", GameServerIP }, { "port", s.port != 0 ? s.port : GameServerPort },
                 { "state", s.state }, { "isNew", s.isNew }, { "showId", s.showId },
             };
         }
