@@ -19,23 +19,25 @@ function MFServerListScrollPan:Show(loginUI)
     self.root = root
 end
 
--- One button a server, top to bottom.
+-- One button a server, top to bottom: a scroll grid that this adapter table fills.
 function MFServerListScrollPan:Fill(list, template, servers, prefix, loginUI)
     if servers == nil then
         return
     end
-    for i = 0, servers.Count - 1 do
-        local server = servers:get_Item(i)
-        local button = template:Clone()
+    local picker = self
+    local adapter = {}
+    function adapter:CreateItem()
+        return template:Clone()
+    end
+    function adapter:ParseData(button, server, index)
         button.Name = prefix .. server.ID
         button.Text = server.Name
-        button.Y = i * template.Height
         button.OnTouchClick = function(sender)
             loginUI:OnServerSelected(server)
-            self:Close()
+            picker:Close()
         end
-        list:AddChild(button)
     end
+    MFUIVScrollGridLua():InitGrid(adapter, servers, list)
 end
 
 function MFServerListScrollPan:Close()
