@@ -3,24 +3,11 @@ using LuaInterface;
 using SLua;
 
 /// <summary>
-/// Lua binding for UITextButton: its Text (the server picker names its buttons), parented to
+/// Lua binding for UITextButton: its Text, which the server picker sets on its buttons, parented to
 /// UICompment.
 /// </summary>
 public class Lua_CommonUI_UI_UITextButton : LuaObject
 {
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_Text(IntPtr l) {
-		try {
-			CommonUI.UI.UITextButton self=(CommonUI.UI.UITextButton)checkSelf(l);
-			pushValue(l,self.Text);
-			return 1;
-		}
-		catch(Exception e) {
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int set_Text(IntPtr l) {
 		try {
@@ -38,7 +25,7 @@ public class Lua_CommonUI_UI_UITextButton : LuaObject
 
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"CommonUI.UI.UITextButton");
-		addMember(l,"Text",get_Text,set_Text,true);
+		addMember(l,"Text",null,set_Text,true);
 		createTypeMetatable(l,null, typeof(CommonUI.UI.UITextButton),typeof(CommonUI.UI.UICompment));
 	}
 }

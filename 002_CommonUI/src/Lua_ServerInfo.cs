@@ -30,23 +30,10 @@ public class Lua_ServerInfo : LuaObject {
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_State(IntPtr l) {
-		try {
-			ServerInfo self=(ServerInfo)checkSelf(l);
-			pushValue(l,self.State);
-			return 1;
-		}
-		catch(Exception e) {
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"ServerInfo");
 		addMember(l,"ID",get_ID,null,true);
 		addMember(l,"Name",get_Name,null,true);
-		addMember(l,"State",get_State,null,true);
 		createTypeMetatable(l,null, typeof(ServerInfo));
 	}
 }

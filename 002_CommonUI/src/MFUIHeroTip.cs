@@ -40,8 +40,7 @@ public class MFUIHeroTip : DisplayNode
         lblName.X = imgBox.Width + 40;
         lblName.Y = 5;
         lblName.SetFontSize(mFontSize);
-        // common_38 is a common text. (Was: LangMsgType.Detail, which the enum lacks.)
-        lblName.Text = LangManager.GetMsg(LangMsgType.COMMON, "common_38");
+        lblName.Text = LangManager.GetMsg(LangMsgType.Detail, "common_38");
         canvas.AddChild(lblName);
 
         UELabel lblLv = new UELabel();

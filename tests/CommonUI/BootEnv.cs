@@ -82,6 +82,14 @@ namespace Tests.CommonUI
             Until(() => LoginSession.Instance.ServerList != null);
         }
 
+        // Logs in on server 1 and enters the main city.
+        public static void MainCity()
+        {
+            Login();
+            Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+        }
+
         public static string Text(string node)
         {
             DisplayNode n = DisplayStage.Find(node);

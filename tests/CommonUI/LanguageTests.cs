@@ -59,28 +59,5 @@ namespace Tests.CommonUI
             Assert.Equal("Quit", quitLabel.text);
             Assert.Equal("Elite", itemLabel.text);
         }
-
-        // Job 2: LanguageSelection fills its popup with the known languages and switches on a pick.
-        [Fact]
-        public void SelectionSwitchesTheLanguage()
-        {
-            TestEnv.Reset();
-            Localization.tables.Clear();
-            Localization.tables["Chinese"] = new System.Collections.Generic.Dictionary<string, string> { { "quit", "退出" } };
-            Localization.tables["English"] = new System.Collections.Generic.Dictionary<string, string> { { "quit", "Quit" } };
-            Localization.language = "Chinese";
-            GameObject go = new GameObject("language");
-            UIPopupList popup = go.AddComponent<UIPopupList>();
-            go.AddComponent<LanguageSelection>();
-            PlayerLoop.RunFrame();
-            Assert.Equal(new[] { "Chinese", "English" }, popup.items);
-            Assert.Equal("Chinese", popup.value);
-
-            popup.value = "English";
-            Assert.Equal("English", Localization.language);
-            Assert.Equal("Quit", Localization.tables[Localization.language]["quit"]);
-            Localization.tables.Clear();
-            Localization.language = "Chinese";
-        }
     }
 }

@@ -9,9 +9,7 @@ namespace Tests.CommonUI
     {
         static void OpenBag()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             BootEnv.Run("click btn_beibao\nframes 2");
             Assert.Equal("StateBag", ScreenViewMgr.Instance.currentState);
         }

@@ -8,19 +8,12 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachFormationTests
     {
-        static void EnterCity()
-        {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
-        }
-
         // Issue 8 job 1 (PvE): the PvE progress loaded with the role; hero screen, where to get
         // souls, the open elite stage with the game server's challenges left.
         [Fact]
         public void SoulSourceOpensThePvEScreenOnItsStage()
         {
-            EnterCity();
+            BootEnv.MainCity();
             Assert.Equal(3, GameDataManager.Instance.pveData.GetStageView(Constants.PvEDifficultyType.DIFF_ELITE, 21).smallView.maxTime);
             string tree = BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_huoqu\nframes 5\nclick cav_tujing\nframes 30\ntree");
             Assert.Equal("StatePvE", ScreenViewMgr.Instance.currentState);
@@ -36,7 +29,7 @@ namespace Tests.CommonUI
         [Fact]
         public void MainCityOpensTheLineUp()
         {
-            EnterCity();
+            BootEnv.MainCity();
             Formation f = GameDataManager.Instance.formationData.GetDefaultFormation();
             Assert.Equal("fb1", f.currFormationBuff.info.id);
             BootEnv.Run("click btn_buzhen\nframes 5");
@@ -52,7 +45,7 @@ namespace Tests.CommonUI
         [Fact]
         public void DragMovesAHeroBetweenCells()
         {
-            EnterCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_buzhen\nframes 5\ndrag cav_pos4 cav_pos0");
             Formation f = GameDataManager.Instance.formationData.GetDefaultFormation();
             Assert.Equal(new[] { Constants.HeroPositionType.Pos0 }, f.PosInfo.Keys);

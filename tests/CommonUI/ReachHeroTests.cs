@@ -10,9 +10,7 @@ namespace Tests.CommonUI
     {
         static HeroData OpenHeroScreen()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5");
             return Assert.Single(GameDataManager.Instance.roleData.heroList);
         }

@@ -11,9 +11,7 @@ namespace Tests.CommonUI
         [Fact]
         public void AfterLoginTheMainCityOpensTheHeroScreen()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             // The role as the game server holds it: a new role, with its first hero.
             RoleData role = GameDataManager.Instance.roleData;
             Assert.Equal("player1", role.roleView.id);

@@ -14,9 +14,7 @@ namespace Tests.CommonUI
         [Fact]
         public void DebugMenuFromTheStart()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             string tree = BootEnv.Run("click Debug\nframes 2\ntree");
             Assert.Contains("GUI button \"显示FPS [off]\"", tree);
             Assert.Contains("GUI label \"FPS : ", tree);
@@ -51,9 +49,7 @@ namespace Tests.CommonUI
         [Fact]
         public void HeroCardLoadsThePlaceholderModel()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5");
             GameObject model = GameObject.Find("MFUIEffectCamera0/101");
             Assert.NotNull(model.GetComponent<Animation>());
@@ -74,9 +70,7 @@ namespace Tests.CommonUI
         [Fact]
         public void MainCitySoundSwitchesAreSaved()
         {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.MainCity();
             string tree = BootEnv.Run("click btn_yinyue\nclick btn_yinxiao\ntree");
             Assert.Contains("UEButton btn_yinyue \"Music off\"", tree);
             Assert.Contains("UEButton btn_yinxiao \"Sound off\"", tree);

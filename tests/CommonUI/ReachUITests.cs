@@ -11,20 +11,11 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachUITests
     {
-        const string EnterGame = "click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru";
-
-        static void MainCity()
-        {
-            BootEnv.Login();
-            BootEnv.Run(EnterGame);
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
-        }
-
         // Job 6: the server's mail note, come while loading, shows the main menu's badge.
         [Fact]
         public void ServerNotesShowTheMainMenuBadge()
         {
-            MainCity();
+            BootEnv.MainCity();
             BootEnv.Until(() => DisplayStage.Find("img_hongdian_youjian").Visible);
             Assert.True(RedDotManager.Instance.isMenuOpen(RedDotManager.TYPE_MAIL));
         }
@@ -43,7 +34,7 @@ namespace Tests.CommonUI
         [Fact]
         public void ServerAnnouncementScrollsInTheMarquee()
         {
-            MainCity();
+            BootEnv.MainCity();
             BootEnv.Until(() => BootEnv.Text("tbh_zoumadeng") == "Welcome to the Three Kingdoms!");
             Assert.Contains("UETextBoxHtml tbh_zoumadeng \"Welcome to the Three Kingdoms!\"", BootEnv.Run("tree"));
             Assert.Same(UIStage.Instance.AlertLayer, MFUISclAnnounce.Instance.Parent);
@@ -53,7 +44,7 @@ namespace Tests.CommonUI
         [Fact]
         public void SkillIconOpensTheSkillTip()
         {
-            MainCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5\nclick img_jineng");
             Assert.Contains("SkillTip", BootEnv.Run("tree"));
             BootEnv.Run("click img_jineng");
@@ -68,7 +59,7 @@ namespace Tests.CommonUI
         [Fact]
         public void StarUpBubblesRiseAsFlyText()
         {
-            MainCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_shengxing");
             string tree = null;
             BootEnv.Until(() => (tree = BootEnv.Run("tree")).Contains("MFUIFlyText"));

@@ -10,19 +10,12 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachWidgetTests
     {
-        static void EnterCity()
-        {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
-        }
-
         // Job 2: the bag's props are a paged grid of four; the fifth brings the "more" button,
         // which shows the next page.
         [Fact]
         public void TheBagPagesItsPropsWithAMoreButton()
         {
-            EnterCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("item_i6") != null);
             Assert.Null(BootEnv.Text("btn_gengduo"));
@@ -39,7 +32,7 @@ namespace Tests.CommonUI
         [Fact]
         public void TheBagShowsTheDescriptionAsADottedLine()
         {
-            EnterCity();
+            BootEnv.MainCity();
             string tree = BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\ntree");
             Assert.Contains("MFUIDotTextLine \n          UELabel  \"1\"\n          UELabel  \"Holds five Ingot Pou\"\n          UELabel  \"ches and an equip.\"", tree.Replace("\r", ""));
         }
@@ -48,7 +41,7 @@ namespace Tests.CommonUI
         [Fact]
         public void TheBagsIngotsZoomWhenTheyChange()
         {
-            EnterCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_beibao\nframes 2\nclick item_i1\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("lbl_yuanbao") == "Ingots 110");
             DisplayNode label = DisplayStage.Find("lbl_yuanbao");
@@ -61,7 +54,7 @@ namespace Tests.CommonUI
         [Fact]
         public void TheLineUpDrawsTheFightValueInImageDigits()
         {
-            EnterCity();
+            BootEnv.MainCity();
             string tree = BootEnv.Run("click btn_buzhen\nframes 5\ntree");
             Assert.Contains("cav_zhanli\n          UEImageBox  <ui_common_shuzi1>\n          UEImageBox  <ui_common_shuzi3>\n          UEImageBox  <ui_common_shuzi0>\n", tree.Replace("\r", ""));
         }
@@ -71,7 +64,7 @@ namespace Tests.CommonUI
         [Fact]
         public void AHeldHeroIconShowsTheHeroTip()
         {
-            EnterCity();
+            BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_zhaohuan\nframes 5\nclick btn_hushi0\nframes 2");
             string tree = BootEnv.Run("press cav_wujiang001\ntree");
             Assert.Contains("MFUIHeroTip", tree);

@@ -13,7 +13,6 @@ namespace SLua
 		{
 			Lua_LoginUI.reg(l);
 			Lua_ServerInfo.reg(l);
-			Lua_System_Collections_Generic_List_1_ServerInfo.reg(l);
 			Lua_MFUIVScrollGridLua.reg(l);
 		}
 	}

@@ -2,15 +2,11 @@
 -- file of the form it explains.
 local HelpInfoUI = {}
 
--- The layout file whose help is open, or nil.
+-- The layout file whose help was opened last, or nil.
 HelpInfoUI.current = nil
 
 function HelpInfoUI:Show(res)
     self.current = res
-end
-
-function HelpInfoUI:Close()
-    self.current = nil
 end
 
 return HelpInfoUI

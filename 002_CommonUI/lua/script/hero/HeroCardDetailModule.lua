@@ -1,5 +1,5 @@
 -- The hero card detail: MFUIHeroCardDetail.Show hands the hero (a HeroData) over, and the detail
--- keeps it while open.
+-- keeps it.
 HeroCardDetailModule = HeroCardDetailModule or {}
 
 -- The hero shown, or nil, and how many times a card was shown.
@@ -9,10 +9,6 @@ HeroCardDetailModule.count = 0
 function HeroCardDetailModule.ShowHeroCard(hero)
     HeroCardDetailModule.hero = hero
     HeroCardDetailModule.count = HeroCardDetailModule.count + 1
-end
-
-function HeroCardDetailModule.Close()
-    HeroCardDetailModule.hero = nil
 end
 
 return HeroCardDetailModule
