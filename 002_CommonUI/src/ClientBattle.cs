@@ -28,7 +28,6 @@ namespace XSanguoClient.Battle
         /// Our side (force 0) won.
         /// </summary>
         public bool IsWin { get; private set; }
-        public bool IsResultShown { get; private set; }
         public XSGReportFormationEvent Formation { get; private set; }
 
         protected ClientBattle()
@@ -226,7 +225,6 @@ namespace XSanguoClient.Battle
                 IsOver = true;
                 IsWin = false;
             }
-            IsResultShown = true;
             Debuger.Log("battle result: " + (IsWin ? "win" : "lose"));
             if (isExit)
             {

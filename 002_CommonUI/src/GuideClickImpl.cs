@@ -6,10 +6,6 @@ using TalviDexLuaEngine;
 /// </summary>
 public class GuideClickImpl : UETutoialSystem.ICommunicate
 {
-    public void OnStepComplete(int index)
-    {
-    }
-
     public void OnTutoialEnd()
     {
         Lua.doString("DataManager.role.ShowChenXiao=false");

@@ -10,10 +10,6 @@ public class GuideCommunicateImpl : UETutoialSystem.ICommunicate
         mGuideIndex = guideIndex;
     }
 
-    public void OnStepComplete(int index)
-    {
-    }
-
     public void OnTutoialEnd()
     {
         int index;

@@ -22,7 +22,6 @@ public class HeroViewUI : MFUIFormBase
 
     public byte state = STATE_HEROVIEW;
     public bool hero_equip_more_guided;
-    private int mMode;
     private DelegateHeroSelect mSelect;
     private DelegateHeroSelectWithJudge mSelectJudge;
     private DelegateHeroFilter mFilter;
@@ -69,10 +68,9 @@ public class HeroViewUI : MFUIFormBase
         }
     }
 
-    /// <summary>Shows the list to pick a hero; mode says what the pick is for.</summary>
+    /// <summary>Shows the list to pick a hero; the list is the same for every mode.</summary>
     public void ShowSelect(int mode, DelegateHeroSelect select, DelegateHeroFilter filter)
     {
-        mMode = mode;
         mSelect = select;
         mSelectJudge = null;
         mFilter = filter;
@@ -83,17 +81,11 @@ public class HeroViewUI : MFUIFormBase
     /// <summary>As ShowSelect; the list closes only when the callback accepts the hero.</summary>
     public void ShowSelectWithJudge(int mode, DelegateHeroSelectWithJudge select, DelegateHeroFilter filter)
     {
-        mMode = mode;
         mSelect = null;
         mSelectJudge = select;
         mFilter = filter;
         Init();
         Show();
-    }
-
-    public int Mode
-    {
-        get { return mMode; }
     }
 
     public void ShowTab(byte tab)

@@ -21,17 +21,6 @@ public abstract class MFUICollection<T>
     protected MFUICollectionAdapter<T> mAdapter;
     protected List<DisplayNode> mChildrenNodes = new List<DisplayNode>();
 
-    public Point2D ItemPadding
-    {
-        get { return mItemPadding; }
-        set { mItemPadding = value ?? new Point2D(0, 0); }
-    }
-
-    public List<T> DataList
-    {
-        get { return mDataList; }
-    }
-
     public List<DisplayNode> ChildrenNodes
     {
         get { return mChildrenNodes; }

@@ -3,16 +3,13 @@ using CommonUI.Layout;
 using CommonUI.Node;
 
 /// <summary>
-/// An 88x88 item icon: the item's picture in the frame of its quality colour, with its name kept
-/// for the reader.
+/// An 88x88 item icon: the item's picture in the frame of its quality colour.
 /// </summary>
 public class MFUIIcon88 : DisplayNode
 {
     private UERoot mRoot;
     private UEImageBox mImgIcon;
     private UEImageBox mImgFrame;
-
-    public string ItemName;
 
     public MFUIIcon88() : base("MFUIIcon88")
     {
@@ -31,25 +28,24 @@ public class MFUIIcon88 : DisplayNode
     {
         if (item == null || item.propsConfig == null)
         {
-            Show(null, null, 0);
+            Show(null, 0);
             return;
         }
-        Show(item.propsConfig.Name, item.propsConfig.Icon, item.propsConfig.ColorId);
+        Show(item.propsConfig.Icon, item.propsConfig.ColorId);
     }
 
     public void SetItem(DropItemInfo item)
     {
         if (item == null)
         {
-            Show(null, null, 0);
+            Show(null, 0);
             return;
         }
-        Show(item.name, item.icon, item.quality);
+        Show(item.icon, item.quality);
     }
 
-    private void Show(string name, string icon, int quality)
+    private void Show(string icon, int quality)
     {
-        ItemName = name;
         CommonUI.Display.Image img = string.IsNullOrEmpty(icon) ? null : LoaderUtils.LoadImage("/icons/item/", icon);
         mImgIcon.Visible = img != null;
         if (img != null)

@@ -9,11 +9,6 @@ public class ScreenViewLua : ScreenView
 {
     private LuaTable mLuaClass;
 
-    public LuaTable LuaClass
-    {
-        get { return mLuaClass; }
-    }
-
     public void SetLuaClass(LuaTable luaClass)
     {
         mLuaClass = luaClass;

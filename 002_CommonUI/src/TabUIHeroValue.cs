@@ -358,7 +358,6 @@ public class TabUIHeroValue : DisplayNode
     /// <summary>The lines the last ShowFlyTxt flew, and the slot the player opened last.</summary>
     public List<string> flyTexts = new List<string>();
     public int openedEquipSlot = -1;
-    private bool mStarFlying;
 
     public void Init(HeroData hero)
     {
@@ -392,7 +391,6 @@ public class TabUIHeroValue : DisplayNode
     /// </summary>
     public System.Collections.IEnumerator StarImgFly()
     {
-        mStarFlying = true;
         shengXingContent = new ShengXingContent { hero = mHero, fromStar = mHero.heroView.star - 1, toStar = mHero.heroView.star };
         yield return new UnityEngine.WaitForSeconds(0.5f);
         FinishTipShow();
@@ -400,13 +398,7 @@ public class TabUIHeroValue : DisplayNode
 
     public void FinishTipShow()
     {
-        mStarFlying = false;
         update();
-    }
-
-    public bool IsStarFlying
-    {
-        get { return mStarFlying; }
     }
 
     /// <summary>Flies lines of text up from a point, in a colour.</summary>

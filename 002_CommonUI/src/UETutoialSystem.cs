@@ -5,8 +5,8 @@ using CommonUI.UI;
 
 /// <summary>
 /// Runs a tutorial: a list of steps, each pointing at a named control of the form or at a stage
-/// rectangle. A step ends when its target is touched; the last one ends the tutorial. The
-/// communicate interface hears of both.
+/// rectangle. A step ends when its target is touched; the last one ends the tutorial, which the
+/// communicate interface hears of.
 /// </summary>
 public class UETutoialSystem
 {
@@ -34,12 +34,10 @@ public class UETutoialSystem
     }
 
     /// <summary>
-    /// Told when a step is done and when the tutorial ends.
+    /// Told when the tutorial ends.
     /// </summary>
     public interface ICommunicate
     {
-        void OnStepComplete(int index);
-
         void OnTutoialEnd();
     }
 
@@ -57,9 +55,7 @@ public class UETutoialSystem
     private ICommunicate mCommunicate;
     private List<TutoialData> mSteps = new List<TutoialData>();
     private int mIndex;
-    private UICompment mRoot;
     private UICompment mCompmentRoot;
-    private bool mMasker;
     private UETutoialRenderLayer mLayer;
     private DisplayNode mTarget;
 
@@ -85,10 +81,8 @@ public class UETutoialSystem
 
     public void BeginTutoial(UICompment root, UICompment compmentRoot, int startIndex, bool masker)
     {
-        mRoot = root;
         mCompmentRoot = compmentRoot ?? root;
         mIndex = startIndex;
-        mMasker = masker;
         mSteps.Clear();
         mLayer = new UETutoialRenderLayer(masker);
         MFUI.MFUISystem.AddToAlertLayer(mLayer);
@@ -168,12 +162,7 @@ public class UETutoialSystem
     private void CompleteStep()
     {
         ReleaseTarget();
-        int done = mIndex;
         mIndex++;
-        if (mCommunicate != null)
-        {
-            mCommunicate.OnStepComplete(done);
-        }
         ShowStep();
     }
 }

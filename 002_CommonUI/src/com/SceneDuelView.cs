@@ -1,12 +1,9 @@
 namespace com.GardeVan.Protocol
 {
     /// <summary>
-    /// One duel of a story battle report: the two units and the result.
+    /// One duel of a story battle report. Only arrays of it are named; no caller reads a member yet.
     /// </summary>
     public class SceneDuelView
     {
-        public DuelUnitView attacker;
-        public DuelUnitView defender;
-        public DuelResult result;
     }
 }
