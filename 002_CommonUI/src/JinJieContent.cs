@@ -1,9 +1,7 @@
 /// <summary>
-/// What a quality advance (jinjie) shows: the hero, its colour before and after.
+/// What a quality advance (jinjie) shows; only TabUIHeroValue's field and its wrapper name it, and
+/// no caller reads a member yet.
 /// </summary>
 public class JinJieContent
 {
-    public HeroData hero;
-    public int fromColor;
-    public int toColor;
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Interim (issue 9): the text input widget Util.isInputGUI looks for.
+/// The text input widget that Util.isInputGUI looks for; no layout adds one yet.
 /// </summary>
 public class NGUIExtraInput : MonoBehaviour
 {

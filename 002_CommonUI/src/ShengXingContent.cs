@@ -1,9 +1,7 @@
 /// <summary>
-/// What a star-up (shengxing) shows: the hero, its stars before and after.
+/// What a star-up (shengxing) shows; only TabUIHeroValue's field and its wrapper name it, and no
+/// caller reads a member yet.
 /// </summary>
 public class ShengXingContent
 {
-    public HeroData hero;
-    public int fromStar;
-    public int toStar;
 }

@@ -173,7 +173,6 @@ public class TabUIHeroValue : DisplayNode
     {
         HeroSession.heroColorUp(mHero.heroView.id, (ItemView[] used) =>
         {
-            jinjieContent = new JinJieContent { hero = mHero, fromColor = mHero.heroView.qColor, toColor = mHero.heroView.qColor + 1 };
             mHero.heroView.qColor++;
             ItemData bag = GameDataManager.Instance.itemData;
             foreach (ItemView v in used)
@@ -355,8 +354,7 @@ public class TabUIHeroValue : DisplayNode
     public MFUIFormBase soldierBreak;
     public JinJieContent jinjieContent;
     public ShengXingContent shengXingContent;
-    /// <summary>The lines the last ShowFlyTxt flew, and the slot the player opened last.</summary>
-    public List<string> flyTexts = new List<string>();
+    /// <summary>The slot the player opened last.</summary>
     public int openedEquipSlot = -1;
 
     public void Init(HeroData hero)
@@ -372,10 +370,9 @@ public class TabUIHeroValue : DisplayNode
         update();
     }
 
-    /// <summary>An advance: notes colours before and after for its effect.</summary>
+    /// <summary>An advance: the tab shows the hero's new view.</summary>
     public void showJinjieEffect(HeroView view)
     {
-        jinjieContent = new JinJieContent { hero = mHero, fromColor = mHero.heroView.qColor, toColor = view.qColor };
         mHero.heroView = view;
         update();
     }
@@ -386,12 +383,11 @@ public class TabUIHeroValue : DisplayNode
     }
 
     /// <summary>
-    /// The star of a star-up flies to its place over half a second (a coroutine the caller runs),
-    /// then the tip is done.
+    /// A star-up: after half a second, the time of the star's flight (a coroutine the caller runs),
+    /// the tip is done.
     /// </summary>
     public System.Collections.IEnumerator StarImgFly()
     {
-        shengXingContent = new ShengXingContent { hero = mHero, fromStar = mHero.heroView.star - 1, toStar = mHero.heroView.star };
         yield return new UnityEngine.WaitForSeconds(0.5f);
         FinishTipShow();
     }
@@ -404,7 +400,6 @@ public class TabUIHeroValue : DisplayNode
     /// <summary>Flies lines of text up from a point, in a colour.</summary>
     public void ShowFlyTxt(List<string> lines, Point2D at, int color)
     {
-        flyTexts = new List<string>(lines);
         float y = at != null ? at.y : 0;
         foreach (string line in lines)
         {
