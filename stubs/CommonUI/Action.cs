@@ -13,7 +13,6 @@ namespace CommonUI.Action
         float Y { get; set; }
         float ScaleX { get; set; }
         float ScaleY { get; set; }
-        float Alpha { get; set; }
         float RotateAngle { get; set; }
         void AddAction(ActionBase action);
     }
@@ -24,7 +23,6 @@ namespace CommonUI.Action
         public const int None = 0;
         public const int EaseIn = 1;
         public const int EaseOut = 2;
-        public const int EaseInOut = 3;
     }
 
     public static class Transitions
@@ -147,7 +145,6 @@ namespace CommonUI.Action
 
         public static class ELEMENT_TRANSITION_ROUND
         {
-            public const int LINEAR = 0;
             public const int EASE_IN_OUT = 3;
         }
 
@@ -264,63 +261,6 @@ namespace CommonUI.Action
         }
     }
 
-    public class FadeAction : ActionBase
-    {
-        public static readonly string ACTIONTYPE = "FadeAction";
-        public float TargetAlpha;
-        private float mStart;
-
-        public override void onStart(IActionCompment target)
-        {
-            base.onStart(target);
-            mStart = target.Alpha;
-        }
-
-        public override void onUpdate(IActionCompment target, float deltaTime)
-        {
-            base.onUpdate(target, deltaTime);
-            target.Alpha = mStart + (TargetAlpha - mStart) * Progress;
-        }
-
-        public override string GetActionType()
-        {
-            return ACTIONTYPE;
-        }
-    }
-
-    // Shakes the node around where it stood and puts it back at the end.
-    public class ShakeAction : ActionBase
-    {
-        public static readonly string ACTIONTYPE = "ShakeAction";
-        public float Range = 5;
-        private float mStartX;
-        private float mStartY;
-
-        public override void onStart(IActionCompment target)
-        {
-            base.onStart(target);
-            mStartX = target.X;
-            mStartY = target.Y;
-        }
-
-        public override void onUpdate(IActionCompment target, float deltaTime)
-        {
-            base.onUpdate(target, deltaTime);
-            bool odd = ((int)(mPassTime * 30)) % 2 == 1;
-            target.X = mStartX + (odd ? Range : -Range);
-            target.Y = mStartY;
-            if (IsEnd())
-            {
-                target.X = mStartX;
-            }
-        }
-
-        public override string GetActionType()
-        {
-            return ACTIONTYPE;
-        }
-    }
-
     // Moves a gauge's percent from StartPercent to TargetPercent.
     public class ProgressAction : ActionBase
     {
@@ -365,7 +305,6 @@ namespace CommonUI.Action
         float IActionCompment.Y { get { return Y; } set { Y = value; } }
         float IActionCompment.ScaleX { get { return ScaleX; } set { ScaleX = value; } }
         float IActionCompment.ScaleY { get { return ScaleY; } set { ScaleY = value; } }
-        float IActionCompment.Alpha { get { return Alpha; } set { Alpha = value; } }
 
         public void AddAction(ActionBase action)
         {

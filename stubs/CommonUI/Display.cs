@@ -26,9 +26,6 @@ namespace CommonUI.Display
         private readonly Stack<float[]> mStack = new Stack<float[]>();
         private float[] mTransform = new float[] { 0, 0, 0, 1, 1 };
 
-        public float TranslateX { get { return mTransform[0]; } }
-        public float TranslateY { get { return mTransform[1]; } }
-
         public void pushTransform()
         {
             mStack.Push((float[])mTransform.Clone());
@@ -94,14 +91,6 @@ namespace CommonUI.Display
             return CommonUI_Unity3D.Impl.UnityImage.Load(path, name);
         }
     }
-
-    // Something the framework builds, resets and disposes in a fixed order.
-    public interface IConstructor
-    {
-        void Init();
-        void Reset();
-        void Dispose();
-    }
 }
 
 namespace CommonUI.Display.Text
@@ -124,7 +113,6 @@ namespace CommonUI.Display.Text
     {
         public uint FontColor = 0xFFFFFFFF;
         public int FontSize = 20;
-        public string Link;
     }
 
     // Text made of runs, each with its own attribute.
@@ -147,8 +135,6 @@ namespace CommonUI.Display.Text
             mText.Append(text);
             mAttributes.Add(attribute);
         }
-
-        public int Length { get { return mText.Length; } }
 
         public override string ToString()
         {

@@ -11,16 +11,6 @@ namespace CommonUI.Editor
     // Loading context handed to components while a layout is read.
     public class UIEditorLoader
     {
-        public string Root;
-
-        public UIEditorLoader()
-        {
-        }
-
-        public UIEditorLoader(string root)
-        {
-            Root = root;
-        }
     }
 }
 
@@ -116,7 +106,6 @@ namespace CommonUI.Editor.UI
     // A node standing for another layout file.
     public class UEFileNode : UICanvas
     {
-        public string FileName;
     }
 
     public class UEScrollPan : UIScrollPan

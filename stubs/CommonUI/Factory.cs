@@ -206,16 +206,6 @@ namespace CommonUI.Loader
     public class AbstractLoader
     {
         public string Path;
-        public bool IsDone = true;
-
-        public AbstractLoader()
-        {
-        }
-
-        public AbstractLoader(string path)
-        {
-            Path = path;
-        }
 
         // The sprite sheet of an atlas file.
         public virtual CommonUI.Cell.Game.CPJResource GetAtlasResource(string path)
@@ -310,7 +300,6 @@ namespace CommonUI.Cell.Game
         public string Name;
         public float Width;
         public float Height;
-        public int FrameCount = 1;
     }
 
     // A sprite sheet: its sprites by name.

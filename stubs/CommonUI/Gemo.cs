@@ -100,21 +100,13 @@ namespace CommonUI.Gemo
             this.height = height;
         }
 
-        public float Width { get { return width; } }
         public float Height { get { return height; } }
-        public float XMin { get { return x; } }
         public float YMin { get { return y; } }
         public float XMax { get { return x + width; } }
-        public float YMax { get { return y + height; } }
 
         public bool contains(float px, float py)
         {
             return px >= x && py >= y && px < x + width && py < y + height;
-        }
-
-        public bool contains(Point2D p)
-        {
-            return contains(p.x, p.y);
         }
 
         public override string ToString()

@@ -216,10 +216,6 @@ namespace CommonUI.UI
     {
     }
 
-    public class UIRoot : UICanvas
-    {
-    }
-
     public class UILabel : UICompment
     {
         private string mText = string.Empty;
@@ -242,11 +238,6 @@ namespace CommonUI.UI
         public void SetFontSize(int size)
         {
             FontSize = size;
-        }
-
-        public void SetTextAnchor(Anchor anchor)
-        {
-            TextAnchor = anchor;
         }
 
         protected override void ReadText(string text)
@@ -316,8 +307,6 @@ namespace CommonUI.UI
     // A button with a caption; pressing it raises OnTouchClick.
     public class UITextButton : UICompment
     {
-        public uint FontColor = 0xFFFFFFFF;
-        public int FontSize = 20;
         public UILayout LayoutDown;
         public UILayout LayoutDisable;
         public UILayout LayoutSelected;
@@ -332,16 +321,6 @@ namespace CommonUI.UI
         public void SetButtonText(string text)
         {
             Text = text;
-        }
-
-        public void SetTextColor(uint color)
-        {
-            FontColor = color;
-        }
-
-        public void SetFontSize(int size)
-        {
-            FontSize = size;
         }
 
         public void SetButtonLayout(UILayout up, UILayout down, UILayout disable, UILayout selected)
@@ -361,18 +340,6 @@ namespace CommonUI.UI
     // A text box the player types into.
     public class UITextInput : UITextBox
     {
-        public enum KeyBoardType
-        {
-            Default,
-            ASCIICapable,
-            NumbersAndPunctuation,
-            URL,
-            NumberPad,
-            PhonePad,
-            NamePhonePad,
-            EmailAddress,
-        }
-
         public bool IsInput;
         public bool IsSelectable;
 
@@ -565,8 +532,6 @@ namespace CommonUI.UI
         }
 
         public delegate void UIEventHandler(DisplayNode sender);
-
-        public static readonly float CHANGE_TO_NEXT_PAGE_FACTOR = 0.2f;
 
         public UIEventHandler OnMove;
         public UIEventHandler OnStop;
@@ -977,11 +942,5 @@ namespace CommonUI.UI
         }
 
         public RichTextLayer RichTextLayer { get { return mLayer; } }
-
-        public void SetWidth(float width)
-        {
-            mLayer.SetWidth(width);
-            Bounds.width = width;
-        }
     }
 }

@@ -18,7 +18,7 @@ public static class IceDll
     public delegate void IceLogger(string msg, int level);
 
     // Log levels handed to the logger.
-    public const int LogPrint = 0, LogTrace = 1, LogWarning = 2, LogError = 3;
+    public const int LogTrace = 1, LogWarning = 2, LogError = 3;
 
     static IceLogger logger;
 
@@ -153,11 +153,8 @@ public static class IceDll
     public static void OutputStream_writeInt(IntPtr os, int v) { Get<Encoder>(os).WriteInt(v); }
     public static void OutputStream_writeLong(IntPtr os, long v) { Get<Encoder>(os).WriteLong(v); }
     public static void OutputStream_writeFloat(IntPtr os, float v) { Get<Encoder>(os).WriteFloat(v); }
-    public static void OutputStream_writeDouble(IntPtr os, double v) { Get<Encoder>(os).WriteDouble(v); }
     public static void OutputStream_writeSize(IntPtr os, int v) { Get<Encoder>(os).WriteSize(v); }
     public static void OutputStream_writeString(IntPtr os, string v) { Get<Encoder>(os).WriteString(v); }
-    public static void OutputStream_startEncaps(IntPtr os) { Get<Encoder>(os).StartEncaps(); }
-    public static void OutputStream_endEncaps(IntPtr os) { Get<Encoder>(os).EndEncaps(); }
 
     public static void OutputStream_writeByteSeq(IntPtr os, byte[] v, int length)
     {

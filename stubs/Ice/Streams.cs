@@ -39,7 +39,6 @@ namespace IceStub
         public void WriteInt(int v) { w.Write(v); }
         public void WriteLong(long v) { w.Write(v); }
         public void WriteFloat(float v) { w.Write(v); }
-        public void WriteDouble(double v) { w.Write(v); }
         public void WriteBytes(byte[] v) { w.Write(v); }
 
         // Sizes below 255 take one byte, larger ones 255 and an int.
@@ -520,13 +519,10 @@ namespace Ice
         public void writeInt(int v) { IceDll.OutputStream_writeInt(_p, v); }
         public void writeLong(long v) { IceDll.OutputStream_writeLong(_p, v); }
         public void writeFloat(float v) { IceDll.OutputStream_writeFloat(_p, v); }
-        public void writeDouble(double v) { IceDll.OutputStream_writeDouble(_p, v); }
         public void writeSize(int v) { IceDll.OutputStream_writeSize(_p, v); }
         public void writeString(string v) { IceDll.OutputStream_writeString(_p, v); }
         public void writeEnum(int v, int maxValue) { IceDll.OutputStream_writeEnum(_p, v, maxValue); }
         public void writeByteSeq(byte[] v) { IceDll.OutputStream_writeByteSeq(_p, v, v.Length); }
-        public void startEncaps() { IceDll.OutputStream_startEncaps(_p); }
-        public void endEncaps() { IceDll.OutputStream_endEncaps(_p); }
 
         public void writeIntSeq(int[] v)
         {

@@ -109,7 +109,6 @@ namespace SLua
         public static bool checkType(IntPtr l, int p, out byte v) { v = unchecked((byte)checkInteger(l, p)); return true; }
         public static bool checkType(IntPtr l, int p, out long v) { v = checkInteger(l, p); return true; }
         public static bool checkType(IntPtr l, int p, out float v) { v = (float)checkNumber(l, p); return true; }
-        public static bool checkType(IntPtr l, int p, out double v) { v = checkNumber(l, p); return true; }
 
         public static bool checkType(IntPtr l, int p, out bool v)
         {

@@ -253,6 +253,5 @@ namespace RoomService.Net.BsServer
     /// <summary>The server's notice that it dropped the player.</summary>
     public class KickedByServerNotifyB2C
     {
-        public string Reason;
     }
 }

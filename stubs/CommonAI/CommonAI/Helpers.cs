@@ -53,7 +53,6 @@ namespace CommonAI.Zone.Helper
     /// <summary>Counts time up to an expiry; Update answers whether it has expired.</summary>
     public class TimeExpire<T>
     {
-        public T Tag;
         public readonly int ExpireTimeMS;
         public int PassTimeMS { get; private set; }
 
@@ -135,19 +134,15 @@ namespace CommonAI.Zone
 }
 
 // Namespaces the plug-in imports that hold nothing it calls.
-namespace CommonAI { internal static class NamespaceHolder { } }
 namespace CommonAI.Plugin { internal static class NamespaceHolder { } }
 namespace CommonAI.Protocol { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Checker { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Templates { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Template { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Attributes { internal static class NamespaceHolder { } }
-namespace CommonAI.Zone.Command { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Command.Internal { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.Instance.Component { internal static class NamespaceHolder { } }
 // Namespaces the Lua wrappers import that hold nothing they call.
-namespace CommonAI.ZoneServer { internal static class NamespaceHolder { } }
-namespace CommonAI.Zone.World { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.World.MoveMode { internal static class NamespaceHolder { } }
 namespace CommonAI.Zone.World.Technology { internal static class NamespaceHolder { } }
 namespace CommonLang.Config { internal static class NamespaceHolder { } }

@@ -306,7 +306,6 @@ namespace CommonAI.Zone.Instance
             }
 
             public bool IsReady { get { return CDPassMS >= Data.CoolDownMS; } }
-            public float FastActionRate { get { return mFastActionRate; } }
 
             /// <summary>Shortens the action time by the rate: 1 halves it.</summary>
             public void SetFastActionRate(float rate) { mFastActionRate = rate; }

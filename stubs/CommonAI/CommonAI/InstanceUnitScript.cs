@@ -23,7 +23,6 @@ namespace CommonAI.Zone.Instance
         {
             public int SkillID;
             public InstanceUnit Target;
-            public LaunchSkillParam() { }
             public LaunchSkillParam(int skillID, InstanceUnit target) { SkillID = skillID; Target = target; }
         }
 

@@ -182,7 +182,6 @@ namespace CommonAI.Zone
     public class SpellTemplate : ICloneable
     {
         public int TemplateID;
-        public string Name;
         public SkillTemplate.CastTarget ExpectTarget = SkillTemplate.CastTarget.Enemy;
         /// <summary>Flight speed; 0 hits on the next tick.</summary>
         public float MoveSpeedSEC = 0;
@@ -219,8 +218,6 @@ namespace CommonAI.Zone
         }
         public IBuffProperties Properties = TemplateManager.Factory.CreateBuffProperties();
 
-        public int ID { get { return TemplateID; } }
-
         public object Clone()
         {
             var b = (BuffTemplate)MemberwiseClone();
@@ -232,7 +229,6 @@ namespace CommonAI.Zone
     public class ItemTemplate : ICloneable
     {
         public int TemplateID;
-        public string Name;
         public IItemProperties Properties = TemplateManager.Factory.CreateItemProperties();
 
         public object Clone()
@@ -246,7 +242,6 @@ namespace CommonAI.Zone
     public class UnitTriggerTemplate
     {
         public int TemplateID;
-        public IUnitTriggerProperties Properties = TemplateManager.Factory.CreateTriggerProperties();
     }
 
     public class UnitInfo : ICloneable
@@ -365,9 +360,6 @@ namespace CommonAI.Zone
             TerrainMatrix = new int[xCount, yCount];
         }
 
-        public float TotalWidth { get { return XCount * GridCellW; } }
-        public float TotalHeight { get { return YCount * GridCellH; } }
-
         public bool IsBlocked(float x, float y)
         {
             int cx = (int)Math.Floor(x / GridCellW);
@@ -415,7 +407,6 @@ namespace CommonAI.Zone
         public void AddSkill(SkillTemplate s) { mSkills[s.TemplateID] = s; }
         public void AddSpell(SpellTemplate s) { mSpells[s.TemplateID] = s; }
         public void AddBuff(BuffTemplate b) { mBuffs[b.TemplateID] = b; }
-        public void AddItem(ItemTemplate i) { mItems[i.TemplateID] = i; }
 
         // Each getter hands out a copy, so a unit may change its own.
         public UnitInfo getUnit(int id) { return Find(mUnits, id); }

@@ -6,12 +6,9 @@ using CommonLang.IO;
 
 namespace CommonAI.Zone
 {
-    /// <summary>An effect to play: its file, sound and how long.</summary>
+    /// <summary>An effect to play; the callers only hand it on.</summary>
     public class LaunchEffect : ISNData
     {
-        public string Name;
-        public string SoundName;
-        public int TimeMS;
     }
 
     /// <summary>A unit trigger a unit starts with.</summary>
@@ -26,11 +23,9 @@ namespace CommonAI.Zone
         public int BuffID;
     }
 
-    /// <summary>One drop list: each item template with its chance in ten thousand.</summary>
+    /// <summary>One drop list; the callers only hand it on.</summary>
     public class DropItemList
     {
-        public int Percent = 10000;
-        public List<int> ItemTemplateIDs = new List<int>();
     }
 
     /// <summary>A bag slot's content.</summary>
@@ -90,11 +85,8 @@ namespace CommonAI.ZoneClient
 
 namespace CommonAI.ZoneServer
 {
-    /// <summary>What the game server gives the battle of a player unit.</summary>
+    /// <summary>What the game server gives the battle of a player unit; the callers only hand it on.</summary>
     public class CreateUnitInfoR2B
     {
-        public string PlayerUUID;
-        public string PlayerName;
-        public int Level;
     }
 }

@@ -86,8 +86,6 @@ namespace CommonLang.IO
             SetStream(stream);
         }
 
-        public Stream BaseStream { get { return mOut.BaseStream; } }
-
         public void SetStream(Stream stream)
         {
             mOut = new BinaryWriter(stream, Encoding.UTF8, true);
