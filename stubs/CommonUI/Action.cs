@@ -1,4 +1,4 @@
-// Stand-in for the CommonUI framework: timed actions (move, scale, rotate, fade, progress, delay)
+// Stand-in for the CommonUI framework: timed actions (move, scale, rotate, progress, delay)
 // that nodes run each frame.
 using System;
 using System.Collections.Generic;
