@@ -36,12 +36,6 @@ public class EventDelegate
         return del;
     }
 
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        list.Clear();
-        Add(list, callback);
-    }
-
     // Runs every delegate of the list; one-shot ones are removed.
     public static void Execute(List<EventDelegate> list)
     {

@@ -37,11 +37,6 @@ namespace UnityEngine
             Dispatch(methodName, args);
         }
 
-        public T GetStatic<T>(string fieldName)
-        {
-            return (T)Dispatch(fieldName, new object[0]);
-        }
-
         private object Dispatch(string methodName, object[] args)
         {
             Func<string, object[], object> handler;

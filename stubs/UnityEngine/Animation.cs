@@ -23,10 +23,6 @@ namespace UnityEngine
 
         public WrapMode wrapMode { get; set; }
 
-        public bool enabled { get; set; }
-
-        public float time { get; set; }
-
         public float length { get { return clip.length; } }
     }
 
@@ -86,11 +82,6 @@ namespace UnityEngine
             return mCurrent != null && mCurrent.name == name;
         }
 
-        public bool Play()
-        {
-            return clip != null && Play(FindByClip(clip));
-        }
-
         public bool Play(string animation)
         {
             return Play(this[animation]);
@@ -121,19 +112,9 @@ namespace UnityEngine
             Play(this[animation]);
         }
 
-        public void CrossFade(string animation, float fadeLength, PlayMode mode)
-        {
-            Play(this[animation]);
-        }
-
         public AnimationState PlayQueued(string animation)
         {
             return Queue(this[animation]);
-        }
-
-        public AnimationState PlayQueued(string animation, QueueMode queue)
-        {
-            return queue == QueueMode.PlayNow ? (Play(this[animation]) ? this[animation] : null) : Queue(this[animation]);
         }
 
         public AnimationState CrossFadeQueued(string animation)
@@ -146,27 +127,10 @@ namespace UnityEngine
             return Queue(this[animation]);
         }
 
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue)
-        {
-            return PlayQueued(animation, queue);
-        }
-
         public void Stop()
         {
-            if (mCurrent != null)
-            {
-                mCurrent.enabled = false;
-            }
             mCurrent = null;
             mQueue.Clear();
-        }
-
-        public void Stop(string name)
-        {
-            if (mCurrent != null && mCurrent.name == name)
-            {
-                Stop();
-            }
         }
 
         public IEnumerator GetEnumerator()
@@ -186,11 +150,6 @@ namespace UnityEngine
                 a.AddClip(s.clip, s.name);
             }
             return a;
-        }
-
-        private AnimationState FindByClip(AnimationClip c)
-        {
-            return mStates.Find(s => s.clip == c);
         }
 
         private bool Play(AnimationState s)
@@ -226,8 +185,6 @@ namespace UnityEngine
         {
             mCurrent = s;
             mStartTime = at;
-            s.enabled = true;
-            s.time = 0;
         }
 
         // Moves through the finished clips and starts the queued ones where the last one ended.
@@ -237,7 +194,6 @@ namespace UnityEngine
             {
                 WrapMode wm = mCurrent.wrapMode != WrapMode.Default ? mCurrent.wrapMode : wrapMode;
                 float speed = Mathf.Abs(mCurrent.speed);
-                mCurrent.time = (Time.time - mStartTime) * speed;
                 if (wm == WrapMode.Loop || wm == WrapMode.PingPong || wm == WrapMode.ClampForever || speed == 0)
                 {
                     return;
@@ -247,7 +203,6 @@ namespace UnityEngine
                 {
                     return;
                 }
-                mCurrent.enabled = false;
                 mCurrent = null;
                 if (mQueue.Count > 0)
                 {
@@ -280,11 +235,5 @@ namespace UnityEngine
         Stop = 0,
         Queue = 1,
         Mix = 2
-    }
-
-    public enum QueueMode
-    {
-        CompleteOthers = 0,
-        PlayNow = 2
     }
 }

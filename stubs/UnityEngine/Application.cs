@@ -24,19 +24,11 @@ namespace UnityEngine
             set { sPersistentDataPath = value; }
         }
 
-        public static string temporaryCachePath { get { return Path.GetTempPath(); } }
-
         public static int targetFrameRate { get; set; }
 
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
 
         public static bool isPlaying { get { return true; } }
-
-        public static bool isEditor { get { return false; } }
-
-        public static string version { get; set; } = "1.0.0";
-
-        public static bool runInBackground { get; set; }
 
         public static bool isQuitting { get; private set; }
 

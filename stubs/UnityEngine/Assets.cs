@@ -15,13 +15,7 @@ namespace UnityEngine
             mBytes = bytes;
         }
 
-        public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text))
-        {
-        }
-
         public string text { get { return Encoding.UTF8.GetString(mBytes); } }
-
-        public byte[] bytes { get { return mBytes; } }
     }
 
     public class Texture : Object
@@ -29,23 +23,6 @@ namespace UnityEngine
         public virtual int width { get; set; }
 
         public virtual int height { get; set; }
-
-        public FilterMode filterMode { get; set; }
-
-        public TextureWrapMode wrapMode { get; set; }
-    }
-
-    public enum FilterMode
-    {
-        Point,
-        Bilinear,
-        Trilinear
-    }
-
-    public enum TextureWrapMode
-    {
-        Repeat,
-        Clamp
     }
 
     public enum TextureFormat
@@ -181,10 +158,6 @@ namespace UnityEngine
         {
             return new AssetBundleRequest(null);
         }
-
-        public static void UnloadAsset(Object assetToUnload)
-        {
-        }
     }
 
     public class AssetBundle : Object
@@ -207,16 +180,6 @@ namespace UnityEngine
             return new AssetBundleCreateRequest(LoadFromFile(path));
         }
 
-        public Object LoadAsset(string name)
-        {
-            return LoadAsset(name, typeof(Object));
-        }
-
-        public T LoadAsset<T>(string name) where T : Object
-        {
-            return (T)LoadAsset(name, typeof(T));
-        }
-
         public Object LoadAsset(string name, Type type)
         {
             return mDestroyed ? null : AssetFiles.Load(mFolder, name, type);
@@ -225,11 +188,6 @@ namespace UnityEngine
         public AssetBundleRequest LoadAssetAsync(string name, Type type)
         {
             return new AssetBundleRequest(LoadAsset(name, type));
-        }
-
-        public bool Contains(string name)
-        {
-            return AssetFiles.Find(mFolder, name) != null;
         }
 
         public void Unload(bool unloadAllLoadedObjects)

@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public float orthographicSize { get; set; } = 5f;
 
-        public float nearClipPlane { get; set; } = 0.3f;
-
         public float farClipPlane { get; set; } = 1000f;
 
         public int cullingMask { get; set; } = -1;

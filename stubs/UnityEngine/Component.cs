@@ -38,11 +38,6 @@ namespace UnityEngine
             return mGameObject.GetComponent(type);
         }
 
-        public Component GetComponent(string type)
-        {
-            return mGameObject.GetComponent(type);
-        }
-
         public T[] GetComponents<T>()
         {
             return mGameObject.GetComponents<T>();
@@ -51,11 +46,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             return mGameObject.GetComponentInChildren<T>();
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return mGameObject.GetComponentInChildren<T>(includeInactive);
         }
 
         public T[] GetComponentsInChildren<T>()
@@ -68,31 +58,11 @@ namespace UnityEngine
             return mGameObject.GetComponentsInChildren<T>(includeInactive);
         }
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            return mGameObject.GetComponentsInChildren(type, includeInactive);
-        }
-
         // The first active component of the type on this object or under it; null when none.
         public Component GetComponentInChildren(Type type)
         {
             Component[] found = mGameObject.GetComponentsInChildren(type, false);
             return found.Length > 0 ? found[0] : null;
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            return mGameObject.GetComponentInParent<T>();
-        }
-
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            mGameObject.SendMessage(methodName, value, options);
-        }
-
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            mGameObject.BroadcastMessage(methodName, parameter, options);
         }
 
         protected override void OnDestroyObject()

@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine: the immediate-mode GUI and GUIText. Nothing is drawn; labels are
-// kept for the host to read, a button answers true when the host's mouse press of this frame falls
-// on it, and a text field pressed that way takes the host's typed text. The host can also press a
-// button by its text and type into a field by its order in its window (field1, field2, ...); both
-// take effect in the next frame's OnGUI pass, and Dump lists the controls of the last pass.
+// kept for the host to read, and a button answers true when the host's mouse press of this frame
+// falls on it. The host can also press a button by its text and type into a field by its order in
+// its window (field1, field2, ...); both take effect in the next frame's OnGUI pass, and Dump lists
+// the controls of the last pass.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,9 +13,6 @@ namespace UnityEngine
 
         // Offset of the window being laid out; GUI rects are inside it.
         private static Vector2 sOrigin = Vector2.zero;
-
-        // The screen rect of the text field that has the keyboard.
-        private static Rect sFocus;
 
         // The label texts drawn during the last frame's OnGUI calls.
         public static readonly List<string> labels = new List<string>();
@@ -104,18 +101,9 @@ namespace UnityEngine
             return position.Contains(p);
         }
 
-        // A press on the field gives it the keyboard; the focused field takes the typed text.
+        // The field takes the host's typed text.
         public static string TextField(Rect position, string text)
         {
-            Rect onScreen = new Rect(position.x + sOrigin.x, position.y + sOrigin.y, position.width, position.height);
-            if (Button(position, null))
-            {
-                sFocus = onScreen;
-            }
-            if (sFocus.Equals(onScreen) && Input.inputString.Length > 0)
-            {
-                text = (text ?? string.Empty) + Input.inputString;
-            }
             string name = "field" + (++sFieldCount);
             if (name == sTypeName && sTypeFrame == Time.frameCount)
             {

@@ -27,17 +27,7 @@ namespace UnityEngine
             sRoots.Add(this);
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
-        }
-
         public Transform transform { get { return mTransform; } }
-
-        public GameObject gameObject { get { return this; } }
 
         public int layer { get; set; }
 
@@ -57,8 +47,6 @@ namespace UnityEngine
                 return p == null || p.gameObject.activeInHierarchy;
             }
         }
-
-        public bool isStatic { get; set; }
 
         internal static IEnumerable<GameObject> AllObjects()
         {
@@ -146,18 +134,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in mComponents)
-            {
-                if (c.GetType().Name == type && !c.mDestroyed)
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
         public T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
@@ -217,19 +193,6 @@ namespace UnityEngine
                 }
             }
             return list.ToArray();
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = mTransform; t != null; t = t.parent)
-            {
-                T c = t.gameObject.GetComponent<T>();
-                if (c != null)
-                {
-                    return c;
-                }
-            }
-            return default(T);
         }
 
         // Calls the named method on every component of this object that has it, as Unity does.
@@ -333,18 +296,6 @@ namespace UnityEngine
                     {
                         return go;
                     }
-                }
-            }
-            return null;
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in AllObjects())
-            {
-                if (go.activeInHierarchy && go.tag == tag)
-                {
-                    return go;
                 }
             }
             return null;

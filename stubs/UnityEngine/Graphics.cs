@@ -108,12 +108,6 @@ namespace UnityEngine
 
         public Vector4 lightmapScaleOffset { get; set; }
 
-        public Material[] sharedMaterials
-        {
-            get { return mShared; }
-            set { mShared = value; }
-        }
-
         // As in Unity, reading material(s) gives this renderer its own copies of the shared ones.
         public Material[] materials
         {
@@ -310,13 +304,9 @@ namespace UnityEngine
 
     public sealed class StaticBatchingUtility
     {
-        // Marks the object and its children static, as combining them does.
+        // Combining meshes only speeds up drawing, which the player does not do.
         public static void Combine(GameObject staticBatchRoot)
         {
-            foreach (GameObject go in staticBatchRoot.SelfAndDescendants())
-            {
-                go.isStatic = true;
-            }
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Input and Screen. The host feeds the mouse, touches and keys, and
+// Stand-in for the Unity engine: Input and Screen. The host feeds the mouse and keys, and
 // sets the screen size; a press made between frames counts as "down" during the next frame.
 using System.Collections.Generic;
 
@@ -10,8 +10,6 @@ namespace UnityEngine
         private static bool sMouseHeld;
         private static int sMouseDownFrame = -1;
         private static Touch[] sTouches = new Touch[0];
-        private static string sTyped = string.Empty;
-        private static int sTypedFrame = -1;
         private static readonly Dictionary<KeyCode, int> sKeyDownFrames = new Dictionary<KeyCode, int>();
 
         // Called by the host: moves the mouse and sets the left button's state.
@@ -24,21 +22,6 @@ namespace UnityEngine
             }
             sMouseHeld = buttonHeld;
         }
-
-        // Called by the host: the touches of the next frame.
-        public static void SetTouches(params Touch[] touches)
-        {
-            sTouches = touches ?? new Touch[0];
-        }
-
-        // Called by the host: the text typed during the next frame.
-        public static void TypeText(string text)
-        {
-            sTyped = text ?? string.Empty;
-            sTypedFrame = Time.frameCount + 1;
-        }
-
-        public static string inputString { get { return sTypedFrame == Time.frameCount ? sTyped : string.Empty; } }
 
         // Called by the host: the key goes down during the next frame and up during the one after.
         public static void PressKey(KeyCode key)

@@ -187,16 +187,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            mCoroutines.Remove(routine);
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            mCoroutines.RemoveAll(c => c.mRoutine == routine);
-        }
-
         // Stops the coroutines started by this method name.
         public void StopCoroutine(string methodName)
         {
@@ -211,26 +201,6 @@ namespace UnityEngine
         public void Invoke(string methodName, float time)
         {
             mInvokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time));
-        }
-
-        public void CancelInvoke()
-        {
-            mInvokes.Clear();
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            mInvokes.RemoveAll(i => i.Key == methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return mInvokes.Exists(i => i.Key == methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 
@@ -257,20 +227,9 @@ namespace UnityEngine
     {
     }
 
-    public abstract class CustomYieldInstruction : IEnumerator
+    public abstract class CustomYieldInstruction
     {
         public abstract bool keepWaiting { get; }
-
-        public object Current { get { return null; } }
-
-        public bool MoveNext()
-        {
-            return keepWaiting;
-        }
-
-        public void Reset()
-        {
-        }
     }
 
     public class AsyncOperation : YieldInstruction
@@ -278,16 +237,12 @@ namespace UnityEngine
         public virtual bool isDone { get; protected set; }
 
         public virtual float progress { get { return isDone ? 1f : 0f; } }
-
-        public bool allowSceneActivation { get; set; }
-
-        public int priority { get; set; }
     }
 
     // A running coroutine: an iterator stepped once a frame by the player loop.
     public sealed class Coroutine : YieldInstruction
     {
-        internal readonly IEnumerator mRoutine;
+        private readonly IEnumerator mRoutine;
         internal string mMethodName;
         private object mWait;
         private float mWaitUntil;
@@ -318,7 +273,7 @@ namespace UnityEngine
                 mWaitUntil = Time.time + ws.mSeconds;
             }
             IEnumerator nested = mWait as IEnumerator;
-            if (nested != null && !(mWait is CustomYieldInstruction))
+            if (nested != null)
             {
                 Coroutine inner = new Coroutine(nested);
                 inner.Step();

@@ -47,11 +47,6 @@ namespace UnityEngine
             return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         }
 
-        public int GetInstanceID()
-        {
-            return GetHashCode();
-        }
-
         protected virtual void OnDestroyObject()
         {
         }
@@ -154,18 +149,6 @@ namespace UnityEngine
                 return c.gameObject.Clone(null).GetComponent(c.GetType());
             }
             return (Object)original.MemberwiseClone();
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            GameObject go = o as GameObject;
-            if (go != null)
-            {
-                go.transform.position = position;
-                go.transform.rotation = rotation;
-            }
-            return o;
         }
 
         public override string ToString()

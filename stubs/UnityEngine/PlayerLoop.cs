@@ -87,8 +87,6 @@ namespace UnityEngine
 
         public static float deltaTime { get; private set; }
 
-        public static float unscaledDeltaTime { get { return deltaTime; } }
-
         public static float timeScale { get; set; } = 1f;
 
         public static int frameCount { get; private set; }

@@ -74,16 +74,5 @@ namespace UnityEngine
         {
             SetString(key, value.ToString());
         }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            float v;
-            return float.TryParse(GetString(key, null), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v) ? v : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            SetString(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
     }
 }

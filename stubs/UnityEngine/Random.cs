@@ -5,14 +5,6 @@ namespace UnityEngine
     {
         private static readonly System.Random sRandom = new System.Random();
 
-        public static float value { get { return (float)sRandom.NextDouble(); } }
-
-        // Both ends included.
-        public static float Range(float min, float max)
-        {
-            return min + (float)sRandom.NextDouble() * (max - min);
-        }
-
         // The maximum is excluded.
         public static int Range(int min, int max)
         {

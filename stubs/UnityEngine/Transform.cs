@@ -23,8 +23,6 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
-        public Transform root { get { return mParent == null ? this : mParent.root; } }
-
         public int childCount { get { return mChildren.Count; } }
 
         public Transform GetChild(int index)
@@ -67,29 +65,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetAsFirstSibling()
-        {
-            if (mParent != null)
-            {
-                mParent.mChildren.Remove(this);
-                mParent.mChildren.Insert(0, this);
-            }
-        }
-
-        public void SetAsLastSibling()
-        {
-            if (mParent != null)
-            {
-                mParent.mChildren.Remove(this);
-                mParent.mChildren.Add(this);
-            }
-        }
-
-        public int GetSiblingIndex()
-        {
-            return mParent == null ? 0 : mParent.mChildren.IndexOf(this);
-        }
-
         public Vector3 position
         {
             get
@@ -116,24 +91,6 @@ namespace UnityEngine
         {
             get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); }
         }
-
-        public Vector3 eulerAngles
-        {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
-        }
-
-        public Vector3 localEulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-
-        public Vector3 up { get { return rotation * Vector3.up; } }
-
-        public Vector3 right { get { return rotation * Vector3.right; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -162,16 +119,6 @@ namespace UnityEngine
             localRotation = localRotation * Quaternion.Euler(euler);
         }
 
-        public void LookAt(Vector3 target)
-        {
-            rotation = Quaternion.LookRotation(target - position);
-        }
-
-        public void LookAt(Transform target)
-        {
-            LookAt(target.position);
-        }
-
         // Finds a child by name, or by a path such as "a/b".
         public Transform Find(string name)
         {
@@ -194,23 +141,6 @@ namespace UnityEngine
                 t = next;
             }
             return t;
-        }
-
-        public Transform FindChild(string name)
-        {
-            return Find(name);
-        }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.mParent)
-            {
-                if (t == p)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         public IEnumerator GetEnumerator()

@@ -92,11 +92,7 @@ namespace UnityEngine
             }
         }
 
-        public bool isDone { get { return mTask.IsCompleted; } }
-
         public override bool keepWaiting { get { return !mTask.IsCompleted; } }
-
-        public float progress { get { return isDone ? 1f : 0f; } }
 
         public string error
         {
@@ -125,21 +121,6 @@ namespace UnityEngine
                 mTask.Wait();
                 return mHeaders;
             }
-        }
-
-        public Texture2D texture
-        {
-            get
-            {
-                Texture2D t = new Texture2D(2, 2);
-                t.LoadImage(bytes);
-                return t;
-            }
-        }
-
-        public static string EscapeURL(string s)
-        {
-            return Uri.EscapeDataString(s);
         }
 
         public void Dispose()

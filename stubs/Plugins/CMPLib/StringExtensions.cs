@@ -1,7 +1,5 @@
 // Stand-in for the maker's helper library (CMPLib): the null, emptiness and text-width checks that
 // the game calls as extension methods, in the global namespace as the callers use them.
-using System.Collections;
-
 public static class StringExtensions
 {
     // A destroyed engine object counts as null, as Unity's own comparison says.
@@ -19,11 +17,6 @@ public static class StringExtensions
     public static bool IsNotEmpty(this string s)
     {
         return !string.IsNullOrEmpty(s);
-    }
-
-    public static bool IsNotEmpty(this ICollection c)
-    {
-        return c != null && c.Count > 0;
     }
 
     // Width and height in pixels of the text at the font size: a wide (CJK) character takes the full
