@@ -130,7 +130,6 @@ public class UICamera : MonoBehaviour
     {
         return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
     }
-
 }
 
 public class UIInput : MonoBehaviour

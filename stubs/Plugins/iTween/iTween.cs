@@ -25,8 +25,7 @@ public class iTween : MonoBehaviour
     private bool mStarted;
     private object mFrom;
     private object mTo;
-
-    public bool isPaused { get; private set; }
+    private bool mPaused;
 
     public static Hashtable Hash(params object[] args)
     {
@@ -71,7 +70,7 @@ public class iTween : MonoBehaviour
     {
         foreach (iTween t in target.GetComponents<iTween>())
         {
-            t.isPaused = true;
+            t.mPaused = true;
         }
     }
 
@@ -79,7 +78,7 @@ public class iTween : MonoBehaviour
     {
         foreach (iTween t in target.GetComponents<iTween>())
         {
-            t.isPaused = false;
+            t.mPaused = false;
         }
     }
 
@@ -109,7 +108,7 @@ public class iTween : MonoBehaviour
 
     private void Update()
     {
-        if (isPaused || mArgs == null)
+        if (mPaused || mArgs == null)
         {
             return;
         }
