@@ -5,7 +5,6 @@ using CommonUI.UI;
 /// </summary>
 public class CellNode : UICanvas
 {
-    public UICompment root;
     public CellPool container;
     public int index;
 }

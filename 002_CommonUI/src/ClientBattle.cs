@@ -28,7 +28,6 @@ namespace XSanguoClient.Battle
         /// Our side (force 0) won.
         /// </summary>
         public bool IsWin { get; private set; }
-        public XSGReportFormationEvent Formation { get; private set; }
 
         protected ClientBattle()
         {
@@ -69,10 +68,6 @@ namespace XSanguoClient.Battle
             if (e is AddUnitEvent)
             {
                 AddUnit((AddUnitEvent)e);
-            }
-            else if (e is XSGReportFormationEvent)
-            {
-                Formation = (XSGReportFormationEvent)e;
             }
             else if (e is XSGReportOverEvent)
             {

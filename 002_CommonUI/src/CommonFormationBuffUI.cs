@@ -8,13 +8,10 @@ using SLua;
 /// </summary>
 public class CommonFormationBuffUI : MFUIFormBase
 {
-    private FormationBuffConfig mConfig;
-    private FormationBuffItem mItem;
     private LuaFunction mSureHandler;
 
     public CommonFormationBuffUI(FormationBuffItem item) : this(item.config)
     {
-        mItem = item;
         if (item.info != null)
         {
             ((UELabel)root.GetUI("lbl_shuliang")).Text = "Lv." + item.info.level;
@@ -23,7 +20,6 @@ public class CommonFormationBuffUI : MFUIFormBase
 
     public CommonFormationBuffUI(FormationBuffConfig config)
     {
-        mConfig = config;
         layer = FormLayer.FORM_LAYER_ALERT;
         AddOpacity();
         LoadFromFile(CommonItemInfoUI.LayoutFile, true);
@@ -31,11 +27,6 @@ public class CommonFormationBuffUI : MFUIFormBase
         ((UELabel)root.GetUI("lbl_shuliang")).Text = string.Empty;
         root.GetUI("lbl_jiage").Visible = false;
         ((UETextButton)root.GetUI("btn_queding")).OnTouchClick = (DisplayNode sender) => Sure();
-    }
-
-    public FormationBuffItem Item
-    {
-        get { return mItem; }
     }
 
     public void SetSureHandler(LuaFunction handler)

@@ -7,25 +7,18 @@ using CommonUI.Node;
 /// </summary>
 public class ExpTip : DisplayNode
 {
-    private UELabel mLabel;
-
     public ExpTip(HeroData hero, float width, float height) : base("ExpTip")
     {
         UECanvas box = new UECanvas();
         box.Name = "cav_exptip";
         box.setSize(width, height);
         AddChild(box);
-        mLabel = new UELabel();
-        mLabel.Name = "lbl_exptip";
-        mLabel.setSize(width, height);
-        mLabel.Text = LangManager.GetMsg(LangMsgType.ErrorMsg, "hero_skill_8", hero.heroView.exp, hero.heroView.levelupExp);
-        box.AddChild(mLabel);
+        UELabel label = new UELabel();
+        label.Name = "lbl_exptip";
+        label.setSize(width, height);
+        label.Text = LangManager.GetMsg(LangMsgType.ErrorMsg, "hero_skill_8", hero.heroView.exp, hero.heroView.levelupExp);
+        box.AddChild(label);
         Bounds.width = width;
         Bounds.height = height;
-    }
-
-    public string Text
-    {
-        get { return mLabel.Text; }
     }
 }
