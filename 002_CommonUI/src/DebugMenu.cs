@@ -15,7 +15,7 @@ public class DebugMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs the entry of that name; the menu closes unless its action keeps it open.
+    /// Runs the entry; the menu closes unless its action keeps it open.
     /// </summary>
     public void Choose(MenuSet entry)
     {

@@ -79,7 +79,8 @@ public class EffectCameraManager : MonoBehaviour {
         // is divided by it.
         float rate_screen = MFUI.UIStage.SCREEN_HEIGHT*MFUI.UIStage.Instance.StageScale/Screen.height;
         effectCamera.orthographicSize /= rate_screen;
-        // Each camera sits three view heights above the previous id, so their views never overlap.
+        // Each camera sits three orthographic sizes (one and a half view heights) above the
+        // previous id, so their views never overlap.
         // (Was: the position was zeroed after the move, which put every camera at the same spot.)
         camera.transform.localPosition = Vector3.zero;
         camera.transform.Translate(Vector3.up * effectCamera.orthographicSize* unusedCameraId*3);

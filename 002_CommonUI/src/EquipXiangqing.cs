@@ -4,7 +4,7 @@ using MFUI;
 
 /// <summary>
 /// The detail panel of an equipment: its name, level, main and second properties and the hero
-/// who wears it, on the form layer until closed.
+/// who wears it, on the UI layer until closed.
 /// </summary>
 public class EquipXiangqing : DisplayNode
 {

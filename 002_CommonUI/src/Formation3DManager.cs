@@ -3,7 +3,7 @@ using CommonUI.Gemo;
 using UnityEngine;
 
 /// <summary>
-/// The 3D formation shown behind the forms. A form's help button turns its clicks off while the
+/// The 3D formation shown behind the forms. A form's help button sets Clickable off while the
 /// help is up. The formation in use stands as one object per hero on the 3x3 grid (scene
 /// positions 0 to 8, a cell 2 units apart); a press on one cell and a release on another moves
 /// the hero there (swapping).
@@ -25,7 +25,7 @@ public class Formation3DManager
     }
 
     /// <summary>
-    /// Whether a click on the formation reaches its heroes.
+    /// Set off by a form's help button; the grid's own press and release do not read it.
     /// </summary>
     public bool Clickable = true;
 
@@ -157,7 +157,7 @@ public class Formation3DManager
         return true;
     }
 
-    /// <summary>The cell under the hero the player picked last (nothing to track here).</summary>
+    /// <summary>Forgets the cell the player pressed last.</summary>
     public void UpdateCurrCoverPos()
     {
         mPressPos = -1;
@@ -339,7 +339,7 @@ public class Formation3DManager
         return (int)pos;
     }
 
-    /// <summary>A grid cell is open while the formation has room for it (the middle row first).</summary>
+    /// <summary>A grid cell is open while it holds a hero or the formation has room for one more.</summary>
     public bool IsPosOpened(Constants.HeroPositionType pos)
     {
         Formation f = Current;
