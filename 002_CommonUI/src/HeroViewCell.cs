@@ -19,7 +19,7 @@ public class HeroViewCell : DisplayNode
     {
     }
 
-    /// <summary>A row on a copy of the row layout that the list loaded once.</summary>
+    /// <summary>A row on the given copy of the row layout.</summary>
     public HeroViewCell(UERoot root) : base("HeroViewCell")
     {
         mRoot = root;

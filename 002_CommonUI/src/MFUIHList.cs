@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using CommonUI.Node;
 
 /// <summary>
@@ -11,11 +10,6 @@ public class MFUIHList<T> : MFUICollection<T>
     {
         get { return mItemPadding.x; }
         set { mItemPadding.x = value; }
-    }
-
-    public List<DisplayNode> GetAllChildren()
-    {
-        return mChildrenNodes;
     }
 
     protected override void UpdateList()
