@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A hero attending another hero at a slot.
     /// </summary>
-    public class AttendantView : Ice.IReadable, Ice.IWriteable
+    public class AttendantView : Ice.IReadable
     {
         public string heroId;
         public byte pos;
@@ -15,12 +15,6 @@ namespace com.GardeVan.Protocol
         {
             pos = is__.readByte();
             heroId = is__.readString();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeByte(pos);
-            os__.writeString(heroId);
         }
     }
 }

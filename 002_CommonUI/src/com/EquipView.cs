@@ -1,15 +1,15 @@
 namespace com.GardeVan.Protocol
 {
     /// <summary>
-    /// An equip as the server sends it; a dropped equip item becomes one.
+    /// An equip; a dropped equip item becomes one.
     /// </summary>
-    public class EquipView : Ice.IReadable, Ice.IWriteable
+    public class EquipView
     {
         public string id;
         public string templateId;
         public EquipType type;
-        // What the client learns of an equip besides id, template and type (the stand-in server
-        // sends only those three; the rest stays at its defaults until set here).
+        // What the client learns of an equip besides id, template and type; a dropped item sets
+        // only its kind and count, the rest stays at its defaults until set here.
         public ItemType iType;
         public int num;
         public int level;
@@ -36,20 +36,6 @@ namespace com.GardeVan.Protocol
         public EquipView MemberwiseCopy()
         {
             return (EquipView)MemberwiseClone();
-        }
-
-        public void __read(Ice.BasicStream is__)
-        {
-            id = is__.readString();
-            templateId = is__.readString();
-            type = (EquipType)is__.readEnum(6);
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeString(id);
-            os__.writeString(templateId);
-            os__.writeEnum((int)type, 6);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A hero stat by code ("hp", "crit%" ...): the base value and the growth on top of it.
     /// </summary>
-    public class GrowableProperty : Ice.IReadable, Ice.IWriteable
+    public class GrowableProperty : Ice.IReadable
     {
         public string code;
         public int value;
@@ -14,13 +14,6 @@ namespace com.GardeVan.Protocol
             code = is__.readString();
             value = is__.readInt();
             grow = is__.readFloat();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeString(code);
-            os__.writeInt(value);
-            os__.writeFloat(grow);
         }
     }
 }

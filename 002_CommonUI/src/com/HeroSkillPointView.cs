@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// The role's skill points and the seconds until the next one comes back (0 when full), and the skill point purchases made.
     /// </summary>
-    public class HeroSkillPointView : Ice.IReadable, Ice.IWriteable
+    public class HeroSkillPointView : Ice.IReadable
     {
         public int skillPoint;
         public int leftTime;
@@ -14,13 +14,6 @@ namespace com.GardeVan.Protocol
             skillPoint = is__.readInt();
             leftTime = is__.readInt();
             buyCount = is__.readInt();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeInt(skillPoint);
-            os__.writeInt(leftTime);
-            os__.writeInt(buyCount);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A hero as the server sends it: level, star, quality, stats with growth, equips and skills.
     /// </summary>
-    public class HeroView : Ice.IReadable, Ice.IWriteable
+    public class HeroView : Ice.IReadable
     {
         public string id;
         public int templateId;
@@ -59,55 +59,6 @@ namespace com.GardeVan.Protocol
             isTreasure = is__.readBool();
             awakenState = is__.readByte();
             awakenStar = is__.readInt();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeString(id);
-            os__.writeInt(templateId);
-            os__.writeString(name);
-            os__.writeInt(compositeCombat);
-            os__.writeShort(level);
-            os__.writeByte(star);
-            os__.writeInt(qualityLevel);
-            os__.writeInt(qColor);
-            os__.writeByte(breakLevel);
-            os__.writeInt(exp);
-            os__.writeInt(levelupExp);
-            os__.writeFloat(hpGrow);
-            os__.writeFloat(powerGrow);
-            os__.writeFloat(intelGrow);
-            os__.writeByte(qualityAddPercents);
-            os__.writeSize(properties.Length);
-            foreach (GrowableProperty v in properties)
-            {
-                v.__write(os__);
-            }
-            os__.writeStringSeq(equips);
-            os__.writeSize(levelupRelations.Length);
-            foreach (IntIntPair v in levelupRelations)
-            {
-                v.__write(os__);
-            }
-            os__.writeSize(activeRelations.Length);
-            foreach (IntIntPair v in activeRelations)
-            {
-                v.__write(os__);
-            }
-            os__.writeSize(attendants.Length);
-            foreach (AttendantView v in attendants)
-            {
-                v.__write(os__);
-            }
-            os__.writeEnum((int)state, 4);
-            os__.writeSize(skills.Length);
-            foreach (IntIntPair v in skills)
-            {
-                v.__write(os__);
-            }
-            os__.writeBool(isTreasure);
-            os__.writeByte(awakenState);
-            os__.writeInt(awakenStar);
         }
     }
 }

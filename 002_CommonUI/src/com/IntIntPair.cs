@@ -1,6 +1,6 @@
 namespace com.GardeVan.Protocol
 {
-    public class IntIntPair : Ice.IReadable, Ice.IWriteable
+    public class IntIntPair : Ice.IReadable
     {
         public int first;
         public int second;
@@ -9,12 +9,6 @@ namespace com.GardeVan.Protocol
         {
             first = is__.readInt();
             second = is__.readInt();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeInt(first);
-            os__.writeInt(second);
         }
     }
 }

@@ -4,16 +4,10 @@ namespace com.GardeVan.Protocol
     /// A monster of a faction copy as the client reports it after a fight: which one, and the HP
     /// it has left.
     /// </summary>
-    public class MonsterView : Ice.IReadable, Ice.IWriteable
+    public class MonsterView : Ice.IWriteable
     {
         public int templateId;
         public int hp;
-
-        public void __read(Ice.BasicStream is__)
-        {
-            templateId = is__.readInt();
-            hp = is__.readInt();
-        }
 
         public void __write(Ice.OutputStream os__)
         {

@@ -3,7 +3,7 @@ namespace com.GardeVan.Protocol
     /// <summary>
     /// A plain key and value pair of the protocol.
     /// </summary>
-    public class Property : Ice.IReadable, Ice.IWriteable
+    public class Property : Ice.IReadable
     {
         public string key;
         public string value;
@@ -12,12 +12,6 @@ namespace com.GardeVan.Protocol
         {
             key = is__.readString();
             value = is__.readString();
-        }
-
-        public void __write(Ice.OutputStream os__)
-        {
-            os__.writeString(key);
-            os__.writeString(value);
         }
     }
 }

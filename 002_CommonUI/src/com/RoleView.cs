@@ -11,7 +11,7 @@ namespace Protocol
 /// <summary>
 /// The player's role as the server sends it.
 /// </summary>
-public class RoleView : Ice.IReadable, Ice.IWriteable
+public class RoleView : Ice.IReadable
 {
     public string id;
     public string name;
@@ -40,20 +40,6 @@ public class RoleView : Ice.IReadable, Ice.IWriteable
         createDate = is__.readLong();
         levelUpDate = is__.readLong();
         completedGuides = is__.readIntSeq();
-    }
-
-    public void __write(Ice.OutputStream os__)
-    {
-        os__.writeString(id);
-        os__.writeString(name);
-        os__.writeByte((byte)sex);
-        os__.writeString(head);
-        os__.writeInt(level);
-        os__.writeInt(vip);
-        os__.writeInt(yuanbao);
-        os__.writeLong(createDate);
-        os__.writeLong(levelUpDate);
-        os__.writeIntSeq(completedGuides);
     }
 }
 

@@ -1,12 +1,9 @@
 namespace com.GardeVan.Protocol
 {
     /// <summary>
-    /// The warm-up fight before a stage: the stage, whether it was won and the exp it gave.
+    /// The protocol view of the warm-up fight before a stage; the client reads none of its fields yet.
     /// </summary>
     public class WarmupView
     {
-        public int stageId;
-        public bool win;
-        public int exp;
     }
 }
