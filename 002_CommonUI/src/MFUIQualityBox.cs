@@ -17,10 +17,6 @@ public class MFUIQualityBox : DisplayNode
     protected UELabel mLblLevel;
     public UECanvas cavLevel;
     protected UECanvas mCavStar;
-    private QualityColor mQuality;
-    private string mImageName;
-    private int mStarNum;
-    private bool mInactive;
 
     public MFUIQualityBox(string name, int size) : base(name)
     {
@@ -43,10 +39,8 @@ public class MFUIQualityBox : DisplayNode
     /// <summary>The frame's colour; it picks the frame picture.</summary>
     public QualityColor Quality
     {
-        get { return mQuality; }
         set
         {
-            mQuality = value;
             string frame = QualityMapConfigManager.Instance.GetQualityColorName((int)value);
             Image img = frame == null ? null : LoaderUtils.LoadImage("/common/", frame);
             if (img != null)
@@ -58,17 +52,14 @@ public class MFUIQualityBox : DisplayNode
 
     public int QualityInt
     {
-        get { return (int)mQuality; }
         set { Quality = (QualityColor)value; }
     }
 
     /// <summary>The picture's name under the hero heads; null or empty shows none.</summary>
     public string HeroImageName
     {
-        get { return mImageName; }
         set
         {
-            mImageName = value;
             Image img = string.IsNullOrEmpty(value) ? null : LoaderUtils.LoadImage("/icons/head/", value);
             mImgIcon.Visible = img != null;
             if (img != null)
@@ -81,10 +72,8 @@ public class MFUIQualityBox : DisplayNode
     /// <summary>Shows the first StarNum stars.</summary>
     public int StarNum
     {
-        get { return mStarNum; }
         set
         {
-            mStarNum = value;
             UEImageBox[] stars = GetStars();
             for (int i = 0; i < stars.Length; i++)
             {
@@ -95,13 +84,11 @@ public class MFUIQualityBox : DisplayNode
 
     public float StarOffsetX
     {
-        get { return mCavStar.X; }
         set { mCavStar.X = value; }
     }
 
     public float StarOffsetY
     {
-        get { return mCavStar.Y; }
         set { mCavStar.Y = value; }
     }
 
@@ -117,7 +104,6 @@ public class MFUIQualityBox : DisplayNode
 
     public string NumText
     {
-        get { return mLblNum.Text; }
         set
         {
             mLblNum.Visible = !string.IsNullOrEmpty(value);
@@ -145,11 +131,6 @@ public class MFUIQualityBox : DisplayNode
         }
     }
 
-    public bool Inactive
-    {
-        get { return mInactive; }
-    }
-
     public UEImageBox[] GetStars()
     {
         UEImageBox[] stars = new UEImageBox[5];
@@ -172,7 +153,6 @@ public class MFUIQualityBox : DisplayNode
     /// <summary>An inactive icon is drawn grey.</summary>
     public void SetInactive(bool inactive)
     {
-        mInactive = inactive;
         uint color = inactive ? 0xFF808080 : 0xFFFFFFFF;
         mImgIcon.SetArgbColor(color);
         mImgFrame.SetArgbColor(color);
