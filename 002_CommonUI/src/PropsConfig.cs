@@ -51,19 +51,12 @@ public class PropsConfig
         foreach (string part in itemShow.Split(';'))
         {
             string[] pair = part.Split(':');
-            PropsConfig cfg = GameConfigManager.Instance.propsConfig.QueryPropsById(pair[0].Trim());
-            if (cfg == null)
+            DropItemInfo info = PveConfigManager.Instance.GetDropItemInfo(pair[0].Trim());
+            if (info == null)
             {
                 continue;
             }
-            DropItemInfo info = new DropItemInfo();
-            info.id = cfg.ItemID;
-            info.name = cfg.Name;
-            info.quality = cfg.ColorId;
-            info.icon = cfg.Icon;
             info.num = pair.Length > 1 ? int.Parse(pair[1]) : 1;
-            info.ItemType = GardeVanCommon.ItemType.ITEM_TYPE_PROPS;
-            info.PropsType = (PropsType)cfg.ItemTypeID;
             items.Add(info);
         }
         return items;
