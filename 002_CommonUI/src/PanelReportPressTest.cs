@@ -103,21 +103,20 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
         }
         else
         {
-            // Saved as strings, as the fill above reads them (SetIntKeyValue stored none of them).
             tempStr = inputIP.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetStringKeyValue("inputIP", tempStr);
+                setting.SetIntKeyValue("inputIP", tempStr);
             }
             tempStr = inputReportName.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetStringKeyValue("inputReportName", tempStr);
+                setting.SetIntKeyValue("inputReportName", tempStr);
             }
             tempStr = inputCount.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetStringKeyValue("inputCount", tempStr);
+                setting.SetIntKeyValue("inputCount", tempStr);
             }
         }
     }
