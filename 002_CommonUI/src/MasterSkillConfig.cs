@@ -5,7 +5,5 @@ public class MasterSkillConfig
 {
     public int ID { get; set; }
     public int TemplateID { get; set; }
-    public string Name { get; set; }
-    public string Icon { get; set; }
     public int Pos { get; set; }
 }
