@@ -1,16 +1,14 @@
-using System.Collections.Generic;
-
 /// <summary>
-/// The story scripts played so far in this session; disposed when the session ends.
+/// The session's story player; disposed when the session ends.
 /// </summary>
 public class StoryManager
 {
     public static readonly StoryManager Instance = new StoryManager();
 
-    public readonly List<string> played = new List<string>();
-
+    /// <summary>
+    /// Ends the session's stories. No story plays in this client yet, so nothing is held.
+    /// </summary>
     public void Dispose()
     {
-        played.Clear();
     }
 }

@@ -5,11 +5,6 @@ public class XSanguoSoundManager
 {
     private static XSanguoSoundManager mInstance;
 
-    public static XSanguoSoundManager Instance
-    {
-        get { return mInstance; }
-    }
-
     /// <summary>
     /// Makes the manager once and brings up the music player with the saved switches.
     /// </summary>
