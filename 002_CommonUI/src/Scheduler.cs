@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The persistent object that runs scheduled work, created once at boot.
+/// The persistent object for scheduled work, created once at boot; nothing is scheduled on it yet.
 /// </summary>
 public class Scheduler : MonoBehaviour
 {

@@ -6,8 +6,8 @@ using SLua;
 /// <summary>
 /// The plain registration of a wrapped type that has no generated wrapper: its type table under
 /// its Lua name, and its metatable with its base type as parent (an enum gets its named values
-/// instead). The type is found by name, so a registration stands even before its type compiles;
-/// until then only the empty type table is made.
+/// instead). The type is found by name, so a registration stands for a type the client does not
+/// declare too; then only the empty type table is made.
 /// </summary>
 public static class LuaTypeRegistration
 {
