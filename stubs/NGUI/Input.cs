@@ -8,7 +8,6 @@ public class EventDelegate
     public delegate void Callback();
 
     private readonly Callback mCallback;
-    public bool oneShot;
 
     public EventDelegate(Callback call)
     {
@@ -25,27 +24,17 @@ public class EventDelegate
 
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
-        return Add(list, callback, false);
-    }
-
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
-    {
         EventDelegate del = new EventDelegate(callback);
-        del.oneShot = oneShot;
         list.Add(del);
         return del;
     }
 
-    // Runs every delegate of the list; one-shot ones are removed.
+    // Runs every delegate of the list.
     public static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate del in list.ToArray())
         {
             del.Execute();
-            if (del.oneShot)
-            {
-                list.Remove(del);
-            }
         }
     }
 }
@@ -72,8 +61,8 @@ public class UICamera : MonoBehaviour
         return true;
     }
 
-    // Host input: selects the named object's UIInput, types the text and submits it; on a popup
-    // list, picks the item of that text.
+    // Host input: selects the named object's UIInput and types the text into it; on a popup list,
+    // picks the item of that text.
     public static bool Type(string name, string text)
     {
         GameObject go = GameObject.Find(name);
@@ -91,7 +80,6 @@ public class UICamera : MonoBehaviour
         }
         selectedObject = go;
         input.value = text;
-        input.Submit();
         return true;
     }
 
@@ -134,41 +122,17 @@ public class UICamera : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-    public static UIInput current;
-    public List<EventDelegate> onChange = new List<EventDelegate>();
-    public List<EventDelegate> onSubmit = new List<EventDelegate>();
     private string mValue = string.Empty;
 
     public string value
     {
         get { return mValue; }
-        set
-        {
-            string v = value ?? string.Empty;
-            if (v == mValue)
-            {
-                return;
-            }
-            mValue = v;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = null;
-        }
-    }
-
-    // The player pressed enter.
-    public void Submit()
-    {
-        current = this;
-        EventDelegate.Execute(onSubmit);
-        current = null;
-        gameObject.SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
+        set { mValue = value ?? string.Empty; }
     }
 }
 
 public class UIToggle : MonoBehaviour
 {
-    public static UIToggle current;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     private bool mValue;
 
@@ -182,9 +146,7 @@ public class UIToggle : MonoBehaviour
                 return;
             }
             mValue = value;
-            current = this;
             EventDelegate.Execute(onChange);
-            current = null;
         }
     }
 
@@ -207,8 +169,6 @@ public class UIProgressBar : MonoBehaviour
         TopToBottom,
     }
 
-    public static UIProgressBar current;
-    public List<EventDelegate> onChange = new List<EventDelegate>();
     public FillDirection fillDirection = FillDirection.LeftToRight;
     public UIWidget foregroundWidget;
     public Transform thumb;
@@ -218,18 +178,7 @@ public class UIProgressBar : MonoBehaviour
     public float value
     {
         get { return mValue; }
-        set
-        {
-            float v = Mathf.Clamp01(value);
-            if (v == mValue)
-            {
-                return;
-            }
-            mValue = v;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = null;
-        }
+        set { mValue = Mathf.Clamp01(value); }
     }
 }
 

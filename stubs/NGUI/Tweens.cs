@@ -4,7 +4,6 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public static UITweener current;
     public float duration = 1f;
     public float delay;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
@@ -38,9 +37,7 @@ public abstract class UITweener : MonoBehaviour
         if (mFactor >= 1f)
         {
             enabled = false;
-            current = this;
             EventDelegate.Execute(onFinished);
-            current = null;
         }
     }
 

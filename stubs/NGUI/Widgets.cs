@@ -40,11 +40,6 @@ public class UIWidget : UIRect
         get { return color.a; }
         set { color.a = Mathf.Clamp01(value); }
     }
-
-    // Sizes the widget to its content; plain widgets keep their size.
-    public virtual void MakePixelPerfect()
-    {
-    }
 }
 
 public class UIFont : MonoBehaviour
@@ -82,7 +77,7 @@ public class UITexture : UIWidget
     public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
 
     // Takes the texture's size scaled by the visible part of it.
-    public override void MakePixelPerfect()
+    public void MakePixelPerfect()
     {
         if (mainTexture != null)
         {

@@ -5,14 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
-    {
-        public void Dispose()
-        {
-        }
-    }
-
-    public class AndroidJavaClass : AndroidJavaObject
+    public class AndroidJavaClass : IDisposable
     {
         private static readonly Dictionary<string, Func<string, object[], object>> sHandlers = new Dictionary<string, Func<string, object[], object>>();
         private readonly string mClassName;
@@ -45,6 +38,10 @@ namespace UnityEngine
                 throw new InvalidOperationException("java.lang.ClassNotFoundException: " + mClassName);
             }
             return handler(methodName, args);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -35,11 +35,9 @@ namespace UnityEngine
 
         public AnimationClip clip { get; set; }
 
-        public WrapMode wrapMode { get; set; }
-
         public void AddClip(AnimationClip newClip, string newName)
         {
-            RemoveClip(newName);
+            mStates.RemoveAll(s => s.name == newName);
             AnimationState s = new AnimationState();
             s.name = newName;
             s.clip = newClip;
@@ -49,11 +47,6 @@ namespace UnityEngine
             {
                 clip = newClip;
             }
-        }
-
-        public void RemoveClip(string clipName)
-        {
-            mStates.RemoveAll(s => s.name == clipName);
         }
 
         public AnimationClip GetClip(string name)
@@ -192,7 +185,7 @@ namespace UnityEngine
         {
             while (mCurrent != null)
             {
-                WrapMode wm = mCurrent.wrapMode != WrapMode.Default ? mCurrent.wrapMode : wrapMode;
+                WrapMode wm = mCurrent.wrapMode;
                 float speed = Mathf.Abs(mCurrent.speed);
                 if (wm == WrapMode.Loop || wm == WrapMode.PingPong || wm == WrapMode.ClampForever || speed == 0)
                 {

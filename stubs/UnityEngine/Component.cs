@@ -45,7 +45,7 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            return mGameObject.GetComponentInChildren<T>();
+            return mGameObject.GetComponentInChildren<T>(false);
         }
 
         public T[] GetComponentsInChildren<T>()

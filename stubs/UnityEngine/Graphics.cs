@@ -327,13 +327,10 @@ namespace UnityEngine
         }
     }
 
-    public class Collider : Component
+    public class BoxCollider : Component
     {
         public bool isTrigger { get; set; }
-    }
 
-    public class BoxCollider : Collider
-    {
         public Vector3 center { get; set; }
 
         public Vector3 size { get; set; } = Vector3.one;

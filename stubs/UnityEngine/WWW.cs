@@ -16,13 +16,11 @@ namespace UnityEngine
         private string mError;
         private Dictionary<string, string> mHeaders = new Dictionary<string, string>();
 
-        public string url { get; private set; }
-
         public WWW(string url) : this(url, (byte[])null, null)
         {
         }
 
-        public WWW(string url, WWWForm form) : this(url, form.data, form.headers)
+        public WWW(string url, WWWForm form) : this(url, form.data, null)
         {
         }
 
@@ -32,7 +30,6 @@ namespace UnityEngine
 
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
             mTask = Task.Run(() => Fetch(url, postData, headers));
         }
 
@@ -131,8 +128,6 @@ namespace UnityEngine
     public class WWWForm
     {
         private readonly StringBuilder mBody = new StringBuilder();
-
-        public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
 
         public void AddField(string fieldName, string value)
         {
