@@ -17,7 +17,8 @@ namespace Player
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                if (!Host.Command(line.Trim(), Console.Out))
+                // Ends on quit, or when the game has asked to quit.
+                if (!Host.Command(line.Trim(), Console.Out) || Application.isQuitting)
                 {
                     break;
                 }

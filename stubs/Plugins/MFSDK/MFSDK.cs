@@ -1,4 +1,4 @@
-// Stand-in for the MF channel SDK (sign-in, server entry check, push, reboot, billing). Sign-in
+// Stand-in for the MF channel SDK (sign-in, server entry check, push, reboot, exit, billing). Sign-in
 // answers success for the configured account and failure without one; billing answers unpaid.
 // As the SDK does, it replies by message to the game's MFSDKCallBack object.
 using System;
@@ -17,10 +17,9 @@ public static class MFSDK
     public static int Channel = 1;
     public static string MacAddr = "02:00:00:00:00:00";
 
-    // The account push messages go to, the reboots and exits asked for.
+    // The account push messages go to, the reboots asked for.
     public static string PushAccount;
     public static int Reboots;
-    public static int Exits;
 
     public static void Login()
     {
@@ -65,9 +64,10 @@ public static class MFSDK
         Reboots++;
     }
 
+    // The SDK's exit closes the app.
     public static void Exit()
     {
-        Exits++;
+        Application.Quit();
     }
 
     private static string SignResult()
