@@ -57,6 +57,7 @@ namespace UnityEngine
             return false;
         }
 
+        // The screen has no pixels to read, and a texture holds none to upload.
         public void ReadPixels(Rect source, int destX, int destY)
         {
         }

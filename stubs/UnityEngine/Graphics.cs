@@ -244,6 +244,7 @@ namespace UnityEngine
         }
     }
 
+    // Textures hold no pixels, so blits copy nothing.
     public static class Graphics
     {
         public static void Blit(Texture source, RenderTexture dest)

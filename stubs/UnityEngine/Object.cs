@@ -87,6 +87,7 @@ namespace UnityEngine
             }
         }
 
+        // The player loads no other scene, so every object stays anyway.
         public static void DontDestroyOnLoad(Object target)
         {
         }
