@@ -244,6 +244,7 @@ namespace UnityEngine
         }
     }
 
+    // Textures hold no pixels, so blits copy nothing.
     public static class Graphics
     {
         public static void Blit(Texture source, RenderTexture dest)
@@ -327,13 +328,10 @@ namespace UnityEngine
         }
     }
 
-    public class Collider : Component
+    public class BoxCollider : Component
     {
         public bool isTrigger { get; set; }
-    }
 
-    public class BoxCollider : Collider
-    {
         public Vector3 center { get; set; }
 
         public Vector3 size { get; set; } = Vector3.one;
