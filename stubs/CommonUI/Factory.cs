@@ -20,7 +20,7 @@ namespace CommonUI
     // Builds components from layout files found under a root folder. A layout is nested elements
     // named after the component kind (UECanvas, UELabel, UETextButton, ...; a Java-style
     // "com.g2d.studio.ui.edit.gui." prefix is allowed) with the attributes name, x, y, width,
-    // height, text and visible.
+    // height, text, visible and resLink.
     public class UIFactory : IDisposable
     {
         public const string KindPrefix = "com.g2d.studio.ui.edit.gui.";

@@ -524,7 +524,7 @@ namespace CommonUI.Node
         }
 
         // Runs Update over every live tree.
-        public static void Tick()
+        private static void Tick()
         {
             foreach (DisplayNode root in Roots())
             {

@@ -154,7 +154,7 @@ namespace CommonUI.UI
             }
         }
 
-        // Reads the plain layout attributes: name, x, y, width, height, visible, enable, text.
+        // Reads the plain layout attributes: name, x, y, width, height, visible, resLink, text.
         public virtual void ReadFields(XmlNode node)
         {
             XmlElement e = node as XmlElement;
@@ -176,10 +176,6 @@ namespace CommonUI.UI
             if (e.HasAttribute("visible"))
             {
                 Visible = e.GetAttribute("visible") != "false";
-            }
-            if (e.HasAttribute("enable"))
-            {
-                Enable = e.GetAttribute("enable") != "false";
             }
             if (e.HasAttribute("resLink"))
             {

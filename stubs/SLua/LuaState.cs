@@ -204,7 +204,7 @@ namespace SLua
             return luaState.getFunction("require").call(main);
         }
 
-        public static void bind(IntPtr l)
+        static void bind(IntPtr l)
         {
             List<(int order, Type type)> binders = new List<(int, Type)>();
             foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
