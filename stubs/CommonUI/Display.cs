@@ -64,10 +64,6 @@ namespace CommonUI.Display
         public virtual float Height { get; protected set; }
         public string Name { get; protected set; }
 
-        public Image()
-        {
-        }
-
         public Image(string name, float width, float height)
         {
             Name = name;
@@ -76,11 +72,6 @@ namespace CommonUI.Display
         }
 
         public static Image Create(string path, string name)
-        {
-            return CreateDirect(path, name, false);
-        }
-
-        public static Image CreateDirect(string path, string name, bool full)
         {
             return CommonUI_Unity3D.Impl.UnityImage.Load(path, name);
         }
