@@ -489,7 +489,6 @@ namespace CommonAI.Zone.Instance
         public readonly ItemTemplate Info;
         public readonly string Name;
         public readonly byte Force;
-        public readonly InstanceUnit Creater;
 
         public InstanceItem(InstanceZone zone, ItemTemplate item, string name, byte force, InstanceUnit creater)
             : base(zone)
@@ -497,7 +496,6 @@ namespace CommonAI.Zone.Instance
             Info = item;
             Name = name;
             Force = force;
-            Creater = creater;
         }
 
         protected virtual void onAdded() { }

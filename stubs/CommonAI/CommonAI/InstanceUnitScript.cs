@@ -465,12 +465,11 @@ namespace CommonAI.Zone.Instance
 
         /// <summary>
         /// Knocked along angle (radians) by distance over timeMS, up to height; the last five
-        /// numbers (speeds and accelerations of the curve) are kept for the clients.
+        /// numbers (speeds and accelerations of a curve) go unused, the unit moves evenly.
         /// </summary>
         public HitMoveSpeed StartHitMove(float angle, float distance, float height, int timeMS, float speedX, float speedY, float speedZ, float accX, float accY)
         {
             HitMoveSpeed s = new HitMoveSpeed(this, angle, distance, height, timeMS);
-            s.Curve = new float[] { speedX, speedY, speedZ, accX, accY };
             changeState(s);
             return s;
         }
@@ -552,7 +551,6 @@ namespace CommonAI.Zone.Instance
         /// <summary>Knocked back through bodies along an angle, then idle.</summary>
         public class HitMoveSpeed : State
         {
-            public float[] Curve;
             private readonly float mAngle, mSpeedSEC, mHeight;
             private readonly int mTotalMS;
             private int mPassMS;
