@@ -14,8 +14,6 @@ public class AssetsUpdater
         public string filename;
 
         public long filesize;
-
-        public string checksum;
     }
 
     public static string GetRemoteFileUrl(string baseUrl, string file)
@@ -32,7 +30,7 @@ public class AssetsUpdater
     }
 
     /// <summary>
-    /// Reads a file list such as [{"filename":"a/","filesize":0},{"filename":"a/b.txt","filesize":12,"checksum":"..."}].
+    /// Reads a file list such as [{"filename":"a/","filesize":0},{"filename":"a/b.txt","filesize":12}].
     /// </summary>
     public static List<FileChecksum> ParseFileList(string json)
     {
@@ -43,8 +41,6 @@ public class AssetsUpdater
             FileChecksum f = new FileChecksum();
             f.filename = (string)d["filename"];
             f.filesize = (long)d["filesize"];
-            object checksum;
-            f.checksum = d.TryGetValue("checksum", out checksum) ? (string)checksum : null;
             list.Add(f);
         }
         return list;

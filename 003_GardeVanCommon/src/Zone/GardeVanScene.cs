@@ -17,8 +17,6 @@ namespace GardeVanCommon.Zone
 
         public bool IsOver { get; private set; }
 
-        public StageState State = StageState.DEFAULT;
-
         public GardeVanScene(InstanceZoneListener listener, SceneData data, TemplateManager templates)
             : base(templates, listener, data)
         {
@@ -67,7 +65,6 @@ namespace GardeVanCommon.Zone
                 return;
             }
             IsOver = true;
-            State = StageState.GAME_OVER;
             XSGValidateResultEvent result = new XSGValidateResultEvent();
             result.isWin = forces != 0 && winForce == OurForce;
             queueEvent(result);
