@@ -57,9 +57,8 @@ namespace IceStub
             public long created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), pointTime;
             public List<Hero> heroes = new List<Hero>();
             public List<Item> items = new List<Item>();
-            // The faction copy: challenges left today, its monsters' HP, the last fight's result.
+            // The faction copy: challenges left today, the last fight's result.
             public int copyChallenges = 3, lastWin, lastStar;
-            public Dictionary<int, int> copyHp = new Dictionary<int, int>();
             // The line-up (hero id by position, 0-8 the grid) and its formation buff item; the
             // role's formation buff items.
             public SortedDictionary<int, string> lineUp = new SortedDictionary<int, string>();
@@ -637,7 +636,7 @@ namespace IceStub
             return 4;
         }
 
-        // The faction copy: three challenges a day; the monsters keep the HP the client reports.
+        // The faction copy: three challenges a day; the last fight's result comes back as its movie.
         byte FactionOp(Role role, string op, Decoder d, Encoder o)
         {
             switch (op)
@@ -649,11 +648,12 @@ namespace IceStub
                     }
                     return 0;
                 case "endChallenge":
+                    // The monsters' HP (template, HP) is read past; no request asks for it.
                     int n = d.ReadSize();
                     for (int i = 0; i < n; i++)
                     {
-                        int template = d.ReadInt();
-                        role.copyHp[template] = d.ReadInt();
+                        d.ReadInt();
+                        d.ReadInt();
                     }
                     role.lastWin = d.ReadBool() ? 1 : 0;
                     d.ReadBool();
