@@ -296,14 +296,6 @@ namespace UnityEngine
             return null;
         }
 
-        public void ChangeLayer(int layer)
-        {
-            foreach (GameObject go in SelfAndDescendants())
-            {
-                go.layer = layer;
-            }
-        }
-
         protected override void OnDestroyObject()
         {
             foreach (Transform child in mTransform.mChildren.ToArray())
