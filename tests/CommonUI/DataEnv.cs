@@ -41,6 +41,18 @@ namespace Tests.CommonUI
         }
 
         /// <summary>
+        /// The shipped language tables in the data folder, loaded by the scene's LangManager.
+        /// </summary>
+        public static void Languages(string dir)
+        {
+            foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data/Resources/Script/Lang")))
+            {
+                File.Copy(f, dir + "/Resources/Script/Lang/" + Path.GetFileName(f), true);
+            }
+            LangManager.Instance.Reload();
+        }
+
+        /// <summary>
         /// The role "r1" owning the heroes h101, h102, h103 of templates 101 to 103.
         /// </summary>
         public static RoleData Role(int level = 12, byte awaken = 0)

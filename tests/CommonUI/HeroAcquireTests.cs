@@ -35,8 +35,8 @@ namespace Tests.CommonUI
         {
             HeroData hero;
             Open("get1", out hero);
-            Assert.Equal("Guan Yu的武魂", HeroEnv.Text("lbl_wuhunming"));
-            Assert.Equal("(0/" + hero.getNeedSoulNum() + ")", HeroEnv.Text("lbl_shuliang"));
+            Assert.Equal("Guan Yu的武魂", BootEnv.Text("lbl_wuhunming"));
+            Assert.Equal("(0/" + hero.getNeedSoulNum() + ")", BootEnv.Text("lbl_shuliang"));
             UERoot gate = HeroEnv.Row("lbl_zhongguanming", "Gate");
             UERoot camp = HeroEnv.Row("lbl_zhongguanming", "Camp");
             Assert.Equal(new[] { "精英", "Hulao Pass", "(5/5)" }, new[] { Label(gate, "lbl_nandu"), Label(gate, "lbl_tujing"), Label(gate, "lbl_cishu") });
@@ -56,7 +56,7 @@ namespace Tests.CommonUI
             HeroInfoUI ui = Open("get2");
             UERoot camp = HeroEnv.Row("lbl_zhongguanming", "Camp");
             camp.GetUI("cav_tujing").OnTouchClick(camp);
-            Assert.Equal("未开启", HeroEnv.Text("lbl_tishiwenzi"));
+            Assert.Equal("未开启", BootEnv.Text("lbl_tishiwenzi"));
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
 
             UERoot gate = HeroEnv.Row("lbl_zhongguanming", "Gate");

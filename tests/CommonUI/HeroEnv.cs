@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using CommonAI.Zone;
 using CommonUI.Editor.UI;
 using CommonUI.Node;
@@ -27,12 +26,7 @@ namespace Tests.CommonUI
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateHeroInfo>("StateHeroInfo"));
             ScreenViewLayer.RegViews(new ScreenViewProxy<StatePvE>("StatePvE"));
             ScreenViewLayer.RegViews(new ScreenViewProxy<StateShopView>("StateShopView"));
-            string dir = UIEnv.Reset();
-            foreach (string f in Directory.GetFiles(Path.Combine(System.AppContext.BaseDirectory, "data/Resources/Script/Lang")))
-            {
-                File.Copy(f, dir + "/Resources/Script/Lang/" + Path.GetFileName(f), true);
-            }
-            LangManager.Instance.Reload();
+            DataEnv.Languages(UIEnv.Reset());
             UnitInfo unit = Util.BattleMgr.TemplatesMgr.getUnit(101);
             unit.FileName = "hero_101.assetBundles";
             Tests.GardeVanCommon.World.Templates.AddUnit(unit);
@@ -56,21 +50,6 @@ namespace Tests.CommonUI
             GameDataManager.Instance.pveData = new PvEData();
             HeroView view = SessionEnv.Call<HeroView>(k => HeroSession.SummonHero(101, v => k(v)));
             return role.AddHero(view);
-        }
-
-        /// <summary>
-        /// Runs frames until the condition holds (the server's replies come on later frames).
-        /// </summary>
-        public static void Until(System.Func<bool> done)
-        {
-            Assert.True(PlayerLoop.RunUntil(done));
-        }
-
-        public static string Text(string name)
-        {
-            DisplayNode node = DisplayStage.Find(name);
-            Assert.NotNull(node);
-            return (string)node.GetType().GetProperty("Text").GetValue(node);
         }
 
         public static void Click(string name)

@@ -40,11 +40,11 @@ namespace Tests.CommonUI
             Assert.Single(card.GetUI("cav_tujian").GetChildren().OfType<UEHero3D>());
 
             HeroEnv.Click("btn_shengxing");
-            HeroEnv.Until(() => hero.heroView.star == 2 && card.GetUI("img_shengxingtx").Visible);
+            BootEnv.Until(() => hero.heroView.star == 2 && card.GetUI("img_shengxingtx").Visible);
             Assert.True(ui.root.GetUI("img_zhe").Visible == false);
             UIEnv.Seconds(1);
             Assert.False(card.GetUI("img_shengxingtx").Visible);
-            Assert.Equal("200", HeroEnv.Text("lbl_shengming"));
+            Assert.Equal("200", BootEnv.Text("lbl_shengming"));
             Assert.True(ui.root.GetUI("img_zhe").Visible);
             LuaTable shown = (LuaTable)XSanguoLuaEngine.Lua.doString("return BubbleTips.shown[1]");
             Assert.Equal("攻击+20", shown["text"]);

@@ -16,7 +16,7 @@ namespace Tests.CommonUI
             hero = HeroEnv.Start(account);
             ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
             TabUISkillPro tab = ((StateHeroInfo)ScreenViewMgr.Instance.currentView).heroInfoUI.SkillTab;
-            HeroEnv.Until(() => tab.mHeroSkillPoint != null);
+            BootEnv.Until(() => tab.mHeroSkillPoint != null);
             return tab;
         }
 
@@ -27,7 +27,7 @@ namespace Tests.CommonUI
 
         static string Toast()
         {
-            return HeroEnv.Text("lbl_tishiwenzi");
+            return BootEnv.Text("lbl_tishiwenzi");
         }
 
         // Job 3: the tab lists the hero's skills (the locked one without its button) and counts
@@ -37,13 +37,13 @@ namespace Tests.CommonUI
         {
             HeroData hero;
             Open("skill1", out hero);
-            Assert.Equal("10", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("10", BootEnv.Text("lbl_jjdszhi"));
             Assert.Equal(new[] { "Whirlwind", "Second Life" }, new[] { 1002, 1003 }.Select(s => ((UELabel)Row(s).GetUI("lbl_jinengming")).Text));
             Assert.True(Row(1002).GetUI("btn_shengji").Visible);
             Assert.False(Row(1003).GetUI("btn_shengji").Visible);
-            Assert.Equal("04:59", HeroEnv.Text("lbl_cdtime"));
+            Assert.Equal("04:59", BootEnv.Text("lbl_cdtime"));
             UIEnv.Seconds(2);
-            Assert.Equal("04:57", HeroEnv.Text("lbl_cdtime"));
+            Assert.Equal("04:57", BootEnv.Text("lbl_cdtime"));
         }
 
         // Job 3: a level-up goes through heroSkillLevelUp; the level, the points and the ingots
@@ -55,9 +55,9 @@ namespace Tests.CommonUI
             TabUISkillPro tab = Open("skill2", out hero);
             Assert.Equal("20", ((UELabel)Row(1002).GetUI("lbl_xiaohao")).Text);
             HeroEnv.Click("btn_shengji");
-            HeroEnv.Until(() => hero.heroSkillLevels[1002] == 2);
+            BootEnv.Until(() => hero.heroSkillLevels[1002] == 2);
             Assert.Equal("Lv.2", ((UELabel)Row(1002).GetUI("lbl_dengji")).Text);
-            Assert.Equal("9", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("9", BootEnv.Text("lbl_jjdszhi"));
             Assert.Equal(80, GameDataManager.Instance.roleData.roleView.yuanbao);
             Assert.Equal(9, SessionEnv.Call<HeroSkillPointView>(k => HeroSession.getHeroSkillView(v => k(v))).skillPoint);
         }
@@ -70,11 +70,11 @@ namespace Tests.CommonUI
             HeroData hero;
             TabUISkillPro tab = Open("skill3", out hero);
             HeroEnv.Click("btn_goumai");
-            Assert.Equal("技能点不足", HeroEnv.Text("lbl_tishilan"));
-            Assert.Equal("是否花费20元宝购买10技能点？", HeroEnv.Text("tbx_wenben"));
-            Assert.Equal("2/2", HeroEnv.Text("tbh_ky002"));
+            Assert.Equal("技能点不足", BootEnv.Text("lbl_tishilan"));
+            Assert.Equal("是否花费20元宝购买10技能点？", BootEnv.Text("tbx_wenben"));
+            Assert.Equal("2/2", BootEnv.Text("tbh_ky002"));
             HeroEnv.Click("btn_queding");
-            HeroEnv.Until(() => HeroEnv.Text("lbl_jjdszhi") == "20");
+            BootEnv.Until(() => BootEnv.Text("lbl_jjdszhi") == "20");
             Assert.Equal("购买技能点成功", Toast());
             Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
             UIEnv.Seconds(1);
@@ -83,10 +83,10 @@ namespace Tests.CommonUI
             // Spent from the cap, the next point comes a full interval later.
             Assert.False(DisplayStage.Find("lbl_cdtime") != null);
             HeroEnv.Click("btn_shengji");
-            HeroEnv.Until(() => hero.heroSkillLevels[1002] == 2);
+            BootEnv.Until(() => hero.heroSkillLevels[1002] == 2);
             UIEnv.Seconds(2);
-            Assert.Equal("19", HeroEnv.Text("lbl_jjdszhi"));
-            Assert.Equal("04:58", HeroEnv.Text("lbl_cdtime"));
+            Assert.Equal("19", BootEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("04:58", BootEnv.Text("lbl_cdtime"));
         }
 
         // Job 3: no points, too few ingots, full points and the day's purchases used up each show
@@ -113,7 +113,7 @@ namespace Tests.CommonUI
             tab.SkillPoint = 10;
             tab.mHeroSkillPoint.AlreadyBuyCount = 2;
             HeroEnv.Click("btn_goumai");
-            Assert.Equal("今日购买次数已用完", HeroEnv.Text("lbl_tishi"));
+            Assert.Equal("今日购买次数已用完", BootEnv.Text("lbl_tishi"));
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
@@ -135,10 +135,10 @@ namespace Tests.CommonUI
             HeroData hero = HeroEnv.Start("skill5");
             TabUISkillPro tab = new TabUISkillPro(hero);
             MFUI.UIStage.Instance.UILayer.AddChild(tab);
-            HeroEnv.Until(() => tab.mHeroSkillPoint != null);
+            BootEnv.Until(() => tab.mHeroSkillPoint != null);
             Assert.Equal(2, DisplayNode.GetReferenceList().OfType<MFUISkillItem>().Count(n => !n.IsDispose));
             Assert.False(tab.mRoot.GetUI("img_shangyige").Visible);
-            Assert.Equal("10", HeroEnv.Text("lbl_jjdszhi"));
+            Assert.Equal("10", BootEnv.Text("lbl_jjdszhi"));
         }
     }
 }

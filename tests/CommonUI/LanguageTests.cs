@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +8,7 @@ namespace Tests.CommonUI
         // The shipped language tables in a fresh data folder, loaded by the scene's LangManager.
         static LangManager Shipped()
         {
-            string dir = DataEnv.Reset();
-            foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data/Resources/Script/Lang")))
-            {
-                File.Copy(f, dir + "/Resources/Script/Lang/" + Path.GetFileName(f), true);
-            }
-            LangManager.Instance.Reload();
+            DataEnv.Languages(DataEnv.Reset());
             return LangManager.Instance;
         }
 
