@@ -20,7 +20,8 @@ namespace Tests.CommonUI
             return dir;
         }
 
-        // Job 1: the sandbox plays the typed formations on 003's local play until one side wins,
+        // Jobs 1 and 2: the sandbox plays the typed formations on 003's local play until one side
+        // wins, its events driving the units (falling numbers on the bars, the win and dead poses),
         // records it, and the replay and the validation log play back to the same result.
         [Fact]
         public void SandboxBattleRecordsAndReplaysToTheSameResult()
@@ -36,6 +37,12 @@ namespace Tests.CommonUI
             Assert.True(battle.Scene.IsOver);
             UnitMono enemy = battle.Units.Values.Single(u => u.unit.Force == 1);
             Assert.True(enemy.unit.IsDead);
+            UnitMono our = battle.Units.Values.Single(u => u.unit.Force == 0);
+            Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
+            Assert.Equal(0f, enemy.namePanel.sldHP.value);
+            Assert.Equal(our.XUnitDimic.HPPercent, our.namePanel.sldHP.value);
+            Assert.True(our.animater.GetComponent<Animation>().IsPlaying("f_win"));
+            Assert.True(enemy.animater.GetComponent<Animation>().IsPlaying("f_dead"));
             Assert.Equal("101", SettingData.Instance.GetStringKeyValue("Our_formate_4"));
 
             foreach (string button in new[] { "btnReplayRuntime", "btnReplayValidate" })

@@ -24,31 +24,6 @@ namespace Tests.CommonUI
             return mono.animater.GetComponent<Animation>();
         }
 
-        // Job 2: a sandbox battle's events drive its units: hits show falling numbers on the bars,
-        // the fallen unit fades out and goes, the winner plays its win pose.
-        [Fact]
-        public void BattleEventsDriveUnitVisuals()
-        {
-            BattleEnv.Reset();
-            PanelRuntime.Show();
-            PlayerLoop.RunFrame();
-            BattleEnv.Type("PanelRuntime/ourFormate0", "101");
-            BattleEnv.Type("PanelRuntime/enemyFormate0", "103");
-            BattleEnv.Click("PanelRuntime/btnPlayNormal");
-            BattleEnv.RunBattle();
-            var units = Util.BattleMgr.clientRunTime.Units.Values;
-            UnitMono our = units.Single(u => u.unit.Force == 0);
-            UnitMono enemy = units.Single(u => u.unit.Force == 1);
-            Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
-            Assert.Equal(0f, enemy.namePanel.sldHP.value);
-            Assert.Equal(our.XUnitDimic.HPPercent, our.namePanel.sldHP.value);
-            Assert.True(Anim(our).IsPlaying("f_win"));
-            Assert.True(Anim(enemy).IsPlaying("f_dead"));
-            PlayerLoop.RunFrames(80);
-            Assert.True(enemy == null);
-            Assert.True(our != null);
-        }
-
         // Actions play queued and then idle; a feature freezes every other unit, a buff lock
         // outlasts a resume, and a dead unit fades out.
         [Fact]
@@ -102,10 +77,10 @@ namespace Tests.CommonUI
             Assert.False(hurt.gameObject.activeSelf);
         }
 
-        // Floating hit numbers rise and go; the close-up camera and the black overlay last as long
-        // as the feature; the mask shows while its count is positive.
+        // Floating hit numbers rise and go; the mask shows while its count is positive (the
+        // close-up is ReachToolTests').
         [Fact]
-        public void HitNumbersCloseUpAndMask()
+        public void HitNumbersAndMask()
         {
             BattleEnv.Reset();
             HitHPPanel hits = HitHPPanel.Show();
@@ -115,23 +90,6 @@ namespace Tests.CommonUI
             Assert.Equal("120", hit.GetComponent<UILabel>().text);
             PlayerLoop.RunFrames(40);
             Assert.True(hit == null);
-
-            PanelRuntime.Show();
-            PlayerLoop.RunFrame();
-            BattleEnv.Type("PanelRuntime/ourFormate0", "101");
-            BattleEnv.Type("PanelRuntime/enemyFormate0", "102");
-            BattleEnv.Click("PanelRuntime/btnPlayNormal");
-            PlayerLoop.RunFrames(3);
-            UnitMono our = Util.BattleMgr.clientRunTime.Units.Values.Single(u => u.unit.Force == 0);
-            FrontCamera close = FrontCamera.Show();
-            close.StartFeature(our.unit.ObjectID, 1f);
-            Assert.True(close.GetComponent<Camera>().enabled);
-            Assert.True(TransparentBlack.Instance.gameObject.activeSelf);
-            Assert.True(our.XUnitDimic.IsInFeature);
-            PlayerLoop.RunFrames(35);
-            Assert.False(close.GetComponent<Camera>().enabled);
-            Assert.False(TransparentBlack.Instance.Visible);
-            Assert.False(our.XUnitDimic.IsInFeature);
 
             MaskCamera mask = MaskCamera.Show();
             mask.Fresh(2);

@@ -29,7 +29,8 @@ namespace Tests.CommonUI
             Assert.Equal("Owned 2", BootEnv.Text("lbl_shuliang"));
         }
 
-        // Item requests: a sale beyond the count is refused and the reason shown; a sale goes through.
+        // Item requests: a sale beyond the count is refused and the reason shown (mended slip: sale
+        // handed its exception callback nowhere, ItemSession.cs:37); a sale goes through.
         [Fact]
         public void TheBagSellsThroughTheItemFacet()
         {

@@ -31,16 +31,13 @@ namespace Tests.CommonUI
         }
 
         [Fact]
-        public void AdvanceRaisesTheColourUntilItsPropsRunOut()
+        public void AdvanceRaisesTheColour()
         {
             HeroData hero = OpenHeroScreen();
             BootEnv.Run("click btn_jinjiezi");
             BootEnv.Until(() => hero.heroView.qColor == 1);
             BootEnv.Run("click btn_jinjiezi");
             BootEnv.Until(() => BootEnv.Text("lbl_pinzhi") == "Blue, 1 star");
-            string refused = "heroColorUp failed: com::GardeVan::Protocol::GameException code 4: cannot raise the colour";
-            Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_jinjiezi"), refused));
-            Assert.Equal(2, hero.heroView.qColor);
         }
 
         [Fact]

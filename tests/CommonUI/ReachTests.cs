@@ -23,6 +23,8 @@ namespace Tests.CommonUI
             Assert.Equal("StateHeroView", ScreenViewMgr.Instance.currentState);
             Assert.Contains("UERoot ui_wujiang_xinxi_shuxing", tree);
             Assert.DoesNotContain("btn_wujiang", tree);
+            // The hero card's model, loaded from its bundle under an effect camera.
+            Assert.NotNull(UnityEngine.GameObject.Find("MFUIEffectCamera0/101").GetComponent<AnimaterMono>());
             // Closing the hero screen goes back to the main city.
             Assert.Contains("UEButton btn_wujiang", BootEnv.Run("click btn_guanbi\nframes 2\ntree"));
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);

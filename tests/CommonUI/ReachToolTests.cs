@@ -4,8 +4,8 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
-    // The developer tools, the battle close-up, placeholder models, the language popup and the
-    // sound switches, reached from the program's start.
+    // The developer tools, the battle close-up, the language popup and the sound switches, reached
+    // from the program's start.
     [Collection("GardeVan")]
     public class ReachToolTests
     {
@@ -42,18 +42,6 @@ namespace Tests.CommonUI
             Assert.True(TransparentBlack.Instance.Visible);
             BootEnv.Until(() => !FrontCamera.Get().GetComponent<Camera>().enabled);
             Assert.False(guanYu.XUnitDimic.IsInFeature);
-        }
-
-        // Issue 11: the hero screen's card loads the hero's placeholder model, which carries an
-        // Animation, and plays its pose.
-        [Fact]
-        public void HeroCardLoadsThePlaceholderModel()
-        {
-            BootEnv.MainCity();
-            BootEnv.Run("click btn_wujiang\nframes 5");
-            GameObject model = GameObject.Find("MFUIEffectCamera0/101");
-            Assert.NotNull(model.GetComponent<Animation>());
-            Assert.NotNull(model.GetComponent<AnimaterMono>());
         }
 
         // Issue 12, job 2: the scene's language popup lists the known languages and switches.

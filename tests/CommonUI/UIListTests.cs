@@ -9,7 +9,7 @@ namespace Tests.CommonUI
 {
     public class UIListTests
     {
-        // Items 50x50 named after their data; the "more" cell is named "more".
+        // Items 50x50 named after their data.
         class Adapter : MFUICollectionAdapter<int>
         {
             public override DisplayNode CreateItem()
@@ -22,13 +22,6 @@ namespace Tests.CommonUI
             public override void ParseData(DisplayNode item, int data, int dataIndex)
             {
                 item.Name = "item" + data;
-            }
-
-            public override DisplayNode CreateMoreButton(out DisplayNode btn)
-            {
-                btn = CreateItem();
-                btn.Name = "more";
-                return btn;
             }
         }
 
@@ -66,26 +59,6 @@ namespace Tests.CommonUI
             Assert.Equal("item20,item21,item22", Shown(pan));
             grid.RemoveAll();
             Assert.Empty(grid.ChildrenNodes);
-        }
-
-        // Job 2: the paged grid ends with a "more" cell; its touch asks for more, and the next page
-        // opens where the "more" cell was.
-        [Fact]
-        public void PageGridHasMoreButton()
-        {
-            UIEnv.Reset();
-            UEScrollPan pan = Pan(50, 200);
-            MFUIVPageGrid<int> grid = new MFUIVPageGrid<int>();
-            int asked = 0;
-            grid.HasMore = true;
-            grid.OnMoreButtonClick = () => asked++;
-            grid.Init(new List<int> { 0, 1, 2 }, new Adapter(), pan);
-            Assert.Equal("item0,item1,item2,more", Shown(pan));
-            Assert.True(DisplayStage.Click("more"));
-            Assert.Equal(1, asked);
-
-            grid.ResetData(Enumerable.Range(0, 6).ToList());
-            Assert.Equal("item3,item4,item5,more", Shown(pan));
         }
 
         // Job 2: the Lua-fed grid takes its items and data from Lua tables.

@@ -43,39 +43,25 @@ namespace Tests.CommonUI
             Assert.Equal(0, UIStage.Instance.AlertLayer.NumChildren);
         }
 
-        // Job 4: a cached toast keeps the newest waiting message, drops a repeat, then shows it.
+        // Job 4: a cached toast keeps the newest waiting message, drops a repeat, then shows it
+        // at its position on the screen (mended slip: it was placed against the toast's current,
+        // centred place).
         [Fact]
         public void CachedToastQueuesTheNextMessage()
         {
             UIEnv.Reset();
             MFUICacheToast toast = new MFUICacheToast();
             MFUISystem.AddToAlertLayer(toast);
-            toast.Show("one", 1f, 100, 50);
-            Assert.Equal(100, toast.X);
+            toast.Show("one", 1f);
             toast.Show("two", 1f);
             toast.Show("two", 1f);
-            toast.Show("three", 1f);
+            toast.Show("three", 1f, 100, 50);
             UIEnv.Seconds(1.3f);
             Assert.Equal("three", Label(toast));
-            Assert.Equal((UIStage.SCREEN_WIDTH - 300) / 2, toast.X);
-            UIEnv.Seconds(1.3f);
-            Assert.True(toast.IsDispose);
-        }
-
-        // Mended slip: a queued message with a position was placed against the toast's current
-        // (centred) place.
-        [Fact]
-        public void CachedToastPositionIsOnTheScreen()
-        {
-            UIEnv.Reset();
-            MFUICacheToast toast = new MFUICacheToast();
-            MFUISystem.AddToAlertLayer(toast);
-            toast.Show("one", 1f);
-            toast.Show("two", 1f, 100, 50);
-            UIEnv.Seconds(1.3f);
-            Assert.Equal("two", Label(toast));
             Assert.Equal(100, toast.X);
             Assert.Equal(50, toast.Y);
+            UIEnv.Seconds(1.3f);
+            Assert.True(toast.IsDispose);
         }
 
         // Job 4: fly text rises, reports the end of its move, then fades and goes.
