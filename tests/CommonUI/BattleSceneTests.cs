@@ -86,8 +86,9 @@ namespace Tests.CommonUI
             main.useMouse = true;
             main.max = 3;
             main.dragSyncList = new[] { linked };
-            PlayerLoop.RunFrame();
+            // A finger that an earlier run left down is lifted before the board's first frame.
             Input.SetMouse(new Vector2(100, 100), false);
+            PlayerLoop.RunFrame();
             Input.SetMouse(new Vector2(100, 100), true);
             PlayerLoop.RunFrame();
             Input.SetMouse(new Vector2(300, 100), true);

@@ -79,45 +79,13 @@ namespace Tests.CommonUI
             }
         }
 
-        private static void Press(Vector2 guiCenter)
-        {
-            Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), false);
-            Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), true);
-            PlayerLoop.RunFrame();
-            Input.SetMouse(new Vector2(guiCenter.x, Screen.height - guiCenter.y), false);
-        }
-
-        // Job 5: the debug menu's entries switch the FPS readout, the log and the battle log, play
-        // the opening story and drop the connection; the readouts count frames.
+        // Job 5: the readouts (the debug menu that switches them is ReachToolTests'): FPS shows
+        // the frame rate in its colour, FpsCounter counts a real second and F1 hides it.
         [Fact]
-        public void DebugMenuSwitchesAndReadouts()
+        public void FpsReadoutsCountFrames()
         {
-            IceStub.GameServer gs = SessionEnv.Connect("debug1");
-            BattleEnv.Reset();
-            GameObject.Find("Systems").AddComponent<FPSMono>().enabled = false;
-            GameObject screen = new GameObject("MobileMovieTexture");
-            new GameObject("MovieTextureCamera").AddComponent<Camera>().transform.parent = screen.transform;
-            screen.AddComponent<MovieTextureCtrl>();
+            TestEnv.Reset();
             GameObject tools = new GameObject("tools");
-            DebugMenu menu = tools.AddComponent<DebugMenu>();
-            tools.AddComponent<XSGDebugMenu>();
-            PlayerLoop.RunFrames(2);
-            Assert.Equal(new[] { "显示FPS [off]", "开启Log [off]", "开启Battle Log [off]", "开篇剧情", "断开连接" }, menu.rootMenu.children.Select(c => c.Label));
-
-            for (int i = 0; i < 5; i++)
-            {
-                Press(new Vector2(Screen.width - 60, 25));
-                Assert.True(menu.isOpen);
-                Press(new Vector2(Screen.width - 110, 25 + 35 * i));
-                Assert.False(menu.isOpen);
-            }
-            Assert.True(GameObject.Find("Systems").GetComponent<FPSMono>().enabled);
-            Assert.True(Util.BattleMgr.isEnableLog);
-            Assert.True(Util.BattleMgr.isShowLog);
-            Assert.True(screen.GetComponent<MMT.MobileMovieTexture>().IsPlaying);
-            Assert.Equal("opening.mp4", screen.GetComponent<MMT.MobileMovieTexture>().Path);
-            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
-
             GUIText text = tools.AddComponent<GUIText>();
             FPS fps = tools.AddComponent<FPS>();
             FpsCounter counter = tools.AddComponent<FpsCounter>();
