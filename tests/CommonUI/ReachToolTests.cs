@@ -9,7 +9,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachToolTests
     {
-        // Issue 11, job 5: the scene's debug menu switches the FPS readout and the battle log,
+        // Issue 11, job 5: the scene's debug menu switches the FPS readout, the log and the battle log,
         // plays the opening story and drops the connection; the readouts draw their labels.
         [Fact]
         public void DebugMenuFromTheStart()
@@ -18,8 +18,9 @@ namespace Tests.CommonUI
             string tree = BootEnv.Run("click Debug\nframes 2\ntree");
             Assert.Contains("GUI button \"显示FPS [off]\"", tree);
             Assert.Contains("GUI label \"FPS : ", tree);
-            BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
+            BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
             Assert.True(GameObject.Find("Systems").GetComponent<FPSMono>().enabled);
+            Assert.True(Util.BattleMgr.isEnableLog);
             Assert.True(Util.BattleMgr.isShowLog);
             MMT.MobileMovieTexture movie = GameObject.Find("MobileMovieTexture").GetComponent<MMT.MobileMovieTexture>();
             Assert.True(movie.IsPlaying);
