@@ -59,6 +59,8 @@ namespace Tests.CommonUI
             GameObject main = Camera.main.gameObject;
             main.SendMessage("OnApplicationPause", true);
             Assert.True(NoticeManager.Instance.paused);
+            // The pause reaches the login screen, which schedules the fixed-time notifications.
+            Assert.NotEmpty(GameConfigManager.Instance.notifyConfig.scheduled);
             main.GetComponent<com_main>().enabled = false;
             Assert.True(NoticeManager.Instance.paused);
             main.GetComponent<com_main>().enabled = true;
