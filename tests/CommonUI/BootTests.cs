@@ -51,6 +51,14 @@ namespace Tests.CommonUI
             Assert.Null(GameObject.Find("AssetsExporter"));
         }
 
+        // The SDK takes its channel from the config; two channels never show the splash.
+        [Fact]
+        public void TheConfigsChannelSkipsTheSplash()
+        {
+            BootEnv.Start(null, c => c.Replace("\"OpenCustomSplash\": 0", "\"OpenCustomSplash\": 1").Replace("\"Channel\": 1", "\"Channel\": 5108"));
+            Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
+        }
+
         [Fact]
         public void PauseFocusAndDestroyReachScreensAndNotices()
         {
