@@ -135,11 +135,15 @@ namespace Tests.CommonUI
         [Fact]
         public void LoginStateStartsLuaMusicTipsAndOverlayAndRestartsClean()
         {
+            // An earlier test's player may have left these bundles loading.
+            CommonUnity3D.TalraRia.LoadUtil.TalraRiaAssetBundleManager.GetInstance().Dispose();
             BootEnv.Login();
             Assert.Equal(true, XSanguoLuaEngine.Lua.doString("return StaticDatabase.Instance.isReady"));
             Assert.True(GameObject.Find("MusicMgrInstance").GetComponent<AudioSource>().isPlaying);
             Assert.True(PanelHeadTips.Get().gameObject.activeSelf);
             Assert.False(TransparentBlack.Instance.Visible);
+            // The overlay and the preloaded bundles arrive.
+            BootEnv.Until(() => TransparentBlack.Instance.IsValidate && ObjectPoolMgr.Instance.Contains("/res/xSanguo/scene/buzheng.assetBundles"));
             LoginUI first = LoginUI.Inst;
             BootEnv.Run("click btn_guanbi");
 
@@ -159,6 +163,15 @@ namespace Tests.CommonUI
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             ScreenViewMgr.Instance.NavTo("StateEmpty");
             Assert.Null(LoginUI.Inst);
+        }
+
+        // Entering StateLogin from the main city drops the game server's connection.
+        [Fact]
+        public void LoginStateDisconnectsAUsedGameSession()
+        {
+            BootEnv.MainCity();
+            ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
         }
     }
 }
