@@ -44,6 +44,19 @@ namespace Tests.LoadUtil
             Assert.False(TalraRiaAssetBundleManager.GetInstance().ContainsBundle("ui/hero.assetbundle1"));
         }
 
+        // A second load of a bundle still loading joins the first one's adapter.
+        [Fact]
+        public void TwoLoadsOfABundleInFlightBothArrive()
+        {
+            MakeBundle();
+            List<TalraRiaLoadCallBackArg> args = new List<TalraRiaLoadCallBackArg>();
+            new TalraRiaLoad("ui/hero.assetbundle1", typeof(TextAsset), "hero", args.Add).Load(true, false);
+            new TalraRiaLoad("ui/hero.assetbundle1", typeof(TextAsset), "hero", args.Add).Load(true, false);
+            PlayerLoop.RunFrames(3);
+            Assert.Equal(2, args.Count);
+            Assert.True(args[1].IsSuccess);
+        }
+
         [Fact]
         public void MissingBundleOrAssetFailsAndStopSilencesTheCallBack()
         {
