@@ -128,8 +128,11 @@ namespace Tests.CommonUI
             BootEnv.Run("click btn_guanbi\ntype tbx_jihuoma ABC123\nclick btn_queding");
             BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == "invalid activation code");
             Assert.False(LoginSession.Instance.IsActive);
-            // Enter does nothing while the account is inactive.
-            BootEnv.Run("click btn_jinru\nframes 5");
+            // Enter does nothing while the account is inactive: no select request (whose loading
+            // form would show at once) goes to the login server, which would refuse it too.
+            BootEnv.Run("click btn_jinru");
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));
+            BootEnv.Run("frames 5");
             Assert.Null(GameSession.Instance.server);
         }
 
