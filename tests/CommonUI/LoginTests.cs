@@ -139,10 +139,11 @@ namespace Tests.CommonUI
         [Fact]
         public void ANewerRemoteVersionOffersARebootAndTheSameGoesOn()
         {
-            BootEnv.Login();
+            // A minute after the last check, the sign-in checks (unforced) and finds the same version.
+            BootEnv.Start();
+            AssetsVersionChecker.lastCheckTime = -61;
+            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0 && LoginSession.Instance.ServerList != null);
             BootEnv.Run("click btn_guanbi");
-            AssetsVersionChecker.checkVersion(true);
-            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0);
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_queding"));
 
             Player.Host.LoginServer.Version = "1.0.1";
@@ -151,6 +152,13 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "发现新版本");
             BootEnv.Run("click btn_queding");
             Assert.Equal(reboots + 1, MFSDK.Reboots);
+
+            // Entering a minute later checks again, and the newer version stops the loading.
+            AssetsVersionChecker.lastCheckTime = -61;
+            BootEnv.Run("click btn_jinru");
+            BootEnv.Until(() => GameSession.Instance.server != null && global::CommonUI.Node.DisplayStage.Find("loading") == null);
+            Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
         }
 
         [Fact]
