@@ -38,6 +38,8 @@ namespace Tests.CommonUI
             BootEnv.Until(() => hero.heroView.qColor == 1);
             BootEnv.Run("click btn_jinjiezi");
             BootEnv.Until(() => BootEnv.Text("lbl_pinzhi") == "Blue, 1 star");
+            // The advance props the server answers with (2, then 4) leave the bag.
+            Assert.Equal(4, GameDataManager.Instance.itemData.GetItemById("i1").itemView.num);
         }
 
         [Fact]
@@ -58,11 +60,12 @@ namespace Tests.CommonUI
             HeroData hero = OpenHeroScreen();
             BootEnv.Run("click btn_zhaohuan");
             BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
-            BootEnv.Run("click btn_hushi0\nframes 2\nclick HeroViewCell");
-            BootEnv.Until(() => BootEnv.Text("btn_hushi0") == "Zhang Fei");
+            // Seat 1, so the seat the server is sent and answers with counts.
+            BootEnv.Run("click btn_hushi1\nframes 2\nclick HeroViewCell");
+            BootEnv.Until(() => BootEnv.Text("btn_hushi1") == "Zhang Fei");
             Assert.Equal("h6", hero.heroView.attendants[0].heroId);
-            BootEnv.Run("click btn_hushi0");
-            BootEnv.Until(() => BootEnv.Text("btn_hushi0") == "+");
+            BootEnv.Run("click btn_hushi1");
+            BootEnv.Until(() => BootEnv.Text("btn_hushi1") == "+");
             Assert.Empty(hero.heroView.attendants);
         }
 
