@@ -39,5 +39,15 @@ namespace Tests.CommonUI
             Assert.Equal(("1001,1002,1003,1004", "1002,1001,1003,1004"), (prop.LaunchSkillActive, prop.LaunchSkillQueue));
             Assert.Equal((1, 3000), (prop.rebirthTimes, prop.rebirthTimeMS));
         }
+
+        // A skill opens at exactly its open level (10 for 1003); only awaken state 2 awakens.
+        [Fact]
+        public void SkillOpensAtItsLevelAndOnlyState2Awakens()
+        {
+            DataEnv.Reset();
+            HeroData hero = DataEnv.Role(level: 10, awaken: 1).GetHeroByID("h101");
+            Assert.True(hero.IsSkillOpen(1003));
+            Assert.Equal((false, 101), (hero.IsAwaken, hero.TemplateID));
+        }
     }
 }
