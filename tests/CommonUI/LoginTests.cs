@@ -128,18 +128,22 @@ namespace Tests.CommonUI
             BootEnv.Run("click btn_guanbi\ntype tbx_jihuoma ABC123\nclick btn_queding");
             BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == "invalid activation code");
             Assert.False(LoginSession.Instance.IsActive);
-            // Enter does nothing while the account is inactive.
-            BootEnv.Run("click btn_jinru\nframes 5");
+            // Enter does nothing while the account is inactive: no select request (whose loading
+            // form would show at once) goes to the login server, which would refuse it too.
+            BootEnv.Run("click btn_jinru");
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));
+            BootEnv.Run("frames 5");
             Assert.Null(GameSession.Instance.server);
         }
 
         [Fact]
         public void ANewerRemoteVersionOffersARebootAndTheSameGoesOn()
         {
-            BootEnv.Login();
+            // A minute after the last check, the sign-in checks (unforced) and finds the same version.
+            BootEnv.Start();
+            AssetsVersionChecker.lastCheckTime = -61;
+            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0 && LoginSession.Instance.ServerList != null);
             BootEnv.Run("click btn_guanbi");
-            AssetsVersionChecker.checkVersion(true);
-            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0);
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_queding"));
 
             Player.Host.LoginServer.Version = "1.0.1";
@@ -148,6 +152,13 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "发现新版本");
             BootEnv.Run("click btn_queding");
             Assert.Equal(reboots + 1, MFSDK.Reboots);
+
+            // Entering a minute later checks again, and the newer version stops the loading.
+            AssetsVersionChecker.lastCheckTime = -61;
+            BootEnv.Run("click btn_jinru");
+            BootEnv.Until(() => GameSession.Instance.server != null && global::CommonUI.Node.DisplayStage.Find("loading") == null);
+            Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
         }
 
         [Fact]
