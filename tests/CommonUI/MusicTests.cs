@@ -116,6 +116,8 @@ namespace Tests.CommonUI
             Assert.False(sources[0].isPlaying);
             music.SetBgMusicOnOff(true);
             Assert.True(sources[0].isPlaying);
+            music.SetBgMusicOnOff(false);
+            Assert.False(sources[0].isPlaying);
         }
     }
 }

@@ -19,9 +19,13 @@ namespace Tests.CommonUI
             lua.doString("loaded = {} function onLoaded(go) loaded[#loaded + 1] = go end");
             GameObject parent = new GameObject("parent");
 
+            // The second call comes while the bundle loads, the third from the pool.
+            ResManLua.LoadGameObject(Url, lua.getFunction("onLoaded"), parent);
             ResManLua.LoadGameObject(Url, lua.getFunction("onLoaded"), parent);
             PlayerLoop.RunFrames(3);
             ResManLua.LoadGameObject(Url, lua.getFunction("onLoaded"), parent);
+            Assert.Equal(3.0, lua.doString("return #loaded"));
+            Object.DestroyImmediate((GameObject)lua.doString("return loaded[3]"));
             GameObject first = (GameObject)lua.doString("return loaded[1]");
             GameObject second = (GameObject)lua.doString("return loaded[2]");
             Assert.Equal("diaoluobaoxiang", first.name);
@@ -38,7 +42,7 @@ namespace Tests.CommonUI
             // A constant load stays pooled.
             ResManLua.LoadGameObjectConstant(Url, lua.getFunction("onLoaded"), parent);
             PlayerLoop.RunFrames(3);
-            Object.DestroyImmediate((GameObject)lua.doString("return loaded[3]"));
+            Object.DestroyImmediate((GameObject)lua.doString("return loaded[4]"));
             Assert.True(ObjectPoolMgr.Instance.Contains(Url));
         }
 

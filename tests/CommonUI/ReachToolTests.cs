@@ -18,9 +18,9 @@ namespace Tests.CommonUI
             string tree = BootEnv.Run("click Debug\nframes 2\ntree");
             Assert.Contains("GUI button \"显示FPS [off]\"", tree);
             Assert.Contains("GUI label \"FPS : ", tree);
-            BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
+            BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Log [on]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
             Assert.True(GameObject.Find("Systems").GetComponent<FPSMono>().enabled);
-            Assert.True(Util.BattleMgr.isEnableLog);
+            Assert.False(Util.BattleMgr.isEnableLog);
             Assert.True(Util.BattleMgr.isShowLog);
             MMT.MobileMovieTexture movie = GameObject.Find("MobileMovieTexture").GetComponent<MMT.MobileMovieTexture>();
             Assert.True(movie.IsPlaying);
@@ -43,6 +43,7 @@ namespace Tests.CommonUI
             Assert.True(TransparentBlack.Instance.Visible);
             BootEnv.Until(() => !FrontCamera.Get().GetComponent<Camera>().enabled);
             Assert.False(guanYu.XUnitDimic.IsInFeature);
+            Assert.False(TransparentBlack.Instance.gameObject.activeSelf);
         }
 
         // Issue 12, job 2: the scene's language popup lists the known languages and switches.

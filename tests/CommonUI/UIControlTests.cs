@@ -151,8 +151,10 @@ namespace Tests.CommonUI
 
             UEImageCrossBattle3d battle = new UEImageCrossBattle3d();
             Camera outside = new GameObject("battle").AddComponent<Camera>();
+            BlurBackground blur = outside.gameObject.AddComponent<BlurBackground>();
             battle.SetCamera(outside);
             battle.Visit(new global::CommonUI.Display.Graphics());
+            Assert.NotNull(blur.texBlur);
             battle.Dispose();
             Assert.True(outside != null);
 

@@ -127,6 +127,7 @@ namespace Tests.CommonUI
             SkillTip skill = new SkillTip("<font size='20' color='ff0000ff'>Fire</font> deals 10");
             Assert.Equal(270, skill.Bounds.width);
             Assert.Equal(34, skill.Bounds.height);
+            Assert.IsType<UETextBoxHtml>(skill.GetChildAt(0).GetChildAt(0));
             Assert.Equal(200, new SkillTip("x", 360, 200, 80).Bounds.width);
 
             UECanvas parent = new UECanvas();
@@ -136,6 +137,7 @@ namespace Tests.CommonUI
             MFUIHeroTip hero = new MFUIHeroTip("abcdefghijklmnopqrstuvwxyz0123");
             Assert.Equal(118, hero.Height);
             hero.Show(target);
+            Assert.Same(parent, hero.Parent);
             Assert.Equal(280, hero.X);
             Assert.Equal(272, hero.Y);
             target.TouchEnd(new global::CommonUI.Events.MFTouch(0, 0));
