@@ -14,6 +14,11 @@ namespace Tests.CommonUI
 
         public static void Start(string initState = null, Func<string, string> config = null, Func<string, string> accounts = null)
         {
+            // The last test's screens end first, so their forms close as their screens leave.
+            if (ScreenViewMgr.instance != null)
+            {
+                ScreenViewMgr.instance.OnDispose();
+            }
             TestEnv.Reset();
             Dir = Path.Combine(Path.GetTempPath(), "client-tests", Guid.NewGuid().ToString("N"));
             string data = Path.Combine(AppContext.BaseDirectory, "data");
