@@ -21,6 +21,8 @@ namespace Tests.CommonUI
         public void LuaCallsCSharpThroughWrappers()
         {
             TestEnv.Reset();
+            // SkillTemplate's blows are made by the plug-in's factory.
+            TemplateManager.SetFactory(Tests.GardeVanCommon.World.Factory);
             var factory = new XSGLuaFactory { Root = LuaEngine.Root() };
             factory.Init();
             string dir = factory.Root;
