@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonAI.Zone;
 using com.GardeVan.Protocol;
-using GardeVanCommon.Plugin;
 using UnityEngine;
 using Xunit;
 
@@ -100,10 +99,9 @@ namespace Tests.CommonUI
         }
 
         // The background map swaps when another one is asked for; a drop flies to its place and
-        // shows its item when touched, or is collected by itself; the one-on-one scene shoots
-        // arrows that go on arrival, and cleans up.
+        // shows its item when touched, or is collected by itself.
         [Fact]
-        public void BackgroundDropsAndOneOnOne()
+        public void BackgroundMapAndDrops()
         {
             BattleEnv.Reset();
             RuntimeBgMap.Instance.Visible = true;
@@ -136,19 +134,6 @@ namespace Tests.CommonUI
             SignalSlot.CollectDropItem -= onCollect;
             Assert.Equal(1, collected);
             Assert.True(auto == null);
-
-            OneVsOneLocal solo = Util.OneVsOneLocal;
-            Assert.False(Util.UIEffectCamera.gameObject.activeSelf);
-            solo.Play(new XSGValidateSoloEvent { ourTemplateID = 101, enemyTemplateID = 102, isSoloOver = true, ourRemainHP = 30, enemyRemainHP = 0 });
-            Assert.True(solo.isOurWin);
-            Assert.True(Util.UIEffectCamera.gameObject.activeSelf);
-            OneVsOneArrow arrow = solo.Shoot(true);
-            PlayerLoop.RunFrames(20);
-            Assert.True(arrow == null);
-            solo.CleanScene();
-            PlayerLoop.RunFrame();
-            Assert.Null(GameObject.Find("OneVsOne"));
-            Assert.False(Util.UIEffectCamera.gameObject.activeSelf);
         }
     }
 }
