@@ -2,8 +2,8 @@
 // stub. It plays the Glacier2 router (createSession, refreshSession, destroySession, addServant) and
 // the role object with its facets "" (role), "hero", "item" and "faction", answering from a small per-account
 // state built from the requests; an item request pushes the changes it made to the client's
-// "observer" servant (items to its "item" facet). Invalid requests raise the user exception
-// ::com::GardeVan::Protocol::GameException { int code; string reason; }.
+// "observer" servant (items to its "item" facet, ingots to its role facet ""). Invalid requests
+// raise the user exception ::com::GardeVan::Protocol::GameException { int code; string reason; }.
 // A client's "notice" servant gets the role's main-menu notes and the announcements pushed.
 using System;
 using System.Collections.Generic;
@@ -77,7 +77,7 @@ namespace IceStub
         }
 
         // A PvE stage's challenges a day.
-        public const int StageChallenges = 3;
+        const int StageChallenges = 3;
 
         class FormationBuff
         {
@@ -820,10 +820,10 @@ namespace IceStub
         }
 
         // The client's servant that takes notices, and the MajorMenu number of the mail menu.
-        public const string NoticeServant = "notice";
+        const string NoticeServant = "notice";
         const int MailMenu = 3;
         // The marquee's announcements, pushed to each client that registers the notice servant.
-        public List<string> Announcements = new List<string> { "Welcome to the Three Kingdoms!" };
+        List<string> Announcements = new List<string> { "Welcome to the Three Kingdoms!" };
 
         // Pushes the role's main-menu notes and the announcements once the client registers its
         // notice servant.

@@ -90,9 +90,7 @@ namespace CommonAI.Zone.Instance
         public void AddHP(int hp, InstanceUnit sender)
         {
             if (mDead || (hp < 0 && IsInvincible)) return;
-            int before = mHP;
             CurrentHP = mHP + hp;
-            if (sender != null && hp < 0) sender.Statistic.Damage += before - mHP;
             if (mHP <= 0) dead(sender);
         }
 
@@ -213,7 +211,6 @@ namespace CommonAI.Zone.Instance
             mDead = true;
             DeadCount++;
             LastDeadTimeMS = Parent.PassTimeMS;
-            if (attacker != null) attacker.Statistic.KillCount++;
             changeState(null);
             Parent.Formula.OnUnitDead(this, attacker);
             clearBuffs();

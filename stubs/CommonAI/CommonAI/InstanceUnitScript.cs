@@ -11,11 +11,9 @@ namespace CommonAI.Zone.Instance
 {
     public partial class InstanceUnit
     {
-        /// <summary>A fight's tallies of a unit.</summary>
+        /// <summary>A fight's tallies of a unit; the callers only hand it on.</summary>
         public class UnitStatistic
         {
-            public long Damage;
-            public int KillCount;
         }
 
         /// <summary>How to launch: a skill, at a target (null: the first one in range).</summary>
