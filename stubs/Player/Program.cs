@@ -241,15 +241,12 @@ namespace Player
         // there; the move and the lift go to the node that took the touch (MFUI's stage).
         private static bool Drag(string from, string to)
         {
-            CommonUI.Node.DisplayNode a = CommonUI.Node.DisplayStage.Find(from);
             CommonUI.Node.DisplayNode b = CommonUI.Node.DisplayStage.Find(to);
-            if (a == null || b == null)
+            if (b == null || !CommonUI.Node.DisplayStage.Press(from))
             {
                 return false;
             }
-            CommonUI.Gemo.Point2D p = a.LocalToGlobal(new CommonUI.Gemo.Point2D(a.Bounds.width / 2, a.Bounds.height / 2));
             CommonUI.Gemo.Point2D q = b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2));
-            a.TouchBegin(new CommonUI.Events.MFTouch(p.x, p.y));
             MFUI.UIStage.Instance.TouchMove(q.x, q.y);
             MFUI.UIStage.Instance.TouchEnd(q.x, q.y);
             return true;
