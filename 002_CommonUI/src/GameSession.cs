@@ -130,9 +130,10 @@ public class GameSession
         role = new ObjectPrx(p);
         HeroSession.InitSession(this);
         ItemSession.InitSession(this);
-        // The client's observer, for the server's pushes: the role's, and the items' on its facet.
+        // The client's servants, for the server's pushes: the role's observer with the items on
+        // its facet, and the notices.
         h.addServantFacet(new ItemObserver(), h.addServant(new RoleObserver(), "observer"), "item");
-        NoticeObserver.InitSession(this);
+        h.addServant(new NoticeObserver(), "notice");
         state = State.Connected;
         Debuger.Log("GameSession: connected to " + server.Name + " as " + uid);
         List<AsyncTask> tasks = waiting;

@@ -7,13 +7,6 @@ using CommonUI.Display.Text;
 /// </summary>
 internal class NoticeObserver : ServantCallback
 {
-    public const string Name = "notice";
-
-    internal static void InitSession(GameSession gameSession)
-    {
-        gameSession.session.addServant(new NoticeObserver(), Name);
-    }
-
     public int dispatcher(string operation, Ice.BasicStream stream)
     {
         stream.startReadEncaps();
