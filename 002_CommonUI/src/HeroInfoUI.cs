@@ -223,7 +223,7 @@ public class HeroInfoUI : MFUIFormBase
     public float startYCanvas;
     private DelegateHeroCallback mHeroCallback;
 
-    /// <summary>Opened from another form, on a tab, dimming what is behind when opacity.</summary>
+    /// <summary>Opened from another form, on a tab; opacity is kept for the scripts.</summary>
     public HeroInfoUI(MFUIFormBase parent, HeroData hero, byte tab, bool opacity, bool isAtlas) : this(hero, tab)
     {
         parentForm = parent;

@@ -6,7 +6,8 @@ using Ice;
 /// <summary>
 /// The loading screen between login and the main city, entered once the game server is connected.
 /// It loads the player's data through the sessions (the configs they need and the battle templates,
-/// then the role, its heroes, its items, its formations and its PvE progress from the role object) and then enters the main city.
+/// then the role, its heroes, its items, its formations and its PvE progress from the role object)
+/// and then enters the main city.
 /// </summary>
 public class StateMainLoading : ScreenView
 {

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The main-city state; registered at boot, with the building lookups Util makes. Its menu
-/// (the hero button, the music and sound switches) stands on the HUD layer while the city is shown.
+/// (the hero, bag and formation buttons, the music and sound switches, the mail badge) stands on
+/// the HUD layer while the city is shown.
 /// </summary>
 public class StateMainMenu : ScreenView
 {

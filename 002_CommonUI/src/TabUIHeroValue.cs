@@ -192,7 +192,7 @@ public class TabUIHeroValue : DisplayNode
         });
     }
 
-    /// <summary>The hero's first hero relation (its base entry) and its active level.</summary>
+    /// <summary>The hero's first hero relation (its base entry); RelationLevel gives its active level.</summary>
     private YuanfenBuffConfig Relation()
     {
         List<YuanfenBuffConfig> list = mHero.heroConfig == null ? null : mHero.GetRelationHeros();
@@ -338,7 +338,7 @@ public class TabUIHeroValue : DisplayNode
         card = null;
     }
 
-    /// <summary>Stars and quality a hero can reach, and attendant seats a hero has.</summary>
+    /// <summary>The stars a hero can reach, and the attendant seats a hero has.</summary>
     public const int MaxStar = 5;
     public const int maxAttendant = 6;
 
