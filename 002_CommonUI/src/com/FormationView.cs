@@ -19,20 +19,10 @@ namespace com.GardeVan.Protocol
         {
             id = is__.readString();
             index = is__.readInt();
-            postions = new FormationPosView[is__.readSize()];
-            for (int i = 0; i < postions.Length; i++)
-            {
-                postions[i] = new FormationPosView();
-                postions[i].__read(is__);
-            }
+            postions = is__.readSeq<FormationPosView>();
             buffItemId = is__.readString();
             buffAdvancedType = is__.readInt();
-            buffAdvancedLevels = new IntIntPair[is__.readSize()];
-            for (int i = 0; i < buffAdvancedLevels.Length; i++)
-            {
-                buffAdvancedLevels[i] = new IntIntPair();
-                buffAdvancedLevels[i].__read(is__);
-            }
+            buffAdvancedLevels = is__.readSeq<IntIntPair>();
             battlePower = is__.readInt();
         }
 
