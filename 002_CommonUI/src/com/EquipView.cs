@@ -8,8 +8,8 @@ namespace com.GardeVan.Protocol
         public string id;
         public string templateId;
         public EquipType type;
-        // What the client learns of an equip besides id, template and type; a dropped item sets
-        // only its kind and count, the rest stays at its defaults until set here.
+        // Besides id and template, a dropped item sets only its kind and count; the rest stays at
+        // its defaults.
         public ItemType iType;
         public int num;
         public int level;
