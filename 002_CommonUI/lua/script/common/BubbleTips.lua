@@ -12,8 +12,7 @@ end
 -- The special bubble (a hero card's notice) is marked special; given the card, it rises there as
 -- fly text from pos, and once risen the card takes its overlay away.
 function BubbleTips.SpecialShowText(msg, fontsize, pos, color, parent)
-    local bubble = { text = msg, fontsize = fontsize, pos = pos, color = color, special = true }
-    table.insert(BubbleTips.shown, bubble)
+    table.insert(BubbleTips.shown, { text = msg, fontsize = fontsize, pos = pos, color = color, special = true })
     if parent then
         local fly = MFUIFlyText(msg, 20, 0.6)
         if pos then
@@ -22,7 +21,6 @@ function BubbleTips.SpecialShowText(msg, fontsize, pos, color, parent)
         end
         fly.TextColor = color
         fly:Show(parent, function()
-            bubble.gone = true
             parent:FinishTipShow()
         end, fontsize)
     end
