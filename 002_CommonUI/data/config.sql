@@ -106,8 +106,9 @@ INSERT INTO skill_buy_config VALUES (3, 10, 20);
 INSERT INTO skill_buy_config VALUES (4, 10, 20);
 INSERT INTO skill_buy_config VALUES (5, 10, 20);
 
--- Battle templates (BattleMgr.LoadTemplates): the units with their stats and skills, and the skills
--- with their blow, range, cool-down, time to the blow, type (1 normal, 3 big) and actions (clip:ms).
+-- Battle templates (BattleMgr.LoadTemplates): the units with their stats, skills and model bundle, and
+-- the skills with their blow, range, cool-down, time to the blow, type (1 normal, 3 big), actions
+-- (clip:ms) and the big skill's close-up length.
 CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT, TotalTimeMS INTEGER);
 INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600', 0);
 INSERT INTO battle_skill VALUES (1004, 'Dragon Blade', 60, 3, 900, 300, 3, 'f_skill01:800', 1500);
