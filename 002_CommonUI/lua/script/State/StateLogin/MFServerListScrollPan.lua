@@ -1,5 +1,6 @@
 -- The login screen's server picker: the last-login servers and all servers as buttons named
--- last_<id> and server_<id>, showing the server names. A press hands the server to LoginUI.OnServerSelected and closes it.
+-- last_<id> and server_<id>, showing the server names. A press hands the server to
+-- LoginUI.OnServerSelected and closes it.
 local MFServerListScrollPan = {}
 
 MFServerListScrollPan.LAYOUT = "/ui_edit/xml/xSanguo/login/ui_login_xuanqu.gui.xml"
