@@ -81,7 +81,7 @@ namespace Tests.CommonUI
             Assert.Null(DisplayStage.Find("btn_queding"));
 
             // Spent from the cap, the next point comes a full interval later.
-            Assert.False(DisplayStage.Find("lbl_cdtime") != null);
+            Assert.Null(DisplayStage.Find("lbl_cdtime"));
             HeroEnv.Click("btn_shengji");
             BootEnv.Until(() => hero.heroSkillLevels[1002] == 2);
             UIEnv.Seconds(2);

@@ -49,9 +49,6 @@ namespace Tests.CommonUI
             Assert.Contains("SkillTip", BootEnv.Run("tree"));
             BootEnv.Run("click img_jineng");
             Assert.DoesNotContain("SkillTip", BootEnv.Run("tree"));
-            // Back to the main city: a hero screen left open when the scene goes takes the next
-            // start there.
-            BootEnv.Run("click btn_guanbi");
         }
 
         // Jobs 4 and 5: a star-up lists the stat gains as Lua bubbles rising as fly text over the
@@ -66,7 +63,6 @@ namespace Tests.CommonUI
             Assert.Contains("UELabel  \"生命+100\"", tree);
             BootEnv.Until(() => BootEnv.Run("tree").Contains("img_zhe [hidden]"));
             Assert.Equal(2, DisplayStage.Find("cav_xingxing").GetChildAt(0).GetChildAt(0).NumChildren);
-            BootEnv.Run("click btn_guanbi");
         }
     }
 }

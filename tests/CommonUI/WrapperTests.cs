@@ -100,7 +100,7 @@ end";
             Assert.True(byName.Count > 120, "wrappers: " + byName.Count);
             Assert.True(checkedParents > 15, "parents checked: " + checkedParents);
         }
-    
+
         // Job 2: scripts make objects of each kind (data, config, protocol view, form, Lua screen,
         // engine template), call their methods and get and set their properties.
         [Fact]
@@ -273,8 +273,8 @@ end, function(e) failed = tostring(e) end)");
             Assert.Equal(2.0, lua["stars"]);
         }
 
-        // Forms that only their wrappers name show their data: the hero list a script opens to
-        // pick a hero lists the role's heroes, and a tapped row goes back to the script.
+        // A form through its wrapper: the hero list a script opens with its own pick and filter
+        // functions lists the role's heroes it lets through, and a tapped row goes back to the script.
         [Fact]
         public void HeroListPicksForTheScript()
         {
@@ -293,5 +293,5 @@ list:ShowSelect(1, function(h) picked = h end, function(h) return h.heroConfig.I
             Assert.Same(list.Cells[0].data, lua["picked"]);
             Assert.Null(list.Parent);
         }
-}
+    }
 }
