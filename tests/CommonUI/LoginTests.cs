@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using CommonUI.Editor.UI;
 using UnityEngine;
 using Xunit;
 
@@ -72,6 +73,9 @@ namespace Tests.CommonUI
             string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
             Assert.Contains("UEButton last_2 \"Server Two\"", tree);
             Assert.Contains("UEButton server_3 \"Server Closed\"", tree);
+            // Issue 9 job 2: the lists are Lua-fed scroll grids, a cell a server.
+            Assert.Equal("last_2", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_zuijin")).GetGridAt(0, 0).Name);
+            Assert.Equal("server_3", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_quanbu")).GetGridAt(0, 2).Name);
             BootEnv.Run("click server_1");
             Assert.Equal("Server One", BootEnv.Text("lbl_server"));
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_2"));

@@ -1,13 +1,12 @@
-using CommonUI.Editor.UI;
 using CommonUI.Node;
 using MFUI;
 using Xunit;
 
 namespace Tests.CommonUI
 {
-    // The UI widgets reached from the program's start: the server picker's grids, the game server's
-    // notices in the main city, the skill tip of the skill tab, and the star-up bubbles of the hero
-    // screen.
+    // The UI widgets reached from the program's start: the game server's notices in the main city,
+    // the skill tip of the skill tab, and the star-up bubbles of the hero screen (the server
+    // picker's grids are LoginTests').
     [Collection("GardeVan")]
     public class ReachUITests
     {
@@ -18,16 +17,6 @@ namespace Tests.CommonUI
             BootEnv.MainCity();
             BootEnv.Until(() => DisplayStage.Find("img_hongdian_youjian").Visible);
             Assert.True(RedDotManager.Instance.isMenuOpen(RedDotManager.TYPE_MAIL));
-        }
-
-        // Job 2: the server picker's lists are Lua-fed scroll grids, a cell a server.
-        [Fact]
-        public void ServerPickerListsAreLuaFedGrids()
-        {
-            BootEnv.Login();
-            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing");
-            Assert.Equal("last_2", (DisplayStage.Find("cav_zuijin") as UEScrollPan).GetGridAt(0, 0).Name);
-            Assert.Equal("server_3", (DisplayStage.Find("cav_quanbu") as UEScrollPan).GetGridAt(0, 2).Name);
         }
 
         // Job 4: the server's announcement scrolls across the marquee.
