@@ -1,10 +1,8 @@
-using System.Collections.Generic;
 using CommonAI.Zone;
 using CommonUI.Editor.UI;
 using CommonUI.Node;
 using com.GardeVan.Protocol;
 using IceStub;
-using SLua;
 using UnityEngine;
 using Xunit;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using CommonUI.Editor.UI;
 using UnityEngine;

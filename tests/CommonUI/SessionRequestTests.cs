@@ -1,4 +1,3 @@
-using System;
 using IceStub;
 using SLua;
 using UnityEngine;
