@@ -34,11 +34,8 @@ public class StateMainLoading : ScreenView
         });
         Request("getHeros", (BasicStream stream) =>
         {
-            int n = stream.readSize();
-            for (int i = 0; i < n; i++)
+            foreach (HeroView view in stream.readSeq<HeroView>())
             {
-                HeroView view = new HeroView();
-                view.__read(stream);
                 role.AddHero(view);
             }
         });
@@ -52,23 +49,14 @@ public class StateMainLoading : ScreenView
         List<FormationView> views = new List<FormationView>();
         Request("getFormationBuffs", (BasicStream stream) =>
         {
-            int n = stream.readSize();
-            for (int i = 0; i < n; i++)
+            foreach (FormationBuffView view in stream.readSeq<FormationBuffView>())
             {
-                FormationBuffView view = new FormationBuffView();
-                view.__read(stream);
                 formations.FormationChange(view);
             }
         });
         Request("getFormations", (BasicStream stream) =>
         {
-            int n = stream.readSize();
-            for (int i = 0; i < n; i++)
-            {
-                FormationView view = new FormationView();
-                view.__read(stream);
-                views.Add(view);
-            }
+            views.AddRange(stream.readSeq<FormationView>());
         });
         // The PvE progress, a chapter at a time.
         PvEData pve = new PvEData();

@@ -443,10 +443,10 @@ public class TabUIHeroValue : DisplayNode
         return canNotDoBreakTip().Length == 0;
     }
 
-    /// <summary>A hero advances a colour each ten levels, up to orange.</summary>
+    /// <summary>A hero advances a colour up to orange; the server checks the advance props.</summary>
     public bool canJinjie()
     {
-        return mHero.heroView.qColor < (int)QualityColor.Orange && mHero.heroView.level >= (mHero.heroView.qColor + 1) * 10;
+        return mHero.heroView.qColor < (int)QualityColor.Orange;
     }
 
     public bool canShengxing()

@@ -823,7 +823,7 @@ namespace IceStub
         const string NoticeServant = "notice";
         const int MailMenu = 3;
         // The marquee's announcements, pushed to each client that registers the notice servant.
-        List<string> Announcements = new List<string> { "Welcome to the Three Kingdoms!" };
+        List<string> Announcements = new List<string> { "Server maintenance tonight at 02:00." };
 
         // Pushes the role's main-menu notes and the announcements once the client registers its
         // notice servant.

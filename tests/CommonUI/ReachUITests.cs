@@ -24,8 +24,8 @@ namespace Tests.CommonUI
         public void ServerAnnouncementScrollsInTheMarquee()
         {
             BootEnv.MainCity();
-            BootEnv.Until(() => BootEnv.Text("tbh_zoumadeng") == "Welcome to the Three Kingdoms!");
-            Assert.Contains("UETextBoxHtml tbh_zoumadeng \"Welcome to the Three Kingdoms!\"", BootEnv.Run("tree"));
+            BootEnv.Until(() => BootEnv.Text("tbh_zoumadeng") == "Server maintenance tonight at 02:00.");
+            Assert.Contains("UETextBoxHtml tbh_zoumadeng \"Server maintenance tonight at 02:00.\"", BootEnv.Run("tree"));
             Assert.Same(UIStage.Instance.AlertLayer, MFUISclAnnounce.Instance.Parent);
         }
 

@@ -8,7 +8,7 @@ namespace Tests.CommonUI
 {
     public class UINGUIExtraTests
     {
-        static GameObject Child(GameObject parent, string name)
+        internal static GameObject Child(GameObject parent, string name)
         {
             GameObject go = new GameObject(name);
             if (parent != null)

@@ -1,6 +1,7 @@
 using CommonUI_Unity3D.Impl;
 using UnityEngine;
 using Xunit;
+using static Tests.CommonUI.UINGUIExtraTests;
 
 namespace Tests.CommonUI
 {
@@ -118,13 +119,6 @@ namespace Tests.CommonUI
             Util.NormalizeClone(clone, model, true);
             Assert.Equal(new Vector3(1, 2, 3), clone.transform.localPosition);
             Assert.Equal(model.transform.position, clone.transform.position);
-        }
-
-        static GameObject Child(GameObject parent, string name)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            return go;
         }
     }
 }
