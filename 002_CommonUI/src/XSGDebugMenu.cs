@@ -44,12 +44,12 @@ public class XSGDebugMenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Flips only the BattleMgr flag. FileLog and Debuger copied it once in com_main.Awake and do
-	/// not follow later changes.
+	/// Flips the BattleMgr flag and hands it to FileLog and Debuger, as com_main.Awake does at boot.
 	/// </summary>
 	private bool SwitchLog()
 	{
 		Util.BattleMgr.isEnableLog = !Util.BattleMgr.isEnableLog;
+		FileLog.IsOn = Debuger.EnableLog = Util.BattleMgr.isEnableLog;
         return false;
 	}
 

@@ -20,7 +20,7 @@ namespace Tests.CommonUI
             Assert.Contains("GUI label \"FPS : ", tree);
             BootEnv.Run("click 显示FPS [off]\nframes 2\nclick Debug\nframes 2\nclick 开启Log [on]\nframes 2\nclick Debug\nframes 2\nclick 开启Battle Log [off]\nframes 2\nclick Debug\nframes 2\nclick 开篇剧情\nframes 2");
             Assert.True(GameObject.Find("Systems").GetComponent<FPSMono>().enabled);
-            Assert.False(Util.BattleMgr.isEnableLog);
+            Assert.False(Util.BattleMgr.isEnableLog || FileLog.IsOn || Loader.Debuger.EnableLog);
             Assert.True(Util.BattleMgr.isShowLog);
             MMT.MobileMovieTexture movie = GameObject.Find("MobileMovieTexture").GetComponent<MMT.MobileMovieTexture>();
             Assert.True(movie.IsPlaying);
