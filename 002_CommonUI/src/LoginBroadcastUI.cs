@@ -128,7 +128,7 @@ public class LoginBroadcastUI : MFUIFormBase
                     // The old selection is looked up through the scroll pane, so it is null when
                     // that row is off screen. Its highlight is then set again by setData when it
                     // comes back into view.
-                    ActivityTitleCell ac_bak = scl_biaotihuadong.GetGridAt(selectedIndex, 0) as ActivityTitleCell;
+                    ActivityTitleCell ac_bak = scl_biaotihuadong.GetGridAt(0, selectedIndex) as ActivityTitleCell;
                     if (ac_bak != null)
                     {
                         ac_bak.tbn_gganniu.IsSelect = false;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using CommonUI.Editor.UI;
 using UnityEngine;
 using Xunit;
@@ -40,9 +41,18 @@ namespace Tests.CommonUI
         [Fact]
         public void AnnouncementsShowAndCloseToTheCartoon()
         {
-            BootEnv.Login();
+            BootEnv.Login(null, a => a.Replace("Have fun!\" }", "Have fun!\" }, { \"title\": \"B\", \"content\": \"b\" }, { \"title\": \"C\", \"content\": \"c\" }"));
             BootEnv.Until(() => BootEnv.Run("tree").Contains("lbl_biaoti \"Welcome\""));
             Assert.Contains("ChatRichTextLabel  \"Welcome to the test server.", BootEnv.Run("frames 2\ntree"));
+            // Picking another title moves the one highlight to it.
+            var titles = global::CommonUI.Node.DisplayNode.GetReferenceList().OfType<ActivityTitleCell>().Where(c => !c.IsDispose).OrderBy(c => c.index).ToList();
+            foreach (int i in new[] { 1, 2 })
+            {
+                titles[i].root.OnTouchClick(titles[i].root);
+                BootEnv.Run("frames 5");
+            }
+            Assert.Equal(new[] { false, false, true }, titles.Select(c => c.tbn_gganniu.IsSelect));
+            Assert.Contains("ChatRichTextLabel  \"c", BootEnv.Run("tree"));
             BootEnv.Run("click btn_guanbi\nframes 1");
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_guanbi"));
             Assert.True(GameObject.Find("UI Root/login_cartoon").activeSelf);

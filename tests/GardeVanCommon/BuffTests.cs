@@ -24,11 +24,15 @@ namespace Tests.GardeVanCommon
             power.MaxOverlay = 3;
             u.AddBuff(power, u);
             Assert.Equal(150, u.GetVirtual().mMirrorProp.PhysicsAttack);
+            u.SetMoveSpeed(1);
+            u.AddBuff(w.Buff(91, BT.eMOVE_SPEED, 2000, lifeMS: 90), u);
+            Assert.Equal(1.2, u.MoveSpeedSEC, 3);
             u.AddBuff(World.Templates.getBuff(90), u);
             Assert.Equal(200, u.GetVirtual().mMirrorProp.PhysicsAttack);
             w.Tick(3);
             Assert.Null(u.GetBuffByID(90));
             Assert.Equal(100, u.GetVirtual().mMirrorProp.PhysicsAttack);
+            Assert.Equal(1, u.MoveSpeedSEC, 3);
             Assert.Contains(w.Of<XSGValidatePropertyEvent>(), e => e.property == XSGValidatePropertyEvent.BaseProperty.PhysicsAttack && e.changeValue == -100);
         }
 

@@ -90,6 +90,21 @@ namespace Tests.GardeVanCommon
             Assert.Contains(w.Of<XSGFlyWordTipsEvent>(), e => e.tips == "miss");
         }
 
+        // Job 2: a kill pays the killer 300 rage, also when both units share one template.
+        [Fact]
+        public void KillPaysTheKillerRage()
+        {
+            var w = new World();
+            var info = w.Unit(1, 100, p => p.PhysicsAttack = 1000);
+            var a = w.Add(info, 1, 2);
+            var t = w.Add(info, 2, 4);
+            int mp = a.CurrentMP;
+            w.Hit(a, t, w.Skill(10));
+            w.Tick();
+            Assert.True(t.IsDead);
+            Assert.Equal(mp + 300, a.CurrentMP);
+        }
+
         // Job 2: buffs cut damage (CalBuffEffect) and the HP lock keeps the unit alive.
         [Fact]
         public void BuffsCutDamageAndHpLockHolds()

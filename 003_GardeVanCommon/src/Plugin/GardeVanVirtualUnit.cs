@@ -189,7 +189,7 @@ namespace GardeVanCommon.Plugin
         public void OnUnitDead(InstanceUnit killer)
         {
             // A unit that kills itself gets no energy reward.
-            if (killer.info.ID == mInfo.ID)//自己击杀自己不获得怒气奖励
+            if (killer.ID == mUnit.ID)//自己击杀自己不获得怒气奖励
             {
                 return;
             }
@@ -770,12 +770,10 @@ namespace GardeVanCommon.Plugin
             {
                 XSGLogger.GetInstance().Log(mInfo.Name + "移动速度改变为 = " + speedRate);
             }
+            // The rate is per ten thousand around 10000. AddMoveSpeedPct adds, so it receives the
+            // change from the previous rate: 10000 to 12000 adds 20%, and back to 10000 takes it off.
+            float rat = (speedRate - mMirrorProp.MoveSpeedRate) / PERPER;
             mMirrorProp.MoveSpeedRate = speedRate;
-
-            // The rate is per ten thousand around 10000. For example, 12000 gives a 0.2 rate and
-            // adds 20%, and 8000 adds -20%. AddMoveSpeedPct receives the full rate each time, not
-            // the difference from the previous rate.
-            float rat = (speedRate - PERPER) / PERPER;
             mUnit.AddMoveSpeedPct(rat * 100);
         }
 
