@@ -96,7 +96,8 @@ public class UETutoialSystem
     }
 
     /// <summary>
-    /// Stops the tutorial; the communicate interface hears of it only if one was running.
+    /// Stops the tutorial. The communicate interface hears only of a tutorial whose last step is
+    /// done, so one set for the next tutorial before this call stays.
     /// </summary>
     public void EndTutoial()
     {
@@ -108,12 +109,6 @@ public class UETutoialSystem
         mLayer.RemoveFromParent(true);
         mLayer = null;
         mSteps = new List<TutoialData>();
-        ICommunicate communicate = mCommunicate;
-        mCommunicate = null;
-        if (communicate != null)
-        {
-            communicate.OnTutoialEnd();
-        }
     }
 
     private void ShowStep()
@@ -124,7 +119,13 @@ public class UETutoialSystem
         }
         if (mIndex >= mSteps.Count)
         {
+            ICommunicate communicate = mCommunicate;
+            mCommunicate = null;
             EndTutoial();
+            if (communicate != null)
+            {
+                communicate.OnTutoialEnd();
+            }
             return;
         }
         TutoialData step = mSteps[mIndex];

@@ -572,6 +572,7 @@ namespace IceStub
                     Pay(role, 0, 20);
                     role.skillPoint += 10;
                     role.skillBuys++;
+                    PushYuanbao(role);
                     return 0;
                 case "activeHeroRelation":
                     h = GetHero(role, d.ReadString());
@@ -623,7 +624,7 @@ namespace IceStub
                     }
                     Take(role, item, count);
                     PushItem(role, item);
-                    // Each chest drops five of prop 1001 and an equip 3001, as new stacks.
+                    // A use drops five of prop 1001 a chest and one equip 3001, as new stacks.
                     Item reward = new Item { id = "i" + (++role.nextId), templateId = "1001", num = count * 5 };
                     Item equip = new Item { id = "i" + (++role.nextId), templateId = "3001", num = 1, iType = 2 };
                     role.items.Add(reward);

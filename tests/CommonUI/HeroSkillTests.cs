@@ -73,8 +73,10 @@ namespace Tests.CommonUI
             Assert.Equal("技能点不足", BootEnv.Text("lbl_tishilan"));
             Assert.Equal("是否花费20元宝购买10技能点？", BootEnv.Text("tbx_wenben"));
             Assert.Equal("2/2", BootEnv.Text("tbh_ky002"));
+            int ingots = GameDataManager.Instance.roleData.roleView.yuanbao;
             HeroEnv.Click("btn_queding");
             BootEnv.Until(() => BootEnv.Text("lbl_jjdszhi") == "20");
+            BootEnv.Until(() => GameDataManager.Instance.roleData.roleView.yuanbao == ingots - 20);
             Assert.Equal("购买技能点成功", Toast());
             Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
             UIEnv.Seconds(1);
@@ -114,6 +116,7 @@ namespace Tests.CommonUI
             tab.mHeroSkillPoint.AlreadyBuyCount = 2;
             HeroEnv.Click("btn_goumai");
             Assert.Equal("今日购买次数已用完", BootEnv.Text("lbl_tishi"));
+            Assert.Equal("充值", BootEnv.Text("btn_queding"));
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 

@@ -86,6 +86,8 @@ namespace Tests.CommonUI
             Assert.True(DisplayStage.Click("btn_back"));
             Assert.False(guide.IsRunning);
 
+            // A figure guide drawn over a running guide keeps its figure.
+            GuideUtil.drawBtnBackGuide(root);
             lua.doString("rows = { { 'btn_ok', 'tip_ok', 0, 4, 0, 0, 'Tap', 0, 0, 2, 5, 5 } }\nshort = { { 'btn_ok', 'x', 0 } }");
             GuideUtil.drawMultipleUIGuide(root, root, lua.getTable("rows"), false);
             Assert.Equal(true, lua.doString("return DataManager.role.ShowChenXiao"));
