@@ -16,6 +16,8 @@ INSERT INTO star_up_config VALUES (0, 10);
 INSERT INTO star_up_config VALUES (1, 20);
 INSERT INTO star_up_config VALUES (2, 50);
 INSERT INTO star_up_config VALUES (3, 100);
+INSERT INTO star_up_config VALUES (4, 200);
+INSERT INTO star_up_config VALUES (5, 0);
 
 CREATE TABLE hero_voice_lines_config (HeroID INTEGER PRIMARY KEY, Lines TEXT);
 INSERT INTO hero_voice_lines_config VALUES (101, 'Face my blade!');
@@ -59,13 +61,13 @@ INSERT INTO formation_buff_levelup_config VALUES (3, '0|150|300|600|1200|2400|48
 CREATE TABLE formation_break_config (brokelv INTEGER, direction INTEGER, PositionNum INTEGER, name TEXT, discription TEXT, NeedItem TEXT, Money INTEGER, relief1 TEXT, relief2 TEXT, relief3 TEXT);
 INSERT INTO formation_break_config VALUES (1, 1, 5, 'Break I', 'Five heroes fight.', 'P1,2', 1000, 'hp,100', '101', '3');
 INSERT INTO formation_break_config VALUES (1, 2, 5, 'Break I', 'Five heroes fight.', 'P1,2', 1000, 'power,50', '', '');
-INSERT INTO formation_break_config VALUES (3, 1, 6, 'Break III', 'Six heroes fight.', 'P1,5|P2,1', 5000, 'hp,300', '102', '4');
-INSERT INTO formation_break_config VALUES (5, 1, 7, 'Break V', 'Seven heroes fight.', 'P2,3', 9000, 'hp,500', '', '');
+INSERT INTO formation_break_config VALUES (3, 1, 6, 'Break III', 'Six heroes fight.', 'P1,5|s101,1', 5000, 'hp,300', '102', '4');
+INSERT INTO formation_break_config VALUES (5, 1, 7, 'Break V', 'Seven heroes fight.', 's101,3', 9000, 'hp,500', '', '');
 
 CREATE TABLE props_config (ItemID TEXT PRIMARY KEY, Name TEXT, ColorId INTEGER, ItemTypeID INTEGER, IsUse INTEGER, Property TEXT, PropValue TEXT, IsGroup INTEGER, IsSale INTEGER, Price INTEGER, RMB INTEGER, Desc TEXT, Icon TEXT, Produce TEXT, Joke TEXT, ItemShow TEXT, IsAuction INTEGER, UseLevel INTEGER, VipLevel INTEGER);
 INSERT INTO props_config VALUES ('P1', 'Iron Ore', 1, 4, 0, '', '', 1, 1, 10, 0, 'Smelts into steel.', 'prop_p1', 'Stages', '', '', 0, 1, 0);
-INSERT INTO props_config VALUES ('P2', 'Guan Yu Soul', 3, 2, 0, '', '101', 1, 0, 0, 0, 'Recruits Guan Yu.', 'prop_p2', 'Stages', '', '', 0, 1, 0);
-INSERT INTO props_config VALUES ('P4', 'Zhang Fei Soul', 3, 2, 0, '', '102', 1, 0, 0, 0, 'Recruits Zhang Fei.', 'prop_p4', 'Stages', '', '', 0, 1, 0);
+INSERT INTO props_config VALUES ('s101', 'Guan Yu Soul', 3, 2, 0, '', '101', 1, 0, 0, 0, 'Recruits Guan Yu.', 'prop_p2', 'Stages', '', '', 0, 1, 0);
+INSERT INTO props_config VALUES ('s102', 'Zhang Fei Soul', 3, 2, 0, '', '102', 1, 0, 0, 0, 'Recruits Zhang Fei.', 'prop_p4', 'Stages', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('P3', 'Old Coin', 0, 0, 0, '', '', 1, 1, 1, 0, 'Worth nothing.', 'prop_p3', '', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('1001', 'Ingot Pouch', 2, 3, 1, '', '10', 1, 1, 10, 0, 'Gives ten ingots.', 'prop_1001', 'Chests', '', '', 0, 1, 0);
 INSERT INTO props_config VALUES ('2001', 'Bronze Chest', 2, 5, 1, '', '', 1, 1, 10, 0, 'Holds five Ingot Pouches and an equip.', 'prop_2001', 'Stages', '', '1001:5', 0, 1, 0);
@@ -77,9 +79,12 @@ INSERT INTO equip_config VALUES ('E101', 101, 'Horse', 0, 'Red Hare', 'Orange', 
 -- Sprites of a quality colour at a quality (plus) level and break level.
 CREATE TABLE quality_map_config (ColorId INTEGER, QualityLevel INTEGER, BreakLevel INTEGER, Sprite TEXT, RGBA INTEGER, VIPQuality TEXT);
 INSERT INTO quality_map_config VALUES (0, 0, 0, 'frame_silver', 3233857791, 'vip_silver');
+INSERT INTO quality_map_config VALUES (1, 0, 0, 'frame_green', 16711935, 'vip_green');
+INSERT INTO quality_map_config VALUES (2, 0, 0, 'frame_blue', 65535, 'vip_blue');
 INSERT INTO quality_map_config VALUES (3, 0, 0, 'frame_violet', 2566979583, 'vip_violet');
 INSERT INTO quality_map_config VALUES (3, 1, 0, 'frame_violet_1', 2566979583, 'vip_violet');
 INSERT INTO quality_map_config VALUES (3, 1, 1, 'frame_violet_1b', 2566979583, 'vip_violet');
+INSERT INTO quality_map_config VALUES (4, 0, 0, 'frame_orange', 4288217343, 'vip_orange');
 
 CREATE TABLE pve_chapter_config (ID INTEGER PRIMARY KEY, SceneName TEXT, Diff INTEGER);
 INSERT INTO pve_chapter_config VALUES (1, 'Yellow Turbans', 0);
@@ -87,8 +92,8 @@ INSERT INTO pve_chapter_config VALUES (2, 'Hulao Pass', 1);
 
 CREATE TABLE pve_stage_config (ID INTEGER PRIMARY KEY, Name TEXT, StagePNG TEXT, ChapterID INTEGER, DiffType INTEGER, DropItems TEXT);
 INSERT INTO pve_stage_config VALUES (11, 'Village', 'stage_11', 1, 0, 'P1');
-INSERT INTO pve_stage_config VALUES (12, 'Camp', 'stage_12', 1, 0, 'P1|P2');
-INSERT INTO pve_stage_config VALUES (21, 'Gate', 'stage_21', 2, 1, 'P2');
+INSERT INTO pve_stage_config VALUES (12, 'Camp', 'stage_12', 1, 0, 'P1|s101');
+INSERT INTO pve_stage_config VALUES (21, 'Gate', 'stage_21', 2, 1, 's101');
 
 CREATE TABLE notify_config (ID INTEGER PRIMARY KEY, Hour INTEGER, Minute INTEGER, Text TEXT);
 INSERT INTO notify_config VALUES (1, 12, 0, 'Lunch: stamina is ready.');

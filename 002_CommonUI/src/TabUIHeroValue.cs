@@ -126,7 +126,8 @@ public class TabUIHeroValue : DisplayNode
 
     private int SoulCount()
     {
-        return mHero.soul == null || mHero.soul.itemView == null ? 0 : mHero.soul.itemView.num;
+        string soulID = SoulItemID();
+        return soulID == null || GameDataManager.Instance.itemData == null ? 0 : GameDataManager.Instance.itemData.GetItemNum(soulID);
     }
 
     /// <summary>

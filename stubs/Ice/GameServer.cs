@@ -341,8 +341,8 @@ namespace IceStub
             role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
             role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
             role.nextId = 4;
-            // Souls of a hero the role lacks (prop P4, Zhang Fei's), enough to summon him.
-            role.items.Add(new Item { id = "s1", templateId = "P4", num = 10 });
+            // Souls of a hero the role lacks (prop s102, Zhang Fei's), enough to summon him.
+            role.items.Add(new Item { id = "s1", templateId = "s102", num = 10 });
             // The first heroes stand in the middle row, centre first; the first buff item goes with them.
             int[] middle = { 4, 3, 5 };
             foreach (int tmp in FirstHeroes)

@@ -22,12 +22,12 @@ namespace Tests.CommonUI
             Assert.Null(BattleHpConfig.GetInstance().GetData(99));
 
             GameConfigManager configs = GameConfigManager.Instance;
-            Assert.Equal("P2", configs.propsConfig.GetPropsTemplateByPropValue("101").ItemID);
+            Assert.Equal("s101", configs.propsConfig.GetPropsTemplateByPropValue("101").ItemID);
             Assert.Equal(("frame_violet_1b", "frame_violet", "vip_violet"), (configs.qualityMapConfig.GetQualityPlusName(3, 1, 1), configs.qualityMapConfig.GetQualityPlusName(3, 2, 0), configs.qualityMapConfig.GetVIPQuality(com.GardeVan.Protocol.QualityColor.Violet)));
-            Assert.Equal(new[] { 12, 21 }, configs.pveConfig.GetBigStageByItemID("P2").ConvertAll(s => s.ID));
-            Assert.Equal(Constants.PvEDifficultyType.DIFF_ELITE, configs.pveConfig.GetBigStageByItemID("P2")[1].DiffType);
+            Assert.Equal(new[] { 12, 21 }, configs.pveConfig.GetBigStageByItemID("s101").ConvertAll(s => s.ID));
+            Assert.Equal(Constants.PvEDifficultyType.DIFF_ELITE, configs.pveConfig.GetBigStageByItemID("s101")[1].DiffType);
             Assert.Equal("Hulao Pass", configs.pveConfig.GetPvEChapter(2).SceneName);
-            Assert.Equal(new[] { 0, 1, 2, 3 }, configs.roleConfig.starupConfig.ConvertAll(s => s.Star));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, configs.roleConfig.starupConfig.ConvertAll(s => s.Star));
             Assert.Equal("Face my blade!", GameDataManager.Instance.getHeroVoiceLinesConfig(101).Lines);
 
             GameDataManager.Instance.serverTime = DateTime.Today.AddHours(13);

@@ -23,7 +23,7 @@ namespace Tests.CommonUI
             data.formationData = new FormationData();
             DropUtils.ParseDropItems(new[]
             {
-                Drop(ItemType.DefaultItemType, "P2"),
+                Drop(ItemType.DefaultItemType, "s101"),
                 Drop(ItemType.DefaultItemType, "P3"),
                 Drop(ItemType.EquipItemType, "E100"),
                 Drop(ItemType.FormationBuffItemType, "B1"),

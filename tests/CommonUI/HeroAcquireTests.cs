@@ -7,7 +7,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class HeroAcquireTests
     {
-        // Where to get Guan Yu's souls (P2), opened from the stats tab of the hero screen.
+        // Where to get Guan Yu's souls (s101), opened from the stats tab of the hero screen.
         static HeroInfoUI Open(string account)
         {
             HeroData hero;
@@ -36,6 +36,7 @@ namespace Tests.CommonUI
             HeroData hero;
             Open("get1", out hero);
             Assert.Equal("Guan Yu的武魂", BootEnv.Text("lbl_wuhunming"));
+            Assert.Equal("prop_p2", (DisplayStage.Find("img_tb8888") as UEImageBox)?.Layout.Image.Name);
             Assert.Equal("(0/" + hero.getNeedSoulNum() + ")", BootEnv.Text("lbl_shuliang"));
             UERoot gate = HeroEnv.Row("lbl_zhongguanming", "Gate");
             UERoot camp = HeroEnv.Row("lbl_zhongguanming", "Camp");

@@ -26,6 +26,7 @@ namespace Tests.CommonUI
             Assert.Equal("StateMsg.state_580", LangManager.GetMsg(LangMsgType.StateMsg, "state_580"));
             lang.Reload();
             Assert.Equal("The server is under maintenance", LangManager.GetMsg(LangMsgType.StateMsg, "state_580"));
+            Assert.Equal("Spend 60 ingots for 5 skill points?", LangManager.GetMsg(LangMsgType.hero, "hero_skill_7", 5, 60));
             Assert.Equal("Version: ", lang.GetMessage(LangMsgType.UIMsg, "version"));
         }
 

@@ -1,3 +1,5 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
 using Xunit;
 
 namespace Tests.CommonUI
@@ -28,6 +30,9 @@ namespace Tests.CommonUI
             Assert.Equal("500", BootEnv.Text("lbl_shengming"));
             string refused = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: star is at its top";
             Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shengxing"), refused));
+            // At the top star the soul window shows full stars for the need.
+            BootEnv.Run("click btn_huoqu\nframes 2");
+            Assert.Equal("(0/满星)", BootEnv.Text("lbl_shuliang"));
         }
 
         [Fact]
@@ -40,6 +45,14 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("lbl_pinzhi") == "Blue, 1 star");
             // The advance props the server answers with (2, then 4) leave the bag.
             Assert.Equal(4, GameDataManager.Instance.itemData.GetItemById("i1").itemView.num);
+            // Zhang Fei's page counts his souls in the bag; his seat's hero list shows Guan Yu in the
+            // blue frame.
+            BootEnv.Run("click btn_zhaohuan");
+            BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
+            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
+            Assert.Equal("10/20", BootEnv.Text("lbl_wuhun"));
+            BootEnv.Run("click btn_hushi0\nframes 2");
+            Assert.Equal("frame_blue", (DisplayStage.Find("img_kuang") as UEImageBox)?.Layout.Image.Name);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ local CommonConfig = {}
 -- The source group (GainWay of AcquireMedConfig) of a soul, by item id; a soul not listed comes
 -- from every source.
 CommonConfig.souOutputFilter = {
-    P2 = { { GainWay = "soul" } },
+    s101 = { { GainWay = "soul" } },
 }
 
 function CommonConfig:GetSouOutputFilter(itemID)
