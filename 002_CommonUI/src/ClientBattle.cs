@@ -119,7 +119,7 @@ namespace XSanguoClient.Battle
         }
 
         /// <summary>
-        /// Damage, healing, anger, tips and death of one unit.
+        /// Damage, healing, anger, the synced HP and MP, tips and death of one unit.
         /// </summary>
         private void UnitEvent(UnitMono mono, Event e)
         {
@@ -147,6 +147,14 @@ namespace XSanguoClient.Battle
             {
                 unit.MP = Mathf.Clamp(unit.MP + ((XSGModifyMPEvent)e).mp, 0, unit.MaxMP);
                 mono.namePanel.showAddMP(((XSGModifyMPEvent)e).mp);
+            }
+            else if (e is UnitFieldChangedEvent)
+            {
+                UnitFieldChangedEvent f = (UnitFieldChangedEvent)e;
+                unit.MaxHP = f.MaxHP;
+                unit.HP = f.HP;
+                unit.MaxMP = f.MaxMP;
+                unit.MP = f.MP;
             }
             else if (e is XSGFlyWordTipsEvent)
             {

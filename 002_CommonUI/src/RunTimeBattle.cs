@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using CommonAI.Zone;
+using CommonAI.Zone.Instance;
 using CommonAI.Zone.ZoneEditor;
 using GardeVanCommon.Client;
 using GardeVanCommon.Plugin;
@@ -66,6 +67,26 @@ namespace XSanguoClient.Battle
             }
             mOurRescue = new List<XSanguoUnitDimic>(ourRescue);
             mEnemyRescue = new List<XSanguoUnitDimic>(enemyRescue);
+            Scene.OnUnitDead += OnUnitDead;
+        }
+
+        /// <summary>
+        /// A fallen unit's side sends in its next rescue unit at once, before the scene counts
+        /// the sides left at the end of the tick.
+        /// </summary>
+        private void OnUnitDead(InstanceZone zone, InstanceUnit unit, InstanceUnit attacker)
+        {
+            XSanguoUnitDimic dead;
+            if (mDimics.TryGetValue(unit.ID, out dead))
+            {
+                List<XSanguoUnitDimic> rescue = dead.force == 0 ? mOurRescue : mEnemyRescue;
+                if (rescue.Count > 0)
+                {
+                    rescue[0].index = dead.index;
+                    Enter(rescue[0], true);
+                    rescue.RemoveAt(0);
+                }
+            }
         }
 
         public GardeVanScene Scene
@@ -110,8 +131,7 @@ namespace XSanguoClient.Battle
         }
 
         /// <summary>
-        /// One zone tick; its events are shown, the units' state is taken from the zone, and a
-        /// fallen unit's side sends in its next rescue unit.
+        /// One zone tick; its events are shown and the units' state is taken from the zone.
         /// </summary>
         public override void Update()
         {
@@ -123,22 +143,7 @@ namespace XSanguoClient.Battle
             List<Event> messages = Battle.Layer.Messages;
             for (; mNextMessage < messages.Count; mNextMessage++)
             {
-                Event e = messages[mNextMessage];
-                ProcessEvent(e);
-                if (e is UnitDeadEvent && !Scene.IsOver)
-                {
-                    XSanguoUnitDimic dead;
-                    if (mDimics.TryGetValue(((UnitDeadEvent)e).ObjectID, out dead))
-                    {
-                        List<XSanguoUnitDimic> rescue = dead.force == 0 ? mOurRescue : mEnemyRescue;
-                        if (rescue.Count > 0)
-                        {
-                            rescue[0].index = dead.index;
-                            Enter(rescue[0], true);
-                            rescue.RemoveAt(0);
-                        }
-                    }
-                }
+                ProcessEvent(messages[mNextMessage]);
             }
             foreach (UnitMono mono in Units.Values)
             {

@@ -44,6 +44,7 @@ namespace Tests.CommonUI
             Assert.True(our.animater.GetComponent<Animation>().IsPlaying("f_win"));
             Assert.True(enemy.animater.GetComponent<Animation>().IsPlaying("f_dead"));
             Assert.Equal("101", SettingData.Instance.GetStringKeyValue("Our_formate_4"));
+            int[] ourFields = { our.unit.HP, our.unit.MaxHP, our.unit.MP };
 
             foreach (string button in new[] { "btnReplayRuntime", "btnReplayValidate" })
             {
@@ -57,10 +58,13 @@ namespace Tests.CommonUI
                 Assert.True(replay.IsWin);
                 Assert.Equal(button == "btnReplayValidate", replay.IsValidate);
                 Assert.Equal(0, replay.Units.Values.Single(u => u.unit.Force == 1).unit.HP);
+                U3DZoneUnit ourReplayed = replay.Units.Values.Single(u => u.unit.Force == 0).unit;
+                Assert.Equal(ourFields, new[] { ourReplayed.HP, ourReplayed.MaxHP, ourReplayed.MP });
             }
         }
 
-        // Job 1: the sandbox screen shows the sandbox panel; leaving it ends the battle.
+        // Job 1: the sandbox screen shows the sandbox panel; our fallen line's rescue enters;
+        // leaving it ends the battle.
         [Fact]
         public void SandboxScreenShowsPanelAndEndsBattleOnLeaving()
         {
@@ -70,10 +74,12 @@ namespace Tests.CommonUI
             ScreenViewMgr.Instance.NavTo("StateRunTime");
             PlayerLoop.RunFrame();
             BattleEnv.Type("PanelRuntime/ourFormate0", "102");
+            BattleEnv.Type("PanelRuntime/ourRescue0", "103");
             BattleEnv.Type("PanelRuntime/enemyFormate0", "101");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             BattleEnv.RunBattle();
             Assert.False(Util.BattleMgr.clientBattle.IsWin);
+            Assert.Contains(Util.BattleMgr.clientBattle.Units.Values, u => u.unit.TemplateID == 103);
             ScreenViewMgr.Instance.NavTo("StateEmpty");
             PlayerLoop.RunFrame();
             Assert.Null(Util.BattleMgr.clientBattle);

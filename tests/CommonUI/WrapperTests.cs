@@ -177,7 +177,7 @@ end");
             Assert.Equal(800, unit.MaxHP);
             Assert.Equal(1.5f, unit.Z);
             world.Tick();
-            Assert.Equal(800, world.Of<CommonAI.Zone.UnitFieldChangedEvent>().Single().MaxHP);
+            Assert.Equal(800, world.Of<CommonAI.Zone.UnitFieldChangedEvent>().First().MaxHP);
         }
 
         // Job 3: overloads picked by argument count and by type, params arrays, delegates added

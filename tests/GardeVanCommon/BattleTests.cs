@@ -85,6 +85,20 @@ namespace Tests.GardeVanCommon
             Assert.True(battle.Layer.Messages.OfType<XSGValidateResultEvent>().Single().isWin);
         }
 
+        // Both sides falling in one tick is a draw: no force wins.
+        [Fact]
+        public void BothSidesFallingIsADraw()
+        {
+            var w = new World();
+            var a = w.Add(w.Unit(1, 100), 1, 2);
+            var b = w.Add(w.Unit(2, 100), 2, 4);
+            a.ReduceHP(100, b);
+            b.ReduceHP(100, a);
+            w.Tick();
+            Assert.Equal(byte.MaxValue, w.Of<XSGReportOverEvent>().Single().winForce);
+            Assert.False(w.Of<XSGValidateResultEvent>().Single().isWin);
+        }
+
         private static List<BattleRecordData.EventLog> Read(MemoryStream ms, out BattleRecordData head)
         {
             ms.Position = 0;
@@ -122,7 +136,7 @@ namespace Tests.GardeVanCommon
             Assert.True(rlogs.Zip(rlogs.Skip(1), (a, b) => a.PassTimeMS <= b.PassTimeMS).All(x => x));
 
             var vlogs = Read(vms, out head);
-            Assert.All(vlogs, l => Assert.True(l.EventData is ValidateEvent || l.EventData is AddUnitEvent || l.EventData is UnitDeadEvent));
+            Assert.All(vlogs, l => Assert.True(l.EventData is ValidateEvent || l.EventData is AddUnitEvent || l.EventData is UnitFieldChangedEvent || l.EventData is UnitDeadEvent));
             Assert.Contains(vlogs, l => l.EventData is XSGValidateHitHPEvent);
             Assert.IsType<XSGValidateResultEvent>(vlogs.Last().EventData);
         }

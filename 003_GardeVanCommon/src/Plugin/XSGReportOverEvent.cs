@@ -11,7 +11,7 @@ namespace GardeVanCommon.Plugin
     public class XSGReportOverEvent : ZoneEvent
     {
         /// <summary>
-        /// The force left standing.
+        /// The force left standing; byte.MaxValue for a draw.
         /// </summary>
         public byte winForce;
 

@@ -42,7 +42,8 @@ namespace GardeVanCommon.Zone
         protected override void onUpdate()
         {
             int forces = 0;
-            byte winForce = 0;
+            // No force left standing is a draw, won by none.
+            byte winForce = byte.MaxValue;
             bool any = false;
             foreach (InstanceUnit u in Units)
             {

@@ -196,7 +196,7 @@ namespace CommonAI.Zone.Instance
             queueEvent(e);
         }
 
-        /// <summary>One tick of UpdateIntervalMS: actions, objects, then events to the listener.</summary>
+        /// <summary>One tick of UpdateIntervalMS: actions, objects, changed unit fields, then events to the listener.</summary>
         public void Update()
         {
             if (!mInited)
@@ -215,6 +215,7 @@ namespace CommonAI.Zone.Instance
             {
                 if (mObjects.Contains(o) && !o.IsPaused) o.update(UpdateIntervalMS);
             }
+            foreach (InstanceUnit u in Units) u.syncChangedFields();
             onUpdate();
             FlushEvents();
         }

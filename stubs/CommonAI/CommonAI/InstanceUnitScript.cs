@@ -40,6 +40,7 @@ namespace CommonAI.Zone.Instance
         private readonly List<TriggerState> mTriggers = new List<TriggerState>();
         private readonly List<ClientStruct.ZoneEnvironmentVar> mVars = new List<ClientStruct.ZoneEnvironmentVar>();
         private InventoryItem[] mBag;
+        private UnitFieldChangedEvent mSynced;
 
         public IUnitProperties Properties { get { return info.Properties; } }
         public InstanceZone FormulaZone { get { return Parent; } }
@@ -210,6 +211,15 @@ namespace CommonAI.Zone.Instance
             UnitFieldChangedEvent e = new UnitFieldChangedEvent();
             GenSyncFields(e);
             queueEvent(e);
+        }
+
+        /// <summary>Tells the clients of the unit's HP and MP once a tick, when they changed.</summary>
+        internal void syncChangedFields()
+        {
+            if (mSynced != null && mSynced.HP == mHP && mSynced.MP == mMP && mSynced.MaxHP == mMaxHP && mSynced.MaxMP == mMaxMP) return;
+            mSynced = new UnitFieldChangedEvent();
+            GenSyncFields(mSynced);
+            queueEvent(mSynced);
         }
 
         public void GenSyncFields(UnitFieldChangedEvent e)
