@@ -77,6 +77,17 @@ namespace UnityEngine
         {
             Component c = (Component)MemberwiseClone();
             c.mGameObject = owner;
+            // The copy gets its own lists, as Unity's Instantiate gives it.
+            for (Type t = GetType(); t != null; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>) && f.GetValue(this) != null)
+                    {
+                        f.SetValue(c, Activator.CreateInstance(f.FieldType, f.GetValue(this)));
+                    }
+                }
+            }
             return c;
         }
     }

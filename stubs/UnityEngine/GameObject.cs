@@ -251,7 +251,7 @@ namespace UnityEngine
                     }
                     else if (ps.Length == 1 && (value == null || ps[0].ParameterType.IsInstanceOfType(value)))
                     {
-                        m.Invoke(target, new object[] { value });
+                        Call(m, target, new object[] { value });
                         return true;
                     }
                 }
@@ -262,10 +262,24 @@ namespace UnityEngine
             }
             if (bare != null)
             {
-                bare.Invoke(target, null);
+                Call(bare, target, null);
                 return true;
             }
             return false;
+        }
+
+        // Runs a script's method; an exception in it is logged and the frame goes on, as in Unity.
+        internal static object Call(MethodInfo m, object target, object[] args)
+        {
+            try
+            {
+                return m.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                Debug.LogException(e.InnerException);
+                return null;
+            }
         }
 
         // Finds an active object by name, or by a path such as "root/child".

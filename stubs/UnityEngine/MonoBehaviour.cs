@@ -148,7 +148,7 @@ namespace UnityEngine
                 System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (m != null)
                 {
-                    return m.Invoke(this, null);
+                    return GameObject.Call(m, this, null);
                 }
             }
             return null;
@@ -246,6 +246,7 @@ namespace UnityEngine
         internal string mMethodName;
         private object mWait;
         private float mWaitUntil;
+        private int mFrame = -1;
         internal bool mDone;
 
         internal Coroutine(IEnumerator routine)
@@ -256,12 +257,29 @@ namespace UnityEngine
         // Returns true when the coroutine has finished.
         internal bool Step()
         {
+            // One step a frame: a coroutine started or awaited this frame resumes in the next.
+            if (mFrame == Time.frameCount)
+            {
+                return mDone;
+            }
+            mFrame = Time.frameCount;
             if (mWait != null && !WaitOver())
             {
                 return false;
             }
             mWait = null;
-            if (!mRoutine.MoveNext())
+            bool more;
+            try
+            {
+                more = mRoutine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                // Unity logs the exception and ends the coroutine.
+                Debug.LogException(e);
+                more = false;
+            }
+            if (!more)
             {
                 mDone = true;
                 return true;

@@ -81,13 +81,17 @@ namespace Tests.CommonUI
             Assert.True(PanelRuntime.Get() == null);
         }
 
-        // The saved inputs fill the panel again; an unknown template is reported, not thrown.
+        // The saved inputs fill the panel again; an unknown template is reported, not thrown; a
+        // non-number throws in the click, which is logged and the sandbox still plays.
         [Fact]
         public void SandboxReportsUnknownTemplate()
         {
             StartBattle("999", "102", "btnPlayNormal");
             Assert.Null(Util.BattleMgr.clientBattle);
             Assert.Contains("999", PanelRuntime.Get().labError.text);
+            PanelRuntime.Get().ourFormate[4].value = "abc";
+            BattleEnv.Click("PanelRuntime/btnPlayNormal");
+            Assert.Null(Util.BattleMgr.clientBattle);
             PanelRuntime.Get().ourFormate[4].value = "101";
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             Assert.NotNull(Util.BattleMgr.clientRunTime);

@@ -87,8 +87,15 @@ namespace Tests.CommonUI
             hits.showHitHpNum(new Vector3(10, 0, 0), 120, "hit");
             GameObject hit = GameObject.Find("hit");
             Assert.Equal("120", hit.GetComponent<UILabel>().text);
-            PlayerLoop.RunFrames(40);
+            // A second hit has its own end: the first one going leaves it.
+            PlayerLoop.RunFrames(15);
+            hits.showHitHpNum(new Vector3(20, 0, 0), 80, "hit2");
+            GameObject hit2 = GameObject.Find("hit2");
+            PlayerLoop.RunFrames(25);
             Assert.True(hit == null);
+            Assert.True(hit2 != null);
+            PlayerLoop.RunFrames(15);
+            Assert.True(hit2 == null);
 
             MaskCamera mask = MaskCamera.Show();
             mask.Fresh(2);
