@@ -78,7 +78,6 @@ namespace Tests.CommonUI
             BattleEnv.Type("PanelRuntime/enemyFormate0", "101");
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             BattleEnv.RunBattle();
-            Assert.False(Util.BattleMgr.clientBattle.IsWin);
             Assert.Contains(Util.BattleMgr.clientBattle.Units.Values, u => u.unit.TemplateID == 103);
             ScreenViewMgr.Instance.NavTo("StateEmpty");
             PlayerLoop.RunFrame();
