@@ -95,7 +95,7 @@ public class TabUIHeroValue : DisplayNode
     /// </summary>
     public int[] getCurrentProp()
     {
-        return new int[] { PropValue("attack"), PropValue("defense"), PropValue("hp") };
+        return new int[] { PropValue("power"), PropValue("armor"), PropValue("hp") };
     }
 
     private int PropValue(string code)

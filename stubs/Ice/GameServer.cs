@@ -338,8 +338,8 @@ namespace IceStub
             Role role = new Role { id = account, pointTime = Now() };
             role.items.Add(new Item { id = "i1", templateId = "1001", num = 10 });
             role.items.Add(new Item { id = "i2", templateId = "2001", num = 3 });
-            role.items.Add(new Item { id = "i3", templateId = "3001", num = 1, iType = 2 });
-            role.items.Add(new Item { id = "i4", templateId = "3002", num = 1, iType = 2 });
+            role.items.Add(new Item { id = "i3", templateId = "E100", num = 1, iType = 2 });
+            role.items.Add(new Item { id = "i4", templateId = "E101", num = 1, iType = 2 });
             role.nextId = 4;
             // Souls of a hero the role lacks (prop s102, Zhang Fei's), enough to summon him.
             role.items.Add(new Item { id = "s1", templateId = "s102", num = 10 });
@@ -624,9 +624,9 @@ namespace IceStub
                     }
                     Take(role, item, count);
                     PushItem(role, item);
-                    // A use drops five of prop 1001 a chest and one equip 3001, as new stacks.
+                    // A use drops five of prop 1001 a chest and one equip E100, as new stacks.
                     Item reward = new Item { id = "i" + (++role.nextId), templateId = "1001", num = count * 5 };
-                    Item equip = new Item { id = "i" + (++role.nextId), templateId = "3001", num = 1, iType = 2 };
+                    Item equip = new Item { id = "i" + (++role.nextId), templateId = "E100", num = 1, iType = 2 };
                     role.items.Add(reward);
                     role.items.Add(equip);
                     o.WriteSize(2);
@@ -788,7 +788,7 @@ namespace IceStub
             o.WriteFloat(1.0f);
             o.WriteByte((byte)(h.qColor * 10));
             o.WriteSize(3);
-            foreach (var p in new[] { ("hp", hp, 1.5f), ("attack", attack, 1.2f), ("defense", defense, 1.0f) })
+            foreach (var p in new[] { ("hp", hp, 1.5f), ("power", attack, 1.2f), ("armor", defense, 1.0f) })
             {
                 o.WriteString(p.Item1);
                 o.WriteInt(p.Item2);

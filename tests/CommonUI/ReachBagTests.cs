@@ -25,7 +25,7 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "Opened Bronze Chest x1");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             Assert.Equal("Equips 3", BootEnv.Text("lbl_zhuangbei"));
-            Assert.Equal("3001", GameDataManager.Instance.equipData.items[2].equipView.templateId);
+            Assert.Equal("E100", GameDataManager.Instance.equipData.items[2].equipView.templateId);
             Assert.Equal("Owned 2", BootEnv.Text("lbl_shuliang"));
         }
 

@@ -60,7 +60,7 @@ namespace Tests.CommonUI
         {
             HeroData hero = OpenHeroScreen();
             BootEnv.Run("click cav_equip0");
-            BootEnv.Until(() => BootEnv.Text("lbl_equip0") == "3001");
+            BootEnv.Until(() => BootEnv.Text("lbl_equip0") == "Green Dragon Blade");
             Assert.Equal(new[] { "i3" }, hero.heroView.equips);
             BootEnv.Run("click cav_equip0");
             BootEnv.Until(() => hero.heroView.equips.Length == 0);
