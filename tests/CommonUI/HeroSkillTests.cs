@@ -1,5 +1,6 @@
 using System.Linq;
 using CommonUI.Editor.UI;
+using CommonUI.Gemo;
 using CommonUI.Node;
 using com.GardeVan.Protocol;
 using Xunit;
@@ -128,6 +129,10 @@ namespace Tests.CommonUI
             GameDataManager.Instance.roleData.roleView.completedGuides = null;
             ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
             Assert.True(UETutoialSystem.GetInstance().IsRunning);
+            // Its step frames the first level-up button, and tapping it completes the guide.
+            Assert.Equal(DisplayStage.Find("btn_shengji").LocalToGlobal(new Point2D(0, 0)).x, UETutoialSystem.GetInstance().RenderLayer.HotArea.LocalToGlobal(new Point2D(0, 0)).x, 1);
+            Assert.True(DisplayStage.Click(UETutoialRenderLayer.HOT_AREA_NAME));
+            Assert.False(GuideUtil.need_guide("GUIDE_INDEX_HERO_SKILL"));
         }
 
         // Slip: the one-argument constructor left ParentUI null, and the exception swallowed in

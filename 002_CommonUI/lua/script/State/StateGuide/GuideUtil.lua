@@ -21,9 +21,11 @@ function GuideUtil.btn_close(root, compmentRoot, force)
     GuideUtil.draw(root, compmentRoot, { { "btn_close", "tip", 0, 4, 0, 0, "" } }, force, nil, false)
 end
 
--- The skill tab's guide (GUIDE_INDEX_HERO_SKILL): one step on the skill level-up button.
+-- The skill tab's guide (GUIDE_INDEX_HERO_SKILL, 11): one step on the first skill's level-up
+-- button, given as its rectangle in root coordinates, since the tab's rows are not yet in root
+-- when the tab starts the guide. Ending the step records the guide.
 function GuideUtil.pve_guide_hero_add_skill(root, compmentRoot)
-    GuideUtil.draw(root, compmentRoot, { { "btn_shengji", "tip", 0, 4, 0, 0, "" } }, true)
+    GuideUtil.drawByMainUI(root, compmentRoot, { { "tip", 0, 4, 860, 335, 160, 50, "" } }, true, "11", nil)
 end
 
 return GuideUtil
