@@ -65,10 +65,15 @@ public class GameSession
     }
 
     /// <summary>
-    /// Sends the request when connected, keeps it while connecting, and fails it otherwise.
+    /// Sends the request when connected and keeps it while connecting. A dropped session connects
+    /// again with its uid and token, and the request waits for it; with none, it fails.
     /// </summary>
     public void queueAsyncTask(AsyncTask task)
     {
+        if (state == State.Disconnected && server != null && !string.IsNullOrEmpty(token))
+        {
+            connect();
+        }
         if (state == State.Connecting)
         {
             waiting.Add(task);

@@ -27,6 +27,11 @@ namespace Tests.CommonUI
             Assert.Equal("opening.mp4", movie.Path);
             Assert.Contains("GUI label \"FPS:", BootEnv.Run("click Debug\nframes 2\nclick 断开连接\nframes 2\ntree"));
             Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
+            // The next request connects again and is answered.
+            bool answered = false;
+            HeroSession.getHeroSkillView(v => answered = true);
+            BootEnv.Until(() => answered);
+            Assert.Equal(GameSession.State.Connected, GameSession.Instance.state);
         }
 
         // Issue 11, job 2: Guan Yu alone against two fills his rage, and his ultimate opens the
