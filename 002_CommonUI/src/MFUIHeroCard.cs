@@ -103,14 +103,6 @@ public class MFUIHeroCard : DisplayNode
             }
         };
 
-        UILayout btn_normal = new UILayout(UILayoutStyle.Style.Fill);
-        UILayout btn_press = new UILayout(UILayoutStyle.Style.Fill);
-
-        // The 3D button art follows the quality colour at build time; Update does not refresh it.
-        btn_normal.SetImage(GetBtnImage((QualityColor)this.mHero.heroView.qColor)[0], UILayoutStyle.Style.Fill, 8, null);
-        btn_press.SetImage(GetBtnImage((QualityColor)this.mHero.heroView.qColor)[1], UILayoutStyle.Style.Fill, 8, null);
-        btn_3d.SetButtonLayout(btn_normal, btn_press, null, null);
-
 
         this.UpdateUI();
     }
@@ -271,6 +263,13 @@ public class MFUIHeroCard : DisplayNode
         UEImageBox img_waikuang = mRoot.GetUI("img_waikuang") as UEImageBox;
         Image qualityBg = this.GetQualityImage((QualityColor)mHero.heroView.qColor);
         img_waikuang.Layout.SetImage(qualityBg, UILayoutStyle.Style.Scale9Grid, 36, null);
+        UILayout btn_normal = new UILayout(UILayoutStyle.Style.Fill);
+        UILayout btn_press = new UILayout(UILayoutStyle.Style.Fill);
+
+        // The 3D button art follows the quality colour on each update, as the frame does.
+        btn_normal.SetImage(GetBtnImage((QualityColor)this.mHero.heroView.qColor)[0], UILayoutStyle.Style.Fill, 8, null);
+        btn_press.SetImage(GetBtnImage((QualityColor)this.mHero.heroView.qColor)[1], UILayoutStyle.Style.Fill, 8, null);
+        btn_3d.SetButtonLayout(btn_normal, btn_press, null, null);
         //设定觉醒
         if ((int)mHero.heroView.awakenState == 2)
         {

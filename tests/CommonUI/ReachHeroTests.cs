@@ -45,6 +45,8 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("lbl_pinzhi") == "Blue, 1 star");
             // The advance props the server answers with (2, then 4) leave the bag.
             Assert.Equal(4, GameDataManager.Instance.itemData.GetItemById("i1").itemView.num);
+            // The card's 3D button follows the colour too.
+            Assert.Contains("btn_3d \"3D\" <ui_common_3db1>", BootEnv.Run("tree"));
             // Zhang Fei's page counts his souls in the bag; his seat's hero list shows Guan Yu in the
             // blue frame.
             BootEnv.Run("click btn_zhaohuan");

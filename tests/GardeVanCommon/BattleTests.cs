@@ -33,7 +33,7 @@ namespace Tests.GardeVanCommon
             passive.Attack.BuffIDs.Add(900);
             w.Buff(900, BT.ePOWER, 1, lifeMS: 0);
             var owner = w.Add(w.Unit(1, 100, p => { p.rebirthTimes = 1; p.rebirthTimeMS = 60; }, 20), 1, 2);
-            var enemy = w.Add(w.Unit(2, 100, p => p.PhysicsAttack = 500), 2, 4);
+            var enemy = w.Add(w.Unit(2, 100, p => p.PhysicsAttack = 100), 2, 4);
             w.Add(w.Unit(3, 100), 2, 6);
             owner.GetVirtual().AddSceneListener(type, 20, 1);
 

@@ -314,12 +314,12 @@ namespace GardeVanCommon.Plugin
                 return 0;
             }
 
-            // With a fatal-hit handler attached, an overkill blow is not applied here. Its damage
-            // is written into source.Attack.Attack, the handler decides the outcome, and 0 is
-            // returned. A hit exactly equal to CurrentHP is not treated as fatal.
+            // With a fatal-hit handler attached, a lethal blow (one of CurrentHP or more) is not
+            // applied here. Its damage is written into source.Attack.Attack, the handler decides
+            // the outcome, and 0 is returned.
             if (OnFatalDeadHit != null)
             {
-                if (finalDamage > mUnit.CurrentHP)
+                if (finalDamage >= mUnit.CurrentHP)
                 {
                     source.Attack.Attack = finalDamage;
                     OnFatalDeadHit(attacker, source);
