@@ -35,7 +35,7 @@ INSERT INTO skill_config VALUES (2002, 'Wind', 'skill_2002');
 CREATE TABLE skill_levelup_config (Level INTEGER, SkillIndex INTEGER, HeroLv INTEGER);
 INSERT INTO skill_levelup_config VALUES (1, 0, 1);
 INSERT INTO skill_levelup_config VALUES (1, 1, 10);
-INSERT INTO skill_levelup_config VALUES (2, 0, 5);
+INSERT INTO skill_levelup_config VALUES (2, 0, 1);
 INSERT INTO skill_levelup_config VALUES (2, 1, 20);
 
 CREATE TABLE yuanfen_buff_config (UniID INTEGER PRIMARY KEY, YuanfenID INTEGER, Type TEXT, Class1 TEXT, Next INTEGER);

@@ -134,8 +134,9 @@ namespace XSanguoClient.Battle
                 }
                 mono.namePanel.showHurt(hit.Damage, hit.Critical);
             }
-            else if (e is XSGValidateHitHPEvent)
+            else if (e is XSGValidateHitHPEvent && IsValidate)
             {
+                // A validation log has only these; a battle played here has a UnitHitEvent too.
                 unit.HP = Mathf.Clamp(unit.HP - ((XSGValidateHitHPEvent)e).damage, 0, unit.MaxHP);
                 mono.namePanel.showHurt(((XSGValidateHitHPEvent)e).damage, false);
             }

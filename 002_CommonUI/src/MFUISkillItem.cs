@@ -20,6 +20,7 @@ public class MFUISkillItem : DisplayNode
     private UELabel mLblLocked;
     private UETextButton mBtnLevelUp;
     private SkillConfig mSkill;
+    private int mIndex;
 
     public MFUISkillItem(TabUISkillPro tab, bool isAtlas) : base("MFUISkillItem")
     {
@@ -92,6 +93,7 @@ public class MFUISkillItem : DisplayNode
     public void SetSkill(SkillConfig skill, int index)
     {
         mSkill = skill;
+        mIndex = index;
         Name = "skill_" + skill.ID;
         mLblName.Text = skill.Name;
         CommonUI.Display.Image icon = LoaderUtils.LoadImage("/icons/skill/icon/", skill.Icon);
@@ -131,7 +133,9 @@ public class MFUISkillItem : DisplayNode
     public void LevelUp()
     {
         HeroData hero = mTab.CurrHero;
-        if (!hero.IsSkillOpen(mSkill.ID))
+        // The next level must be open at the hero's level too, or the skill would close again.
+        SkillLevelUpConfigItem next = GameConfigManager.Instance.skillConfig.GetSkillLevelUpConfig(Level + 1, mIndex);
+        if (!hero.IsSkillOpen(mSkill.ID) || next == null || hero.heroView.level < next.HeroLv)
         {
             Tip.Toast(LangManager.GetMsg(LangMsgType.ErrorMsg, "hero_skill_1"));
             return;

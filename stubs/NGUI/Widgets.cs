@@ -145,7 +145,12 @@ public static class Localization
     // Tables by language, then key.
     public static Dictionary<string, Dictionary<string, string>> tables = new Dictionary<string, Dictionary<string, string>>();
 
-    public static string language = "Chinese";
+    // The chosen language is kept in PlayerPrefs ("Language"), so the next start selects it again.
+    public static string language
+    {
+        get { return PlayerPrefs.GetString("Language", "Chinese"); }
+        set { PlayerPrefs.SetString("Language", value); }
+    }
 
     public static string[] knownLanguages
     {

@@ -32,12 +32,16 @@ namespace Tests.CommonUI
             Assert.NotNull(PanelRuntimeControl.Get());
             PlayerLoop.RunFrame();
             Assert.Equal(2, battle.Units.Count);
+            // The first blow on our unit shows one number.
+            UnitMono our = battle.Units.Values.Single(u => u.unit.Force == 0);
+            System.Func<int> numbers = () => our.namePanel.GetComponentsInChildren<UILabel>(true).Count(l => l.text.StartsWith("-"));
+            Assert.True(PlayerLoop.RunUntil(() => numbers() > 0, 30f));
+            Assert.Equal(1, numbers());
             BattleEnv.RunBattle();
             Assert.True(battle.IsWin);
             Assert.True(battle.Scene.IsOver);
             UnitMono enemy = battle.Units.Values.Single(u => u.unit.Force == 1);
             Assert.True(enemy.unit.IsDead);
-            UnitMono our = battle.Units.Values.Single(u => u.unit.Force == 0);
             Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
             Assert.Equal(0f, enemy.namePanel.sldHP.value);
             Assert.Equal(our.XUnitDimic.HPPercent, our.namePanel.sldHP.value);

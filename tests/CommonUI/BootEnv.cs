@@ -50,7 +50,6 @@ namespace Tests.CommonUI
             MFUISclAnnounce.Instance = null;
             LoginHttpAgent.LoginUrl = null;
             Localization.tables.Clear();
-            Localization.language = "Chinese";
             AssetsVersionChecker.lastCheckTime = 0;
             XSanguoLuaEngine.ScriptRoot = LuaEngine.ShippedRoot;
             // 003's data root of the test process (its plug-in data is set up once a process), which

@@ -61,6 +61,10 @@ namespace Tests.CommonUI
             Assert.Equal("9", BootEnv.Text("lbl_jjdszhi"));
             Assert.Equal(80, GameDataManager.Instance.roleData.roleView.yuanbao);
             Assert.Equal(9, SessionEnv.Call<HeroSkillPointView>(k => HeroSession.getHeroSkillView(v => k(v))).skillPoint);
+            // Level 3 has no level-up row, so it stays shut and the skill stays open.
+            HeroEnv.Click("btn_shengji");
+            Assert.Equal("技能未开启", Toast());
+            Assert.False(Row(1002).GetUI("lbl_weikaiqi").Visible);
         }
 
         // Job 3: buying points asks through HeroSkillConfirmUI, then buyHeroSkillPoint; the new

@@ -51,14 +51,15 @@ namespace Tests.CommonUI
             Assert.False(TransparentBlack.Instance.gameObject.activeSelf);
         }
 
-        // Issue 12, job 2: the scene's language popup lists the known languages and switches.
+        // Issue 12, job 2: the scene's language popup lists the known languages and switches; the
+        // choice is saved.
         [Fact]
         public void LanguagePopupSwitchesTheLanguage()
         {
             BootEnv.Start();
             string tree = BootEnv.Run("frames 2\ntype language English\ntree");
             Assert.Contains("UI Root/language: <English> Chinese,English", tree);
-            Assert.Equal("English", Localization.language);
+            Assert.Equal("English", PlayerPrefs.GetString("Language"));
         }
 
         // Issue 12, job 1: the main city's switches turn music and sound off, saved in the settings.
