@@ -76,6 +76,9 @@ namespace IceStub
             public int chapter, star, challenges = StageChallenges;
         }
 
+        // The souls a star-up takes, by the current star (star_up_config's StarUp).
+        static readonly int[] StarSouls = { 10, 20, 50, 100, 200, 0 };
+
         // A PvE stage's challenges a day.
         const int StageChallenges = 3;
 
@@ -343,6 +346,8 @@ namespace IceStub
             role.nextId = 4;
             // Souls of a hero the role lacks (prop s102, Zhang Fei's), enough to summon him.
             role.items.Add(new Item { id = "s1", templateId = "s102", num = 10 });
+            // Souls of Guan Yu (prop s101), enough to raise him from star 1 to 5.
+            role.items.Add(new Item { id = "s2", templateId = "s101", num = 370 });
             // The first heroes stand in the middle row, centre first; the first buff item goes with them.
             int[] middle = { 4, 3, 5 };
             foreach (int tmp in FirstHeroes)
@@ -504,7 +509,15 @@ namespace IceStub
                     {
                         throw new Refusal(4, "star is at its top");
                     }
+                    // The star's souls, as star_up_config counts them by the current star.
+                    item = role.items.FirstOrDefault(x => x.templateId == "s" + h.templateId);
+                    if (item == null || item.num < StarSouls[h.star])
+                    {
+                        throw new Refusal(4, "not enough souls for star " + (h.star + 1));
+                    }
                     Pay(role, h.star * 100, 0);
+                    Take(role, item, StarSouls[h.star]);
+                    PushItem(role, item);
                     h.star++;
                     return 0;
                 case "heroColorUp":

@@ -23,6 +23,8 @@ namespace Tests.CommonUI
             Assert.Equal("Equips 2", BootEnv.Text("lbl_zhuangbei"));
             BootEnv.Run("click item_i2\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "Opened Bronze Chest x1");
+            // The drop is the fifth prop, on the next page.
+            BootEnv.Run("click btn_gengduo");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             Assert.Equal("Equips 3", BootEnv.Text("lbl_zhuangbei"));
             Assert.Equal("E100", GameDataManager.Instance.equipData.items[2].equipView.templateId);

@@ -21,11 +21,18 @@ namespace Tests.CommonUI
         public void StarUpRaisesTheStarUntilTheServerRefuses()
         {
             HeroData hero = OpenHeroScreen();
+            Assert.Equal("370/20", BootEnv.Text("lbl_wuhun"));
             for (int star = 2; star <= 5; star++)
             {
                 BootEnv.Run("click btn_shengxing");
                 BootEnv.Until(() => hero.heroView.star == star);
+                if (star == 2)
+                {
+                    // The server takes the star's souls and pushes the stack's new count.
+                    Assert.Equal("350/50", BootEnv.Text("lbl_wuhun"));
+                }
             }
+            Assert.Equal("0/0", BootEnv.Text("lbl_wuhun"));
             Assert.Equal("Silver, 5 star", BootEnv.Text("lbl_pinzhi"));
             Assert.Equal("500", BootEnv.Text("lbl_shengming"));
             string refused = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: star is at its top";
@@ -53,6 +60,9 @@ namespace Tests.CommonUI
             BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
             BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
             Assert.Equal("10/20", BootEnv.Text("lbl_wuhun"));
+            // Too few souls for his next star: the server refuses.
+            string few = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: not enough souls for star 2";
+            Assert.Contains(few, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shengxing"), few));
             BootEnv.Run("click btn_hushi0\nframes 2");
             Assert.Equal("frame_blue", (DisplayStage.Find("img_kuang") as UEImageBox)?.Layout.Image.Name);
         }

@@ -16,16 +16,15 @@ namespace Tests.CommonUI
         public void TheBagPagesItsPropsWithAMoreButton()
         {
             BootEnv.MainCity();
-            BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\nclick btn_shiyong");
-            BootEnv.Until(() => BootEnv.Text("item_i6") != null);
+            BootEnv.Run("click btn_beibao\nframes 2");
             Assert.Null(BootEnv.Text("btn_gengduo"));
-            BootEnv.Run("click btn_shiyong");
+            BootEnv.Run("click item_i2\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("btn_gengduo") == "More");
             Assert.Equal(5, GameDataManager.Instance.itemData.items.Count);
-            Assert.Null(BootEnv.Text("item_i8"));
+            Assert.Null(BootEnv.Text("item_i6"));
             BootEnv.Run("click btn_gengduo");
             UEScrollPan list = (UEScrollPan)DisplayStage.Find("scl_liebiao");
-            Assert.Equal("item_i1,item_i2,item_i6,item_i8,item_s1", string.Join(",", list.GetmContainer().GetChildren().Select(n => n.Name).OrderBy(n => n)));
+            Assert.Equal("item_i1,item_i2,item_i6,item_s1,item_s2", string.Join(",", list.GetmContainer().GetChildren().Select(n => n.Name).OrderBy(n => n)));
         }
 
         // Job 5: the picked prop's description is a numbered dotted line, 20 characters a row.
