@@ -33,6 +33,7 @@ namespace Tests.CommonUI
             gs.Start(0);
             gs.Stop();
             GameSession.Instance.disconnect();
+            GameSession.Instance.server = null;
             Assert.Equal("Ice::ConnectionNotEstablishedException",
                 SessionEnv.Call<Ice.Exception>(k => ItemSession.sale("i1", 1, () => { }, ex => k(ex))).ice_name());
 
