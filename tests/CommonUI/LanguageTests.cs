@@ -27,6 +27,8 @@ namespace Tests.CommonUI
             lang.Reload();
             Assert.Equal("The server is under maintenance", LangManager.GetMsg(LangMsgType.StateMsg, "state_580"));
             Assert.Equal("Spend 60 ingots for 5 skill points?", LangManager.GetMsg(LangMsgType.hero, "hero_skill_7", 5, 60));
+            // The hero card reads the countries in its flags' order (Shu first), in each language.
+            Assert.Equal("Shu,Wei,Wu,Qun", LangManager.GetMsg(LangMsgType.Unit, "equip_country"));
             Assert.Equal("Version: ", lang.GetMessage(LangMsgType.UIMsg, "version"));
         }
 
