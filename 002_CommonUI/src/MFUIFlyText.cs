@@ -54,7 +54,7 @@ public class MFUIFlyText : UECanvas
         mLblMsg.SetFontSize(fontSize);
         mLblMsg.Text = mMsg;
 
-        float[] size = MFUIExt.StringWidth(mMsg, 22, FontStyle.Normal);
+        float[] size = MFUIExt.StringWidth(mMsg, fontSize, FontStyle.Normal);
         mLblMsg.setSize(size[0] + 10, size[1] + 5);
 
         // A color of 0 means the label keeps its default color.

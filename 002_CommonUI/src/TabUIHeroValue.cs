@@ -156,6 +156,16 @@ public class TabUIHeroValue : DisplayNode
                 {
                     p.value = p.value * (star + 1) / star;
                 }
+                // The fight value grows with them, in the hero and in the line-ups that hold him.
+                int combat = mHero.heroView.compositeCombat;
+                mHero.heroView.compositeCombat = combat * (star + 1) / star;
+                foreach (Formation f in GameDataManager.Instance.formationData.FormationList)
+                {
+                    if (f.GetFormationHeroList().Contains(mHero))
+                    {
+                        f.CompositeCombat += mHero.heroView.compositeCombat - combat;
+                    }
+                }
             }
             GameDataManager.Instance.roleData.HeroChanged(mHero);
             if (!IsDispose)

@@ -24,6 +24,8 @@ namespace IceStub
         // Skill ids a summoned hero of a template starts with, at level 1; other templates get
         // template * 10 + 1.
         public Dictionary<int, int[]> HeroSkills = new Dictionary<int, int[]>();
+        // Hero names by template; other templates are named Hero<template>.
+        public Dictionary<int, string> HeroNames = new Dictionary<int, string>();
         // The hero templates a new role starts with.
         public List<int> FirstHeroes = new List<int>();
 
@@ -782,12 +784,12 @@ namespace IceStub
         }
 
         // HeroView, in the field order of the protocol view.
-        static void WriteHero(Role role, Hero h, Encoder o)
+        void WriteHero(Role role, Hero h, Encoder o)
         {
             int hp = 100 * h.level * h.star, attack = 20 * h.level * h.star, defense = 10 * h.level * h.star;
             o.WriteString(h.id);
             o.WriteInt(h.templateId);
-            o.WriteString("Hero" + h.templateId);
+            o.WriteString(HeroNames.TryGetValue(h.templateId, out string name) ? name : "Hero" + h.templateId);
             o.WriteInt(hp + attack + defense);
             o.WriteShort(h.level);
             o.WriteByte(h.star);

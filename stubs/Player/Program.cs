@@ -49,9 +49,15 @@ namespace Player
             PlayerLoop.Reset();
             Application.dataPath = dataPath ?? Path.Combine(AppContext.BaseDirectory, "data");
             GameServer = new IceStub.GameServer();
-            // A new role starts with Guan Yu, his skills as the hero table lists them.
+            // A new role starts with Guan Yu. Heroes have their names and skills as the hero table
+            // lists them.
             GameServer.FirstHeroes.Add(101);
             GameServer.HeroSkills[101] = new int[] { 1001, 1002, 1003 };
+            GameServer.HeroSkills[102] = new int[] { 1001, 1005 };
+            GameServer.HeroSkills[103] = new int[] { 2001, 2002 };
+            GameServer.HeroNames[101] = "Guan Yu";
+            GameServer.HeroNames[102] = "Zhang Fei";
+            GameServer.HeroNames[103] = "Zhuge Liang";
             GameServer.Start(0);
             string accounts = Application.dataPath + "/accounts.json";
             LoginServer = new LoginServer.LoginServer(File.Exists(accounts) ? accounts : null, GameServer.Port);

@@ -35,6 +35,9 @@ namespace Tests.CommonUI
             Assert.Equal("0/0", BootEnv.Text("lbl_wuhun"));
             Assert.Equal("Silver, 5 star", BootEnv.Text("lbl_pinzhi"));
             Assert.Equal("500", BootEnv.Text("lbl_shengming"));
+            // The fight value grows with the star, in the hero and in the line-up's total.
+            Assert.Equal(650, hero.heroView.compositeCombat);
+            Assert.Equal(650, GameDataManager.Instance.formationData.GetDefaultFormation().CompositeCombat);
             string refused = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: star is at its top";
             Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shengxing"), refused));
             // At the top star the soul window shows full stars for the need.
@@ -58,7 +61,11 @@ namespace Tests.CommonUI
             // blue frame.
             BootEnv.Run("click btn_zhaohuan");
             BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
-            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
+            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2");
+            // His skills are the hero table's, so his Roar starts open at level 1, under his name.
+            Assert.Equal("Lv.1", (DisplayStage.Find("skill_1005").FindChildByName("lbl_dengji") as UELabel).Text);
+            Assert.Equal("Zhang Fei", BootEnv.Text("lbl_wujiangmingzi"));
+            BootEnv.Run("click btn_shuxing\nframes 2");
             Assert.Equal("10/20", BootEnv.Text("lbl_wuhun"));
             // Too few souls for his next star: the server refuses.
             string few = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: not enough souls for star 2";

@@ -1,3 +1,4 @@
+using CommonUI.Editor.UI;
 using CommonUI.Node;
 using MFUI;
 using Xunit;
@@ -50,6 +51,9 @@ namespace Tests.CommonUI
             string tree = null;
             BootEnv.Until(() => (tree = BootEnv.Run("tree")).Contains("MFUIFlyText"));
             Assert.Contains("UELabel  \"生命+100\"", tree);
+            // The bubble's label is as wide as its text at the bubble's font size.
+            UELabel label = (UELabel)DisplayNode.GetReferenceList().Find(n => n is MFUIFlyText && !n.IsDispose).GetChildAt(0);
+            Assert.Equal(label.Text.StringWidth(26)[0] + 10, label.Width);
             BootEnv.Until(() => BootEnv.Run("tree").Contains("img_zhe [hidden]"));
             Assert.Equal(2, DisplayStage.Find("cav_xingxing").GetChildAt(0).GetChildAt(0).NumChildren);
         }
