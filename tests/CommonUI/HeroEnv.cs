@@ -46,6 +46,7 @@ namespace Tests.CommonUI
             role.roleView = new RoleView { id = account, name = account, vip = 0, yuanbao = 100, completedGuides = new int[] { 11 } };
             GameDataManager.Instance.roleData = role;
             GameDataManager.Instance.pveData = new PvEData();
+            GameDataManager.Instance.formationData = new FormationData();
             HeroView view = SessionEnv.Call<HeroView>(k => HeroSession.SummonHero(101, v => k(v)));
             return role.AddHero(view);
         }
