@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: Animation, which holds its clips by name and plays, queues and
-// cross-fades them by state. A clip plays for its length (scaled by the state's speed); fades are
-// instant. Time is read from the player loop's clock whenever the component is asked.
+// cross-fades them by state. A clip plays for its length at its state's speed, as that speed
+// changes (0 holds it where it is); fades are instant. Time is read from the player loop's clock whenever the component is asked.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -15,11 +15,23 @@ namespace UnityEngine
 
     public class AnimationState
     {
+        internal Animation owner;
+        private float mSpeed = 1f;
+
         public string name { get; set; }
 
         public AnimationClip clip { get; internal set; }
 
-        public float speed { get; set; } = 1f;
+        // The time played so far counts at the old speed.
+        public float speed
+        {
+            get { return mSpeed; }
+            set
+            {
+                owner.Advance();
+                mSpeed = value;
+            }
+        }
 
         public WrapMode wrapMode { get; set; }
 
@@ -31,7 +43,9 @@ namespace UnityEngine
         private List<AnimationState> mStates = new List<AnimationState>();
         private List<AnimationState> mQueue = new List<AnimationState>();
         private AnimationState mCurrent;
-        private float mStartTime;
+        // The seconds of the current clip played at its speeds, counted up to the clock at mLast.
+        private float mPlayed;
+        private float mLast;
 
         public AnimationClip clip { get; set; }
 
@@ -39,6 +53,7 @@ namespace UnityEngine
         {
             mStates.RemoveAll(s => s.name == newName);
             AnimationState s = new AnimationState();
+            s.owner = this;
             s.name = newName;
             s.clip = newClip;
             s.wrapMode = newClip.wrapMode;
@@ -177,25 +192,24 @@ namespace UnityEngine
         private void Start(AnimationState s, float at)
         {
             mCurrent = s;
-            mStartTime = at;
+            mPlayed = (Time.time - at) * Mathf.Abs(s.speed);
+            mLast = Time.time;
         }
 
         // Moves through the finished clips and starts the queued ones where the last one ended.
-        private void Advance()
+        internal void Advance()
         {
             while (mCurrent != null)
             {
                 WrapMode wm = mCurrent.wrapMode;
                 float speed = Mathf.Abs(mCurrent.speed);
-                if (wm == WrapMode.Loop || wm == WrapMode.PingPong || wm == WrapMode.ClampForever || speed == 0)
+                mPlayed += (Time.time - mLast) * speed;
+                mLast = Time.time;
+                if (wm == WrapMode.Loop || wm == WrapMode.PingPong || wm == WrapMode.ClampForever || speed == 0 || mPlayed <= mCurrent.length)
                 {
                     return;
                 }
-                float end = mStartTime + mCurrent.length / speed;
-                if (Time.time <= end)
-                {
-                    return;
-                }
+                float end = Time.time - (mPlayed - mCurrent.length) / speed;
                 mCurrent = null;
                 if (mQueue.Count > 0)
                 {

@@ -23,7 +23,7 @@ namespace Tests.CommonUI
             return mono.animater.GetComponent<Animation>();
         }
 
-        // Actions play queued and then idle; a feature freezes every other unit, a buff lock
+        // Actions play queued and then idle; a feature freezes every other unit's clip, a buff lock
         // outlasts a resume, and a dead unit fades out.
         [Fact]
         public void AnimaterQueuesActionsAndFreezesForFeatures()
@@ -38,10 +38,14 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrames(40);
             Assert.True(Anim(a).IsPlaying("f_idle"));
 
+            b.animater.PlayHurt();
             SignalSlot.ExcFeatureStart(1);
             Assert.All(Anim(b).Cast<AnimationState>(), s => Assert.Equal(0f, s.speed));
             Assert.All(Anim(a).Cast<AnimationState>(), s => Assert.Equal(1f, s.speed));
+            // The frozen unit's clip holds where it is and plays on after the feature.
+            PlayerLoop.RunFrames(90);
             SignalSlot.ExcFeatureOver();
+            Assert.True(Anim(b).IsPlaying("f_hurt"));
             Assert.Equal(1f, Anim(b)["f_idle"].speed);
             b.animater.buffLock(true);
             SignalSlot.ExcBattlePauseEvent(false, true);
