@@ -172,6 +172,11 @@ namespace CommonUI.Layout
             Style = style;
         }
 
+        public UILayout Clone()
+        {
+            return (UILayout)MemberwiseClone();
+        }
+
         public void SetImage(Image image, UILayoutStyle.Style style, int clipSize = 0, Rectangle2D region = null)
         {
             Image = image;

@@ -40,6 +40,8 @@ namespace CommonUI.UI
         {
             Position = (float[])Position.Clone();
             Rotate = (float[])Rotate.Clone();
+            // A copy gets its own layout, so its image is its own.
+            Layout = Layout == null ? null : Layout.Clone();
             mListeners = new List<UIPanXSlider>();
             base.CloneFields(source);
         }

@@ -43,6 +43,10 @@ namespace Tests.CommonUI
             Assert.Equal(new[] { "精英", "Hulao Pass", "(5/5)" }, new[] { Label(gate, "lbl_nandu"), Label(gate, "lbl_tujing"), Label(gate, "lbl_cishu") });
             Assert.Equal(new[] { "普通", "未开启" }, new[] { Label(camp, "lbl_nandu"), Label(camp, "lbl_cishu") });
             Assert.True(gate.Y < camp.Y);
+            // The stage's picture goes into a copy of the frame; the frame keeps its own image.
+            UEImageBox frame = (UEImageBox)gate.GetUI("img_kuang");
+            Assert.Equal("stage_21", ((UEImageBox)frame.GetChildAt(0)).Layout.Image.Name);
+            Assert.NotEqual("stage_21", frame.Layout.Image?.Name);
             Assert.Equal("Duel for soul coins", Label(HeroEnv.Row("lb_rwname", "Arena"), "lbl_rwms"));
             Assert.NotNull(HeroEnv.Row("lb_rwname", "Merchant"));
             Assert.Null(HeroEnv.Row("lb_rwname", "Mall"));
