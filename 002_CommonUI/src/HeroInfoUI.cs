@@ -157,7 +157,14 @@ public class HeroInfoUI : MFUIFormBase
     public void CheckAttendantRedDot(HeroData hero)
     {
         int seated = hero.heroView.attendants == null ? 0 : hero.heroView.attendants.Length;
-        SetVisible("img_hongdian", seated < 6 && heroList != null && heroList.Count > 1);
+        SetVisible("img_hongdian", seated < 6 && heroList != null && heroList.Exists(h => IsFreeAttendant(hero, h)));
+    }
+
+    /// <summary>Whether h may take one of the hero's seats: another hero that sits in no seat.</summary>
+    public static bool IsFreeAttendant(HeroData hero, HeroData h)
+    {
+        return h != hero && !GameDataManager.Instance.roleData.heroList.Exists(x =>
+            x.heroView.attendants != null && System.Array.Exists(x.heroView.attendants, a => a.heroId == h.heroView.id));
     }
 
     private void SetVisible(string name, bool visible)
@@ -315,7 +322,7 @@ public class HeroInfoUI : MFUIFormBase
     public bool isAvailableAttendant()
     {
         int seated = hero == null || hero.heroView == null || hero.heroView.attendants == null ? 0 : hero.heroView.attendants.Length;
-        return hero != null && seated < 6 && GameDataManager.Instance.roleData.heroList.Count > 1;
+        return hero != null && seated < 6 && GameDataManager.Instance.roleData.heroList.Exists(h => IsFreeAttendant(hero, h));
     }
 
     /// <summary>Closes the forms this screen opened over itself (its tab content).</summary>

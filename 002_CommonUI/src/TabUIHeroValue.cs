@@ -315,8 +315,7 @@ public class TabUIHeroValue : DisplayNode
                 mHero.heroView.attendants = seats.ToArray();
                 AttendantChanged();
             });
-        }, (HeroData h) => h != mHero && !GameDataManager.Instance.roleData.heroList.Exists(x =>
-            x.heroView.attendants != null && System.Array.Exists(x.heroView.attendants, a => a.heroId == h.heroView.id)));
+        }, (HeroData h) => HeroInfoUI.IsFreeAttendant(mHero, h));
     }
 
     private void AttendantChanged()

@@ -609,9 +609,14 @@ namespace IceStub
         {
             switch (op)
             {
+                // Souls (the s props) are neither sold nor used: they go to star-ups and summons.
                 case "sale":
                     Item item = GetItem(role, d.ReadString());
                     int count = d.ReadInt();
+                    if (item.templateId.StartsWith("s"))
+                    {
+                        throw new Refusal(8, "item " + item.id + " cannot be sold");
+                    }
                     Take(role, item, count);
                     role.jinbi += count * 10;
                     PushItem(role, item);
@@ -620,7 +625,7 @@ namespace IceStub
                     item = GetItem(role, d.ReadString());
                     count = d.ReadInt();
                     d.ReadString();
-                    if (item.iType != 0 || item.templateId.StartsWith("2"))
+                    if (item.iType != 0 || item.templateId.StartsWith("2") || item.templateId.StartsWith("s"))
                     {
                         throw new Refusal(8, "item " + item.id + " cannot be used");
                     }

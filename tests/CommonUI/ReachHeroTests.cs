@@ -96,9 +96,12 @@ namespace Tests.CommonUI
             BootEnv.Run("click btn_hushi1\nframes 2\nclick HeroViewCell");
             BootEnv.Until(() => BootEnv.Text("btn_hushi1") == "Zhang Fei");
             Assert.Equal("h6", hero.heroView.attendants[0].heroId);
+            // The seats' red dot shows only while a hero is free to seat.
+            Assert.Null(DisplayStage.Find("img_hongdian"));
             BootEnv.Run("click btn_hushi1");
             BootEnv.Until(() => BootEnv.Text("btn_hushi1") == "+");
             Assert.Empty(hero.heroView.attendants);
+            Assert.NotNull(DisplayStage.Find("img_hongdian"));
         }
 
         [Fact]
