@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: Animation, which holds its clips by name and plays, queues and
 // cross-fades them by state. A clip plays for its length at its state's speed, as that speed
-// changes (0 holds it where it is); fades are instant. Time is read from the player loop's clock whenever the component is asked.
+// changes (0 holds it where it is); fades are instant. Time is read from the player loop's clock
+// whenever the component is asked.
 using System.Collections;
 using System.Collections.Generic;
 
