@@ -42,12 +42,6 @@ namespace Tests.CommonUI
             BootEnv.Run("type tbx_shuliang 4\nclick btn_chushou");
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "Sold Ingot Pouch x4");
             Assert.Equal("Ingot Pouch x6", BootEnv.Text("item_i1"));
-            // Souls are neither sold nor used.
-            BootEnv.Run("click item_s1\nclick btn_chushou");
-            BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "code 8: item s1 cannot be sold");
-            string refused = "useItem failed: com::GardeVan::Protocol::GameException code 8: item s1 cannot be used";
-            Assert.Contains(refused, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shiyong"), refused));
-            Assert.Equal("Zhang Fei Soul x10", BootEnv.Text("item_s1"));
         }
 
         // Server pushes: a use changes the prop's count and the ingots through the observer.

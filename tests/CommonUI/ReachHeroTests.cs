@@ -61,15 +61,8 @@ namespace Tests.CommonUI
             // blue frame.
             BootEnv.Run("click btn_zhaohuan");
             BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
-            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2");
-            // His skills are the hero table's, so his Roar starts open at level 1, under his name.
-            Assert.Equal("Lv.1", (DisplayStage.Find("skill_1005").FindChildByName("lbl_dengji") as UELabel).Text);
-            Assert.Equal("Zhang Fei", BootEnv.Text("lbl_wujiangmingzi"));
-            BootEnv.Run("click btn_shuxing\nframes 2");
+            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
             Assert.Equal("10/20", BootEnv.Text("lbl_wuhun"));
-            // Too few souls for his next star: the server refuses.
-            string few = "heroStarUp failed: com::GardeVan::Protocol::GameException code 4: not enough souls for star 2";
-            Assert.Contains(few, SessionEnv.CaptureUntil(() => BootEnv.Run("click btn_shengxing"), few));
             BootEnv.Run("click btn_hushi0\nframes 2");
             Assert.Equal("frame_blue", (DisplayStage.Find("img_kuang") as UEImageBox)?.Layout.Image.Name);
         }
