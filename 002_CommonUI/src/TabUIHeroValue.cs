@@ -218,7 +218,10 @@ public class TabUIHeroValue : DisplayNode
         return p == null ? 0 : p.second;
     }
 
-    /// <summary>Activates the next level of the hero's relation.</summary>
+    /// <summary>
+    /// Activates the next level of the hero's relation: its levels are its entry and the entries
+    /// its Next chain leads to.
+    /// </summary>
     public void ActiveRelation()
     {
         YuanfenBuffConfig rel = Relation();
@@ -227,6 +230,15 @@ public class TabUIHeroValue : DisplayNode
             return;
         }
         int level = RelationLevel() + 1;
+        int top = 0;
+        for (List<YuanfenBuffConfig> c = new List<YuanfenBuffConfig> { rel }; c.Count > 0; c = GameConfigManager.Instance.yuanfenConfig.GetYuanfenByUniID(c[0].Next.ToString()))
+        {
+            top++;
+        }
+        if (level > top)
+        {
+            return;
+        }
         HeroSession.activeHeroRelation(mHero.heroView.id, rel.UniID, level, () =>
         {
             List<IntIntPair> active = new List<IntIntPair>(mHero.heroView.activeRelations ?? new IntIntPair[0]);

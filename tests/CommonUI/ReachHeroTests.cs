@@ -105,6 +105,9 @@ namespace Tests.CommonUI
             BootEnv.Until(() => BootEnv.Text("btn_yuanfen") == "Relation Lv.1");
             BootEnv.Run("click btn_yuanfen");
             BootEnv.Until(() => BootEnv.Text("btn_yuanfen") == "Relation Lv.2");
+            // The relation's chain (yuanfen_buff_config 4, then 5) has two levels.
+            BootEnv.Run("click btn_yuanfen\nframes 10");
+            Assert.Equal("Relation Lv.2", BootEnv.Text("btn_yuanfen"));
         }
     }
 }
