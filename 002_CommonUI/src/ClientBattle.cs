@@ -119,7 +119,7 @@ namespace XSanguoClient.Battle
         }
 
         /// <summary>
-        /// Damage, healing, anger, the synced HP and MP, tips and death of one unit.
+        /// Skill actions, damage, healing, anger, the synced HP and MP, tips and death of one unit.
         /// </summary>
         private void UnitEvent(UnitMono mono, Event e)
         {
@@ -133,6 +133,14 @@ namespace XSanguoClient.Battle
                     mono.animater.PlayHurt();
                 }
                 mono.namePanel.showHurt(hit.Damage, hit.Critical);
+            }
+            else if (e is UnitLaunchSkillEvent)
+            {
+                SkillTemplate skill = Util.BattleMgr.TemplatesMgr.getSkill(((UnitLaunchSkillEvent)e).SkillID);
+                if (skill != null && mono.animater != null)
+                {
+                    mono.animater.PlayQueueAction(skill.ActionQueue);
+                }
             }
             else if (e is XSGValidateHitHPEvent && IsValidate)
             {

@@ -21,8 +21,9 @@ namespace Tests.CommonUI
         }
 
         // Jobs 1 and 2: the sandbox plays the typed formations on 003's local play until one side
-        // wins, its events driving the units (falling numbers on the bars, the win and dead poses),
-        // records it, and the replay and the validation log play back to the same result.
+        // wins, its events driving the units (skill actions, falling numbers on the bars, the win
+        // and dead poses), records it, and the replay and the validation log play back to the same
+        // result.
         [Fact]
         public void SandboxBattleRecordsAndReplaysToTheSameResult()
         {
@@ -37,10 +38,14 @@ namespace Tests.CommonUI
             System.Func<int> numbers = () => our.namePanel.GetComponentsInChildren<UILabel>(true).Count(l => l.text.StartsWith("-"));
             Assert.True(PlayerLoop.RunUntil(() => numbers() > 0, 30f));
             Assert.Equal(1, numbers());
+            // A skill's start plays its actions: Zhuge Liang's Fire is a queue of two.
+            UnitMono enemy = battle.Units.Values.Single(u => u.unit.Force == 1);
+            Animation fire = enemy.animater.GetComponent<Animation>();
+            Assert.True(PlayerLoop.RunUntil(() => fire.IsPlaying("f_attack01"), 5f));
+            Assert.True(PlayerLoop.RunUntil(() => fire.IsPlaying("f_skill01"), 1f));
             BattleEnv.RunBattle();
             Assert.True(battle.IsWin);
             Assert.True(battle.Scene.IsOver);
-            UnitMono enemy = battle.Units.Values.Single(u => u.unit.Force == 1);
             Assert.True(enemy.unit.IsDead);
             Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
             Assert.Equal(0f, enemy.namePanel.sldHP.value);

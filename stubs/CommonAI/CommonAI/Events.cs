@@ -98,6 +98,15 @@ namespace CommonAI.Zone
         }
     }
 
+    /// <summary>A unit starts a skill; the client plays the skill's actions.</summary>
+    [MessageType(0x1006)]
+    public class UnitLaunchSkillEvent : ObjectEvent
+    {
+        public int SkillID;
+        public override void WriteExternal(IOutputStream output) { base.WriteExternal(output); output.PutS32(SkillID); }
+        public override void ReadExternal(IInputStream input) { base.ReadExternal(input); SkillID = input.GetS32(); }
+    }
+
     /// <summary>A request sent to the zone.</summary>
     public abstract class Action : IExternalizable
     {

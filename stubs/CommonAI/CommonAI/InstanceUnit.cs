@@ -125,6 +125,7 @@ namespace CommonAI.Zone.Instance
             if (target == null || !Parent.Formula.TryLaunchSkill(this, ss)) return false;
             ss.StartCD();
             changeState(new StateSkill(this, ss, target));
+            Parent.queueObjectEvent(this, new UnitLaunchSkillEvent { SkillID = skillID });
             return true;
         }
 
