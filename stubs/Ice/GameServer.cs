@@ -481,12 +481,16 @@ namespace IceStub
             Item item;
             switch (op)
             {
+                // A summon takes the first star's souls (star_up_config's row 0).
                 case "summonHero":
                     int tmp = d.ReadInt();
-                    if (tmp <= 0 || role.heroes.Any(x => x.templateId == tmp))
+                    item = role.items.FirstOrDefault(x => x.templateId == "s" + tmp);
+                    if (tmp <= 0 || role.heroes.Any(x => x.templateId == tmp) || item == null || item.num < StarSouls[0])
                     {
                         throw new Refusal(1, "cannot summon hero " + tmp);
                     }
+                    Take(role, item, StarSouls[0]);
+                    PushItem(role, item);
                     WriteHero(role, NewHero(role, tmp), o);
                     return 0;
                 case "setHeroEquip":
