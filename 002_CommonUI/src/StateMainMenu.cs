@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// The main-city state; registered at boot, with the building lookups Util makes. Its menu
 /// (the hero, bag and formation buttons, the music and sound switches, the mail badge) stands on
-/// the HUD layer while the city is shown.
+/// the HUD layer while the city is shown, and the city's music plays.
 /// </summary>
 public class StateMainMenu : ScreenView
 {
@@ -20,6 +20,8 @@ public class StateMainMenu : ScreenView
         (mMenu.GetUI("btn_yinyue") as UETextButton).OnTouchClick += OnClickMusic;
         (mMenu.GetUI("btn_yinxiao") as UETextButton).OnTouchClick += OnClickSound;
         ShowSwitches();
+        // The city's music, which the login preloads.
+        MusicMgr.Instance.PlayBackgroundMusic("music_zhucheng");
         MFUI.UIStage.Instance.HUDLayerAddChild(mMenu);
         // The mail badge shows the server's notes, those that came while away too.
         RedDotManager.Instance.RegisteRedDot(RedDotManager.TYPE_MAIL, mMenu.GetUI("img_hongdian_youjian"));

@@ -48,6 +48,9 @@ namespace Tests.CommonUI
             // Singletons of the app's process that hold objects of the last scene.
             typeof(MusicMgr).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             MFUISclAnnounce.Instance = null;
+            // Loads the last app left in flight would hold this one's loads of their bundles.
+            ObjectPoolMgr.Instance.Dispose();
+            CommonUnity3D.TalraRia.LoadUtil.TalraRiaAssetBundleManager.GetInstance().Dispose();
             LoginHttpAgent.LoginUrl = null;
             Localization.tables.Clear();
             AssetsVersionChecker.lastCheckTime = 0;

@@ -67,6 +67,9 @@ namespace Tests.CommonUI
         public void MainCitySoundSwitchesAreSaved()
         {
             BootEnv.MainCity();
+            // The city plays its own music.
+            AudioSource music = GameObject.Find("MusicMgrInstance").GetComponent<AudioSource>();
+            BootEnv.Until(() => music.clip.name == "music_zhucheng");
             string tree = BootEnv.Run("click btn_yinyue\nclick btn_yinxiao\ntree");
             Assert.Contains("UEButton btn_yinyue \"Music off\"", tree);
             Assert.Contains("UEButton btn_yinxiao \"Sound off\"", tree);
