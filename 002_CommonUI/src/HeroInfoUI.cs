@@ -103,7 +103,8 @@ public class HeroInfoUI : MFUIFormBase
             HeroSession.SummonHero(tmp, (com.GardeVan.Protocol.HeroView view) =>
             {
                 heroList.Add(role.AddHero(view));
-                CheckAttendantRedDot(hero);
+                // The open tab pages through the new hero too.
+                ShowTab(mTab);
             });
             return;
         }

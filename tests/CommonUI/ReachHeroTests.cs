@@ -59,9 +59,10 @@ namespace Tests.CommonUI
             Assert.Contains("btn_3d \"3D\" <ui_common_3db1>", BootEnv.Run("tree"));
             // Zhang Fei's page counts his souls in the bag, which his summon used up; his seat's hero
             // list shows Guan Yu in the blue frame.
-            BootEnv.Run("click btn_zhaohuan");
+            // Summoned from the skill tab, he is paged to at once.
+            BootEnv.Run("click btn_jineng\nframes 2\nclick btn_zhaohuan");
             BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
-            BootEnv.Run("click btn_jineng\nframes 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
+            BootEnv.Run("frames 2\nclick img_xiayige\nframes 2\nclick btn_shuxing\nframes 2");
             Assert.Equal("0/20", BootEnv.Text("lbl_wuhun"));
             BootEnv.Run("click btn_hushi0\nframes 2");
             Assert.Equal("frame_blue", (DisplayStage.Find("img_kuang") as UEImageBox)?.Layout.Image.Name);
