@@ -231,9 +231,11 @@ public class TabUIHeroValue : DisplayNode
         }
         int level = RelationLevel() + 1;
         int top = 0;
-        for (List<YuanfenBuffConfig> c = new List<YuanfenBuffConfig> { rel }; c.Count > 0; c = GameConfigManager.Instance.yuanfenConfig.GetYuanfenByUniID(c[0].Next.ToString()))
+        List<YuanfenBuffConfig> chain = new List<YuanfenBuffConfig> { rel };
+        while (chain.Count > 0)
         {
             top++;
+            chain = GameConfigManager.Instance.yuanfenConfig.GetYuanfenByUniID(chain[0].Next.ToString());
         }
         if (level > top)
         {

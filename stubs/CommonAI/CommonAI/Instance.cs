@@ -196,7 +196,10 @@ namespace CommonAI.Zone.Instance
             queueEvent(e);
         }
 
-        /// <summary>One tick of UpdateIntervalMS: actions, objects, changed unit fields, then events to the listener.</summary>
+        /// <summary>
+        /// One tick of UpdateIntervalMS: actions, objects, changed unit fields, then events to the
+        /// listener.
+        /// </summary>
         public void Update()
         {
             if (!mInited)
