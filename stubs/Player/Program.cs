@@ -222,6 +222,13 @@ namespace Player
                         output.WriteLine("nothing to drag: " + (parts.Length > 1 ? parts[1] : ""));
                     }
                     break;
+                case "account":
+                    // The sign-in service's own account window: signs in the named account, or out
+                    // without a name, and tells the game.
+                    MFSDK.Account = parts.Length > 1 ? parts[1] : null;
+                    MFSDK.Password = parts.Length > 2 ? parts[2] : null;
+                    MFSDK.SwitchAccount();
+                    break;
                 case "tree":
                     foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
                     {
