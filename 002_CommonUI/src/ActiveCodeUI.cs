@@ -21,6 +21,19 @@ public class ActiveCodeUI : MFUIFormBase
         tbx_jihuoma = (UETextInput)root.GetUI("tbx_jihuoma");
         ((UETextButton)root.GetUI("btn_queding")).OnTouchClick = OnOk;
         ((UETextButton)root.GetUI("btn_fanhui")).OnTouchClick = (DisplayNode sender) => Close(false);
+        LoginSession.Instance.OnSessionClear += OnSessionCleared;
+    }
+
+    // The session it asks a code for is gone (the account was switched or signed out).
+    private void OnSessionCleared()
+    {
+        Close(false);
+    }
+
+    protected override void OnClose()
+    {
+        LoginSession.Instance.OnSessionClear -= OnSessionCleared;
+        base.OnClose();
     }
 
     private void OnOk(DisplayNode sender)

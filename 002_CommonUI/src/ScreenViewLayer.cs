@@ -71,6 +71,12 @@ public class ScreenViewLayer : ScreenView
 
     public void NavToWithArgs(string name, params object[] args)
     {
+        // An unknown screen is refused before the running ones end, so the player stays put.
+        if (!sProxies.ContainsKey(name))
+        {
+            Debuger.LogError("screen not registered: " + name);
+            return;
+        }
         while (mStack.Count > 0)
         {
             EndTop();

@@ -528,16 +528,26 @@ namespace IceStub
                     return 0;
                 case "heroColorUp":
                     h = GetHero(role, d.ReadString());
-                    item = role.items.FirstOrDefault(x => x.templateId == "1001");
+                    // Ingot Pouches, from as many stacks as it takes; the reply lists each stack used.
+                    List<Item> pouches = role.items.Where(x => x.templateId == "1001").ToList();
                     int need = (h.qColor + 1) * 2;
-                    if (h.qColor >= 4 || item == null || item.num < need)
+                    if (h.qColor >= 4 || pouches.Sum(x => x.num) < need)
                     {
                         throw new Refusal(4, "cannot raise the colour");
                     }
-                    Take(role, item, need);
                     h.qColor++;
-                    o.WriteSize(1);
-                    WriteItem(item, need, o);
+                    List<KeyValuePair<Item, int>> used = new List<KeyValuePair<Item, int>>();
+                    for (int i = 0; need > 0; i++)
+                    {
+                        used.Add(new KeyValuePair<Item, int>(pouches[i], Math.Min(need, pouches[i].num)));
+                        need -= used[i].Value;
+                    }
+                    o.WriteSize(used.Count);
+                    foreach (KeyValuePair<Item, int> u in used)
+                    {
+                        Take(role, u.Key, u.Value);
+                        WriteItem(u.Key, u.Value, o);
+                    }
                     return 0;
                 case "setHeroAttendant":
                     h = GetHero(role, d.ReadString());

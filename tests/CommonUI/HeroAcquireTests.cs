@@ -75,6 +75,10 @@ namespace Tests.CommonUI
             Open("get3");
             HeroEnv.Row("lb_rwname", "Merchant").GetUI("btn_qianwang").OnTouchClick(null);
             Assert.Equal("StateShopView", ScreenViewMgr.Instance.currentState);
+            // A feature whose state this client does not hold leaves the player on the main menu.
+            Open("get4");
+            HeroEnv.Row("lb_rwname", "Arena").GetUI("btn_qianwang").OnTouchClick(null);
+            Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
         }
     }
 }

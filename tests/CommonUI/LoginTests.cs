@@ -147,6 +147,10 @@ namespace Tests.CommonUI
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));
             BootEnv.Run("frames 5");
             Assert.Null(GameSession.Instance.server);
+            // Switching to another account closes the window with the session it asked a code for.
+            BootEnv.Run("account demo");
+            BootEnv.Until(() => LoginSession.Instance.IsActive);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("tbx_jihuoma"));
         }
 
         [Fact]
