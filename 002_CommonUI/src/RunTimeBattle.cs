@@ -7,12 +7,13 @@ using CommonAI.Zone.ZoneEditor;
 using GardeVanCommon.Client;
 using GardeVanCommon.Plugin;
 using GardeVanCommon.Zone;
+using UnityEngine;
 
 namespace XSanguoClient.Battle
 {
     /// <summary>
-    /// A battle of two formations played on this device: 003's local play runs the zone one tick
-    /// a frame, and its events drive the battle's visuals. With recording on, the replay and the
+    /// A battle of two formations played on this device: 003's local play runs the zone at the
+    /// frame's time, and its events drive the battle's visuals. With recording on, the replay and the
     /// validation log are saved under StorageDir/reports when it ends.
     /// </summary>
     public class RunTimeBattle : ClientBattle
@@ -23,6 +24,7 @@ namespace XSanguoClient.Battle
         private readonly MemoryStream mReplay;
         private readonly MemoryStream mValidate;
         private int mNextMessage;
+        private float mTickMS;
 
         public RunTimeBattle(EditorTemplates dataRoot, List<XSanguoUnitDimic> ourFormate, List<XSanguoUnitDimic> ourRescue,
             List<XSanguoUnitDimic> enemyFormate, List<XSanguoUnitDimic> enemyRescue, bool isRecordReplay, bool isRecordValidate)
@@ -131,7 +133,8 @@ namespace XSanguoClient.Battle
         }
 
         /// <summary>
-        /// One zone tick; its events are shown and the units' state is taken from the zone.
+        /// The zone ticks that the frame's time holds; their events are shown and the units' state
+        /// is taken from the zone.
         /// </summary>
         public override void Update()
         {
@@ -139,7 +142,10 @@ namespace XSanguoClient.Battle
             {
                 return;
             }
-            Battle.Zone.Update();
+            for (mTickMS += Time.deltaTime * 1000; mTickMS >= Battle.Zone.UpdateIntervalMS; mTickMS -= Battle.Zone.UpdateIntervalMS)
+            {
+                Battle.Zone.Update();
+            }
             List<Event> messages = Battle.Layer.Messages;
             for (; mNextMessage < messages.Count; mNextMessage++)
             {

@@ -28,6 +28,7 @@ namespace Tests.CommonUI
         public void SandboxBattleRecordsAndReplaysToTheSameResult()
         {
             StartBattle("101", "103", "btnPlayRecord");
+            float start = Time.time;
             RunTimeBattle battle = Util.BattleMgr.clientRunTime;
             Assert.Same(battle, Util.BattleMgr.clientBattle);
             Assert.NotNull(PanelRuntimeControl.Get());
@@ -44,6 +45,7 @@ namespace Tests.CommonUI
             Assert.True(PlayerLoop.RunUntil(() => fire.IsPlaying("f_attack01"), 5f));
             Assert.True(PlayerLoop.RunUntil(() => fire.IsPlaying("f_skill01"), 1f));
             BattleEnv.RunBattle();
+            float live = Time.time - start;
             Assert.True(battle.IsWin);
             Assert.True(battle.Scene.IsOver);
             Assert.True(enemy.unit.IsDead);
@@ -63,7 +65,10 @@ namespace Tests.CommonUI
                 BattleEnv.Click("PanelRuntime/" + button);
                 ClientBattle replay = Util.BattleMgr.clientBattle;
                 Assert.IsNotType<RunTimeBattle>(replay);
+                start = Time.time;
                 BattleEnv.RunBattle();
+                // The battle and its replay both run at the game's time.
+                Assert.InRange(Time.time - start, live - 0.1f, live + 0.1f);
                 Assert.True(replay.IsWin);
                 Assert.Equal(button == "btnReplayValidate", replay.IsValidate);
                 Assert.Equal(0, replay.Units.Values.Single(u => u.unit.Force == 1).unit.HP);

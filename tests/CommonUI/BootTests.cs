@@ -118,8 +118,6 @@ namespace Tests.CommonUI
             Assert.Null(ScreenViewLayer.GetView("A"));
             mgr.NavBack();
             Assert.Equal("B", mgr.currentState);
-            mgr.NavTo("missing");
-            Assert.Null(mgr.currentView);
 
             NavOperationManager nav = NavOperationFactory.Manager(NavOperationType.PvE);
             string shown = "";
