@@ -14,7 +14,7 @@ public class ComfirmPop : MFUIFormBase
 
     /// <summary>
     /// Shows the question. clickClose lets a touch outside close it (as Cancel); cancelText and
-    /// okText replace the buttons' captions when given.
+    /// okText replace the buttons' captions when given, and a Cancel caption shows Cancel.
     /// </summary>
     public static ComfirmPop Popup(string title, string msg, Action<bool> callback, bool clickClose = false, bool showCancel = true, string cancelText = null, string okText = null)
     {
@@ -35,7 +35,8 @@ public class ComfirmPop : MFUIFormBase
         {
             cancel.Text = cancelText;
         }
-        cancel.Visible = showCancel;
+        // A caller that names the Cancel button wants it shown (the skill tab's top-up question).
+        cancel.Visible = showCancel || cancelText != null;
         ok.OnTouchClick = (DisplayNode sender) => pop.Answer(true);
         cancel.OnTouchClick = (DisplayNode sender) => pop.Answer(false);
         if (clickClose)

@@ -122,6 +122,7 @@ namespace Tests.CommonUI
             HeroEnv.Click("btn_goumai");
             Assert.Equal("今日购买次数已用完", BootEnv.Text("lbl_tishi"));
             Assert.Equal("充值", BootEnv.Text("btn_queding"));
+            Assert.Equal("取消", BootEnv.Text("btn_quxiao"));
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
