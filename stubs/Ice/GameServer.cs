@@ -598,6 +598,8 @@ namespace IceStub
                     h.skills[skill] += up;
                     return 0;
                 case "buyHeroSkillPoint":
+                    // The points regrown so far count before the bought ones.
+                    Regen(role);
                     Pay(role, 0, 20);
                     role.skillPoint += 10;
                     role.skillBuys++;
