@@ -55,28 +55,44 @@ public class MFSDKCallBack : MonoBehaviour
         }
     }
 
-    /// <summary>The SDK signed in another account: the login screen replays it.</summary>
+    /// <summary>
+    /// The SDK signed in another account: the login screen replays it. In the game the player goes
+    /// back to the login screen, which signs the new account in (LoginUI's switch arguments).
+    /// </summary>
     void OnSwitchAccount(string json)
     {
         Dictionary<string, object> data = Json.Deserialize(json) as Dictionary<string, object>;
+        LoginResultBrief result = new LoginResultBrief
+        {
+            username = data["username"].ToString(),
+            sign = data["sign"].ToString(),
+            time = data["time"].ToString(),
+        };
         StateLogin login = ScreenViewMgr.Instance.currentView as StateLogin;
         if (login != null)
         {
-            login.OnUserSwitchAccountSuc(new LoginResultBrief
-            {
-                username = data["username"].ToString(),
-                sign = data["sign"].ToString(),
-                time = data["time"].ToString(),
-            });
+            login.OnUserSwitchAccountSuc(result);
+        }
+        else
+        {
+            ScreenViewMgr.Instance.NavToWithArgs("StateLogin", true, result);
         }
     }
 
+    /// <summary>
+    /// The SDK signed out. In the game the player goes back to the login screen, which opens the
+    /// SDK's account switch.
+    /// </summary>
     void OnLogout(string msg)
     {
         StateLogin login = ScreenViewMgr.Instance.currentView as StateLogin;
         if (login != null)
         {
             login.OnUserLogout();
+        }
+        else
+        {
+            ScreenViewMgr.Instance.NavToWithArgs("StateLogin", true);
         }
     }
 }

@@ -229,6 +229,24 @@ namespace Tests.CommonUI
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
         }
 
+        // Job 9 in the game: the SDK's switch goes back to the login screen, which signs the new
+        // account in; its sign-out goes back to a login screen that opens the SDK's switch.
+        [Fact]
+        public void SwitchingAccountInTheGameGoesBackToTheLoginScreen()
+        {
+            BootEnv.MainCity();
+            BootEnv.Run("account demo");
+            Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            Assert.Equal("demo", LoginSession.Instance.AccountMeta);
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
+            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
+            BootEnv.Run("account\nframes 5");
+            Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            Assert.Null(LoginSession.Instance.ServerList);
+            Assert.Equal(string.Empty, BootEnv.Text("lbl_server"));
+        }
+
         [Fact]
         public void RepliesThatDoNotParseAreFailuresAndServerListsParse()
         {
