@@ -24,6 +24,8 @@ public class UETutoialRenderLayer : UECanvas
     public readonly UECanvas HotArea = new UECanvas();
     public readonly UELabel Tip = new UELabel();
     public CompmentDirection Direction;
+    /// <summary>The form the tutorial points into.</summary>
+    public DisplayNode Owner;
 
     public UETutoialRenderLayer(bool masker)
     {
@@ -38,6 +40,19 @@ public class UETutoialRenderLayer : UECanvas
         Tip.Name = TIP_NAME;
         AddChild(HotArea);
         AddChild(Tip);
+    }
+
+    /// <summary>
+    /// The tutorial ends, unheard of, with its form (a new login disposes every form).
+    /// </summary>
+    protected override void Update(float deltaTime)
+    {
+        base.Update(deltaTime);
+        if (Owner != null && Owner.IsDispose)
+        {
+            UETutoialSystem.GetInstance().SetCommunicateInterface(null);
+            UETutoialSystem.GetInstance().EndTutoial();
+        }
     }
 
     /// <summary>

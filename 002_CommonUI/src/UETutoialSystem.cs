@@ -85,6 +85,7 @@ public class UETutoialSystem
         mIndex = startIndex;
         mSteps.Clear();
         mLayer = new UETutoialRenderLayer(masker);
+        mLayer.Owner = mCompmentRoot;
         MFUI.MFUISystem.AddToAlertLayer(mLayer);
         mLayer.HotArea.OnTouchClick = node => CompleteStep();
     }

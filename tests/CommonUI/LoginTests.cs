@@ -235,7 +235,11 @@ namespace Tests.CommonUI
         public void SwitchingAccountInTheGameGoesBackToTheLoginScreen()
         {
             BootEnv.MainCity();
-            BootEnv.Run("account demo");
+            // The new role's skill-tab guide is running; it ends with the game's forms.
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5");
+            Assert.True(UETutoialSystem.GetInstance().IsRunning);
+            BootEnv.Run("account demo\nframes 2");
+            Assert.False(UETutoialSystem.GetInstance().IsRunning);
             Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
