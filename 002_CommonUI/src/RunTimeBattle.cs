@@ -13,8 +13,8 @@ namespace XSanguoClient.Battle
 {
     /// <summary>
     /// A battle of two formations played on this device: 003's local play runs the zone at the
-    /// frame's time, and its events drive the battle's visuals. With recording on, the replay and the
-    /// validation log are saved under StorageDir/reports when it ends.
+    /// frame's time, and its events drive the battle's visuals. With recording on, the replay and
+    /// the validation log are saved under StorageDir/reports when it ends.
     /// </summary>
     public class RunTimeBattle : ClientBattle
     {

@@ -110,7 +110,8 @@ public class TabUIHeroValue : DisplayNode
         lblAttack.Text = values[0] + string.Empty;
         lblDefence.Text = values[1] + string.Empty;
         lblLife.Text = values[2] + string.Empty;
-        // At full stars no souls are needed, and the count says so as the where-to-obtain pop-up does.
+        // At full stars no souls are needed, and the count says so, as the where-to-obtain pop-up
+        // does.
         int need = mHero.getNeedSoulNum();
         lblSoul.Text = SoulCount() + "/" + (need == 0 ? LangManager.GetMsg(LangMsgType.hero, "hero_full_star") : need.ToString());
         HeroView view = mHero.heroView;

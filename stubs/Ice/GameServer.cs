@@ -528,7 +528,8 @@ namespace IceStub
                     return 0;
                 case "heroColorUp":
                     h = GetHero(role, d.ReadString());
-                    // Ingot Pouches, from as many stacks as it takes; the reply lists each stack used.
+                    // Ingot Pouches, from as many stacks as it takes; the reply lists each stack
+                    // used.
                     List<Item> pouches = role.items.Where(x => x.templateId == "1001").ToList();
                     int need = (h.qColor + 1) * 2;
                     if (h.qColor >= 4 || pouches.Sum(x => x.num) < need)
