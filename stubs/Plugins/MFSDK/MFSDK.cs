@@ -1,5 +1,6 @@
 // Stand-in for the MF channel SDK (sign-in, server entry check, push, reboot, exit, billing). Sign-in
-// answers success for the configured account and failure without one; billing answers unpaid.
+// answers success for the configured account (the player's `account` command sets another) and
+// failure without one; billing answers unpaid.
 // As the SDK does, it replies by message to the game's MFSDKCallBack object.
 using System;
 using System.Collections.Generic;
