@@ -546,17 +546,27 @@ namespace CommonUI.Node
             return roots;
         }
 
-        // The first live node with that name that the player can see, or null.
+        // The first live node with that name that the player can see on the stage, or null.
         public static DisplayNode Find(string name)
         {
             foreach (DisplayNode node in DisplayNode.GetReferenceList())
             {
-                if (!node.IsDispose && node.Name == name && node.VisibleInTree)
+                if (!node.IsDispose && node.Name == name && node.VisibleInTree && OnStage(node))
                 {
                     return node;
                 }
             }
             return null;
+        }
+
+        // A node detached from the stage (such as a paged grid's old "more" button) takes no touch.
+        private static bool OnStage(DisplayNode node)
+        {
+            while (node.Parent != null)
+            {
+                node = node.Parent;
+            }
+            return node.Name == "MFUIStage";
         }
 
         // Whether touches reach the node: no parent shuts its children off.
