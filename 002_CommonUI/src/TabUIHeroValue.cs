@@ -144,7 +144,7 @@ public class TabUIHeroValue : DisplayNode
 
     /// <summary>
     /// Raises the star on the server; then the stats grow with the star as the server counts them
-    /// (linearly) and the card plays its star-up effect.
+    /// (linearly), the card plays its star-up effect and the awaken button follows the star.
     /// </summary>
     public void StarUp()
     {
@@ -176,6 +176,10 @@ public class TabUIHeroValue : DisplayNode
                 card.Update(mHero);
                 card.showStatUpEffect(this);
                 update();
+                if (heroInfoUI != null)
+                {
+                    heroInfoUI.RefreshBtnWakeUp();
+                }
             }
         });
     }
