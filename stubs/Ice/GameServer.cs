@@ -761,7 +761,7 @@ namespace IceStub
         {
             if (count <= 0 || count > item.num)
             {
-                throw new Refusal(8, "not enough of item " + item.id);
+                throw new Refusal(8, (count <= 0 ? "no count of item " : "not enough of item ") + item.id);
             }
             item.num -= count;
             if (item.num == 0)
