@@ -100,8 +100,8 @@ namespace Tests.CommonUI
             Assert.True(PanelRuntime.Get() == null);
         }
 
-        // The saved inputs fill the panel again; an unknown template is reported, not thrown; a
-        // non-number throws in the click, which is logged and the sandbox still plays.
+        // The saved inputs fill the panel on the next visit; an unknown template is reported, not
+        // thrown; a non-number throws in the click, which is logged and the sandbox still plays.
         [Fact]
         public void SandboxReportsUnknownTemplate()
         {
@@ -115,6 +115,10 @@ namespace Tests.CommonUI
             BattleEnv.Click("PanelRuntime/btnPlayNormal");
             Assert.NotNull(Util.BattleMgr.clientRunTime);
             Util.BattleMgr.clientBattle.ShowResult(true);
+            // As the sandbox's next visit shows it.
+            Object.Destroy(PanelRuntime.Get().gameObject);
+            PlayerLoop.RunFrame();
+            PanelRuntime.Show();
             PlayerLoop.RunFrame();
             Assert.Equal("101", PanelRuntime.Get().ourFormate[4].value);
             Assert.Equal("102", PanelRuntime.Get().enemyFormate[4].value);

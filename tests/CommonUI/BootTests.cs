@@ -18,6 +18,9 @@ namespace Tests.CommonUI
             Assert.True(Util.BattleMgr.isEnableLog && FileLog.IsOn && Loader.Debuger.EnableLog);
             Assert.Equal(LoaderSourceType.MPQ, Util.BattleMgr.LOADER_SOURCE_TYPE);
             Assert.NotNull(GameObject.Find("login_bg"));
+            // The test path, and the battle's loggers write to the engine's log.
+            Assert.Equal(Application.dataPath + "/Storage", ProjectSystem.StorageDir);
+            Assert.Equal("UnityLogger", CommonLang.Log.LoggerFactory.GetLogger("boot").GetType().Name);
             // Start: frame rate, camera, navigation to StateLoading (initState has no live view).
             Assert.Equal(30, Application.targetFrameRate);
             Assert.Same(Camera.main, GlobalData.Instance.gameCamera);
@@ -161,15 +164,6 @@ namespace Tests.CommonUI
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             ScreenViewMgr.Instance.NavTo("StateEmpty");
             Assert.Null(LoginUI.Inst);
-        }
-
-        // Entering StateLogin from the main city drops the game server's connection.
-        [Fact]
-        public void LoginStateDisconnectsAUsedGameSession()
-        {
-            BootEnv.MainCity();
-            ScreenViewMgr.Instance.NavToWithArgs("StateLogin", false);
-            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
         }
     }
 }

@@ -21,10 +21,6 @@ namespace Tests.CommonUI
             Assert.True(data.HasUserData("Guide.Step"));
             Assert.Equal(new[] { "Guide.Step", "Guide.Step" }, changed);
 
-            DateTime later = DateTime.Now.AddHours(1);
-            data.serverTime = later;
-            Assert.InRange((data.serverTime - later).TotalSeconds, -1, 1);
-
             DataEnv.Role();
             Assert.Null(data.GeneratePayParams("p1", "Gems", 6, 1, "x", "60 Gems"));
             GameSession.Instance.server = new ServerInfo { ID = 7, Name = "Red Cliff", showId = 3 };

@@ -241,6 +241,7 @@ namespace Tests.CommonUI
             BootEnv.Run("account demo\nframes 2");
             Assert.False(UETutoialSystem.GetInstance().IsRunning);
             Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
             BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");

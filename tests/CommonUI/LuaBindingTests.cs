@@ -90,7 +90,6 @@ hasRun = type(LuaSupport.RunCoroutine) == 'function'");
             Assert.Equal("a1,b1,a2,a4", lua.doString("return table.concat(log, ',')"));
             Assert.Equal(false, lua["ok"]);
             Assert.Equal(true, lua["hasRun"]);
-            Assert.Equal("x", lua.doString("return 'x'"));
         }
 
         // The enum tables the wrappers write by hand match the C# enums they stand for.

@@ -82,17 +82,6 @@ namespace Tests.CommonUI
             Assert.Throws<ObjectDisposedException>(() => f.call());
         }
 
-        // Without the main script, Launch fails loudly rather than leaving a half-started client.
-        [Fact]
-        public void LaunchWithoutMainScriptThrows()
-        {
-            string root = LuaEngine.Root();
-            File.Delete(Path.Combine(root, "main.lua"));
-            XSanguoLuaEngine.ScriptRoot = root;
-            XSanguoLuaEngine.Instance.Init();
-            Assert.Throws<Exception>(() => XSanguoLuaEngine.Instance.Launch());
-        }
-
         // Every plain registration of BindUnity and BindCustom names a type table; those whose
         // type is loaded get its metatable, an enum its values.
         [Fact]

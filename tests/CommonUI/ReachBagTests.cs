@@ -1,3 +1,5 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
 using Xunit;
 
 namespace Tests.CommonUI
@@ -21,14 +23,18 @@ namespace Tests.CommonUI
             OpenBag();
             Assert.Equal("Bronze Chest x3", BootEnv.Text("item_i2"));
             Assert.Equal("Equips 2", BootEnv.Text("lbl_zhuangbei"));
+            Assert.Null(BootEnv.Text("btn_gengduo"));
             BootEnv.Run("click item_i2\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "Opened Bronze Chest x1");
-            // The drop is the fifth prop, on the next page.
+            // The drop is the fifth prop, on the next page of the paged grid (issue 9, job 2).
             BootEnv.Run("click btn_gengduo");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             Assert.Equal("Equips 3", BootEnv.Text("lbl_zhuangbei"));
             Assert.Equal("E100", GameDataManager.Instance.equipData.items[2].equipView.templateId);
             Assert.Equal("Owned 2", BootEnv.Text("lbl_shuliang"));
+            // A second visit pages on too: the first visit's detached "more" buttons take no touch.
+            BootEnv.Run("click btn_guanbi\nclick btn_beibao\nframes 2\nclick btn_gengduo");
+            Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
         }
 
         // Item requests: a sale beyond the count is refused and the reason shown (mended slip: sale
@@ -44,7 +50,8 @@ namespace Tests.CommonUI
             Assert.Equal("Ingot Pouch x6", BootEnv.Text("item_i1"));
         }
 
-        // Server pushes: a use changes the prop's count and the ingots through the observer.
+        // Server pushes: a use changes the prop's count and the ingots through the observer; the
+        // ingots zoom in and out, and the label goes back in place (issue 9, job 5).
         [Fact]
         public void AUseComesBackAsServerPushes()
         {
@@ -54,6 +61,10 @@ namespace Tests.CommonUI
             Assert.Null(BootEnv.Text("item_i1"));
             Assert.Equal(200, GameDataManager.Instance.roleData.roleView.yuanbao);
             Assert.Null(GameDataManager.Instance.itemData.GetItemById("i1"));
+            DisplayNode label = DisplayStage.Find("lbl_yuanbao");
+            Assert.IsType<UECanvasEx>(label.Parent);
+            BootEnv.Run("frames 100");
+            Assert.IsType<UERoot>(label.Parent);
         }
     }
 }

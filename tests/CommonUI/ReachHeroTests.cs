@@ -34,6 +34,7 @@ namespace Tests.CommonUI
             }
             Assert.Equal("0/满星", BootEnv.Text("lbl_wuhun"));
             Assert.Equal("Silver, 5 star", BootEnv.Text("lbl_pinzhi"));
+            Assert.Equal("Awaken", BootEnv.Text("btn_juexing"));
             Assert.Equal("500", BootEnv.Text("lbl_shengming"));
             // The fight value grows with the star, in the hero and in the line-up's total.
             Assert.Equal(650, hero.heroView.compositeCombat);

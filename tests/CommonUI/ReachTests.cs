@@ -3,8 +3,8 @@ using Xunit;
 namespace Tests.CommonUI
 {
     // The screens reached from the program's start: after login, the main loading screen loads the
-    // role and its heroes and opens the main city, whose hero button opens the hero screen; the
-    // scene's initState is entered after loading.
+    // role and its heroes and opens the main city, whose hero button opens the hero screen (the
+    // scene's initState, entered after loading, is in ReachToolTests).
     [Collection("GardeVan")]
     public class ReachTests
     {
@@ -28,18 +28,6 @@ namespace Tests.CommonUI
             // Closing the hero screen goes back to the main city.
             Assert.Contains("UEButton btn_wujiang", BootEnv.Run("click btn_guanbi\nframes 2\ntree"));
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
-        }
-
-        [Fact]
-        public void LoadingHandsOnToTheScenesInitState()
-        {
-            BootEnv.Start("StateRunTime");
-            Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
-            BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateRunTime");
-            Assert.Empty(ScreenViewMgr.Instance.currentView.args);
-            BootEnv.Run("frames 2\ntype ourFormate4 101\ntype enemyFormate4 103\nclick btnPlayNormal");
-            BootEnv.Until(() => Util.BattleMgr.clientBattle != null && Util.BattleMgr.clientBattle.IsOver);
-            Assert.True(Util.BattleMgr.clientBattle.IsWin);
         }
     }
 }

@@ -39,7 +39,9 @@ namespace Tests.CommonUI
         [Fact]
         public void UltimateOpensTheCloseUp()
         {
+            // Loading hands on to the scene's initState.
             BootEnv.Start("StateRunTime");
+            Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateRunTime");
             BootEnv.Run("frames 2\ntype ourFormate4 101\ntype enemyFormate4 102\ntype enemyFormate3 103\nclick btnPlayNormal");
             BootEnv.Until(() => FrontCamera.Get() != null && FrontCamera.Get().GetComponent<Camera>().enabled);

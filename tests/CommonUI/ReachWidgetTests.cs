@@ -1,32 +1,13 @@
-using System.Linq;
-using CommonUI.Editor.UI;
-using CommonUI.Node;
 using Xunit;
 
 namespace Tests.CommonUI
 {
-    // Issue 9's widgets, reached from the start: the bag's paged grid, its dotted description line
-    // and its zooming ingots, the line-up's fight value in image digits, the hero list's hero tip.
+    // Issue 9's widgets, reached from the start (the bag's paged grid and zooming ingots are in
+    // ReachBagTests): the bag's dotted description line, the line-up's fight value in image
+    // digits, the hero list's hero tip.
     [Collection("GardeVan")]
     public class ReachWidgetTests
     {
-        // Job 2: the bag's props are a paged grid of four; the fifth brings the "more" button,
-        // which shows the next page.
-        [Fact]
-        public void TheBagPagesItsPropsWithAMoreButton()
-        {
-            BootEnv.MainCity();
-            BootEnv.Run("click btn_beibao\nframes 2");
-            Assert.Null(BootEnv.Text("btn_gengduo"));
-            BootEnv.Run("click item_i2\nclick btn_shiyong");
-            BootEnv.Until(() => BootEnv.Text("btn_gengduo") == "More");
-            Assert.Equal(5, GameDataManager.Instance.itemData.items.Count);
-            Assert.Null(BootEnv.Text("item_i6"));
-            BootEnv.Run("click btn_gengduo");
-            UEScrollPan list = (UEScrollPan)DisplayStage.Find("scl_liebiao");
-            Assert.Equal("item_i1,item_i2,item_i6,item_s1,item_s2", string.Join(",", list.GetmContainer().GetChildren().Select(n => n.Name).OrderBy(n => n)));
-        }
-
         // Job 5: the picked prop's description is a numbered dotted line, 20 characters a row.
         [Fact]
         public void TheBagShowsTheDescriptionAsADottedLine()
@@ -34,19 +15,6 @@ namespace Tests.CommonUI
             BootEnv.MainCity();
             string tree = BootEnv.Run("click btn_beibao\nframes 2\nclick item_i2\ntree");
             Assert.Contains("MFUIDotTextLine \n          UELabel  \"1\"\n          UELabel  \"Holds five Ingot Pou\"\n          UELabel  \"ches and an equip.\"", tree.Replace("\r", ""));
-        }
-
-        // Job 5: the ingots zoom in and out when they change, and the label goes back in place.
-        [Fact]
-        public void TheBagsIngotsZoomWhenTheyChange()
-        {
-            BootEnv.MainCity();
-            BootEnv.Run("click btn_beibao\nframes 2\nclick item_i1\nclick btn_shiyong");
-            BootEnv.Until(() => BootEnv.Text("lbl_yuanbao") == "Ingots 110");
-            DisplayNode label = DisplayStage.Find("lbl_yuanbao");
-            Assert.IsType<UECanvasEx>(label.Parent);
-            BootEnv.Run("frames 100");
-            Assert.IsType<UERoot>(label.Parent);
         }
 
         // Job 5: the line-up's fight value 130 is drawn as three digit images.

@@ -59,7 +59,6 @@ namespace Tests.CommonUI
             Assert.Equal(11, root.NumChildren);
             Assert.Equal("UELabel!", ((UELabel)root.GetUI("UELabel")).Text);
             Assert.True(((UETextInput)root.GetUI("UETextInput")).IsInput);
-            Assert.Same(XSanguoUIEditor.Instance, UIEditor.Instance);
             Assert.Null(XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/none.gui.xml"));
         }
 

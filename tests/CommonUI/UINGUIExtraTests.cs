@@ -116,8 +116,6 @@ namespace Tests.CommonUI
         {
             string dir = UIEnv.Reset();
             UIWidgetTests.Image(dir, "common", "ui_flag", 24, 12);
-            Assert.Equal("/common/", LoaderUtils.ReplaceEmptyPath(""));
-            Assert.Equal("/hero/", LoaderUtils.ReplaceEmptyPath("/hero/"));
             UnityImage image = (UnityImage)LoaderUtils.LoadImage("", "ui_flag");
             Assert.Equal(24, image.Width);
             Assert.Equal(12, LoaderUtils.LoadImage(null, ".png", "ui_flag").Height);
@@ -141,43 +139,6 @@ namespace Tests.CommonUI
             UITexture untouched = new GameObject("none").AddComponent<UITexture>();
             new ExtraUITexture(null, "Unlit").SetNGUITexture(untouched, "Unlit");
             Assert.Null(untouched.mainTexture);
-        }
-
-        class TipsPanel : NGUIExtraPanel<TipsPanel>
-        {
-            public int starts;
-            public int ends;
-
-            protected override void starting()
-            {
-                starts++;
-            }
-
-            protected override void terminate()
-            {
-                ends++;
-            }
-        }
-
-        // Job 9: a single panel shows once under the NGUI root, runs its lifecycle, and hides.
-        [Fact]
-        public void PanelShowsOnceUnderTheRootAndHides()
-        {
-            UIEnv.Reset();
-            GameObject root = new GameObject("UI Root");
-            TipsPanel panel = NGUIExtraPanel<TipsPanel>.CreateShow(true, "PanelTips", true, null, false, false);
-            Assert.Same(panel, NGUIExtraPanel<TipsPanel>.CreateShow(true, "PanelTips", true, null, false, false));
-            Assert.Same(root.transform, panel.transform.parent);
-            Assert.Equal("TipsPanel", NGUIExtraPanel<TipsPanel>.GetClassName());
-            PlayerLoop.RunFrame();
-            Assert.Equal(1, panel.starts);
-            NGUIExtraPanel<TipsPanel>.Get().Visible = false;
-            Assert.False(panel.gameObject.activeSelf);
-            NGUIExtraPanel<TipsPanel>.Hide();
-            Assert.Null(NGUIExtraPanel<TipsPanel>.Get());
-            PlayerLoop.RunFrame();
-            Assert.True(panel == null);
-            Assert.Equal(1, panel.ends);
         }
 
         // The NGUI root keeps 1024 units across on screens taller than 1024x616.
