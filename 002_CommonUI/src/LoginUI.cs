@@ -248,8 +248,8 @@ public class LoginUI : MFUIFormBase
     }
 
     /// <summary>
-    /// Raised by LoginSession when it clears. Wipes the selected account and server and redraws the
-    /// labels.
+    /// Raised by LoginSession when it clears. Wipes the selected account and server, redraws the
+    /// labels and closes the server picker, which lists the cleared session's servers.
     /// </summary>
     public void OnSessionCleared()
     {
@@ -260,6 +260,7 @@ public class LoginUI : MFUIFormBase
         mCurrServer = null;
         mCurrAccount = string.Empty;
         ResetUI();
+        LuaSupport.CallLuaClassMethod("script.State.StateLogin.MFServerListScrollPan", "Close");
     }
 
     /// <summary>

@@ -224,9 +224,13 @@ namespace Tests.CommonUI
             // Slip mended: the result handed over is replayed, not a fresh SDK sign-in (which
             // would sign player1 in again).
             StateLogin login = (StateLogin)ScreenViewMgr.Instance.currentView;
+            BootEnv.Run("click btn_guanbi\nclick cav_qubeijing");
+            Assert.Equal("Server Two", BootEnv.Text("last_2"));
             login.OnUserSwitchAccountSuc(new LoginResultBrief { username = "demo", sign = "", time = "1" });
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
+            // The picker closed with player1's session and its recent servers.
+            Assert.Null(BootEnv.Text("last_2"));
         }
 
         // Job 9 in the game: the SDK's switch goes back to the login screen, which signs the new
