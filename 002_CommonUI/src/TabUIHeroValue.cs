@@ -518,7 +518,11 @@ public class TabUIHeroValue : DisplayNode
 
     public void equip_heroEquipRefreshHandler(int slot)
     {
-        update();
+        // As the other replies: a tab closed before the reply came is not refreshed.
+        if (!IsDispose)
+        {
+            update();
+        }
     }
 
     public void equip_heroEquipGenghuanHandler(int slot)
