@@ -105,7 +105,8 @@ public class MFUISkillItem : DisplayNode
     }
 
     /// <summary>
-    /// Shows the level, whether the skill is open, and the cost.
+    /// Shows the level, whether the skill is open, and the cost; an open tip is shown again with
+    /// the level.
     /// </summary>
     public void Refresh()
     {
@@ -114,6 +115,12 @@ public class MFUISkillItem : DisplayNode
         mLblLocked.Visible = !open;
         mBtnLevelUp.Visible = open && !mIsAtlas;
         UpdateGold();
+        if (mTip != null)
+        {
+            mTip.RemoveFromParent(true);
+            mTip = null;
+            ShowTip();
+        }
     }
 
     /// <summary>

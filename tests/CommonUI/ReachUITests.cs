@@ -30,13 +30,17 @@ namespace Tests.CommonUI
             Assert.Same(UIStage.Instance.AlertLayer, MFUISclAnnounce.Instance.Parent);
         }
 
-        // Job 4: a tap on a skill's icon shows its tip, the next one takes it away.
+        // Job 4: a tap on a skill's icon shows its tip, which follows a level-up; the next tap
+        // takes it away.
         [Fact]
         public void SkillIconOpensTheSkillTip()
         {
             BootEnv.MainCity();
             BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5\nclick img_jineng");
-            Assert.Contains("SkillTip", BootEnv.Run("tree"));
+            Assert.Contains("UETextBoxHtml  \"Whirlwind Lv.1\"", BootEnv.Run("tree"));
+            BootEnv.Run("click btn_shengji");
+            BootEnv.Until(() => BootEnv.Text("lbl_dengji") == "Lv.2");
+            Assert.Contains("UETextBoxHtml  \"Whirlwind Lv.2\"", BootEnv.Run("tree"));
             BootEnv.Run("click img_jineng");
             Assert.DoesNotContain("SkillTip", BootEnv.Run("tree"));
         }
