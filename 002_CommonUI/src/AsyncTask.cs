@@ -15,6 +15,8 @@ public class AsyncTask
     public ResponseCallback eventResponse;
     public ExceptionCallback eventException;
     volatile bool sent;
+    // The session the request went out on; a reply that comes after it ended is dropped.
+    SessionHelper owner;
 
     /// <summary>
     /// tries is how many times the request may be sent when it fails before leaving the client.
@@ -32,6 +34,7 @@ public class AsyncTask
     {
         tries--;
         sent = false;
+        owner = GameSession.Instance.session;
         OutputStream os = new OutputStream();
         try
         {
@@ -73,6 +76,10 @@ public class AsyncTask
         }
         AsyncDispatcher.DispatcherAndWait(() =>
         {
+            if (owner != GameSession.Instance.session)
+            {
+                return;
+            }
             try
             {
                 stream.startReadEncaps();

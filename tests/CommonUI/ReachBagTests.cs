@@ -66,5 +66,15 @@ namespace Tests.CommonUI
             BootEnv.Run("frames 100");
             Assert.IsType<UERoot>(label.Parent);
         }
+
+        // A reply that comes after its session ended runs nothing: a chest's drops that came after
+        // an account switch went into the cleared bag and threw.
+        [Fact]
+        public void AReplyAfterAnAccountSwitchIsDropped()
+        {
+            OpenBag();
+            string log = SessionEnv.CaptureUntil(() => BootEnv.Run("click item_i2\nclick btn_shiyong\nframes 1\naccount demo"), "OnLoginSuc");
+            Assert.DoesNotContain("AsyncDispatcher", log);
+        }
     }
 }
