@@ -164,6 +164,8 @@ namespace XSanguoClient.Battle
                 unit.HP = f.HP;
                 unit.MaxMP = f.MaxMP;
                 unit.MP = f.MP;
+                // A validation log has no MP events: its bars follow the changed fields.
+                mono.namePanel.freshHPMP();
             }
             else if (e is XSGFlyWordTipsEvent)
             {

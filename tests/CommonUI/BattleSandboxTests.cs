@@ -66,7 +66,18 @@ namespace Tests.CommonUI
                 ClientBattle replay = Util.BattleMgr.clientBattle;
                 Assert.IsNotType<RunTimeBattle>(replay);
                 start = Time.time;
-                BattleEnv.RunBattle();
+                // The rage bars follow the rage all through (a validation log changes it by its
+                // field changes).
+                float apart = 0;
+                Assert.True(PlayerLoop.RunUntil(() =>
+                {
+                    foreach (UnitMono u in replay.Units.Values)
+                    {
+                        apart = Mathf.Max(apart, Mathf.Abs(u.namePanel.sliMP.value - u.XUnitDimic.MPercent));
+                    }
+                    return replay.IsOver;
+                }, 120f));
+                Assert.Equal(0f, apart);
                 // The battle and its replay both run at the game's time.
                 Assert.InRange(Time.time - start, live - 0.1f, live + 0.1f);
                 Assert.True(replay.IsWin);
