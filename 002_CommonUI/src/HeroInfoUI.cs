@@ -103,7 +103,8 @@ public class HeroInfoUI : MFUIFormBase
             HeroSession.SummonHero(tmp, (com.GardeVan.Protocol.HeroView view) =>
             {
                 heroList.Add(role.AddHero(view));
-                // The open tab pages through the new hero too; a screen closed meanwhile builds none.
+                // The open tab pages through the new hero too; a screen closed meanwhile builds
+                // none.
                 if (!IsDispose)
                 {
                     ShowTab(mTab);
