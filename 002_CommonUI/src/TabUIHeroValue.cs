@@ -280,8 +280,10 @@ public class TabUIHeroValue : DisplayNode
             string id = worn[slot];
             HeroSession.removeHeroEquip(heroId, id, () =>
             {
-                worn.Remove(id);
-                mHero.heroView.equips = worn.ToArray();
+                // The list as it is when the reply comes: another reply may have changed it.
+                List<string> now = new List<string>(mHero.heroView.equips ?? new string[0]);
+                now.Remove(id);
+                mHero.heroView.equips = now.ToArray();
                 equip_heroEquipRefreshHandler(slot);
             });
             return;
@@ -295,8 +297,9 @@ public class TabUIHeroValue : DisplayNode
         }
         HeroSession.SetHeroEquip(heroId, free.equipView.id, () =>
         {
-            worn.Add(free.equipView.id);
-            mHero.heroView.equips = worn.ToArray();
+            List<string> now = new List<string>(mHero.heroView.equips ?? new string[0]);
+            now.Add(free.equipView.id);
+            mHero.heroView.equips = now.ToArray();
             equip_heroEquipRefreshHandler(slot);
         });
     }

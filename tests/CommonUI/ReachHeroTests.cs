@@ -76,6 +76,10 @@ namespace Tests.CommonUI
             BootEnv.Run("click cav_equip0");
             BootEnv.Until(() => BootEnv.Text("lbl_equip0") == "Green Dragon Blade");
             Assert.Equal(new[] { "i3" }, hero.heroView.equips);
+            // Off and on before either reply: each reply changes the list as it then stands.
+            BootEnv.Run("click cav_equip0\nclick cav_equip1");
+            BootEnv.Until(() => BootEnv.Text("lbl_equip0") == "Red Hare");
+            Assert.Equal(new[] { "i4" }, hero.heroView.equips);
             BootEnv.Run("click cav_equip0");
             BootEnv.Until(() => hero.heroView.equips.Length == 0);
             Assert.Equal("", BootEnv.Text("lbl_equip0"));
