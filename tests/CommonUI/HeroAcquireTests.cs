@@ -72,10 +72,11 @@ namespace Tests.CommonUI
             Assert.True(ui.IsDispose);
             Assert.Null(DisplayStage.Find("lbl_wuhunming"));
 
+            // A feature whose state this client does not hold (the merchant's StateShop, the arena's
+            // StatePvP) leaves the player on the main menu.
             Open("get3");
             HeroEnv.Row("lb_rwname", "Merchant").GetUI("btn_qianwang").OnTouchClick(null);
-            Assert.Equal("StateShopView", ScreenViewMgr.Instance.currentState);
-            // A feature whose state this client does not hold leaves the player on the main menu.
+            Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
             Open("get4");
             HeroEnv.Row("lb_rwname", "Arena").GetUI("btn_qianwang").OnTouchClick(null);
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);

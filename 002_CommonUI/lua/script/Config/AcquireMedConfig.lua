@@ -4,7 +4,7 @@ local AcquireMedConfig = {}
 
 AcquireMedConfig.rows = {
     { ID = "func_arena", type = 3, name = "Arena", Tips = "Duel for soul coins", GoTo = "Jingjichang", GainWay = "soul" },
-    { ID = "func_shop", type = 3, name = "Merchant", Tips = "Buy souls with coins", GoTo = "StateShopView", GainWay = "soul" },
+    { ID = "func_shop", type = 3, name = "Merchant", Tips = "Buy souls with coins", GoTo = "Shangren", GainWay = "soul" },
     { ID = "func_mall", type = 3, name = "Mall", Tips = "Buy with ingots", GoTo = "Shangcheng", GainWay = "all" },
     { ID = "func_pve", type = 1, name = "Stages", Tips = "Listed above", GoTo = "Chuzheng", GainWay = "all" },
 }
