@@ -1,4 +1,5 @@
--- The membership screen: ShowNoneState opens it on the tier list, without a tier picked.
+-- The membership screen's state in its plainest form: ShowNoneState records the tier list,
+-- without a tier picked, as the state to open on; no screen is drawn.
 local VipUI = {}
 
 VipUI.state = nil
