@@ -91,6 +91,7 @@ namespace IceStub
         // Connects on a worker thread; the result reaches onConnected or onConnectFailed.
         public void Connect(string account, string passwd)
         {
+            closing = false;
             Thread t = new Thread(() => DoConnect(account, passwd));
             t.IsBackground = true;
             t.Start();
@@ -104,8 +105,12 @@ namespace IceStub
                 {
                     throw new NativeException("Ice::InitializationException", "the session has no router endpoint");
                 }
-                closing = false;
                 tcp = new TcpClient();
+                // A Disconnect that came before the socket was made still ends the session.
+                if (closing)
+                {
+                    throw new NativeException("Ice::CommunicatorDestroyedException", "the session was destroyed");
+                }
                 tcp.Connect(host, port);
                 net = tcp.GetStream();
                 byte type;
