@@ -102,7 +102,8 @@ public class StateMainLoading : ScreenView
         return f;
     }
 
-    // A request to the role object itself; the reply is read by read.
+    // A request to the role object itself; the reply is read by read, unless this loading has
+    // already been replaced.
     private void Request(string operation, System.Action<BasicStream> read)
     {
         mWaiting++;
@@ -113,6 +114,10 @@ public class StateMainLoading : ScreenView
         };
         task.eventResponse = (BasicStream stream) =>
         {
+            if (!isRunning)
+            {
+                return;
+            }
             read(stream);
             mWaiting--;
         };
