@@ -569,12 +569,13 @@ namespace CommonUI.Node
             return node.Name == "MFUIStage";
         }
 
-        // Whether touches reach the node: no parent shuts its children off.
+        // Whether touches reach the node: no parent shuts its children off or is disabled (as a
+        // form is while it fades out).
         private static bool Reachable(DisplayNode node)
         {
             for (DisplayNode p = node.Parent; p != null; p = p.Parent)
             {
-                if (!p.EnableChildren)
+                if (!p.EnableChildren || !p.Enable)
                 {
                     return false;
                 }
