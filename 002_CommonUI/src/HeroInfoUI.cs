@@ -127,11 +127,13 @@ public class HeroInfoUI : MFUIFormBase
     }
 
     /// <summary>
-    /// Replaces the shown tab with a new one for the current hero.
+    /// Replaces the shown tab with a new one for the current hero. Star-up tips still flying go
+    /// with the old tab's card, and so does their overlay.
     /// </summary>
     public void ShowTab(int tab)
     {
         CloseTabs();
+        SetVisible("img_zhe", false);
         mTab = tab;
         if (tab == TAB_SKILL)
         {

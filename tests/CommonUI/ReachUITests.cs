@@ -60,6 +60,10 @@ namespace Tests.CommonUI
             Assert.Equal(label.Text.StringWidth(26)[0] + 10, label.Width);
             BootEnv.Until(() => BootEnv.Run("tree").Contains("img_zhe [hidden]"));
             Assert.Equal(2, DisplayStage.Find("cav_xingxing").GetChildAt(0).GetChildAt(0).NumChildren);
+            // A tab change during the tips takes their overlay with them.
+            BootEnv.Run("click btn_shengxing");
+            BootEnv.Until(() => !BootEnv.Run("tree").Contains("img_zhe [hidden]"));
+            Assert.Contains("img_zhe [hidden]", BootEnv.Run("click btn_jineng\nframes 5\ntree"));
         }
     }
 }
