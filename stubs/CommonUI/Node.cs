@@ -549,9 +549,15 @@ namespace CommonUI.Node
         // The first live node with that name that the player can see on the stage, or null.
         public static DisplayNode Find(string name)
         {
+            return Find(name, false);
+        }
+
+        // As Find; with touch, only a node that touches reach (not one of a form fading out).
+        private static DisplayNode Find(string name, bool touch)
+        {
             foreach (DisplayNode node in DisplayNode.GetReferenceList())
             {
-                if (!node.IsDispose && node.Name == name && node.VisibleInTree && OnStage(node))
+                if (!node.IsDispose && node.Name == name && node.VisibleInTree && OnStage(node) && (!touch || Reachable(node)))
                 {
                     return node;
                 }
@@ -587,8 +593,8 @@ namespace CommonUI.Node
         // such node or touches cannot reach it.
         public static bool Click(string name)
         {
-            DisplayNode node = Find(name);
-            if (node == null || !Reachable(node))
+            DisplayNode node = Find(name, true);
+            if (node == null)
             {
                 return false;
             }
@@ -603,8 +609,8 @@ namespace CommonUI.Node
         // Host input: a finger put on the named visible node and held there (begin only).
         public static bool Press(string name)
         {
-            DisplayNode node = Find(name);
-            if (node == null || !Reachable(node))
+            DisplayNode node = Find(name, true);
+            if (node == null)
             {
                 return false;
             }
