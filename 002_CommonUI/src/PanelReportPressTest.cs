@@ -106,17 +106,17 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
             tempStr = inputIP.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputIP", tempStr);
+                setting.SetStringKeyValue("inputIP", tempStr);
             }
             tempStr = inputReportName.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputReportName", tempStr);
+                setting.SetStringKeyValue("inputReportName", tempStr);
             }
             tempStr = inputCount.value;
             if (tempStr.IsNotEmpty())
             {
-                setting.SetIntKeyValue("inputCount", tempStr);
+                setting.SetStringKeyValue("inputCount", tempStr);
             }
         }
     }

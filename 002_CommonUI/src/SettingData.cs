@@ -76,12 +76,4 @@ public class SettingData
         PlayerPrefs.SetString(key, value);
         PlayerPrefs.Save();
     }
-
-    /// <summary>
-    /// Saves a field's text; its callers read it back with GetStringKeyValue.
-    /// </summary>
-    public void SetIntKeyValue(string key, string value)
-    {
-        SetStringKeyValue(key, value);
-    }
 }
