@@ -9,9 +9,14 @@ public static class SignalSlot
     public static event Action<int> FeatureStart;
     public static event Action FeatureOver;
     /// <summary>
-    /// (isPause, isPauseFrame): a frame pause also freezes animations and tweens.
+    /// (isPause, isPauseFrame): a frame pause also freezes animations and tweens. It is
+    /// Util.BattlePauseEvent, which Util.ExcBattlePauseEvent raises.
     /// </summary>
-    public static event Action<bool, bool> BattlePauseEvent;
+    public static event Action<bool, bool> BattlePauseEvent
+    {
+        add { Util.BattlePauseEvent += value; }
+        remove { Util.BattlePauseEvent -= value; }
+    }
     public static event Action CollectDropItem;
     public static event Action LoadAllUnitFinishEvent;
 
@@ -23,11 +28,6 @@ public static class SignalSlot
     public static void ExcFeatureOver()
     {
         if (FeatureOver != null) FeatureOver();
-    }
-
-    public static void ExcBattlePauseEvent(bool isPause, bool isPauseFrame)
-    {
-        if (BattlePauseEvent != null) BattlePauseEvent(isPause, isPauseFrame);
     }
 
     public static void ExcCollectDropItem()

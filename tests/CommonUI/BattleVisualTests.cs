@@ -23,8 +23,8 @@ namespace Tests.CommonUI
             return mono.animater.GetComponent<Animation>();
         }
 
-        // Actions play queued and then idle; a feature freezes every other unit's clip, a buff lock
-        // outlasts a resume, and a dead unit fades out.
+        // Actions play queued and then idle; a feature freezes every other unit's clip, a battle
+        // pause freezes them all, a buff lock outlasts a resume, and a dead unit fades out.
         [Fact]
         public void AnimaterQueuesActionsAndFreezesForFeatures()
         {
@@ -48,7 +48,10 @@ namespace Tests.CommonUI
             Assert.True(Anim(b).IsPlaying("f_hurt"));
             Assert.Equal(1f, Anim(b)["f_idle"].speed);
             b.animater.buffLock(true);
-            SignalSlot.ExcBattlePauseEvent(false, true);
+            Util.ExcBattlePauseEvent(true, true);
+            Assert.Equal(0f, Anim(a)["f_idle"].speed);
+            Util.ExcBattlePauseEvent(false, true);
+            Assert.Equal(1f, Anim(a)["f_idle"].speed);
             Assert.Equal(0f, Anim(b)["f_idle"].speed);
 
             b.animater.PlayDead();
