@@ -329,6 +329,7 @@ public class PanelRuntime : NGUIExtraPanel<PanelRuntime>
             Util.BattleMgr.BattleRuntimeReplay(stream, false);
         }
         GameObject.Destroy(gameObject);
+        PanelRuntimeControl.Show();
     }
 
     /// <summary>

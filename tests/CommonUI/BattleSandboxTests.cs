@@ -184,6 +184,8 @@ namespace Tests.CommonUI
                 BattleEnv.Click("PanelRuntime/" + button);
                 BattleEnv.RunBattle();
                 Assert.True(Util.BattleMgr.clientBattle.IsWin);
+                // The PVP replay takes the panel away and puts up the battle's controls instead.
+                Assert.True(PanelRuntime.Get() != null || PanelRuntimeControl.Get() != null);
             }
             new FileStream(ProjectSystem.StorageDir + "/packed.bin", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
