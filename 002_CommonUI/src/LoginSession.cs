@@ -45,8 +45,13 @@ public class LoginSession
         IsActive = active;
     }
 
+    /// <summary>
+    /// The game server's token came from this session's select, so it goes too: a late request
+    /// of the old account's screens then fails instead of connecting that account again.
+    /// </summary>
     public void Clear()
     {
+        GameSession.Instance.token = null;
         Account = null;
         AccountMeta = null;
         LoginSessionID = null;

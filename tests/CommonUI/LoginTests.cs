@@ -246,6 +246,9 @@ namespace Tests.CommonUI
             Assert.False(UETutoialSystem.GetInstance().IsRunning);
             Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
             Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
+            // A late request of the old account's screens fails; it does not connect that account again.
+            ItemSession.sale("i1", 1, () => { }, ex => { });
+            Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
             BootEnv.Until(() => LoginSession.Instance.ServerList != null);
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
             BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
