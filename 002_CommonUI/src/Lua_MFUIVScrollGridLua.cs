@@ -3,7 +3,8 @@ using LuaInterface;
 using SLua;
 
 /// <summary>
-/// Lua binding for MFUIVScrollGridLua: its constructor and InitGrid (the server picker's lists).
+/// Lua binding for MFUIVScrollGridLua: its constructor, InitGrid and RemoveAll (the server picker's
+/// lists).
 /// </summary>
 public class Lua_MFUIVScrollGridLua : LuaObject
 {
@@ -40,9 +41,23 @@ public class Lua_MFUIVScrollGridLua : LuaObject
 		}
 	}
 
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int RemoveAll(IntPtr l) {
+		try {
+			MFUIVScrollGridLua self=(MFUIVScrollGridLua)checkSelf(l);
+			self.RemoveAll();
+			return 0;
+		}
+		catch(Exception e) {
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"MFUIVScrollGridLua");
 		addMember(l,InitGrid);
+		addMember(l,RemoveAll);
 		createTypeMetatable(l,constructor, typeof(MFUIVScrollGridLua));
 	}
 }

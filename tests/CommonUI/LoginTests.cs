@@ -78,7 +78,9 @@ namespace Tests.CommonUI
         [Fact]
         public void ThePickerSelectsAServerAndEnterConnectsToTheGameServer()
         {
-            BootEnv.Login();
+            // More servers than the list shows at once.
+            string more = string.Concat(Enumerable.Range(10, 12).Select(i => ", { \"id\": " + i + ", \"name\": \"S" + i + "\", \"state\": 1, \"isNew\": false, \"showId\": " + i + " }"));
+            BootEnv.Login(null, a => a.Replace("\"showId\": 3 }", "\"showId\": 3 }" + more));
             string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
             Assert.Contains("UEButton last_2 \"Server Two\"", tree);
             Assert.Contains("UEButton server_3 \"Server Closed\"", tree);
@@ -87,7 +89,8 @@ namespace Tests.CommonUI
             Assert.Equal("server_3", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_quanbu")).GetGridAt(0, 2).Name);
             BootEnv.Run("click server_1");
             Assert.Equal("Server One", BootEnv.Text("lbl_server"));
-            Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_2"));
+            // Closing disposes every button, those scrolled out of the list too.
+            Assert.DoesNotContain(global::CommonUI.Node.DisplayNode.GetReferenceList(), n => !n.IsDispose && n.Name != null && n.Name.StartsWith("server_"));
 
             BootEnv.Run("click btn_jinru");
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainLoading");

@@ -7,6 +7,7 @@ MFServerListScrollPan.LAYOUT = "/ui_edit/xml/xSanguo/login/ui_login_xuanqu.gui.x
 
 function MFServerListScrollPan:Show(loginUI)
     self:Close()
+    self.grids = {}
     local root = XSanguoUIEditor.Instance:CreateFromFile(self.LAYOUT)
     local template = root:GetUI("btn_fuwuqi")
     template:RemoveFromParent(false)
@@ -38,11 +39,17 @@ function MFServerListScrollPan:Fill(list, template, servers, prefix, loginUI)
             picker:Close()
         end
     end
-    MFUIVScrollGridLua():InitGrid(adapter, servers, list)
+    local grid = MFUIVScrollGridLua()
+    grid:InitGrid(adapter, servers, list)
+    table.insert(self.grids, grid)
 end
 
+-- The grids dispose their buttons, those scrolled out of the lists too.
 function MFServerListScrollPan:Close()
     if self.root ~= nil then
+        for _, grid in ipairs(self.grids) do
+            grid:RemoveAll()
+        end
         self.root:RemoveFromParent(true)
         self.root = nil
     end
