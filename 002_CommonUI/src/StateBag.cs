@@ -54,6 +54,8 @@ public class StateBag : ScreenView
     {
         mItems.itemChanged -= OnItemChanged;
         mRole.OnGoldChange -= OnGoldChange;
+        // The rows scrolled out of the list are not in the tree; the grid disposes them.
+        mGrid.RemoveAll();
         mRoot.RemoveFromParent();
         mRoot = null;
         mItem = null;
