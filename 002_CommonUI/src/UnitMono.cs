@@ -46,6 +46,12 @@ public class UnitMono : MonoBehaviour
             }
             if (go == null)
             {
+                // The battle went before the model came: the copy goes too, and so gives its
+                // reference back to the pool.
+                if (target is GameObject)
+                {
+                    Object.Destroy((GameObject)target);
+                }
                 return;
             }
             GameObject model = target as GameObject ?? new GameObject(unit.TemplateID.ToString());

@@ -135,7 +135,8 @@ namespace Tests.CommonUI
             Assert.Equal("102", PanelRuntime.Get().enemyFormate[4].value);
         }
 
-        // The runtime controls fill our side's anger and leave the battle for the sandbox.
+        // The runtime controls fill our side's anger and leave the battle for the sandbox, before
+        // the units' models have come.
         [Fact]
         public void RuntimeControlsAddAngerAndGoBack()
         {
@@ -150,6 +151,9 @@ namespace Tests.CommonUI
             Assert.Null(PanelRuntimeControl.Get());
             Assert.NotNull(GameObject.Find("PanelRuntime"));
             Assert.Null(GameObject.Find("unit_" + our.ID));
+            // The models that came after the battle went go too.
+            PlayerLoop.RunFrames(30);
+            Assert.Null(GameObject.Find("101"));
         }
 
         // Replays read their files from StorageDir/reports (not "Storage\reports") and let them
