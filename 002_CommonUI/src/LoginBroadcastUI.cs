@@ -260,6 +260,8 @@ public class LoginBroadcastUI : MFUIFormBase
         base.OnDispose();
         cav_ggbt.Dispose();
         cellPool.Dispose();
+        // ScrollBar.Initialize moved the bar into a canvas of its own, out of this form.
+        scrollbar.Parent.Dispose();
     }
 
     void UpdateScrollArrow()

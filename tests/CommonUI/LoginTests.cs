@@ -55,6 +55,7 @@ namespace Tests.CommonUI
             Assert.Contains("ChatRichTextLabel  \"c", BootEnv.Run("tree"));
             BootEnv.Run("click btn_guanbi\nframes 1");
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_guanbi"));
+            Assert.DoesNotContain(global::CommonUI.Node.DisplayNode.GetReferenceList(), n => !n.IsDispose && n is ScrollBar);
             Assert.True(GameObject.Find("UI Root/login_cartoon").activeSelf);
 
             // The login server's announcement text goes to the Lua AnnounceUI, whose closing calls
