@@ -20,12 +20,23 @@ public class BagItemAdapter : MFUICollectionAdapter<PropsItemData>
         ((UETextButton)item).Text = StateBag.Name(data) + " x" + data.itemView.num;
     }
 
+    /// <summary>
+    /// The last "more" button. The paged grid asks for a new one each time its cell comes into
+    /// view and only takes the old one off the list, so the old one is disposed here.
+    /// </summary>
+    public DisplayNode More;
+
     public override DisplayNode CreateMoreButton(out DisplayNode btn)
     {
+        if (More != null)
+        {
+            More.RemoveFromParent(true);
+        }
         UETextButton more = (UETextButton)CreateItem();
         more.Name = "btn_gengduo";
         more.Text = "More";
         btn = more;
+        More = more;
         return more;
     }
 }

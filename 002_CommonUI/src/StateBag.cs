@@ -20,6 +20,7 @@ public class StateBag : ScreenView
     private RoleData mRole;
     private PropsItemData mItem;
     private MFUIVPageGrid<PropsItemData> mGrid;
+    private BagItemAdapter mAdapter;
     private int mShown;
 
     public override void OnEnter()
@@ -45,7 +46,8 @@ public class StateBag : ScreenView
             mShown += PageSize;
             Refresh();
         };
-        mGrid.Init(new List<PropsItemData>(), new BagItemAdapter(), mRoot.GetUI("scl_liebiao"));
+        mAdapter = new BagItemAdapter();
+        mGrid.Init(new List<PropsItemData>(), mAdapter, mRoot.GetUI("scl_liebiao"));
         MFUI.UIStage.Instance.HUDLayerAddChild(mRoot);
         Refresh();
     }
@@ -54,8 +56,12 @@ public class StateBag : ScreenView
     {
         mItems.itemChanged -= OnItemChanged;
         mRole.OnGoldChange -= OnGoldChange;
-        // The rows scrolled out of the list are not in the tree; the grid disposes them.
+        // The rows scrolled out of the list and the last "more" button may not be in the tree.
         mGrid.RemoveAll();
+        if (mAdapter.More != null)
+        {
+            mAdapter.More.RemoveFromParent(true);
+        }
         mRoot.RemoveFromParent();
         mRoot = null;
         mItem = null;

@@ -35,6 +35,9 @@ namespace Tests.CommonUI
             // A second visit pages on too: the first visit's detached "more" buttons take no touch.
             BootEnv.Run("click btn_guanbi\nclick btn_beibao\nframes 2\nclick btn_gengduo");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
+            // The old "more" buttons go with the bag.
+            BootEnv.Run("click btn_guanbi");
+            Assert.DoesNotContain(global::CommonUI.Node.DisplayNode.GetReferenceList(), n => !n.IsDispose && n.Name == "btn_gengduo");
         }
 
         // Item requests: a sale beyond the count is refused and the reason shown (mended slip: sale
