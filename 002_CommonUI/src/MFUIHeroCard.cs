@@ -303,7 +303,8 @@ public class MFUIHeroCard : DisplayNode
         //技能列表
         if (mLstSkills != null)
         {
-            mCavSkills.RemoveAllChildren(false);
+            // The adapter makes new icons for each update, so the old ones are disposed.
+            mCavSkills.RemoveAllChildren(true);
             mLstSkills = null;
         }
         List<SkillConfig> lstSkill = mHero.heroConfig.SkillParsed;

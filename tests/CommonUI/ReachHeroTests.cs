@@ -36,6 +36,8 @@ namespace Tests.CommonUI
             Assert.Equal("Silver, 5 star", BootEnv.Text("lbl_pinzhi"));
             Assert.Equal("Awaken", BootEnv.Text("btn_juexing"));
             Assert.Equal("500", BootEnv.Text("lbl_shengming"));
+            // The card's skill icons are made anew at each star; the old ones go.
+            Assert.Equal(hero.heroConfig.SkillParsed.Count, DisplayNode.GetReferenceList().FindAll(n => !n.IsDispose && n.Name == "ui_common_tubiao6060").Count);
             // The fight value grows with the star, in the hero and in the line-up's total.
             Assert.Equal(650, hero.heroView.compositeCombat);
             Assert.Equal(650, GameDataManager.Instance.formationData.GetDefaultFormation().CompositeCombat);
