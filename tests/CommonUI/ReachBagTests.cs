@@ -32,7 +32,7 @@ namespace Tests.CommonUI
             Assert.Equal("Equips 3", BootEnv.Text("lbl_zhuangbei"));
             Assert.Equal("E100", GameDataManager.Instance.equipData.items[2].equipView.templateId);
             Assert.Equal("Owned 2", BootEnv.Text("lbl_shuliang"));
-            // A second visit pages on too: the first visit's detached "more" buttons take no touch.
+            // A second visit pages on too.
             BootEnv.Run("click btn_guanbi\nclick btn_beibao\nframes 2\nclick btn_gengduo");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             // The old "more" buttons go with the bag.
