@@ -565,7 +565,7 @@ namespace CommonUI.Node
             return null;
         }
 
-        // A node detached from the stage (such as a paged grid's old "more" button) takes no touch.
+        // A node detached from the stage (such as a cell scrolled out of a list) takes no touch.
         private static bool OnStage(DisplayNode node)
         {
             while (node.Parent != null)

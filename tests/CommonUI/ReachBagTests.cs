@@ -37,7 +37,7 @@ namespace Tests.CommonUI
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             // The old "more" buttons go with the bag.
             BootEnv.Run("click btn_guanbi");
-            Assert.DoesNotContain(global::CommonUI.Node.DisplayNode.GetReferenceList(), n => !n.IsDispose && n.Name == "btn_gengduo");
+            Assert.DoesNotContain(DisplayNode.GetReferenceList(), n => !n.IsDispose && n.Name == "btn_gengduo");
         }
 
         // Item requests: a sale beyond the count is refused and the reason shown (mended slip: sale
