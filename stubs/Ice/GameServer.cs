@@ -193,6 +193,10 @@ namespace IceStub
             catch (ObjectDisposedException)
             {
             }
+            catch (InvalidOperationException)
+            {
+                // Stop came before the loop's first accept.
+            }
         }
 
         void Serve(Conn c)

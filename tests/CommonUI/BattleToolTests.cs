@@ -28,7 +28,7 @@ namespace Tests.CommonUI
                 while (http.IsListening)
                 {
                     HttpListenerContext c;
-                    try { c = http.GetContext(); } catch (HttpListenerException) { return; }
+                    try { c = http.GetContext(); } catch (System.Exception) { return; }
                     byte[] report = new byte[c.Request.ContentLength64];
                     c.Request.InputStream.ReadExactly(report);
                     Interlocked.Increment(ref count[0]);
