@@ -284,6 +284,10 @@ namespace IceStub
                 catch (NativeException)
                 {
                 }
+                catch (IOException)
+                {
+                    // The server closed the connection first; the reader has not noticed yet.
+                }
                 tcp.Close();
             }
         }

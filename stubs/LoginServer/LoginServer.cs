@@ -191,14 +191,25 @@ namespace LoginServer
             NameValueCollection form = new NameValueCollection();
             if (req.HttpMethod == "POST")
             {
-                using (StreamReader r = new StreamReader(req.InputStream, Encoding.UTF8))
+                string text;
+                try
                 {
-                    foreach (string pair in r.ReadToEnd().Split('&', StringSplitOptions.RemoveEmptyEntries))
+                    using (StreamReader r = new StreamReader(req.InputStream, Encoding.UTF8))
                     {
-                        int eq = pair.IndexOf('=');
-                        string k = eq < 0 ? pair : pair.Substring(0, eq);
-                        form[WebUtility.UrlDecode(k)] = eq < 0 ? string.Empty : WebUtility.UrlDecode(pair.Substring(eq + 1));
+                        text = r.ReadToEnd();
                     }
+                }
+                catch (Exception)
+                {
+                    // The client went away, or Stop closed the connection; this runs on the
+                    // thread pool, where an exception would end the process.
+                    return;
+                }
+                foreach (string pair in text.Split('&', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    int eq = pair.IndexOf('=');
+                    string k = eq < 0 ? pair : pair.Substring(0, eq);
+                    form[WebUtility.UrlDecode(k)] = eq < 0 ? string.Empty : WebUtility.UrlDecode(pair.Substring(eq + 1));
                 }
             }
             int status = 200;

@@ -29,12 +29,19 @@ namespace Tests.CommonUI
                 {
                     HttpListenerContext c;
                     try { c = http.GetContext(); } catch (System.Exception) { return; }
-                    byte[] report = new byte[c.Request.ContentLength64];
-                    c.Request.InputStream.ReadExactly(report);
-                    Interlocked.Increment(ref count[0]);
-                    byte[] reply = Encoding.UTF8.GetBytes("{\"result\":0,\"reason\":\"" + report.Length + " bytes\"}");
-                    c.Response.OutputStream.Write(reply, 0, reply.Length);
-                    c.Response.Close();
+                    // The test's end closes the listener, maybe in the middle of a request; an
+                    // exception on this thread would end the test host. The loop's condition and
+                    // GetContext end it then.
+                    try
+                    {
+                        byte[] report = new byte[c.Request.ContentLength64];
+                        c.Request.InputStream.ReadExactly(report);
+                        Interlocked.Increment(ref count[0]);
+                        byte[] reply = Encoding.UTF8.GetBytes("{\"result\":0,\"reason\":\"" + report.Length + " bytes\"}");
+                        c.Response.OutputStream.Write(reply, 0, reply.Length);
+                        c.Response.Close();
+                    }
+                    catch (System.Exception) { }
                 }
             }) { IsBackground = true }.Start();
             return http;

@@ -30,10 +30,12 @@ namespace Tests.CommonUI
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, configs.roleConfig.starupConfig.ConvertAll(s => s.Star));
             Assert.Equal("Face my blade!", GameDataManager.Instance.getHeroVoiceLinesConfig(101).Lines);
 
-            GameDataManager.Instance.serverTime = DateTime.Today.AddHours(13);
+            // One day for all three lines, should midnight pass between them.
+            DateTime today = DateTime.Today;
+            GameDataManager.Instance.serverTime = today.AddHours(13);
             configs.notifyConfig.UpdateFixtimeNotifications();
-            Assert.Equal(DateTime.Today.AddDays(1).AddHours(12), configs.notifyConfig.scheduled[1]);
-            Assert.Equal(DateTime.Today.AddHours(18.5), configs.notifyConfig.scheduled[2]);
+            Assert.Equal(today.AddDays(1).AddHours(12), configs.notifyConfig.scheduled[1]);
+            Assert.Equal(today.AddHours(18.5), configs.notifyConfig.scheduled[2]);
 
             configs.Dispose();
             Assert.NotSame(configs, GameConfigManager.Instance);

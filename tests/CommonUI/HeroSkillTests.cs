@@ -37,14 +37,19 @@ namespace Tests.CommonUI
         public void SkillTabListsSkillsAndCountsDown()
         {
             HeroData hero;
-            Open("skill1", out hero);
+            TabUISkillPro tab = Open("skill1", out hero);
             Assert.Equal("10", BootEnv.Text("lbl_jjdszhi"));
             Assert.Equal(new[] { "Whirlwind", "Second Life" }, new[] { 1002, 1003 }.Select(s => ((UELabel)Row(s).GetUI("lbl_jinengming")).Text));
             Assert.True(Row(1002).GetUI("btn_shengji").Visible);
             Assert.False(Row(1003).GetUI("btn_shengji").Visible);
-            Assert.Equal("04:59", BootEnv.Text("lbl_cdtime"));
+            // The server counts from the role's creation in wall-clock seconds: 300 left, or less
+            // when this machine took a second or more from the login to the tab. The tab shows
+            // one second below it.
+            int left = tab.mHeroSkillPoint.LeftTimeSecsNow;
+            Assert.InRange(left, 290, 300);
+            Assert.Equal(string.Format("{0:00}:{1:00}", (left - 1) / 60, (left - 1) % 60), BootEnv.Text("lbl_cdtime"));
             UIEnv.Seconds(2);
-            Assert.Equal("04:57", BootEnv.Text("lbl_cdtime"));
+            Assert.Equal(string.Format("{0:00}:{1:00}", (left - 3) / 60, (left - 3) % 60), BootEnv.Text("lbl_cdtime"));
         }
 
         // Job 3: a level-up goes through heroSkillLevelUp; the level, the points and the ingots

@@ -108,6 +108,10 @@ namespace Tests.CommonUI
         {
             BootEnv.Login();
             Player.Host.GameServer.Stop();
+            // The freed port, bound but not listening, stays refused: nobody else listens on it and
+            // no connect takes it as its own port (the client would then reach itself and hang).
+            System.Net.Sockets.Socket hold = new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            hold.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, Player.Host.GameServer.Port));
             StringWriter log = new StringWriter();
             TextWriter console = Console.Error;
             Console.SetError(log);
@@ -120,6 +124,7 @@ namespace Tests.CommonUI
             finally
             {
                 Console.SetError(console);
+                hold.Dispose();
             }
             Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("loading"));

@@ -32,6 +32,10 @@ namespace Tests.CommonUI
             GameServer gs = new GameServer();
             gs.Start(0);
             gs.Stop();
+            // The freed port, bound but not listening, stays refused: nobody else listens on it and
+            // no connect takes it as its own port (the client would then reach itself and hang).
+            System.Net.Sockets.Socket hold = new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            hold.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, gs.Port));
             GameSession.Instance.disconnect();
             GameSession.Instance.server = null;
             Assert.Equal("Ice::ConnectionNotEstablishedException",
@@ -49,6 +53,7 @@ namespace Tests.CommonUI
             Assert.Equal("Ice::ConnectionRefusedException", waited.ice_name());
             Assert.Contains("GameSession: connect failed: Ice::ConnectionRefusedException", log);
             Assert.Contains("session connect failed", log);
+            hold.Dispose();
         }
     }
 }
