@@ -93,7 +93,8 @@ public class StringUtils
 		double[] list = new double[strList.Length];
 		for (int i = 0; i < strList.Length; i++)
 		{
-			list [i] = double.Parse(strList[i]);
+			// Mended: config texts write '.' as the point, whatever the device's culture.
+			list [i] = double.Parse(strList[i], System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return list;
 
