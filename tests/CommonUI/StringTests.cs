@@ -31,7 +31,12 @@ namespace Tests.CommonUI
             CultureInfo saved = Thread.CurrentThread.CurrentCulture;
             try
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                // A culture with a ',' point and '.' groups, as German; made here, so that it
+                // needs no culture data on the machine.
+                CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+                comma.NumberFormat.NumberDecimalSeparator = ",";
+                comma.NumberFormat.NumberGroupSeparator = ".";
+                Thread.CurrentThread.CurrentCulture = comma;
                 Assert.Equal("2", StringUtils.FormatDoubleDisplay(2.0));
                 Assert.Equal("1.5", StringUtils.FormatDoubleDisplay(1.5));
                 Assert.Equal("0.33", StringUtils.FormatDoubleDisplay(1 / 3.0));
