@@ -126,8 +126,11 @@ namespace Player
             language.transform.parent = uiRoot.transform;
             language.AddComponent<UIPopupList>();
             language.AddComponent<LanguageSelection>();
-            // The scene's language manager comes with the built-in languages loaded.
-            new GameObject("LangManager").AddComponent<LangManager>().Reload();
+            // The scene's language manager comes with the built-in languages loaded, in the language
+            // that the popup saved (a choice takes effect at the next start).
+            LangManager lang = new GameObject("LangManager").AddComponent<LangManager>();
+            lang.Language = Localization.language == "English" ? Lang.LanguageType.EN : Lang.LanguageType.CN;
+            lang.Reload();
             GameObject effectCamera = new GameObject("UiEffectCamera");
             effectCamera.AddComponent<Camera>();
 

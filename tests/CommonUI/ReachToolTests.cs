@@ -54,7 +54,7 @@ namespace Tests.CommonUI
         }
 
         // Issue 12, job 2: the scene's language popup lists the known languages and switches; the
-        // choice is saved.
+        // choice is saved, and the next start shows the game's messages in it.
         [Fact]
         public void LanguagePopupSwitchesTheLanguage()
         {
@@ -62,6 +62,8 @@ namespace Tests.CommonUI
             string tree = BootEnv.Run("frames 2\ntype language English\ntree");
             Assert.Contains("UI Root/language: <English> Chinese,English", tree);
             Assert.Equal("English", PlayerPrefs.GetString("Language"));
+            Player.Host.Start(null, BootEnv.Dir);
+            Assert.Contains("lbl_banben \"Version: 1.0.0\"", BootEnv.Run("frames 100\ntree"));
         }
 
         // Issue 12, job 1: the main city's switches turn music and sound off, saved in the settings.
