@@ -2,7 +2,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// The custom splash screen: shown for SplashSeconds, then hands on to StateLoading.
+/// The custom splash screen: shown for SplashSeconds, then hands on to StateLoading with the
+/// loading screen shown, as com_main does without a splash.
 /// </summary>
 public class StateSplash : ScreenView
 {
@@ -16,6 +17,7 @@ public class StateSplash : ScreenView
     private IEnumerator HandOn()
     {
         yield return new WaitForSeconds(SplashSeconds);
+        FindObjectOfType<com_main>().ui_loading.SetActive(true);
         ScreenViewMgr.Instance.Replace("StateLoading");
     }
 }

@@ -46,6 +46,7 @@ namespace Tests.CommonUI
             BootEnv.Start(null, c => c.Replace("\"OpenCustomSplash\": 0", "\"OpenCustomSplash\": 1"));
             Assert.Equal("StateSplash", ScreenViewMgr.Instance.currentState);
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLoading");
+            Assert.True(Camera.main.GetComponent<com_main>().ui_loading.activeSelf);
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
 
             // Same data folder again: the export is done, so loading goes straight on.
