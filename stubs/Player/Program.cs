@@ -254,12 +254,30 @@ namespace Player
         }
 
         // A finger pressed on the named visible CommonUI node, moved to the other's centre and lifted
-        // there; the move and the lift go to the node that took the touch (MFUI's stage).
+        // there; the move and the lift go to the node that took the touch (MFUI's stage): the
+        // list that holds the node, as on a device, unless a drop manager takes it on the press.
         private static bool Drag(string from, string to)
         {
+            CommonUI.Node.DisplayNode a = CommonUI.Node.DisplayStage.Find(from);
             CommonUI.Node.DisplayNode b = CommonUI.Node.DisplayStage.Find(to);
-            if (b == null || !CommonUI.Node.DisplayStage.Press(from))
+            if (a == null || b == null)
             {
+                return false;
+            }
+            CommonUI.Node.DisplayNode list = a;
+            while (list != null && !(list is CommonUI.UI.UIScrollBase))
+            {
+                list = list.Parent;
+            }
+            if (list != null)
+            {
+                CommonUI.Gemo.Point2D p = a.LocalToGlobal(new CommonUI.Gemo.Point2D(a.Bounds.width / 2, a.Bounds.height / 2));
+                list.TouchBegin(new CommonUI.Events.MFTouch(p.x, p.y));
+                MFUI.UIStage.Instance.SetTouchBeginTarget(list);
+            }
+            if (!CommonUI.Node.DisplayStage.Press(from))
+            {
+                MFUI.UIStage.Instance.SetTouchBeginTarget(null);
                 return false;
             }
             CommonUI.Gemo.Point2D q = b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2));

@@ -88,15 +88,17 @@ namespace Tests.CommonUI
             // Issue 9 job 2: the lists are Lua-fed scroll grids, a cell a server.
             Assert.Equal("last_2", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_zuijin")).GetGridAt(0, 0).Name);
             Assert.Equal("server_3", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_quanbu")).GetGridAt(0, 2).Name);
-            BootEnv.Run("click server_1");
-            Assert.Equal("Server One", BootEnv.Text("lbl_server"));
+            // A drag on the list scrolls it; a server that comes into view is picked.
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("server_20"));
+            BootEnv.Run("drag server_14 server_1\nclick server_20");
+            Assert.Equal("S20", BootEnv.Text("lbl_server"));
             // Closing disposes every button, those scrolled out of the list too.
             Assert.DoesNotContain(global::CommonUI.Node.DisplayNode.GetReferenceList(), n => !n.IsDispose && n.Name != null && n.Name.StartsWith("server_"));
 
             BootEnv.Run("click btn_jinru");
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainLoading");
             Assert.Equal(GameSession.State.Connected, GameSession.Instance.state);
-            Assert.Equal(1, GameSession.Instance.server.ID);
+            Assert.Equal(20, GameSession.Instance.server.ID);
             Assert.Equal("player1", GameSession.Instance.uid);
             Assert.False(string.IsNullOrEmpty(GameSession.Instance.token));
             Assert.Null(LoginUI.Inst);
