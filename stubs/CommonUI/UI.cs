@@ -725,7 +725,8 @@ namespace CommonUI.UI
             return mColumns;
         }
 
-        // Lays out a new grid; the cells of the old one are let go first.
+        // Lays out a new grid; the cells of the old one are let go first. The scroll directions
+        // stay as the caller set them.
         public void Initialize(float cellWidth, float cellHeight, int rows, int columns)
         {
             ClearGrid(false);
@@ -736,8 +737,6 @@ namespace CommonUI.UI
             mColumns = columns;
             ContentWidth = cellWidth * columns;
             ContentHeight = cellHeight * rows;
-            EnableScrollV = ContentHeight > Height;
-            EnableScrollH = ContentWidth > Width;
             RefreshGrid();
         }
 

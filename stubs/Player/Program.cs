@@ -283,6 +283,11 @@ namespace Player
             CommonUI.Gemo.Point2D q = b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2));
             MFUI.UIStage.Instance.TouchMove(q.x, q.y);
             MFUI.UIStage.Instance.TouchEnd(q.x, q.y);
+            if (list != null)
+            {
+                // The pressed node lost the touch to the list.
+                a.TouchOut(new CommonUI.Events.MFTouch(q.x, q.y));
+            }
             return true;
         }
 

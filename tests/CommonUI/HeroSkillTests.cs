@@ -50,6 +50,9 @@ namespace Tests.CommonUI
             Assert.Equal(string.Format("{0:00}:{1:00}", (left - 1) / 60, (left - 1) % 60), BootEnv.Text("lbl_cdtime"));
             UIEnv.Seconds(2);
             Assert.Equal(string.Format("{0:00}:{1:00}", (left - 3) / 60, (left - 3) % 60), BootEnv.Text("lbl_cdtime"));
+            // The list scrolls only up and down, as the tab sets it: a slanted drag moves no row aside.
+            BootEnv.Run("drag skill_1002 lbl_cdtime");
+            Assert.Equal(0, tab.mListContainer.GetmContainer().X);
         }
 
         // Job 3: a level-up goes through heroSkillLevelUp; the level, the points and the ingots
