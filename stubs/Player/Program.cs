@@ -255,7 +255,8 @@ namespace Player
 
         // A finger pressed on the named visible CommonUI node, moved to the other's centre and lifted
         // there; the move and the lift go to the node that took the touch (MFUI's stage): the
-        // list that holds the node, as on a device, unless a drop manager takes it on the press.
+        // list that holds the node, as on a device, else the node, unless a drop manager takes it
+        // on the press.
         private static bool Drag(string from, string to)
         {
             CommonUI.Node.DisplayNode a = CommonUI.Node.DisplayStage.Find(from);
@@ -273,8 +274,8 @@ namespace Player
             {
                 CommonUI.Gemo.Point2D p = a.LocalToGlobal(new CommonUI.Gemo.Point2D(a.Bounds.width / 2, a.Bounds.height / 2));
                 list.TouchBegin(new CommonUI.Events.MFTouch(p.x, p.y));
-                MFUI.UIStage.Instance.SetTouchBeginTarget(list);
             }
+            MFUI.UIStage.Instance.SetTouchBeginTarget(list ?? a);
             if (!CommonUI.Node.DisplayStage.Press(from))
             {
                 MFUI.UIStage.Instance.SetTouchBeginTarget(null);
