@@ -546,7 +546,8 @@ namespace CommonUI.Node
             return roots;
         }
 
-        // The first live node with that name that the player can see on the stage, or null.
+        // The first live node with that name (a node without one goes by its type's name, as `tree`
+        // prints it) that the player can see on the stage, or null.
         public static DisplayNode Find(string name)
         {
             return Find(name, false);
@@ -557,7 +558,7 @@ namespace CommonUI.Node
         {
             foreach (DisplayNode node in DisplayNode.GetReferenceList())
             {
-                if (!node.IsDispose && node.Name == name && node.VisibleInTree && OnStage(node) && (!touch || Reachable(node)))
+                if (!node.IsDispose && (node.Name == name || string.IsNullOrEmpty(node.Name) && node.GetType().Name == name) && node.VisibleInTree && OnStage(node) && (!touch || Reachable(node)))
                 {
                     return node;
                 }
@@ -598,7 +599,7 @@ namespace CommonUI.Node
             {
                 return false;
             }
-            Point2D p = node.LocalToGlobal(new Point2D(node.Bounds.width / 2, node.Bounds.height / 2));
+            Point2D p = Pointer(node.LocalToGlobal(new Point2D(node.Bounds.width / 2, node.Bounds.height / 2)));
             MFTouch touch = new MFTouch(p.x, p.y);
             node.TouchBegin(touch);
             node.TouchEnd(touch);
@@ -614,9 +615,16 @@ namespace CommonUI.Node
             {
                 return false;
             }
-            Point2D p = node.LocalToGlobal(new Point2D(node.Bounds.width / 2, node.Bounds.height / 2));
+            Point2D p = Pointer(node.LocalToGlobal(new Point2D(node.Bounds.width / 2, node.Bounds.height / 2)));
             node.TouchBegin(new MFTouch(p.x, p.y));
             return true;
+        }
+
+        // Host input: the engine's pointer follows the finger (screen coordinates grow upward).
+        public static Point2D Pointer(Point2D p)
+        {
+            UnityEngine.Input.SetMouse(new UnityEngine.Vector2(p.x, UnityEngine.Screen.height - p.y), UnityEngine.Input.GetMouseButton(0));
+            return p;
         }
 
         // Host input: types text into the named visible node (a text input or any node with Text).

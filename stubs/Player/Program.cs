@@ -281,7 +281,7 @@ namespace Player
                 MFUI.UIStage.Instance.SetTouchBeginTarget(null);
                 return false;
             }
-            CommonUI.Gemo.Point2D q = b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2));
+            CommonUI.Gemo.Point2D q = CommonUI.Node.DisplayStage.Pointer(b.LocalToGlobal(new CommonUI.Gemo.Point2D(b.Bounds.width / 2, b.Bounds.height / 2)));
             MFUI.UIStage.Instance.TouchMove(q.x, q.y);
             MFUI.UIStage.Instance.TouchEnd(q.x, q.y);
             if (list != null)

@@ -1,3 +1,6 @@
+using CommonUI.Editor.UI;
+using CommonUI.Node;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.CommonUI
@@ -37,6 +40,19 @@ namespace Tests.CommonUI
             Assert.Contains("MFUIHeroTip", tree);
             Assert.Contains("UETextBox  \"The serpent spe\nar.\"", tree.Replace("\r", ""));
             Assert.DoesNotContain("MFUIHeroTip", BootEnv.Run("click cav_wujiang001\ntree"));
+        }
+
+        // Issue 9, job 8: the hero card's model (its box has no name) spins on a drag from its
+        // 150 degree pose, 0.9 degrees a pixel.
+        [Fact]
+        public void TheHeroCardModelSpinsOnADrag()
+        {
+            BootEnv.MainCity();
+            BootEnv.Run("click btn_wujiang\nframes 5");
+            GameObject model = ((UEHero3D)DisplayStage.Find("UEHero3D")).heroObject;
+            Assert.Equal(150, model.transform.localRotation.eulerAngles.y, 1);
+            BootEnv.Run("drag UEHero3D btn_shengxing");
+            Assert.NotEqual(150, model.transform.localRotation.eulerAngles.y, 1);
         }
     }
 }
