@@ -193,7 +193,12 @@ namespace Player
             switch (parts[0])
             {
                 case "frames":
-                    int count = parts.Length > 1 ? int.Parse(parts[1]) : 1;
+                    int count = 1;
+                    if (parts.Length > 1 && !int.TryParse(parts[1], out count))
+                    {
+                        output.WriteLine("not a frame count: " + parts[1]);
+                        break;
+                    }
                     for (int i = 0; i < count; i++)
                     {
                         PlayerLoop.RunFrame();
