@@ -547,7 +547,8 @@ namespace CommonUI.Node
         }
 
         // The first live node with that name (a node without one goes by its type's name, as `tree`
-        // prints it) that the player can see on the stage, or null.
+        // prints it) that the player can see on the stage, or null; "NAME#N" is the N-th of them,
+        // for the cells of a list, which share their names.
         public static DisplayNode Find(string name)
         {
             return Find(name, false);
@@ -556,9 +557,19 @@ namespace CommonUI.Node
         // As Find; with touch, only a node that touches reach (not one of a form fading out).
         private static DisplayNode Find(string name, bool touch)
         {
+            int hash = name.LastIndexOf('#');
+            int nth;
+            if (hash > 0 && int.TryParse(name.Substring(hash + 1), out nth))
+            {
+                name = name.Substring(0, hash);
+            }
+            else
+            {
+                nth = 1;
+            }
             foreach (DisplayNode node in DisplayNode.GetReferenceList())
             {
-                if (!node.IsDispose && (node.Name == name || string.IsNullOrEmpty(node.Name) && node.GetType().Name == name) && node.VisibleInTree && OnStage(node) && (!touch || Reachable(node)))
+                if (!node.IsDispose && (node.Name == name || string.IsNullOrEmpty(node.Name) && node.GetType().Name == name) && node.VisibleInTree && OnStage(node) && (!touch || Reachable(node)) && --nth == 0)
                 {
                     return node;
                 }

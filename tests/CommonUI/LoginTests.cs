@@ -46,11 +46,7 @@ namespace Tests.CommonUI
             Assert.Contains("ChatRichTextLabel  \"Welcome to the test server.", BootEnv.Run("frames 2\ntree"));
             // Picking another title moves the one highlight to it.
             var titles = global::CommonUI.Node.DisplayNode.GetReferenceList().OfType<ActivityTitleCell>().Where(c => !c.IsDispose).OrderBy(c => c.index).ToList();
-            foreach (int i in new[] { 1, 2 })
-            {
-                titles[i].root.OnTouchClick(titles[i].root);
-                BootEnv.Run("frames 5");
-            }
+            BootEnv.Run("click cav_ggbt#2\nframes 5\nclick cav_ggbt#3\nframes 5");
             Assert.Equal(new[] { false, false, true }, titles.Select(c => c.tbn_gganniu.IsSelect));
             Assert.Contains("ChatRichTextLabel  \"c", BootEnv.Run("tree"));
             BootEnv.Run("click btn_guanbi\nframes 1");
