@@ -42,8 +42,8 @@ namespace Tests.CommonUI
             Assert.DoesNotContain("MFUIHeroTip", BootEnv.Run("click cav_wujiang001\ntree"));
         }
 
-        // Issue 9, job 8: the hero card's model (its box has no name) spins on a drag from its
-        // 150 degree pose, 0.9 degrees a pixel.
+        // Issue 9, job 8: the hero card's model (its box has no name) spins away from its 150
+        // degree pose on a drag.
         [Fact]
         public void TheHeroCardModelSpinsOnADrag()
         {
