@@ -82,11 +82,18 @@ namespace Tests.CommonUI
             }, 10f));
         }
 
-        // Boots to the login screen with its server list.
+        // Boots to the login screen with its server list and its announcement window. They come
+        // from two requests in either order, and a window that came after the login went on would
+        // stand over the next screens and take their taps on its close button.
         public static void Login(Func<string, string> config = null, Func<string, string> accounts = null)
         {
             Start(null, config, accounts);
-            Until(() => LoginSession.Instance.ServerList != null);
+            Until(LoginShown);
+        }
+
+        public static bool LoginShown()
+        {
+            return LoginSession.Instance.ServerList != null && DisplayStage.Find("ui_login_gonggao_tongyong") != null;
         }
 
         // Logs in on server 1 and enters the main city.

@@ -166,7 +166,7 @@ namespace Tests.CommonUI
             // A minute after the last check, the sign-in checks (unforced) and finds the same version.
             BootEnv.Start();
             AssetsVersionChecker.lastCheckTime = -61;
-            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0 && LoginSession.Instance.ServerList != null);
+            BootEnv.Until(() => AssetsVersionChecker.lastCheckTime > 0 && BootEnv.LoginShown());
             BootEnv.Run("click btn_guanbi");
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("btn_queding"));
 
@@ -256,7 +256,7 @@ namespace Tests.CommonUI
             // A late request of the old account's screens fails; it does not connect that account again.
             ItemSession.sale("i1", 1, () => { }, ex => { });
             Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
-            BootEnv.Until(() => LoginSession.Instance.ServerList != null);
+            BootEnv.Until(BootEnv.LoginShown);
             Assert.Equal("demo", LoginSession.Instance.AccountMeta);
             BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\nclick server_1\nclick btn_jinru");
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateMainMenu");
