@@ -88,9 +88,11 @@ namespace Tests.CommonUI
             Assert.Equal("2/2", BootEnv.Text("tbh_ky002"));
             int ingots = GameDataManager.Instance.roleData.roleView.yuanbao;
             HeroEnv.Click("btn_queding");
+            // The toast comes with the buy's reply and lasts two seconds; the new count comes
+            // with a second request's reply, the ingots with a push, in either order.
+            BootEnv.Until(() => Toast() == "购买技能点成功");
             BootEnv.Until(() => BootEnv.Text("lbl_jjdszhi") == "20");
             BootEnv.Until(() => GameDataManager.Instance.roleData.roleView.yuanbao == ingots - 20);
-            Assert.Equal("购买技能点成功", Toast());
             Assert.Equal(1, tab.mHeroSkillPoint.AlreadyBuyCount);
             UIEnv.Seconds(1);
             Assert.Null(DisplayStage.Find("btn_queding"));
@@ -157,9 +159,22 @@ namespace Tests.CommonUI
             TabUISkillPro tab = new TabUISkillPro(hero);
             MFUI.UIStage.Instance.UILayer.AddChild(tab);
             BootEnv.Until(() => tab.mHeroSkillPoint != null);
-            Assert.Equal(2, DisplayNode.GetReferenceList().OfType<MFUISkillItem>().Count(n => !n.IsDispose));
+            // Its own rows: a reply that an earlier test's tab asked for may still come in.
+            Assert.Equal(2, DisplayNode.GetReferenceList().OfType<MFUISkillItem>().Count(n => !n.IsDispose && Under(n, tab)));
             Assert.False(tab.mRoot.GetUI("img_shangyige").Visible);
             Assert.Equal("10", BootEnv.Text("lbl_jjdszhi"));
+        }
+
+        static bool Under(DisplayNode node, DisplayNode root)
+        {
+            for (; node != null; node = node.Parent)
+            {
+                if (node == root)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

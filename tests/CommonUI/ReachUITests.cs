@@ -36,7 +36,10 @@ namespace Tests.CommonUI
         public void SkillIconOpensTheSkillTip()
         {
             BootEnv.MainCity();
-            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5\nclick img_jineng");
+            // The level-up counts the skill points, which the tab asks the server for.
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng");
+            BootEnv.Until(() => GameDataManager.Instance.roleData.skillData != null);
+            BootEnv.Run("frames 5\nclick img_jineng");
             Assert.Contains("UETextBoxHtml  \"Whirlwind Lv.1\"", BootEnv.Run("tree"));
             BootEnv.Run("click btn_shengji");
             BootEnv.Until(() => BootEnv.Text("lbl_dengji") == "Lv.2");

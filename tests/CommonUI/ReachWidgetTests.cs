@@ -35,7 +35,10 @@ namespace Tests.CommonUI
         public void AHeldHeroIconShowsTheHeroTip()
         {
             BootEnv.MainCity();
-            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_zhaohuan\nframes 5\nclick btn_hushi0\nframes 2");
+            // The seat's hero list holds the summoned hero only once the summon's reply is in.
+            BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_zhaohuan");
+            BootEnv.Until(() => GameDataManager.Instance.roleData.heros.Count == 2);
+            BootEnv.Run("frames 5\nclick btn_hushi0\nframes 2");
             string tree = BootEnv.Run("press cav_wujiang001\ntree");
             Assert.Contains("MFUIHeroTip", tree);
             Assert.Contains("UETextBox  \"The serpent spe\nar.\"", tree.Replace("\r", ""));
