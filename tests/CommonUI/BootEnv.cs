@@ -91,6 +91,7 @@ namespace Tests.CommonUI
             Until(LoginShown);
         }
 
+        // The login screen's server list and announcement window are both in.
         public static bool LoginShown()
         {
             return LoginSession.Instance.ServerList != null && DisplayStage.Find("ui_login_gonggao_tongyong") != null;

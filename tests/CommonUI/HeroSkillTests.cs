@@ -89,7 +89,7 @@ namespace Tests.CommonUI
             int ingots = GameDataManager.Instance.roleData.roleView.yuanbao;
             HeroEnv.Click("btn_queding");
             // The toast comes with the buy's reply and lasts two seconds; the new count comes
-            // with a second request's reply, the ingots with a push, in either order.
+            // later, with a second request's reply.
             BootEnv.Until(() => Toast() == "购买技能点成功");
             BootEnv.Until(() => BootEnv.Text("lbl_jjdszhi") == "20");
             BootEnv.Until(() => GameDataManager.Instance.roleData.roleView.yuanbao == ingots - 20);
