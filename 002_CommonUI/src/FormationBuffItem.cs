@@ -1,3 +1,7 @@
+using System;
+using UnityEngine;
+using System.Xml.Serialization;
+using System.Runtime.InteropServices;
 using com.GardeVan.Protocol;
 
 /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using com.GardeVan.Protocol;
 using UnityEngine;
 using CommonAI.Zone;
+using Common;
 using GardeVanCommon.Plugin;
 
 public class HeroData

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Ice;
+using Mogo.Util;
 using com.GardeVan.Protocol;
 
 /// <summary>

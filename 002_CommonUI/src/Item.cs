@@ -6,4 +6,12 @@ public abstract class Item
 	protected Item()
 	{
 	}
+
+	/// <summary>
+	/// Returns an empty string unless a subclass overrides it.
+	/// </summary>
+	public virtual string GetKey()
+	{
+		return "";
+	}
 }

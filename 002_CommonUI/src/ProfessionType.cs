@@ -1,3 +1,9 @@
+using CommonUI.UI;
+using CommonUI.Components;
+using CommonUI.Node;
+using CommonUI.Nodes;
+using CommonUI.Nodes.Components;
+
 /// <summary>
 /// Unit roles. Zero is the catch-all OTHER, and seven is a summoned unit.
 /// </summary>

@@ -6,3 +6,6 @@ namespace CommonUI.Renderer { internal static class Marker { } }
 namespace CommonUI.Platform { internal static class Marker { } }
 namespace CommonUI.Graph { internal static class Marker { } }
 namespace CommonUI.Editor.Tween { internal static class Marker { } }
+namespace CommonUI.Components { internal static class Marker { } }
+namespace CommonUI.Nodes { internal static class Marker { } }
+namespace CommonUI.Nodes.Components { internal static class Marker { } }
