@@ -149,10 +149,7 @@ public static class IceDll
 
     public static void OutputStream_writeBool(IntPtr os, bool v) { Get<Encoder>(os).WriteBool(v); }
     public static void OutputStream_writeByte(IntPtr os, byte v) { Get<Encoder>(os).WriteByte(v); }
-    public static void OutputStream_writeShort(IntPtr os, short v) { Get<Encoder>(os).WriteShort(v); }
     public static void OutputStream_writeInt(IntPtr os, int v) { Get<Encoder>(os).WriteInt(v); }
-    public static void OutputStream_writeLong(IntPtr os, long v) { Get<Encoder>(os).WriteLong(v); }
-    public static void OutputStream_writeFloat(IntPtr os, float v) { Get<Encoder>(os).WriteFloat(v); }
     public static void OutputStream_writeSize(IntPtr os, int v) { Get<Encoder>(os).WriteSize(v); }
     public static void OutputStream_writeString(IntPtr os, string v) { Get<Encoder>(os).WriteString(v); }
 

@@ -515,31 +515,10 @@ namespace Ice
 
         public void writeBool(bool v) { IceDll.OutputStream_writeBool(_p, v); }
         public void writeByte(byte v) { IceDll.OutputStream_writeByte(_p, v); }
-        public void writeShort(short v) { IceDll.OutputStream_writeShort(_p, v); }
         public void writeInt(int v) { IceDll.OutputStream_writeInt(_p, v); }
-        public void writeLong(long v) { IceDll.OutputStream_writeLong(_p, v); }
-        public void writeFloat(float v) { IceDll.OutputStream_writeFloat(_p, v); }
         public void writeSize(int v) { IceDll.OutputStream_writeSize(_p, v); }
         public void writeString(string v) { IceDll.OutputStream_writeString(_p, v); }
         public void writeEnum(int v, int maxValue) { IceDll.OutputStream_writeEnum(_p, v, maxValue); }
         public void writeByteSeq(byte[] v) { IceDll.OutputStream_writeByteSeq(_p, v, v.Length); }
-
-        public void writeIntSeq(int[] v)
-        {
-            writeSize(v.Length);
-            foreach (int i in v)
-            {
-                writeInt(i);
-            }
-        }
-
-        public void writeStringSeq(string[] v)
-        {
-            writeSize(v.Length);
-            foreach (string s in v)
-            {
-                writeString(s);
-            }
-        }
     }
 }
