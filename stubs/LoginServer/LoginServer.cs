@@ -89,7 +89,7 @@ namespace LoginServer
                 Account acc = new Account();
                 acc.name = a.GetProperty("name").GetString();
                 acc.password = a.TryGetProperty("password", out e) ? e.GetString() : string.Empty;
-                acc.active = !a.TryGetProperty("active", out e) || e.GetBoolean();
+                acc.active = a.TryGetProperty("active", out e) && e.GetBoolean();
                 foreach (JsonElement id in Items(a, "lastLogin"))
                 {
                     acc.lastLogin.Add(id.GetInt64());
@@ -361,7 +361,8 @@ namespace LoginServer
                 {
                     return YhtReply("0", "account exists or is empty");
                 }
-                accounts[name] = new Account { name = name, password = password, active = true };
+                // A new account is not activated: the login asks for its code, which /active refuses.
+                accounts[name] = new Account { name = name, password = password };
                 return YhtReply("1", "registered");
             }
             if (type != "2" || acc == null)
