@@ -224,6 +224,16 @@ namespace Player
                         output.WriteLine("nothing to press: " + (parts.Length > 1 ? parts[1] : ""));
                     }
                     break;
+                case "key":
+                    // A device key by its KeyCode name (the back key is Escape).
+                    KeyCode key;
+                    if (parts.Length < 2 || !Enum.TryParse(parts[1], out key))
+                    {
+                        output.WriteLine("no such key: " + (parts.Length > 1 ? parts[1] : ""));
+                        break;
+                    }
+                    Input.PressKey(key);
+                    break;
                 case "drag":
                     if (parts.Length < 3 || !Drag(parts[1], parts[2]))
                     {

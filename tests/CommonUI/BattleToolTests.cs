@@ -101,7 +101,7 @@ namespace Tests.CommonUI
             Assert.Equal(Color.green, text.material.color);
             // The counter waits for a real second; a busy machine may take a few to get there.
             Assert.True(PlayerLoop.RunUntil(() => GUI.labels.Any(l => l.StartsWith("FPS : ") && l != "FPS : 0.00")));
-            Input.PressKey(KeyCode.F1);
+            BootEnv.Run("key F1");
             PlayerLoop.RunFrame();
             Assert.DoesNotContain(GUI.labels, l => l.StartsWith("FPS : "));
             Assert.Contains(GUI.labels, l => l.StartsWith("FPS:"));

@@ -150,11 +150,9 @@ namespace Tests.CommonUI
             BootEnv.Run("click btn_guanbi");
 
             // The back key asks to quit; a second press closes the question.
-            Input.PressKey(KeyCode.Escape);
-            PlayerLoop.RunFrames(2);
+            BootEnv.Run("key Escape\nframes 2");
             Assert.Equal("退出游戏", BootEnv.Text("lbl_tishi"));
-            Input.PressKey(KeyCode.Escape);
-            PlayerLoop.RunFrames(15);
+            BootEnv.Run("key Escape\nframes 15");
             Assert.Null(BootEnv.Text("lbl_tishi"));
 
             // Entering again tears the used session down and builds a new form.
