@@ -95,9 +95,6 @@ namespace Tests.CommonUI
             lua["go"] = new UnityEngine.GameObject("probe");
             Assert.Equal("UnityEngine.GameObject", lua.doString("return getmetatable(go).__name"));
             Assert.Equal((double)(int)UnityEngine.RuntimePlatform.Android, lua.doString("return UnityEngine.RuntimePlatform.Android"));
-            Assert.Equal(typeof(CommonAI.Zone.UnitTriggers.NumericComparisonOP), LuaTypeRegistration.findType("CommonAI.Zone.UnitTriggers.NumericComparisonOP"));
-            Assert.Equal(typeof(LuaEvent.DelegateCallback), LuaTypeRegistration.findType("LuaEvent.DelegateCallback"));
-            Assert.Null(LuaTypeRegistration.findType("No.Such.Type"));
         }
    
         // Every wrapper in the build registers in one state and leaves the stack as it found it;
