@@ -42,16 +42,6 @@ public class HeroInfoUI : MFUIFormBase
         this.isAtlas = isAtlas;
     }
 
-    public TabUIHeroValue HeroValueTab
-    {
-        get { return mTabHeroValue; }
-    }
-
-    public TabUISkillPro SkillTab
-    {
-        get { return mTabSkill; }
-    }
-
     public override void Init()
     {
         this.IsFullScreen = true;

@@ -21,11 +21,6 @@ public abstract class MFUICollection<T>
     protected MFUICollectionAdapter<T> mAdapter;
     protected List<DisplayNode> mChildrenNodes = new List<DisplayNode>();
 
-    public List<DisplayNode> ChildrenNodes
-    {
-        get { return mChildrenNodes; }
-    }
-
     public void Init(List<T> data, MFUICollectionAdapter<T> adapter, DisplayNode container)
     {
         mDataList = data ?? new List<T>();

@@ -59,21 +59,6 @@ public class UETutoialSystem
     private UETutoialRenderLayer mLayer;
     private DisplayNode mTarget;
 
-    public bool IsRunning
-    {
-        get { return mLayer != null; }
-    }
-
-    public int CurrentIndex
-    {
-        get { return mIndex; }
-    }
-
-    public UETutoialRenderLayer RenderLayer
-    {
-        get { return mLayer; }
-    }
-
     public void SetCommunicateInterface(ICommunicate communicate)
     {
         mCommunicate = communicate;

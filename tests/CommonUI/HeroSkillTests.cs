@@ -16,7 +16,7 @@ namespace Tests.CommonUI
         {
             hero = HeroEnv.Start(account);
             ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
-            TabUISkillPro tab = ((StateHeroInfo)ScreenViewMgr.Instance.currentView).heroInfoUI.SkillTab;
+            TabUISkillPro tab = (TabUISkillPro)DisplayStage.Find("TabUISkillPro");
             BootEnv.Until(() => tab.mHeroSkillPoint != null);
             return tab;
         }
@@ -143,9 +143,9 @@ namespace Tests.CommonUI
             HeroData hero = HeroEnv.Start("skill6");
             GameDataManager.Instance.roleData.roleView.completedGuides = null;
             ScreenViewMgr.Instance.NavToWithArgs("StateHeroInfo", hero, HeroInfoUI.TAB_SKILL);
-            Assert.True(UETutoialSystem.GetInstance().IsRunning);
+            Assert.NotNull(DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
             // Its step frames the first level-up button, and tapping it completes the guide.
-            Assert.Equal(DisplayStage.Find("btn_shengji").LocalToGlobal(new Point2D(0, 0)).x, UETutoialSystem.GetInstance().RenderLayer.HotArea.LocalToGlobal(new Point2D(0, 0)).x, 1);
+            Assert.Equal(DisplayStage.Find("btn_shengji").LocalToGlobal(new Point2D(0, 0)).x, DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME).LocalToGlobal(new Point2D(0, 0)).x, 1);
             Assert.True(DisplayStage.Click(UETutoialRenderLayer.HOT_AREA_NAME));
             Assert.False(GuideUtil.need_guide("GUIDE_INDEX_HERO_SKILL"));
         }

@@ -248,9 +248,9 @@ namespace Tests.CommonUI
             BootEnv.MainCity();
             // The new role's skill-tab guide is running; it ends with the game's forms.
             BootEnv.Run("click btn_wujiang\nframes 5\nclick btn_jineng\nframes 5");
-            Assert.True(UETutoialSystem.GetInstance().IsRunning);
+            Assert.NotNull(global::CommonUI.Node.DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
             BootEnv.Run("account demo\nframes 2");
-            Assert.False(UETutoialSystem.GetInstance().IsRunning);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
             Assert.Equal("StateLogin", ScreenViewMgr.Instance.currentState);
             Assert.Equal(GameSession.State.Disconnected, GameSession.Instance.state);
             // A late request of the old account's screens fails; it does not connect that account again.

@@ -52,20 +52,18 @@ namespace Tests.CommonUI
 
             lua.doString("rows = { { 'btn_ok', 'tip_ok', 1, 4, 5, 0, 'Tap OK' }, { 'area', 3, 4, 100, 50, 80, 40, 'Tap here' } }");
             GuideUtil.drawByMainUI(root, root, lua.getTable("rows"), true, "11", new float[] { 10, 0 });
-            UETutoialSystem guide = UETutoialSystem.GetInstance();
-            UETutoialRenderLayer layer = guide.RenderLayer;
+            UETutoialRenderLayer layer = (UETutoialRenderLayer)DisplayStage.Find("tutoial_layer");
             Assert.Same(UIStage.Instance.AlertLayer, layer.Parent);
             Assert.Equal("Tap OK", layer.Tip.Text);
             Assert.Equal(215, layer.HotArea.LocalToGlobal(new global::CommonUI.Gemo.Point2D(0, 0)).x, 1);
 
             Assert.True(DisplayStage.Click("btn_ok"));
-            Assert.Equal(1, guide.CurrentIndex);
             Assert.Equal("Tap here", layer.Tip.Text);
             Assert.Equal(310, layer.HotArea.LocalToGlobal(new global::CommonUI.Gemo.Point2D(0, 0)).x, 1);
             Assert.Equal(UETutoialRenderLayer.CompmentDirection.DOWN, layer.Direction);
 
             Assert.True(DisplayStage.Click(UETutoialRenderLayer.HOT_AREA_NAME));
-            Assert.False(guide.IsRunning);
+            Assert.Null(DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
             Assert.True(layer.IsDispose);
             Assert.Contains(11, GameDataManager.Instance.roleData.roleView.completedGuides);
             Assert.False(GuideUtil.need_guide("GUIDE_INDEX_HERO_SKILL"));
@@ -81,10 +79,9 @@ namespace Tests.CommonUI
             LuaState lua = Start();
             UECanvas root = Root();
             GuideUtil.drawBtnBackGuide(root);
-            UETutoialSystem guide = UETutoialSystem.GetInstance();
-            Assert.True(guide.IsRunning);
+            Assert.NotNull(DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
             Assert.True(DisplayStage.Click("btn_back"));
-            Assert.False(guide.IsRunning);
+            Assert.Null(DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
 
             // A figure guide drawn over a running guide keeps its figure.
             GuideUtil.drawBtnBackGuide(root);
@@ -92,8 +89,8 @@ namespace Tests.CommonUI
             GuideUtil.drawMultipleUIGuide(root, root, lua.getTable("rows"), false);
             Assert.Equal(true, lua.doString("return DataManager.role.ShowChenXiao"));
             GuideUtil.draw(root, root, lua.getTable("short"), true);
-            Assert.True(guide.IsRunning);
-            Assert.Equal("Tap", guide.RenderLayer.Tip.Text);
+            Assert.NotNull(DisplayStage.Find(UETutoialRenderLayer.HOT_AREA_NAME));
+            Assert.Equal("Tap", BootEnv.Text(UETutoialRenderLayer.TIP_NAME));
             Assert.True(DisplayStage.Click("btn_ok"));
             Assert.Equal(false, lua.doString("return DataManager.role.ShowChenXiao"));
 

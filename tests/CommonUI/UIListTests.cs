@@ -52,13 +52,13 @@ namespace Tests.CommonUI
 
             pan.ScrollTo(0, 150);
             Assert.Equal("item6,item7,item8", Shown(pan));
-            Assert.Equal(50, grid.ChildrenNodes[7].X);
-            Assert.Equal(150, grid.ChildrenNodes[7].Y);
+            Assert.Equal(50, DisplayStage.Find("item7").X);
+            Assert.Equal(150, DisplayStage.Find("item7").Y);
 
             grid.ResetData(new List<int> { 20, 21, 22 });
             Assert.Equal("item20,item21,item22", Shown(pan));
             grid.RemoveAll();
-            Assert.Empty(grid.ChildrenNodes);
+            Assert.Equal("", Shown(pan));
         }
 
         // Job 2: the Lua-fed grid takes its items and data from Lua tables.

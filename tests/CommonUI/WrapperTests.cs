@@ -233,8 +233,9 @@ hard = Constants.PvEDifficultyType.DIFF_HERO");
             HeroData hero = HeroEnv.Start("wrap1");
             HeroInfoUI ui = new HeroInfoUI(hero, (byte)HeroInfoUI.TAB_HEROVALUE);
             ui.Show();
+            TabUIHeroValue tab = (TabUIHeroValue)global::CommonUI.Node.DisplayStage.Find("TabUIHeroValue");
             LuaState lua = XSanguoLuaEngine.Lua;
-            lua["tab"] = ui.HeroValueTab;
+            lua["tab"] = tab;
             lua.doString(@"
 tab.previousPropValues = { 10, 20, 30 }
 ladder = com.GardeVan.Protocol.MonthBattleMovieView()
@@ -242,7 +243,7 @@ ladder.fightMovie = { 7, 8 }
 ladder.ladderScore = 12
 wait = UnityEngine.WaitForSeconds(0.5)
 yieldKind = type(UnityEngine.YieldInstruction) == 'table' and getmetatable(UnityEngine.YieldInstruction) ~= nil");
-            Assert.Equal(new[] { 10, 20, 30 }, ui.HeroValueTab.previousPropValues);
+            Assert.Equal(new[] { 10, 20, 30 }, tab.previousPropValues);
             var ladder = (com.GardeVan.Protocol.MonthBattleMovieView)lua["ladder"];
             Assert.Equal(new byte[] { 7, 8 }, ladder.fightMovie);
             Assert.Equal(12, ladder.ladderScore);
