@@ -35,12 +35,6 @@ public class HeroViewUI : MFUIFormBase
         root.GetUI("tbn_xinxi").OnTouchClick = (DisplayNode sender) => ShowTab(STATE_HEROINFO);
     }
 
-    /// <summary>The rows on show, top to bottom.</summary>
-    public List<HeroViewCell> Cells
-    {
-        get { return mCells; }
-    }
-
     /// <summary>Fills the list with the player's heroes that pass the filter.</summary>
     public override void Init()
     {

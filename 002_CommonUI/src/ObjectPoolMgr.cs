@@ -111,11 +111,6 @@ public class ObjectPoolMgr
         }
     }
 
-    public bool Contains(string resName)
-    {
-        return mPool.ContainsKey(resName);
-    }
-
     /// <summary>
     /// Drops a pooled asset and its bundle.
     /// </summary>

@@ -7,11 +7,6 @@ public class Scheduler : MonoBehaviour
 {
     private static Scheduler sInstance;
 
-    public static Scheduler Instance
-    {
-        get { return sInstance; }
-    }
-
     public static void CreateInstance()
     {
         if (sInstance == null)

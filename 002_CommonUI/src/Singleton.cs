@@ -21,11 +21,6 @@ public class Singleton<T> where T : Singleton<T>, new()
         return sInstance;
     }
 
-    public static T Instance
-    {
-        get { return GetInstance(); }
-    }
-
     public virtual void InitInstance()
     {
     }

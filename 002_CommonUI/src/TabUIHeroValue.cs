@@ -37,11 +37,6 @@ public class TabUIHeroValue : DisplayNode
         Init();
     }
 
-    public HeroData Hero
-    {
-        get { return mHero; }
-    }
-
     public void Init()
     {
         mRoot = XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/xml/xSanguo/wujiang/ui_wujiang_xinxi_shuxing.gui.xml") as UERoot;

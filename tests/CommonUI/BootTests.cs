@@ -26,7 +26,7 @@ namespace Tests.CommonUI
             Assert.Same(Camera.main, GlobalData.Instance.gameCamera);
             Assert.True(main.ui_loading.activeSelf);
             Assert.Equal("StateLoading", ScreenViewMgr.Instance.currentState);
-            Assert.NotNull(Scheduler.Instance);
+            Assert.NotNull(GameObject.Find("Scheduler"));
             Assert.NotNull(GameObject.Find("MFSDKCallBack"));
             Assert.NotNull(GameObject.Find("AsyncDispatcher"));
 
@@ -145,7 +145,7 @@ namespace Tests.CommonUI
             Assert.True(PanelHeadTips.Get().gameObject.activeSelf);
             Assert.False(TransparentBlack.Instance.Visible);
             // The overlay and the preloaded bundles arrive.
-            BootEnv.Until(() => TransparentBlack.Instance.IsValidate && ObjectPoolMgr.Instance.Contains("/res/xSanguo/scene/buzheng.assetBundles"));
+            BootEnv.Until(() => TransparentBlack.Instance.IsValidate && CommonUnity3D.TalraRia.LoadUtil.TalraRiaAssetBundleManager.GetInstance().ContainsBundle("/res/xSanguo/scene/buzheng.assetBundles"));
             LoginUI first = LoginUI.Inst;
             BootEnv.Run("click btn_guanbi");
 

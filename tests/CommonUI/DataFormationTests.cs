@@ -39,7 +39,7 @@ namespace Tests.CommonUI
             Assert.Equal(2, FormationBreakConfig.GetBreakData(1).Count);
             FormationBreakConfig five = FormationBreakConfig.GetDataStatic(5, 1);
             Assert.Equal((7, 9000), (five.PositionNum, five.Gold));
-            Assert.Same(five, five.GetData(new PairsKey(5, 1)));
+            Assert.Same(five, five.GetData(new PairsKey { id1 = 5, id2 = 1 }));
 
             FormationBuffItem buff = new FormationBuffItem();
             buff.config = GameConfigManager.Instance.formationConfig.GetFormationBuffByID("B1");

@@ -1,3 +1,4 @@
+using CommonUnity3D.TalraRia.LoadUtil;
 using SLua;
 using UnityEngine;
 using Xunit;
@@ -31,19 +32,19 @@ namespace Tests.CommonUI
             Assert.Equal("diaoluobaoxiang", first.name);
             Assert.Same(parent.transform, first.transform.parent);
             Assert.NotSame(first, second);
-            Assert.True(ObjectPoolMgr.Instance.Contains(Url));
+            Assert.True(TalraRiaAssetBundleManager.GetInstance().ContainsBundle(Url));
 
             // Released copies give the asset back once the last one goes.
             Util.ReleaseDestroy(first);
-            Assert.True(ObjectPoolMgr.Instance.Contains(Url));
+            Assert.True(TalraRiaAssetBundleManager.GetInstance().ContainsBundle(Url));
             Object.DestroyImmediate(second);
-            Assert.False(ObjectPoolMgr.Instance.Contains(Url));
+            Assert.False(TalraRiaAssetBundleManager.GetInstance().ContainsBundle(Url));
 
             // A constant load stays pooled.
             ResManLua.LoadGameObjectConstant(Url, lua.getFunction("onLoaded"), parent);
             PlayerLoop.RunFrames(3);
             Object.DestroyImmediate((GameObject)lua.doString("return loaded[4]"));
-            Assert.True(ObjectPoolMgr.Instance.Contains(Url));
+            Assert.True(TalraRiaAssetBundleManager.GetInstance().ContainsBundle(Url));
         }
 
         // Job 6: a pooled copy goes under a holder; without a parent the copy is dropped; a preload

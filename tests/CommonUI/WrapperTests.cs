@@ -286,12 +286,14 @@ list = HeroViewUI()
 list:ShowSelect(1, function(h) picked = h end, function(h) return h.heroConfig.ID ~= 103 end)
 ");
             HeroViewUI list = (HeroViewUI)lua["list"];
-            var names = list.Cells.Select(c => ((global::CommonUI.Editor.UI.UELabel)c.FindChildByName("ui_wujiang_liebiao_tiao").FindChildByName("lbl_mingzi")).Text).ToList();
-            var expected = GameDataManager.Instance.roleData.heroList.Where(h => h.heroConfig.ID != 103).Select(h => h.heroConfig.Name);
+            var expected = GameDataManager.Instance.roleData.heroList.Where(h => h.heroConfig.ID != 103).Select(h => h.heroConfig.Name).ToList();
+            var cells = expected.Select((h, i) => (HeroViewCell)global::CommonUI.Node.DisplayStage.Find("HeroViewCell#" + (i + 1))).ToList();
+            var names = cells.Select(c => ((global::CommonUI.Editor.UI.UELabel)c.FindChildByName("ui_wujiang_liebiao_tiao").FindChildByName("lbl_mingzi")).Text).ToList();
             Assert.Equal(expected, names);
+            Assert.Null(global::CommonUI.Node.DisplayStage.Find("HeroViewCell#" + (expected.Count + 1)));
             Assert.Contains("Guan Yu", names);
             Assert.True(global::CommonUI.Node.DisplayStage.Click("HeroViewCell"));
-            Assert.Same(list.Cells[0].data, lua["picked"]);
+            Assert.Same(cells[0].data, lua["picked"]);
             Assert.Null(list.Parent);
         }
     }

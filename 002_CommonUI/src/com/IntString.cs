@@ -1,11 +1,10 @@
 namespace com.GardeVan.Protocol
 {
     /// <summary>
-    /// A number with a text, as the server sends it (an equipment's gem: its slot and gem id).
+    /// An equip's gem, which the equip view holds (and its Lua wrapper hands on); nothing in this
+    /// client reads one.
     /// </summary>
     public class IntString
     {
-        public int key;
-        public string value;
     }
 }
