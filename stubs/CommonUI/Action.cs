@@ -14,7 +14,6 @@ namespace CommonUI.Action
         float ScaleX { get; set; }
         float ScaleY { get; set; }
         float RotateAngle { get; set; }
-        void AddAction(ActionBase action);
     }
 
     // Easing kinds, as the TransitionsType numbers.

@@ -124,10 +124,6 @@ namespace CommonUI.Events
         public float GlobalX;
         public float GlobalY;
 
-        public MFTouch()
-        {
-        }
-
         public MFTouch(float x, float y)
         {
             GlobalX = x;

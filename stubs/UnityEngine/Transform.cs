@@ -119,30 +119,6 @@ namespace UnityEngine
             localRotation = localRotation * Quaternion.Euler(euler);
         }
 
-        // Finds a child by name, or by a path such as "a/b".
-        public Transform Find(string name)
-        {
-            Transform t = this;
-            foreach (string part in name.Split('/'))
-            {
-                Transform next = null;
-                foreach (Transform c in t.mChildren)
-                {
-                    if (c.name == part)
-                    {
-                        next = c;
-                        break;
-                    }
-                }
-                if (next == null)
-                {
-                    return null;
-                }
-                t = next;
-            }
-            return t;
-        }
-
         public IEnumerator GetEnumerator()
         {
             return mChildren.ToArray().GetEnumerator();

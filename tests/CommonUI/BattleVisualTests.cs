@@ -134,7 +134,7 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrames(25);
             Assert.Equal(new Vector3(4, 0, 2), loot.transform.position);
             // The chest model's bone, which the blank model lacks.
-            new GameObject("baoxiang").transform.parent = loot.transform.Find("diaoluobaoxiang");
+            new GameObject("baoxiang").transform.parent = GameObject.Find("diaoluobaoxiang").transform;
             loot.OnClick();
             Assert.Equal("3003 x2", PanelLootItem.Get().labName.text);
             LootItemMono auto = LootItemMono.show(Vector3.zero, Vector3.one);

@@ -70,8 +70,8 @@ namespace Tests.GardeVanCommon
             GardeVanUnit player, enemy;
             var battle = NewBattle(w, out player, out enemy);
             Assert.IsType<GardeVanScene>(battle.Zone);
-            battle.Layer.Actor = new ZoneObject(player.ID);
-            battle.SendAction(new UnitLaunchSkillAction(10));
+            battle.Layer.Actor = new ZoneObject { ObjectID = player.ID };
+            battle.SendAction(new UnitLaunchSkillAction { SkillID = 10 });
             for (int i = 0; i < 4; i++) battle.Zone.Update();
             Assert.Equal(150, enemy.CurrentHP);
             Assert.Equal(1, battle.SendPackages);

@@ -123,7 +123,6 @@ namespace CommonAI.Zone
     {
         public int SkillID;
         public UnitLaunchSkillAction() { }
-        public UnitLaunchSkillAction(int skillID) { SkillID = skillID; }
         public override void WriteExternal(IOutputStream output) { output.PutS32(SkillID); }
         public override void ReadExternal(IInputStream input) { SkillID = input.GetS32(); }
     }
@@ -134,7 +133,6 @@ namespace CommonAI.Zone
     public interface InstanceZoneListener
     {
         void onEventHandler(Event e);
-        void onResponseHandler(InstanceZoneObject obj, ActorRequest req, ActorResponse rsp);
     }
 }
 
@@ -207,7 +205,6 @@ namespace CommonAI.ZoneClient
     public class ZoneObject
     {
         public int ObjectID;
-        public ZoneObject(int id) { ObjectID = id; }
     }
 
     /// <summary>The client's copy of the zone: it takes in the zone's messages.</summary>

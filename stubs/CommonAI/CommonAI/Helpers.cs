@@ -122,14 +122,12 @@ namespace CommonAI.Zone
     /// <summary>Tracks quest state for a zone.</summary>
     public interface IQuestAdapter
     {
-        InstanceZone Zone { get; }
     }
 
-    /// <summary>A quest adapter that only knows its zone.</summary>
+    /// <summary>A quest adapter of a zone; this engine keeps no quest state.</summary>
     public class SimpleQuestAdapter : IQuestAdapter
     {
-        public InstanceZone Zone { get; private set; }
-        public SimpleQuestAdapter(InstanceZone zone) { Zone = zone; }
+        public SimpleQuestAdapter(InstanceZone zone) { }
     }
 }
 
