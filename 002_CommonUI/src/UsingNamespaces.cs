@@ -1,4 +1,4 @@
-// Namespaces the forms and tips import that hold nothing they call.
+// Namespaces the files import that hold nothing they call.
 namespace XEngineActor { internal static class Marker { } }
 namespace MFUI.extend { internal static class Marker { } }
 namespace Engine.Utility { internal static class Marker { } }
