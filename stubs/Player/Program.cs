@@ -234,6 +234,14 @@ namespace Player
                     }
                     Input.PressKey(key);
                     break;
+                case "pause":
+                case "resume":
+                    // The app going to the background and back, which the device tells every script.
+                    foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+                    {
+                        go.SendMessage("OnApplicationPause", parts[0] == "pause", SendMessageOptions.DontRequireReceiver);
+                    }
+                    break;
                 case "drag":
                     if (parts.Length < 3 || !Drag(parts[1], parts[2]))
                     {

@@ -69,7 +69,7 @@ namespace Tests.CommonUI
             BootEnv.Start();
             BootEnv.Until(() => ScreenViewMgr.Instance.currentState == "StateLogin");
             GameObject main = Camera.main.gameObject;
-            main.SendMessage("OnApplicationPause", true);
+            BootEnv.Run("pause");
             Assert.True(NoticeManager.Instance.paused);
             // The pause reaches the login screen, which schedules the fixed-time notifications.
             Assert.NotEmpty(GameConfigManager.Instance.notifyConfig.scheduled);
