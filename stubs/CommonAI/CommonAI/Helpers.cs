@@ -119,7 +119,7 @@ namespace CommonAI.Zone.Instance.Script
 
 namespace CommonAI.Zone
 {
-    /// <summary>Tracks quest state for a zone.</summary>
+    /// <summary>A zone's quest tracker, which the plug-in's factory makes.</summary>
     public interface IQuestAdapter
     {
     }
