@@ -45,7 +45,6 @@ namespace Tests.GardeVanCommon
         }
 
         public void onEventHandler(Event e) { Events.Add(e); }
-        public void onResponseHandler(InstanceZoneObject obj, ActorRequest req, ActorResponse rsp) { }
 
         public IEnumerable<T> Of<T>() { return Events.OfType<T>(); }
 
