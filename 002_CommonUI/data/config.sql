@@ -112,16 +112,28 @@ INSERT INTO skill_buy_config VALUES (4, 10, 20);
 INSERT INTO skill_buy_config VALUES (5, 10, 20);
 
 -- Battle templates (BattleMgr.LoadTemplates): the units with their stats, skills and model bundle, and
--- the skills with their blow, range, cool-down, time to the blow, type (1 normal, 3 big), actions
--- (clip:ms) and the big skill's close-up length.
-CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT, TotalTimeMS INTEGER);
-INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600', 0);
-INSERT INTO battle_skill VALUES (1004, 'Dragon Blade', 60, 3, 900, 300, 3, 'f_skill01:800', 1500);
-INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600', 0);
-INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400', 0);
+-- the skills with their blow, range, cool-down, time to the blow, type (0 passive, 1 normal, 3 big),
+-- actions (clip:ms), the big skill's close-up length, the blow's type (1 magic, 2 physical), its
+-- script (lua/skill/<FromSkillID>.lua, with OH_<id> and <BuffFunction>_<id>; without the file the
+-- plain formula of its type), the buffs it puts on its target, the spell it launches instead and
+-- whom it is cast on. The spells fly at MoveSpeedSEC and strike with their own blow; a buff's type is
+-- a GardeVanBuffType name.
+CREATE TABLE battle_skill (ID INTEGER PRIMARY KEY, Name TEXT, Attack INTEGER, AttackRange INTEGER, CoolDownMS INTEGER, ActionTimeMS INTEGER, SkillType INTEGER, Actions TEXT, TotalTimeMS INTEGER, AttackProp INTEGER, FromSkillID INTEGER, BuffFunction TEXT, BuffIDs TEXT, SpellID INTEGER, ExpectTarget TEXT);
+INSERT INTO battle_skill VALUES (1001, 'Strike', 20, 3, 900, 300, 1, 'f_attack01:600', 0, 2, 1001, 'OnStrike', '', 0, 'Enemy');
+INSERT INTO battle_skill VALUES (1003, 'Triumph', 0, 3, 0, 0, 0, '', 0, 2, 0, '', '3001', 0, 'Self');
+INSERT INTO battle_skill VALUES (1004, 'Dragon Blade', 60, 3, 900, 300, 3, 'f_skill01:800', 1500, 2, 0, '', '', 0, 'Enemy');
+INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600', 0, 2, 0, '', '3002', 0, 'Enemy');
+INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400', 0, 1, 0, '', '', 2001, 'Enemy');
+
+CREATE TABLE battle_spell (ID INTEGER PRIMARY KEY, Attack INTEGER, AttackProp INTEGER, FromSkillID INTEGER, MoveSpeedSEC REAL);
+INSERT INTO battle_spell VALUES (2001, 30, 1, 2001, 8);
+
+CREATE TABLE battle_buff (ID INTEGER PRIMARY KEY, Name TEXT, BuffType TEXT, EffectValue INTEGER, EffectTimes INTEGER, IsDebuff INTEGER, LifeTimeMS INTEGER);
+INSERT INTO battle_buff VALUES (3001, 'Haste', 'eATK_SPEED', 10000, 0, 0, 3000);
+INSERT INTO battle_buff VALUES (3002, 'Daze', 'eVERTIGO', 0, 0, 1, 1500);
 
 CREATE TABLE battle_unit (ID INTEGER PRIMARY KEY, Name TEXT, HP INTEGER, MPMax INTEGER, PhysicsAttack INTEGER, PhysicsDefense INTEGER, Skills TEXT, FileName TEXT);
-INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001,1004', '/res/xSanguo/hero/101.assetBundles');
+INSERT INTO battle_unit VALUES (101, 'Guan Yu', 900, 1000, 90, 0, '1001,1004,1003', '/res/xSanguo/hero/101.assetBundles');
 INSERT INTO battle_unit VALUES (102, 'Zhang Fei', 700, 1000, 70, 0, '1005', '/res/xSanguo/hero/102.assetBundles');
 INSERT INTO battle_unit VALUES (103, 'Zhuge Liang', 400, 1000, 50, 0, '2001', '/res/xSanguo/hero/103.assetBundles');
 

@@ -70,7 +70,8 @@ public class BattleMgr : MonoBehaviour
 
     /// <summary>
     /// Installs 003's plug-in (GardeVanZoneFactory with its GardeVanFormula), makes the templates
-    /// when none are set, and adds the battle_unit and battle_skill tables to them once.
+    /// when none are set, and adds the battle_unit, battle_skill, battle_spell and battle_buff tables
+    /// to them once.
     /// </summary>
     public void LoadTemplates()
     {
@@ -95,7 +96,15 @@ public class BattleMgr : MonoBehaviour
             {
                 SkillTemplate skill = new SkillTemplate(Int(row, "ID"));
                 row.GetString("Name", ref skill.Name);
-                skill.Attack.Attack = Int(row, "Attack");
+                ReadAttack(row, skill.Attack);
+                string target = "Enemy";
+                row.GetString("ExpectTarget", ref target);
+                skill.ExpectTarget = (SkillTemplate.CastTarget)Enum.Parse(typeof(SkillTemplate.CastTarget), target);
+                if (Int(row, "SpellID") != 0)
+                {
+                    skill.Spell = new LaunchSpell { SpellID = Int(row, "SpellID") };
+                }
+                ((GardeVanSkillProperties)skill.Properties).SkillProp = ((GardeVanAttackProperties)skill.Attack.Properties).attackPropType;
                 skill.AttackRange = Int(row, "AttackRange");
                 skill.CoolDownMS = Int(row, "CoolDownMS");
                 skill.ActionTimeMS = Int(row, "ActionTimeMS");
@@ -109,6 +118,29 @@ public class BattleMgr : MonoBehaviour
                     skill.ActionQueue.Add(new UnitActionData { ActionName = parts[0], TotalTimeMS = int.Parse(parts[1]) });
                 }
                 TemplatesMgr.AddSkill(skill);
+            }
+            foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_spell"))
+            {
+                SpellTemplate spell = new SpellTemplate();
+                spell.TemplateID = Int(row, "ID");
+                spell.MoveSpeedSEC = Int(row, "MoveSpeedSEC");
+                ReadAttack(row, spell.Attack);
+                TemplatesMgr.AddSpell(spell);
+            }
+            foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_buff"))
+            {
+                BuffTemplate buff = new BuffTemplate();
+                buff.TemplateID = Int(row, "ID");
+                row.GetString("Name", ref buff.Name);
+                buff.LifeTimeMS = Int(row, "LifeTimeMS");
+                GardeVanBuffProperties p = (GardeVanBuffProperties)buff.Properties;
+                string type = "";
+                row.GetString("BuffType", ref type);
+                p.BuffType = (GardeVanBuffProperties.GardeVanBuffType)Enum.Parse(typeof(GardeVanBuffProperties.GardeVanBuffType), type);
+                p.EffectValue = Int(row, "EffectValue");
+                p.EffectTimes = Int(row, "EffectTimes");
+                p.IsDebuff = Int(row, "IsDebuff") != 0;
+                TemplatesMgr.AddBuff(buff);
             }
             foreach (XSanguoUnitDimic row in StaticDatabase.Instance.queryData<XSanguoUnitDimic>("SELECT * FROM battle_unit"))
             {
@@ -134,6 +166,25 @@ public class BattleMgr : MonoBehaviour
         if (DataRoot == null || DataRoot.Templates != TemplatesMgr)
         {
             DataRoot = new EditorTemplates(TemplatesMgr);
+        }
+    }
+
+    /// <summary>
+    /// A blow of a skill or spell row: its value, type (physical or magic), script, on-hit function
+    /// and the buffs it puts on its target.
+    /// </summary>
+    private static void ReadAttack(XSanguoUnitDimic row, AttackProp attack)
+    {
+        attack.Attack = Int(row, "Attack");
+        GardeVanAttackProperties p = (GardeVanAttackProperties)attack.Properties;
+        p.attackPropType = (GardeVanAttackProperties.GardeVanAttackPropType)Int(row, "AttackProp");
+        p.fromSkillID = Int(row, "FromSkillID");
+        row.GetString("BuffFunction", ref p.buffFunctionName);
+        string buffs = "";
+        row.GetString("BuffIDs", ref buffs);
+        foreach (string id in buffs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            attack.BuffIDs.Add(int.Parse(id));
         }
     }
 

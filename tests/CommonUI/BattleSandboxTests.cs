@@ -49,7 +49,7 @@ namespace Tests.CommonUI
             Assert.True(battle.IsWin);
             Assert.True(battle.Scene.IsOver);
             Assert.True(enemy.unit.IsDead);
-            Assert.Contains(our.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
+            Assert.Contains(enemy.namePanel.GetComponentsInChildren<UILabel>(true), l => l.text.StartsWith("-"));
             Assert.Equal(0f, enemy.namePanel.sldHP.value);
             Assert.Equal(our.XUnitDimic.HPPercent, our.namePanel.sldHP.value);
             Assert.True(our.animater.GetComponent<Animation>().IsPlaying("f_win"));
