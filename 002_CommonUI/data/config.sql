@@ -125,7 +125,7 @@ INSERT INTO battle_skill VALUES (1004, 'Dragon Blade', 60, 3, 900, 300, 3, 'f_sk
 INSERT INTO battle_skill VALUES (1005, 'Roar', 10, 3, 900, 300, 1, 'f_attack01:600', 0, 2, 0, '', '3002', 0, 'Enemy');
 INSERT INTO battle_skill VALUES (2001, 'Fire', 30, 4, 1200, 450, 1, 'f_attack01:500,f_skill01:400', 0, 1, 0, '', '', 2001, 'Enemy');
 
-CREATE TABLE battle_spell (ID INTEGER PRIMARY KEY, Attack INTEGER, AttackProp INTEGER, FromSkillID INTEGER, MoveSpeedSEC REAL);
+CREATE TABLE battle_spell (ID INTEGER PRIMARY KEY, Attack INTEGER, AttackProp INTEGER, FromSkillID INTEGER, MoveSpeedSEC INTEGER);
 INSERT INTO battle_spell VALUES (2001, 30, 1, 2001, 8);
 
 CREATE TABLE battle_buff (ID INTEGER PRIMARY KEY, Name TEXT, BuffType TEXT, EffectValue INTEGER, EffectTimes INTEGER, IsDebuff INTEGER, LifeTimeMS INTEGER);

@@ -104,7 +104,6 @@ public class BattleMgr : MonoBehaviour
                 {
                     skill.Spell = new LaunchSpell { SpellID = Int(row, "SpellID") };
                 }
-                ((GardeVanSkillProperties)skill.Properties).SkillProp = ((GardeVanAttackProperties)skill.Attack.Properties).attackPropType;
                 skill.AttackRange = Int(row, "AttackRange");
                 skill.CoolDownMS = Int(row, "CoolDownMS");
                 skill.ActionTimeMS = Int(row, "ActionTimeMS");
