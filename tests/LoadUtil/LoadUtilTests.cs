@@ -55,6 +55,16 @@ namespace Tests.LoadUtil
             PlayerLoop.RunFrames(3);
             Assert.Equal(2, args.Count);
             Assert.True(args[1].IsSuccess);
+
+            // Stopping the first load still brings the bundle to the load that joined it.
+            TalraRiaAssetBundleManager.GetInstance().UnloadAssetBundleImmediate("ui/hero.assetbundle1", true);
+            TalraRiaLoad first = new TalraRiaLoad("ui/hero.assetbundle1", typeof(TextAsset), "hero", args.Add);
+            first.Load(true, false);
+            new TalraRiaLoad("ui/hero.assetbundle1", typeof(TextAsset), "hero", args.Add).Load(true, false);
+            first.Stop();
+            PlayerLoop.RunFrames(3);
+            Assert.Equal(3, args.Count);
+            Assert.True(args[2].IsSuccess);
         }
 
         [Fact]

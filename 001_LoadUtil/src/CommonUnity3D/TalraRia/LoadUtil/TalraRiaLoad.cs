@@ -97,10 +97,14 @@ namespace CommonUnity3D.TalraRia.LoadUtil
 
         public virtual void Stop()
         {
-            // Marking the load done makes updates return early, and the mIsStop checks suppress
-            // the asset callbacks.
+            // A load still driving its bundle adapter keeps updating it for loads that joined it;
+            // otherwise marking the load done makes updates return early. The mIsStop checks
+            // suppress the callbacks.
             mIsStop = true;
-            mHasDone = true;
+            if (mLoadStatus != LoadStatus.LoadAssetBundle || mAdapter == null)
+            {
+                mHasDone = true;
+            }
         }
 
         public virtual void Dispose()
@@ -267,6 +271,11 @@ namespace CommonUnity3D.TalraRia.LoadUtil
 
         private void OnLoadABCallBack(AssetBundle ab)
         {
+            if (mIsStop)
+            {
+                mHasDone = true;
+                return;
+            }
             // A failed bundle reports failure with asset left unset and the status unchanged.
             if (ab == null)
             {
