@@ -261,10 +261,11 @@ public class AnimaterMono : MonoBehaviour
         isAlreadyPlayAction = true;
         ShowOrHideTail(true);
         PlayCrossFade(clipName, WrapMode.Once, crossFadeTime, true);
-        // The tail is hidden again after exactly one clip length; the clip is read from the
-        // Animation on this object, not animater.
+        // The tail is hidden again after exactly one clip length, or at once if the clip is
+        // missing; the clip is read from animater.
+        AnimationState signalState = animater[clipName];
         base.Invoke("AnimCB",
-            this.GetComponent<Animation>()[clipName].clip.length);
+            signalState != null ? signalState.clip.length : 0f);
     }
 
     /// <summary>
@@ -324,12 +325,15 @@ public class AnimaterMono : MonoBehaviour
                 {
                     ShowOrHideTail(true);
                     // Tail hide time is the sum of all clip lengths; e.g. clips of 0.8s and 1.2s
-                    // hide the tail after 2.0s. A missing clip in the queue makes the indexer null
-                    // and throws into the catch.
+                    // hide the tail after 2.0s. A missing clip in the queue adds no time.
                     float Delta = 0;
                     for (int i = 0; i < clipCount; i++)
                     {
-                        Delta += animater[ActionQueue[i].ActionName].clip.length;
+                        AnimationState queuedState = animater[ActionQueue[i].ActionName];
+                        if (queuedState != null)
+                        {
+                            Delta += queuedState.clip.length;
+                        }
                     }
                     base.Invoke("AnimCB", Delta);
                 }

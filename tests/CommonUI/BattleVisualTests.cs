@@ -31,9 +31,12 @@ namespace Tests.CommonUI
             BattleEnv.Reset();
             UnitMono a = Unit(1, 101, 0);
             UnitMono b = Unit(2, 102, 1);
+            PlayerLoop.RunUntil(() => a.animater != null);
+            new GameObject(AnimaterMono.tailName).transform.parent = a.animater.transform;
             PlayerLoop.RunFrames(5);
             Assert.True(Anim(a).IsPlaying("f_idle"));
-            a.animater.PlayQueueAction(new List<UnitActionData> { new UnitActionData { ActionName = "f_attack01" } });
+            // A clip missing from the queue is skipped, and idle still follows.
+            a.animater.PlayQueueAction(new List<UnitActionData> { new UnitActionData { ActionName = "f_attack01" }, new UnitActionData { ActionName = "f_none" } });
             Assert.True(Anim(a).IsPlaying("f_attack01"));
             PlayerLoop.RunFrames(40);
             Assert.True(Anim(a).IsPlaying("f_idle"));
