@@ -215,7 +215,7 @@ namespace CommonUI.Editor.UI
 					// missing clips in a row are still requested.
 					if (!UIUtils.ActionExist(heroObject.GetComponent<Animation>(), animNames[animId]))
 					{
-						animId += 1;
+						animId = (animId + 1) % animNames.Length;
 					}
 					heroObject.GetComponent<Animation>().CrossFade(animNames[animId]);
 					heroObject.GetComponent<Animation>().CrossFadeQueued("f_idle");
