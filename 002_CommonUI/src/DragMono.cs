@@ -30,6 +30,7 @@ public class DragMono : MonoBehaviour
 	public bool useTouch = true;
 	Vector2 currentPosition = Vector2.zero;
 	Vector2 currentDelta = Vector2.zero;
+	int currentFingerId = -1;
 	Vector3 targetPosition;
 	
 
@@ -80,10 +81,12 @@ public class DragMono : MonoBehaviour
 	public void ProcessTouches()
 	{
 		// Gather touch input
-		for (int i = 0; i < Input.touchCount; ++i)
+		// Only the first touch drives the panel.
+		for (int i = 0; i < Input.touchCount && i < 1; ++i)
 		{
 			Touch touch = Input.GetTouch(i);
-			bool pressed = (touch.phase == TouchPhase.Began);
+			bool pressed = (touch.phase == TouchPhase.Began) || touch.fingerId != currentFingerId;
+			currentFingerId = touch.fingerId;
 			// A new touch gives zero delta, so the jump from the last finger position is not
 			// applied.
 			currentDelta = (pressed) ? Vector2.zero : touch.position - currentPosition;
