@@ -208,14 +208,15 @@ namespace Ice
             return prx;
         }
         /// <summary>
-        /// The length prefix is a byte count, and the bytes are decoded as ANSI, so multi-byte text
-        /// may not round-trip.
+        /// The length prefix is a byte count, and the bytes are decoded as UTF-8.
         /// </summary>
         public string readString()
         {
             int len = readSize();
             IntPtr buf = readBlob(len);
-            return Marshal.PtrToStringAnsi(buf, len);
+            byte[] bytes = new byte[len];
+            Marshal.Copy(buf, bytes, 0, len);
+            return Encoding.UTF8.GetString(bytes);
         }
         public byte[] readByteSeq()
         {
