@@ -329,7 +329,7 @@ public class MFUIFormBase : UICompment
 
     public virtual void Hide()
     {
-        if (eventClose != null) eventClose(this);
+        if (eventClose != null && (int)formState <= (int)State.FORM_STATE_STOPED) eventClose(this);
 
         if ((int)State.FORM_STATE_PAUSED < (int)formState)
             OnPause();

@@ -47,9 +47,12 @@ end";
             lua.doString("log = {}");
             MFUIFormBase bare = new MFUIFormBase();
             bare.SetLuaListener(lua.getTable("hooks"));
+            int closed = 0;
+            bare.eventClose = f => closed++;
             bare.Show();
             bare.Hide();
             Assert.False(bare.Visible);
+            Assert.Equal(1, closed);
             Assert.Equal("Init,OnShow,OnPause,OnClose", lua.doString("return table.concat(log, ',')"));
         }
 
