@@ -12,6 +12,7 @@ public class MFUIHeroTip : DisplayNode
 {
     private float mWidth;
     private float mHeight;
+    private UICompment mTarget;
 
     private int mCharNumPerLine = 15;
     private int mFontSize = 22;
@@ -91,15 +92,21 @@ public class MFUIHeroTip : DisplayNode
         this.Y = target.Y - this.Height - 10;
 
         // The tooltip is removed and disposed when the touch ends or leaves the target.
-        target.OnTouchEnd += (sender) =>
-        {
-            this.RemoveFromParent(true);
-        };
-        target.OnTouchOut += (sender) =>
-        {
-            this.RemoveFromParent(true);
-        };
+        mTarget = target;
+        target.OnTouchEnd += OnTargetTouchRelease;
+        target.OnTouchOut += OnTargetTouchRelease;
         target.Parent.AddChild(this);
+    }
+
+    private void OnTargetTouchRelease(object sender)
+    {
+        if (mTarget != null)
+        {
+            mTarget.OnTouchEnd -= OnTargetTouchRelease;
+            mTarget.OnTouchOut -= OnTargetTouchRelease;
+            mTarget = null;
+        }
+        this.RemoveFromParent(true);
     }
 
     private Size2D CalCharsSize(string tip)
