@@ -96,10 +96,9 @@ public class NGUIExtraPanelControl : MonoBehaviour
             this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), (float) 0);
             this.currentUITableType = 8;
         }
-        // Sliders are found by name across the whole scene, so two panels of this kind share and
-        // replace each other's sliders.
-        GameObject gameObjectHorizonthalSlider = GameObject.Find("horizonthalSlider");
-        GameObject gameObjectVerticalSlider = GameObject.Find("verticalSlider");
+        // Sliders are taken from this panel's own references, so each panel keeps its own sliders.
+        GameObject gameObjectHorizonthalSlider = (this.scrollbarH != null) ? this.scrollbarH.gameObject : null;
+        GameObject gameObjectVerticalSlider = (this.scrollbarV != null) ? this.scrollbarV.gameObject : null;
         // A horizontal bar is needed only when the content is wider than the box. When the anchor
         // type changes, the bar is rebuilt at the new panel position.
         if (this.hyperText.dialogbox.x < this.hyperText.remainingWidth)
