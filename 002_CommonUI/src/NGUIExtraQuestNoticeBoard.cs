@@ -51,7 +51,8 @@ public class NGUIExtraQuestNoticeBoard : NGUIExtraSubWidget
         {
             this.msg = text;
             // WrapText and CalculatePrintedSize use NGUIText's current settings, which this method
-            // does not set from the label.
+            // sets from the label first.
+            this.labText.UpdateNGUIText();
             NGUIText.WrapText(text, out text);
             this.labText.text = text;
             Vector2 vector = NGUIText.CalculatePrintedSize(text);

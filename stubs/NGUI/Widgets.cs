@@ -62,6 +62,13 @@ public class UILabel : UIWidget
         get { return mText; }
         set { mText = value ?? string.Empty; }
     }
+
+    // Puts this label's font size and width into NGUIText's shared settings.
+    public void UpdateNGUIText()
+    {
+        NGUIText.fontSize = fontSize;
+        NGUIText.rectWidth = width;
+    }
 }
 
 public class UISprite : UIWidget

@@ -93,11 +93,13 @@ namespace Tests.CommonUI
         public void QuestNoticeBoardFitsItsText()
         {
             UIEnv.Reset();
-            NGUIText.fontSize = 16;
-            NGUIText.rectWidth = 1000000;
+            // Another label left narrow settings behind; the board wraps by its own label's.
+            NGUIText.fontSize = 40;
+            NGUIText.rectWidth = 40;
             GameObject board = Child(null, "board");
             Child(board, "panel");
             UILabel label = Child(board, "lab_text").AddComponent<UILabel>();
+            label.width = 200;
             UISprite back = Child(Child(board, "background"), "spr_beijing").AddComponent<UISprite>();
             NGUIExtraQuestNoticeBoard notice = board.AddComponent<NGUIExtraQuestNoticeBoard>();
             notice.setup("Hello quest", Color.red, Color.clear);
