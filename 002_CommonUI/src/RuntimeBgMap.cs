@@ -76,6 +76,13 @@ public class RuntimeBgMap
                 {
                     Debuger.LogError(error);
                 }
+                else if (resName != this.resName || this.gameObject != null)
+                {
+                    if (target != null)
+                    {
+                        UnityEngine.Object.Destroy(target);
+                    }
+                }
                 else
                 {
                     this.gameObject = target as GameObject;
