@@ -13,8 +13,7 @@ namespace GardeVanCommon.Plugin
     public class XSGFormulaHelper
     {
         /// <summary>
-        /// Only IsRateMissDebuff uses this instance generator; the other rolls build a new Random
-        /// per call.
+        /// Every roll uses this instance generator, so rolls in the same clock tick differ.
         /// </summary>
         private Random random;
 
@@ -86,7 +85,7 @@ namespace GardeVanCommon.Plugin
             // chance.
             attackerHitRate = Math.Max(attackerHitRate , XSGSkillTemplateHelper.GetMinHitRateLimit());
 
-            Random rand = new Random();
+            Random rand = random;
 
             // Roll is 0 to 9999; a miss happens when the roll exceeds the hit rate, so 10000 or
             // more never misses.
@@ -161,7 +160,7 @@ namespace GardeVanCommon.Plugin
            cirtcalRate = Math.Min(cirtcalRate, MaxCritRateLimit);
 
            
-           Random random = new Random();
+           Random random = this.random;
 
            int  randNum = random.Next(0, 10000);
 
@@ -393,7 +392,7 @@ namespace GardeVanCommon.Plugin
               if (buffHitRate.ContainsKey(hitLv))
               {
                   int rateHit = buffHitRate[hitLv];
-                  Random random = new Random();
+                  Random random = this.random;
 
                   int randNum = random.Next(0, 10000);
                   if (randNum > rateHit)
