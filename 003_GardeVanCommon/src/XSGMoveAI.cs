@@ -53,9 +53,10 @@ namespace GardeVanCommon
         /// </summary>
         public void FindPath()
         {
-            // IsNoWay is set here on failure but never cleared, so a later success does not resume
+            // IsNoWay is set here on failure and cleared on success, so a later success resumes
             // movement.
             next_path = zone.findPath(unit.X, unit.Y, TargetX, TargetY);
+            IsNoWay = false;
             if (next_path == null)
             {
                 IsNoWay = true;

@@ -166,6 +166,10 @@ namespace Tests.GardeVanCommon
             walled.FindPath();
             Assert.True(walled.IsNoWay);
             Assert.Equal((byte)MoveBlockCarrier.NoWay, walled.Update().result);
+            // Once the wall is gone a new search lets the unit move again.
+            for (int y = 0; y < w.Data.Terrain.YCount; y++) w.Data.Terrain.TerrainMatrix[12, y] = 0;
+            walled.FindPath();
+            Assert.False(walled.IsNoWay);
 
             var target = w.Add(w.Unit(3, 100), 2, 8, 9);
             var direct = new XSGMoveDirectTargetAI(u, target, 10);
