@@ -51,6 +51,9 @@ namespace GardeVanCommon.Plugin
         /// </summary>
         public GardeVanUnitProperties mMirrorProp;
 
+        // One generator for every death, so deaths in the same clock tick roll apart.
+        private static readonly Random sDeathRandom = new Random();
+
         /// <summary>
         /// 用于存储唯一BUFF状态
         /// </summary>
@@ -199,9 +202,7 @@ namespace GardeVanCommon.Plugin
                 return;
             }
 
-            // A new Random is built on every death. Two deaths in the same clock tick can draw the
-            // same number.
-            Random rand = new Random();
+            Random rand = sDeathRandom;
             // RandNum is in 0..9999 and the reward pays when RandNum <= DeadAwardMP. So 2500 pays
             // about 25% of the time, and 9999 or more always pays.
             int RandNum = rand.Next(0, 10000);
