@@ -89,10 +89,9 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         {
             this.currentUITableType = 8;
         }
-        // Sliders are looked up by scene-wide name, so this class and NGUIExtraPanelControl
-        // replace each other's bars.
-        GameObject gameObjectHorizonthalSlider = GameObject.Find("horizonthalSlider");
-        GameObject gameObjectVerticalSlider = GameObject.Find("verticalSlider");
+        // Sliders are taken from this panel's own references, so each panel keeps its own sliders.
+        GameObject gameObjectHorizonthalSlider = (this.sliderH != null) ? this.sliderH.gameObject : null;
+        GameObject gameObjectVerticalSlider = (this.sliderV != null) ? this.sliderV.gameObject : null;
         // A horizontal bar is created only when lines are wider than the panel box. A change of
         // anchor type rebuilds it.
         if (this.hyperText.panelBox.x < this.hyperText.lineWidth)
