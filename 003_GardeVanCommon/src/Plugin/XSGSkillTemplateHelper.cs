@@ -24,8 +24,8 @@ namespace GardeVanCommon.Plugin
             bool isCritical = XSGFormulaHelper.GetInstance().IsCritical(attacker, hitter, source);
             int skillID = (source.Attack.Properties as GardeVanAttackProperties).fromSkillID;
             // The script must return a bool. Any other type makes this cast throw.
-            bool flag2 = (bool) state.GetFunction("GenMustCrit").Call(new object[] { skillID });
-            if (attacker.mMirrorProp.mustCritNextAction && !flag2)
+            bool skillGrantsMustCrit = (bool) state.GetFunction("GenMustCrit").Call(new object[] { skillID });
+            if (attacker.mMirrorProp.mustCritNextAction && !skillGrantsMustCrit)
             {
                 isCritical = true;
             }
@@ -57,9 +57,9 @@ namespace GardeVanCommon.Plugin
                 case GardeVanVirtualUnit.UnitBattleStatus.eHitAble:
                     if (damage > 0)
                     {
-                        int num = XSGFormulaHelper.GetInstance().GetUnitHitedAddMP(hitter, damage);
-                        hitter.mUnit.mp += num;
-                        hitter.mUnit.SendValidateUniqueMPChangeEvent(XSGValidateMPEvent.MPChange.Hit, num);
+                        int addMP = XSGFormulaHelper.GetInstance().GetUnitHitedAddMP(hitter, damage);
+                        hitter.mUnit.mp += addMP;
+                        hitter.mUnit.SendValidateUniqueMPChangeEvent(XSGValidateMPEvent.MPChange.Hit, addMP);
                     }
                     break;
             }
@@ -79,14 +79,14 @@ namespace GardeVanCommon.Plugin
                 {
                     if (properties.attackPropType != GardeVanAttackProperties.GardeVanAttackPropType.MAGIC)
                     {
-                        float num2 = ((float) absorbHP) / 10000f;
-                        int num3 = (int) (damage * num2);
-                        if (num3 > 0)
+                        float absorbRate = absorbHP / 10000f;
+                        int absorbedHP = (int) (damage * absorbRate);
+                        if (absorbedHP > 0)
                         {
-                            attacker.mUnit.hp += num3;
-                            attacker.mUnit.QueueXSGFloatingNumberEvent(num3);
-                            attacker.mUnit.SendValidateAbsorbHPEvent(num3, damage, absorbHP);
-                            attacker.mUnit.SendValidateUniqueHPChangeEvent(XSGValidateHPEvent.HPChange.Absorb, num3);
+                            attacker.mUnit.hp += absorbedHP;
+                            attacker.mUnit.QueueXSGFloatingNumberEvent(absorbedHP);
+                            attacker.mUnit.SendValidateAbsorbHPEvent(absorbedHP, damage, absorbHP);
+                            attacker.mUnit.SendValidateUniqueHPChangeEvent(XSGValidateHPEvent.HPChange.Absorb, absorbedHP);
                         }
                     }
                 }
@@ -128,54 +128,54 @@ namespace GardeVanCommon.Plugin
 
         /// <summary>
         /// These cap readers ask the script on every call. If the script fails, they log the error
-        /// and fall back to 6600 (0x19c8).
+        /// and fall back to 6600.
         /// </summary>
         public static int GetMaxArmorLimit()
         {
-            int num;
+            int limit;
             try
             {
                 ILuaState state = LuaFactory.Instance.Load("skillTemplate");
-                num = (int) ((double) state.GetFunction("GetMaxArmorLimit").Call(new object[0]));
+                limit = (int) ((double) state.GetFunction("GetMaxArmorLimit").Call(new object[0]));
             }
             catch (Exception exception)
             {
                 XSGLogger.Instance.LogError("lua skillTemplate GetMaxArmorLimit call {0}", exception);
-                return 0x19c8;
+                return 6600;
             }
-            return num;
+            return limit;
         }
 
         public static int GetMaxResistLimit()
         {
-            int num;
+            int limit;
             try
             {
                 ILuaState state = LuaFactory.Instance.Load("skillTemplate");
-                num = (int) ((double) state.GetFunction("GetMaxResistLimit").Call(new object[0]));
+                limit = (int) ((double) state.GetFunction("GetMaxResistLimit").Call(new object[0]));
             }
             catch (Exception exception)
             {
                 XSGLogger.Instance.LogError("lua skillTemplate GetMaxResistLimit call {0}", exception);
-                return 0x19c8;
+                return 6600;
             }
-            return num;
+            return limit;
         }
 
         public static int GetMaxCritRateLimit()
         {
-            int num;
+            int limit;
             try
             {
                 ILuaState state = LuaFactory.Instance.Load("skillTemplate");
-                num = (int) ((double) state.GetFunction("GetMaxCritRateLimit").Call(new object[0]));
+                limit = (int) ((double) state.GetFunction("GetMaxCritRateLimit").Call(new object[0]));
             }
             catch (Exception exception)
             {
                 XSGLogger.Instance.LogError("lua skillTemplate GetMaxCritRateLimit call {0}", exception);
-                return 0x19c8;
+                return 6600;
             }
-            return num;
+            return limit;
         }
 
         /// <summary>
