@@ -183,8 +183,8 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
                         {
                             dealAllTime = Time.realtimeSinceStartup - startTime;
                             averageDealTime = totalTime / count;
-                            object obj2 = MiniJSON.Json.Deserialize(result);
-                            Dictionary<string, object> objDic = obj2 as Dictionary<string, object>;
+                            object reply = MiniJSON.Json.Deserialize(result);
+                            Dictionary<string, object> objDic = reply as Dictionary<string, object>;
                             string resultStr = string.Format("\n执行结果:{5}\n总时间:{0}秒\n平均时间:{1}秒\n最小处理时间:{2}秒\n最大处理时间:{3}秒\n平均处理时间;{4}秒 ",
                                 dealAllTime, dealAllTime / count, minDealTime, maxDealTime, averageDealTime, objDic["result"] + "," + objDic["reason"]);
                             labelError.text += resultStr;
@@ -232,8 +232,8 @@ public class PanelReportPressTest : NGUIExtraPanel<PanelReportPressTest>
         {
             dealAllTime = Time.realtimeSinceStartup - startTime;
             averageDealTime = totalTime / count;
-            object obj2 = MiniJSON.Json.Deserialize(result);
-            Dictionary<string, object> objDic = obj2 as Dictionary<string, object>;
+            object reply = MiniJSON.Json.Deserialize(result);
+            Dictionary<string, object> objDic = reply as Dictionary<string, object>;
             string resultStr = string.Format("\n执行结果:{5}\n总时间:{0}秒\n平均时间:{1}秒\n最小处理时间:{2}秒\n最大处理时间:{3}秒\n平均处理时间;{4}秒 ",
                     dealAllTime, dealAllTime / count, minDealTime, maxDealTime, averageDealTime, objDic["result"] + "," + objDic["reason"]);
             labelError.text += resultStr;
