@@ -51,49 +51,49 @@ public class NGUIExtraPanelControl : MonoBehaviour
         // sliderHeight 10, Center gives (-100, 60).
         if (anchor.side == UIAnchor.Side.TopLeft)
         {
-            this.currentPanelTrans.localPosition = new Vector3(0f, (float) 0, (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(0f, 0f, 0f);
             this.currentUITableType = 0;
         }
         else if (anchor.side == UIAnchor.Side.Left)
         {
-            this.currentPanelTrans.localPosition = new Vector3(0f, this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(0f, this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, 0f);
             this.currentUITableType = 1;
         }
         else if (anchor.side == UIAnchor.Side.BottomLeft)
         {
-            this.currentPanelTrans.localPosition = new Vector3(0f, this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(0f, this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), 0f);
             this.currentUITableType = 2;
         }
         else if (anchor.side == UIAnchor.Side.Top)
         {
-            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, (float) 0, (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, 0f, 0f);
             this.currentUITableType = 3;
         }
         else if (anchor.side == UIAnchor.Side.Center)
         {
-            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, 0f);
             this.currentUITableType = 4;
         }
         else if (anchor.side == UIAnchor.Side.Bottom)
         {
-            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x / 2f, this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), 0f);
             this.currentUITableType = 5;
         }
         // The right-hand sides are separate ifs, not part of the else-if chain. TopRight moves
         // this.panel.transform where the others move currentPanelTrans.
         if (anchor.side == UIAnchor.Side.TopRight)
         {
-            this.panel.transform.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), (float) 0, (float) 0);
+            this.panel.transform.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), 0f, 0f);
             this.currentUITableType = 6;
         }
         if (anchor.side == UIAnchor.Side.Right)
         {
-            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, 0f);
             this.currentUITableType = 7;
         }
         if (anchor.side == UIAnchor.Side.BottomRight)
         {
-            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), (float) 0);
+            this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), 0f);
             this.currentUITableType = 8;
         }
         // Sliders are taken from this panel's own references, so each panel keeps its own sliders.
@@ -159,11 +159,11 @@ public class NGUIExtraPanelControl : MonoBehaviour
         o.layer = 9;
         o.transform.parent = this.trans.parent;
         BoxCollider collider = o.AddComponent<BoxCollider>();
-        collider.center = new Vector3(this.width / 2f, -this.height - (this.hyperText.sliderHeight / 2f), (float) 0);
+        collider.center = new Vector3(this.width / 2f, -this.height - (this.hyperText.sliderHeight / 2f), 0f);
         collider.size = new Vector3(this.width, this.hyperText.sliderHeight, 1f);
         collider.isTrigger = true;
         UISlider slider = o.AddComponent<UISlider>();
-        slider.transform.localPosition = new Vector3((float) 0, (float) 0, (float) 0);
+        slider.transform.localPosition = new Vector3(0f, 0f, 0f);
         slider.transform.localScale = Vector3.one;
         slider.value = 0f;
         // The foreground object has no widget, so foregroundWidget below is assigned null.
@@ -182,7 +182,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         // the track.
         sprite.depth = 1;
         sprite.transform.localScale = new Vector3(this.width, this.hyperText.sliderHeight, 1f);
-        sprite.transform.localPosition = new Vector3((float) 0, -this.height, (float) 0);
+        sprite.transform.localPosition = new Vector3(0f, -this.height, 0f);
         GameObject o4 = new GameObject("thumb");
         o4.layer = 9;
         o4.transform.parent = slider.transform;
@@ -198,7 +198,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         sprite2.pivot = UIWidget.Pivot.TopLeft;
         sprite2.depth = 2;
         sprite2.transform.localScale = new Vector3(this.hyperText.sliderWidth, this.hyperText.sliderHeight, 1f);
-        sprite2.transform.localPosition = new Vector3((float) 0, -this.height, (float) 0);
+        sprite2.transform.localPosition = new Vector3(0f, -this.height, 0f);
         slider.foregroundWidget = o2.transform.GetComponent<UIWidget>();
         slider.thumb = o4.transform;
         // Shifts the slider by the panel offset so it follows the panel's anchor position.
@@ -216,7 +216,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         o.layer = 9;
         o.transform.parent = this.trans.parent;
         BoxCollider collider = o.AddComponent<BoxCollider>();
-        collider.center = new Vector3(this.width + (this.hyperText.sliderWidth / 2f), -this.height / 2f, (float) 0);
+        collider.center = new Vector3(this.width + (this.hyperText.sliderWidth / 2f), -this.height / 2f, 0f);
         // The height is negative because the box extends downward from its top-left pivot.
         collider.size = new Vector3(this.hyperText.sliderWidth, -this.height, 1f);
         collider.isTrigger = true;
@@ -238,7 +238,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         sprite.pivot = UIWidget.Pivot.TopLeft;
         sprite.depth = 1;
         sprite.transform.localScale = new Vector3(this.hyperText.sliderWidth, this.height, 1f);
-        sprite.transform.localPosition = new Vector3(this.width, (float) 0, (float) 0);
+        sprite.transform.localPosition = new Vector3(this.width, 0f, 0f);
         GameObject o4 = new GameObject("thumb");
         o4.layer = 9;
         o4.transform.parent = slider.transform;
@@ -252,7 +252,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         sprite2.pivot = UIWidget.Pivot.TopLeft;
         sprite2.depth = 2;
         sprite2.transform.localScale = new Vector3(this.hyperText.sliderWidth, this.hyperText.sliderHeight, 1f);
-        sprite2.transform.localPosition = new Vector3(this.width, (float) 0, (float) 0);
+        sprite2.transform.localPosition = new Vector3(this.width, 0f, 0f);
         slider.foregroundWidget = o2.transform.GetComponent<UIWidget>();
         slider.thumb = o4.transform;
         slider.transform.localPosition = new Vector3(slider.transform.localPosition.x + position.x, slider.transform.localPosition.y + position.y, slider.transform.localPosition.z);
@@ -273,11 +273,11 @@ public class NGUIExtraPanelControl : MonoBehaviour
         }
         else if ((this.scrollbarH != null) && (this.scrollbarV == null))
         {
-            this.currentHyperTextTrans.localPosition = new Vector3(-this.scrollbarH.value * (this.totalWidth - this.width), (float) 0, this.currentHyperTextTrans.localPosition.z);
+            this.currentHyperTextTrans.localPosition = new Vector3(-this.scrollbarH.value * (this.totalWidth - this.width), 0f, this.currentHyperTextTrans.localPosition.z);
         }
         else if ((this.scrollbarH == null) && (this.scrollbarV != null))
         {
-            this.currentHyperTextTrans.localPosition = new Vector3((float) 0, this.scrollbarV.value * (this.totalHeight - this.height), this.currentHyperTextTrans.localPosition.z);
+            this.currentHyperTextTrans.localPosition = new Vector3(0f, this.scrollbarV.value * (this.totalHeight - this.height), this.currentHyperTextTrans.localPosition.z);
         }
     }
 
@@ -318,7 +318,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         this.totalWidth = this.hyperText.remainingWidth;
         BoxCollider collider = base.gameObject.AddComponent<BoxCollider>();
         collider.size = new Vector3(this.width, this.height, 1f);
-        collider.center = new Vector3(this.width / 2f, -this.height / 2f, (float) 0);
+        collider.center = new Vector3(this.width / 2f, -this.height / 2f, 0f);
         this.currentHyperTextTrans = this.hyperText.transform;
         this.currentPanelTrans = this.panel.transform;
     }

@@ -156,11 +156,11 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
             }
             else if ((this.sliderH != null) && (this.sliderV == null))
             {
-                this.currentHyperTextTrans.localPosition = new Vector3(-this.sliderH.value * (this.totalWidth - this.width), (float) 0, this.currentHyperTextTrans.localPosition.z);
+                this.currentHyperTextTrans.localPosition = new Vector3(-this.sliderH.value * (this.totalWidth - this.width), 0f, this.currentHyperTextTrans.localPosition.z);
             }
             else if ((this.sliderH == null) && (this.sliderV != null))
             {
-                this.currentHyperTextTrans.localPosition = new Vector3((float) 0, this.sliderV.value * (this.totalHeight - this.height), this.currentHyperTextTrans.localPosition.z);
+                this.currentHyperTextTrans.localPosition = new Vector3(0f, this.sliderV.value * (this.totalHeight - this.height), this.currentHyperTextTrans.localPosition.z);
             }
             // The flag is cleared so the position is applied once per scroll.
             this.scrollUpdated = false;
@@ -173,11 +173,11 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         o.layer = 9;
         o.transform.parent = this.trans.parent;
         BoxCollider collider = o.AddComponent<BoxCollider>();
-        collider.center = new Vector3(this.width / 2f, -this.height - (this.hyperText.scrollbarHeight / 2f), (float) 0);
+        collider.center = new Vector3(this.width / 2f, -this.height - (this.hyperText.scrollbarHeight / 2f), 0f);
         collider.size = new Vector3(this.width, this.hyperText.scrollbarHeight, 1f);
         collider.isTrigger = true;
         UISlider slider = o.AddComponent<UISlider>();
-        slider.transform.localPosition = new Vector3((float) 0, (float) 0, (float) 0);
+        slider.transform.localPosition = new Vector3(0f, 0f, 0f);
         slider.transform.localScale = Vector3.one;
         slider.value = 0f;
         GameObject o2 = new GameObject("foreground");
@@ -193,7 +193,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         sprite.pivot = UIWidget.Pivot.TopLeft;
         sprite.depth = 1;
         sprite.transform.localScale = new Vector3(this.width, this.hyperText.scrollbarHeight, 1f);
-        sprite.transform.localPosition = new Vector3((float) 0, -this.height, (float) 0);
+        sprite.transform.localPosition = new Vector3(0f, -this.height, 0f);
         GameObject o4 = new GameObject("thumb");
         o4.layer = 9;
         o4.transform.parent = slider.transform;
@@ -207,7 +207,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         sprite2.pivot = UIWidget.Pivot.TopLeft;
         sprite2.depth = 2;
         sprite2.transform.localScale = new Vector3(this.hyperText.scrollbarWidth, this.hyperText.scrollbarHeight, 1f);
-        sprite2.transform.localPosition = new Vector3((float) 0, -this.height, (float) 0);
+        sprite2.transform.localPosition = new Vector3(0f, -this.height, 0f);
         slider.foregroundWidget = o2.transform.GetComponent<UIWidget>();
         slider.thumb = o4.transform;
         slider.transform.localPosition = new Vector3(slider.transform.localPosition.x + position.x, slider.transform.localPosition.y + position.y, slider.transform.localPosition.z);
@@ -220,7 +220,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         o.layer = 9;
         o.transform.parent = this.trans.parent;
         BoxCollider collider = o.AddComponent<BoxCollider>();
-        collider.center = new Vector3(this.width + (this.hyperText.scrollbarWidth / 2f), -this.height / 2f, (float) 0);
+        collider.center = new Vector3(this.width + (this.hyperText.scrollbarWidth / 2f), -this.height / 2f, 0f);
         collider.size = new Vector3(this.hyperText.scrollbarWidth, -this.height, 1f);
         collider.isTrigger = true;
         UISlider slider = o.AddComponent<UISlider>();
@@ -243,7 +243,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         sprite.pivot = UIWidget.Pivot.TopLeft;
         sprite.depth = 1;
         sprite.transform.localScale = new Vector3(this.hyperText.scrollbarWidth, this.height, 1f);
-        sprite.transform.localPosition = new Vector3(this.width, (float) 0, (float) 0);
+        sprite.transform.localPosition = new Vector3(this.width, 0f, 0f);
         GameObject o4 = new GameObject("thumb");
         o4.layer = 9;
         o4.transform.parent = slider.transform;
@@ -257,7 +257,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         sprite2.pivot = UIWidget.Pivot.TopLeft;
         sprite2.depth = 2;
         sprite2.transform.localScale = new Vector3(this.hyperText.scrollbarWidth, this.hyperText.scrollbarHeight, 1f);
-        sprite2.transform.localPosition = new Vector3(this.width, (float) 0, (float) 0);
+        sprite2.transform.localPosition = new Vector3(this.width, 0f, 0f);
         slider.foregroundWidget = o2.transform.GetComponent<UIWidget>();
         slider.thumb = o4.transform;
         slider.transform.localPosition = new Vector3(slider.transform.localPosition.x + position.x, slider.transform.localPosition.y + position.y, slider.transform.localPosition.z);
@@ -298,7 +298,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         this.totalWidth = this.hyperText.lineWidth;
         BoxCollider collider = base.gameObject.AddComponent<BoxCollider>();
         collider.size = new Vector3(this.width, this.height, 1f);
-        collider.center = new Vector3(this.width / 2f, -this.height / 2f, (float) 0);
+        collider.center = new Vector3(this.width / 2f, -this.height / 2f, 0f);
         this.currentHyperTextTrans = this.hyperText.transform;
         this.currentPanelTrans = this.panel.transform;
     }

@@ -24,8 +24,8 @@ namespace GardeVanCommon.Plugin
         {
             // EffectValue is in parts per ten thousand of base stats; 2000 with base physical
             // attack 500 gives 100. The cast truncates toward zero.
-            pa = (int)(unitVirtual.mProp.PhysicsAttack * (mProp.EffectValue / (float)10000));
-            ma = (int)(unitVirtual.mProp.MagicAttack * (mProp.EffectValue / (float)10000));
+            pa = (int)(unitVirtual.mProp.PhysicsAttack * (mProp.EffectValue / 10000f));
+            ma = (int)(unitVirtual.mProp.MagicAttack * (mProp.EffectValue / 10000f));
 
             unitVirtual.mMirrorProp.PhysicsAttack  -= pa; //修改武力
             unitVirtual.mMirrorProp.MagicAttack  -= ma; //修改智力
