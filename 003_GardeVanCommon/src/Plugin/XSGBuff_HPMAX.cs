@@ -16,7 +16,7 @@ namespace GardeVanCommon.Plugin
 		{
 			if (mProp.IsPercent)
 			{
-				float pctBonus = (float)mProp.EffectValue / 10000f;
+				float pctBonus = mProp.EffectValue / 10000f;
 				// Percent is in ten-thousandths of the base max HP, not the current one: base 5000
 				// with 1500 gives floor(5000 * 0.15) = 750.
 				finalEffect = (int)Math.Floor(unitVirtual.mProp.HPMax * pctBonus);

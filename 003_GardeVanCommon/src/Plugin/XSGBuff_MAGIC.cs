@@ -13,7 +13,7 @@ namespace GardeVanCommon.Plugin
 		{
 			if (mProp.IsPercent)
 			{
-				float pctBonus = (float)mProp.EffectValue / 10000f;
+				float pctBonus = mProp.EffectValue / 10000f;
 				// Percent is in ten-thousandths of base magic attack: base 400 with 2500 gives
 				// floor(400 * 0.25) = 100.
 				finalEffect = (int)Math.Floor(unitVirtual.mProp.MagicAttack * pctBonus);

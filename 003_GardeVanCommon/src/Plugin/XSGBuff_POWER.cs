@@ -28,10 +28,10 @@ namespace GardeVanCommon.Plugin
             {
                 // EffectValue is in parts per ten thousand; 1500 with base attack 800 gives
                 // floor(800 * 0.15) = 120.
-                float quince = mProp.EffectValue / 10000f;
+                float rate = mProp.EffectValue / 10000f;
                 // The percentage uses the base mProp, not the mirror, so other buffs on the mirror
                 // do not compound it.
-                finalEffect = (int)Math.Floor((unitVirtual.mProp.PhysicsAttack * quince));
+                finalEffect = (int)Math.Floor((unitVirtual.mProp.PhysicsAttack * rate));
                
             }
             else
