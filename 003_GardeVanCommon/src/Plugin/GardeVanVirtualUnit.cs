@@ -202,10 +202,9 @@ namespace GardeVanCommon.Plugin
                 return;
             }
 
-            Random rand = sDeathRandom;
             // RandNum is in 0..9999 and the reward pays when RandNum <= DeadAwardMP. So 2500 pays
             // about 25% of the time, and 9999 or more always pays.
-            int RandNum = rand.Next(0, 10000);
+            int RandNum = sDeathRandom.Next(0, 10000);
             if (RandNum > mMirrorProp.DeadAwardMP)
             {
 

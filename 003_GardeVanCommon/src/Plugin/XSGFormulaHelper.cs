@@ -85,11 +85,9 @@ namespace GardeVanCommon.Plugin
             // chance.
             attackerHitRate = Math.Max(attackerHitRate , XSGSkillTemplateHelper.GetMinHitRateLimit());
 
-            Random rand = random;
-
             // Roll is 0 to 9999; a miss happens when the roll exceeds the hit rate, so 10000 or
             // more never misses.
-            int randNum = rand.Next(0, 10000);
+            int randNum = random.Next(0, 10000);
 
             if (randNum > attackerHitRate)
                 return GardeVanVirtualUnit.UnitBattleStatus.eMiss;
@@ -160,8 +158,6 @@ namespace GardeVanCommon.Plugin
            cirtcalRate = Math.Min(cirtcalRate, MaxCritRateLimit);
 
            
-           Random random = this.random;
-
            int  randNum = random.Next(0, 10000);
 
            // Crit happens when the roll is less than or equal to the rate, so rate 0 still crits
@@ -392,8 +388,6 @@ namespace GardeVanCommon.Plugin
               if (buffHitRate.ContainsKey(hitLv))
               {
                   int rateHit = buffHitRate[hitLv];
-                  Random random = this.random;
-
                   int randNum = random.Next(0, 10000);
                   if (randNum > rateHit)
                   {
