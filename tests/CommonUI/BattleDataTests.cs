@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
-    // Issue 34: the sandbox's battles on the battle tables of config.sql and the shipped skill
+    // The sandbox's battles on the battle tables of config.sql and the shipped skill
     // scripts, through BattleMgr and 003's rules.
     [Collection("GardeVan")]
     public class BattleDataTests
@@ -38,7 +38,7 @@ namespace Tests.CommonUI
             return battle.Scene.Units.OfType<GardeVanUnit>().First(u => u.Info.TemplateID == templateID);
         }
 
-        // Job 1: Zhuge Liang's Fire is a magic blow: his magic attack and the blow (80 + 30) less
+        // Zhuge Liang's Fire is a magic blow: his magic attack and the blow (80 + 30) less
         // Guan Yu's resist, 109 unless critical, where the physical formula gives 80.
         [Fact]
         public void FireIsResolvedAsMagic()
@@ -50,7 +50,7 @@ namespace Tests.CommonUI
             Assert.Equal(109, hit().Damage);
         }
 
-        // Job 2: Strike's script 1001.lua gives the blow, an eighth of Guan Yu's full HP through
+        // Strike's script 1001.lua gives the blow, an eighth of Guan Yu's full HP through
         // the physical formula, and the hit counts as a skill hit of 1001.
         [Fact]
         public void StrikeScriptComputesTheSkillHit()
@@ -64,7 +64,7 @@ namespace Tests.CommonUI
             Assert.Equal(900 / 8, hit().damage);
         }
 
-        // Job 3: Roar's Daze stuns its target for its 1.5 s; Triumph's Haste halves Guan Yu's
+        // Roar's Daze stuns its target for its 1.5 s; Triumph's Haste halves Guan Yu's
         // launch interval for its 3 s.
         [Fact]
         public void BuffsBeginActAndEnd()
@@ -87,7 +87,7 @@ namespace Tests.CommonUI
             Assert.Equal(2000, guanYu.GetVirtual().mMirrorProp.LaunchSkillInterval);
         }
 
-        // Job 4: Fire launches its spell, 003's spell object, which flies to Guan Yu and strikes.
+        // Fire launches its spell, 003's spell object, which flies to Guan Yu and strikes.
         [Fact]
         public void FireSpellFliesAndHits()
         {
@@ -103,7 +103,7 @@ namespace Tests.CommonUI
             Assert.True(guanYu.CurrentHP < guanYu.MaxHP);
         }
 
-        // Job 5: Strike's script listens for an enemy's death, which fires Guan Yu's passive
+        // Strike's script listens for an enemy's death, which fires Guan Yu's passive
         // Triumph on himself: its Haste.
         [Fact]
         public void EnemyDeathFiresPassiveSkill()

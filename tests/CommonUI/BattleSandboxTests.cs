@@ -20,7 +20,7 @@ namespace Tests.CommonUI
             return dir;
         }
 
-        // Jobs 1 and 2: the sandbox plays the typed formations on 003's local play until one side
+        // The sandbox plays the typed formations on 003's local play until one side
         // wins, its events driving the units (skill actions, falling numbers on the bars, the win
         // and dead poses), records it, and the replay and the validation log play back to the same
         // result.
@@ -88,7 +88,7 @@ namespace Tests.CommonUI
             }
         }
 
-        // Job 1: the sandbox screen shows the sandbox panel; our fallen line's rescue enters;
+        // The sandbox screen shows the sandbox panel; our fallen line's rescue enters;
         // leaving it ends the battle.
         [Fact]
         public void SandboxScreenShowsPanelAndEndsBattleOnLeaving()

@@ -13,7 +13,7 @@ namespace Tests.CommonUI
             return new GameObject(name).AddComponent<T>();
         }
 
-        // Job 3: the camera and scene helpers do their work over the frames: the fly camera heads
+        // The camera and scene helpers do their work over the frames: the fly camera heads
         // for its waypoints, the hero camera stays off, a billboard faces the camera, an effect
         // hides when its parts end, the background follows a narrower screen, the blur is
         // captured once and copied onto the formation board, a fading model's meshes take the
@@ -121,7 +121,7 @@ namespace Tests.CommonUI
             Assert.Same(near, LightmapSettings.lightmaps.Single().lightmapDir);
         }
 
-        // Job 4: a movie plays on the MMT stand-in, pauses while its object is off, restarts on
+        // A movie plays on the MMT stand-in, pauses while its object is off, restarts on
         // Play, stops, and goes with its decode manager.
         [Fact]
         public void MoviePlaysPausesAndStops()

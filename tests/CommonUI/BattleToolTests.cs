@@ -47,7 +47,7 @@ namespace Tests.CommonUI
             return http;
         }
 
-        // Job 5: the press test posts the typed report to the typed URL the typed number of times,
+        // The press test posts the typed report to the typed URL the typed number of times,
         // one after another, and shows the times and the server's answer; "next" takes the report
         // of the next number. The inputs are saved as text and filled back, and the report file
         // is let go.
@@ -86,7 +86,7 @@ namespace Tests.CommonUI
             }
         }
 
-        // Job 5: the readouts (the debug menu that switches them is ReachToolTests'): FPS shows
+        // The readouts (the debug menu that switches them is ReachToolTests'): FPS shows
         // the frame rate in its colour, FpsCounter counts a real second and F1 hides it.
         [Fact]
         public void FpsReadoutsCountFrames()

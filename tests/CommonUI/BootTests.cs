@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
-    // Issue 5: the program's start, from the player's scene to the login screen.
+    // The program's start, from the player's scene to the login screen.
     [Collection("GardeVan")]
     public class BootTests
     {

@@ -6,7 +6,7 @@ namespace Tests.CommonUI
 {
     public class DataConfigTests
     {
-        // Job 5: the SQL script loads into SQLite; rows map to properties by column name with
+        // The SQL script loads into SQLite; rows map to properties by column name with
         // type conversion; the configs read their tables; Dispose and release read them anew.
         [Fact]
         public void TablesLoadAndMapToConfigs()

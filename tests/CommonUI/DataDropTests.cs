@@ -10,7 +10,7 @@ namespace Tests.CommonUI
             return new ItemView { id = "d" + templateId, iType = type, templateId = templateId, num = 1 };
         }
 
-        // Job 4: each drop goes into its bag: props with their config, equips, formation buffs;
+        // Each drop goes into its bag: props with their config, equips, formation buffs;
         // a prop of no use stays out.
         [Fact]
         public void DropsGoIntoTheirBags()

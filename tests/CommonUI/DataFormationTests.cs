@@ -20,7 +20,7 @@ namespace Tests.CommonUI
             return f;
         }
 
-        // Job 3: the line-up with its solo hero and duel unit, the break table and the buff levels.
+        // The line-up with its solo hero and duel unit, the break table and the buff levels.
         [Fact]
         public void LineUpSoloDuelBreakAndBuff()
         {

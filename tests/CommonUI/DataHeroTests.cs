@@ -6,7 +6,7 @@ namespace Tests.CommonUI
 {
     public class DataHeroTests
     {
-        // Job 2: a hero from its view and config: awakening, skill open levels, relations and
+        // A hero from its view and config: awakening, skill open levels, relations and
         // battle stats.
         [Fact]
         public void HeroFromViewAndConfig()

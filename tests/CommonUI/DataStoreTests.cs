@@ -6,7 +6,7 @@ namespace Tests.CommonUI
 {
     public class DataStoreTests
     {
-        // Job 1: the store keeps user data under dotted keys, the server time, and builds the
+        // The store keeps user data under dotted keys, the server time, and builds the
         // payment and channel records from the role and server the session loaded.
         [Fact]
         public void StoreHoldsUserDataTimeAndRoleRecords()

@@ -28,7 +28,7 @@ namespace Tests.CommonUI
             return ((UELabel)row.GetUI(name)).Text;
         }
 
-        // Job 4: the stages that drop the item, open ones first with their challenges, locked ones
+        // The stages that drop the item, open ones first with their challenges, locked ones
         // marked, then the other sources of souls.
         [Fact]
         public void AcquireListsStagesAndSources()
@@ -53,7 +53,7 @@ namespace Tests.CommonUI
             Assert.False(DisplayStage.Find("scl_tujing") == null);
         }
 
-        // Job 4: an open stage goes to the PvE state on that stage, a locked one only says so,
+        // An open stage goes to the PvE state on that stage, a locked one only says so,
         // and a feature goes to its state; the popup and the hero screen close on the way.
         [Fact]
         public void GoingToASourceNavigatesToItsState()

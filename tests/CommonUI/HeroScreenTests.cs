@@ -23,7 +23,7 @@ namespace Tests.CommonUI
             return ((UEImageBox)root.GetUI(name)).Layout.Image.Name;
         }
 
-        // Job 1: the hero list screen opens on the card, which shows the hero's model, frame,
+        // The hero list screen opens on the card, which shows the hero's model, frame,
         // stars, skills and country; the star bought on the server plays the star-up effect,
         // which ends with the stat tips.
         [Fact]
@@ -50,7 +50,7 @@ namespace Tests.CommonUI
             Assert.Equal("攻击+20", shown["text"]);
         }
 
-        // Job 2: the card detail hands the hero to its Lua module.
+        // The card detail hands the hero to its Lua module.
         [Fact]
         public void CardDetailCallsItsLuaModule()
         {

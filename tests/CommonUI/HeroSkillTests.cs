@@ -31,7 +31,7 @@ namespace Tests.CommonUI
             return BootEnv.Text("lbl_tishiwenzi");
         }
 
-        // Job 3: the tab lists the hero's skills (the locked one without its button) and counts
+        // The tab lists the hero's skills (the locked one without its button) and counts
         // down to the next skill point.
         [Fact]
         public void SkillTabListsSkillsAndCountsDown()
@@ -55,7 +55,7 @@ namespace Tests.CommonUI
             Assert.Equal(0, tab.mListContainer.GetmContainer().X);
         }
 
-        // Job 3: a level-up goes through heroSkillLevelUp; the level, the points and the ingots
+        // A level-up goes through heroSkillLevelUp; the level, the points and the ingots
         // follow the server.
         [Fact]
         public void SkillLevelsUpOnTheServer()
@@ -75,7 +75,7 @@ namespace Tests.CommonUI
             Assert.False(Row(1002).GetUI("lbl_weikaiqi").Visible);
         }
 
-        // Job 3: buying points asks through HeroSkillConfirmUI, then buyHeroSkillPoint; the new
+        // Buying points asks through HeroSkillConfirmUI, then buyHeroSkillPoint; the new
         // count comes back from the server.
         [Fact]
         public void SkillPointsAreBoughtThroughTheConfirmPopup()
@@ -106,7 +106,7 @@ namespace Tests.CommonUI
             Assert.Equal("04:58", BootEnv.Text("lbl_cdtime"));
         }
 
-        // Job 3: no points, too few ingots, full points and the day's purchases used up each show
+        // No points, too few ingots, full points and the day's purchases used up each show
         // their message, and nothing goes to the server.
         [Fact]
         public void ShortOfPointsOrMoneyShowsItsMessage()
@@ -136,7 +136,7 @@ namespace Tests.CommonUI
             Assert.Null(DisplayStage.Find("tbx_wenben"));
         }
 
-        // Job 3: a role that has not had the skill guide gets it on the level-up button.
+        // A role that has not had the skill guide gets it on the level-up button.
         [Fact]
         public void SkillTabStartsItsGuide()
         {

@@ -12,7 +12,7 @@ namespace Tests.CommonUI
             return LangManager.Instance;
         }
 
-        // Job 2: GetMsg answers by message type and key from the shipped tables, in the current language.
+        // GetMsg answers by message type and key from the shipped tables, in the current language.
         [Fact]
         public void GetMsgAnswersInTheCurrentLanguage()
         {
@@ -32,7 +32,7 @@ namespace Tests.CommonUI
             Assert.Equal("Version: ", lang.GetMessage(LangMsgType.UIMsg, "version"));
         }
 
-        // Job 2: LanguageText labels show their key's text; NGUIExtraMan refreshes a list's labels.
+        // LanguageText labels show their key's text; NGUIExtraMan refreshes a list's labels.
         [Fact]
         public void LabelsShowTheCurrentLanguage()
         {

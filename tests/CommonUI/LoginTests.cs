@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
-    // Issue 6: sign-in, login server, announcements, server list, select and connect, driven as
+    // Sign-in, login server, announcements, server list, select and connect, driven as
     // the player types them.
     [Collection("GardeVan")]
     public class LoginTests
@@ -81,7 +81,7 @@ namespace Tests.CommonUI
             string tree = BootEnv.Run("click btn_guanbi\nclick cav_qubeijing\ntree");
             Assert.Contains("UEButton last_2 \"Server Two\"", tree);
             Assert.Contains("UEButton server_3 \"Server Closed\"", tree);
-            // Issue 9 job 2: the lists are Lua-fed scroll grids, a cell a server.
+            // The lists are Lua-fed scroll grids, a cell a server.
             Assert.Equal("last_2", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_zuijin")).GetGridAt(0, 0).Name);
             Assert.Equal("server_3", ((UEScrollPan)global::CommonUI.Node.DisplayStage.Find("cav_quanbu")).GetGridAt(0, 2).Name);
             // A drag on the list scrolls it; a server that comes into view is picked.
@@ -240,7 +240,7 @@ namespace Tests.CommonUI
             Assert.Null(BootEnv.Text("last_2"));
         }
 
-        // Job 9 in the game: the SDK's switch goes back to the login screen, which signs the new
+        // In the game: the SDK's switch goes back to the login screen, which signs the new
         // account in; its sign-out goes back to a login screen that opens the SDK's switch.
         [Fact]
         public void SwitchingAccountInTheGameGoesBackToTheLoginScreen()

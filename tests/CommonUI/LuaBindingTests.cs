@@ -15,7 +15,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class LuaBindingTests
     {
-        // Job 3: scripts construct C# objects, call members, use properties, enums and delegates,
+        // Scripts construct C# objects, call members, use properties, enums and delegates,
         // and catch a C# exception with pcall.
         [Fact]
         public void LuaCallsCSharpThroughWrappers()
@@ -64,7 +64,7 @@ function get(name) return _G[name] end");
             Assert.Equal(1.0, get.Call("fired"));
         }
 
-        // Job 3: the client's state gets LuaEvent and LuaSupport from their wrappers (as BindCustom
+        // The client's state gets LuaEvent and LuaSupport from their wrappers (as BindCustom
         // will register them): events are made, handlers added with + and Add, removed, invoked.
         [Fact]
         public void LuaUsesLuaEventThroughItsWrapper()

@@ -19,7 +19,7 @@ return Config";
 
         const string Constants = "GuideConstants = { repeatStoryWhenFailed = true, FIRST = 7 }";
 
-        // Job 2: C# runs chunks, calls functions and reads tables of the engine's state.
+        // C# runs chunks, calls functions and reads tables of the engine's state.
         [Fact]
         public void CSharpCallsLua()
         {
@@ -41,7 +41,7 @@ return Config";
             Assert.Equal(new object[] { 10.0, 20.0, 30.0, 40.0 }, pairs.Where(p => p.key is double).OrderBy(p => (double)p.key).Select(p => p.value));
         }
 
-        // Job 2: LuaSupport calls class methods (with and without self), module functions and values.
+        // LuaSupport calls class methods (with and without self), module functions and values.
         [Fact]
         public void LuaSupportCallsClassesAndModules()
         {
@@ -60,7 +60,7 @@ return Config";
             Assert.Contains("GuideUtil.btn_back", e.Message);
         }
 
-        // Job 2: RunCoroutine runs the C# routine on the player loop, then calls back into Lua.
+        // RunCoroutine runs the C# routine on the player loop, then calls back into Lua.
         [Fact]
         public void RunCoroutineCallsBackWhenDone()
         {
@@ -84,7 +84,7 @@ return Config";
             }
         }
 
-        // Job 2: LuaEvent handlers are added, removed and invoked; + and - give new events.
+        // LuaEvent handlers are added, removed and invoked; + and - give new events.
         [Fact]
         public void LuaEventAddRemoveInvokeAndOperators()
         {

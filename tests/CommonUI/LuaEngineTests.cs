@@ -43,7 +43,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class LuaEngineTests
     {
-        // Job 1: the engine starts as StateLogin starts it, with the shipped main script.
+        // The engine starts as StateLogin starts it, with the shipped main script.
         [Fact]
         public void StartsLikeStateLoginWithBindingsAndMainScript()
         {

@@ -21,7 +21,7 @@ namespace Tests.CommonUI
             return factory;
         }
 
-        // Job 4: a skill's OH_<id> script, run by the factory on the SLua runtime, decides the
+        // A skill's OH_<id> script, run by the factory on the SLua runtime, decides the
         // blow's damage, calling back into the units through their wrapper.
         [Fact]
         public void SkillScriptDecidesDamage()

@@ -47,7 +47,7 @@ namespace Tests.CommonUI
 
     public class MusicTests
     {
-        // Job 1: login music from Resources, city music and effects from bundles of the data folder.
+        // Login music from Resources, city music and effects from bundles of the data folder.
         [Fact]
         public void PlaysLoginCityAndEffectMusic()
         {
@@ -88,7 +88,7 @@ namespace Tests.CommonUI
             Assert.Equal(1f, bg.volume);
         }
 
-        // Job 1: the switches are saved in SettingData, and the music player follows them.
+        // The switches are saved in SettingData, and the music player follows them.
         [Fact]
         public void SwitchesAreSavedAndFollowed()
         {

@@ -10,7 +10,7 @@ namespace Tests.CommonUI
     {
         const string Url = "/res/xSanguo/effect/diaoluobaoxiang.assetBundles";
 
-        // Job 6: ResManLua loads a copy from the pool under its parent and hands it to a Lua function.
+        // ResManLua loads a copy from the pool under its parent and hands it to a Lua function.
         [Fact]
         public void LoadsPooledCopiesForLua()
         {
@@ -47,7 +47,7 @@ namespace Tests.CommonUI
             Assert.True(TalraRiaAssetBundleManager.GetInstance().ContainsBundle(Url));
         }
 
-        // Job 6: a pooled copy goes under a holder; without a parent the copy is dropped; a preload
+        // A pooled copy goes under a holder; without a parent the copy is dropped; a preload
         // calls back even when the bundle is missing.
         [Fact]
         public void PreloadsAppliesAndDropsOrphans()

@@ -26,7 +26,7 @@ namespace Tests.CommonUI
             Assert.Null(BootEnv.Text("btn_gengduo"));
             BootEnv.Run("click item_i2\nclick btn_shiyong");
             BootEnv.Until(() => BootEnv.Text("lbl_tishi") == "Opened Bronze Chest x1");
-            // The drop is the fifth prop, on the next page of the paged grid (issue 9, job 2).
+            // The drop is the fifth prop, on the next page of the paged grid.
             BootEnv.Run("click btn_gengduo");
             Assert.Equal("Ingot Pouch x5", BootEnv.Text("item_i6"));
             Assert.Equal("Equips 3", BootEnv.Text("lbl_zhuangbei"));
@@ -54,7 +54,7 @@ namespace Tests.CommonUI
         }
 
         // Server pushes: a use changes the prop's count and the ingots through the observer; the
-        // ingots zoom in and out, and the label goes back in place (issue 9, job 5).
+        // ingots zoom in and out, and the label goes back in place.
         [Fact]
         public void AUseComesBackAsServerPushes()
         {

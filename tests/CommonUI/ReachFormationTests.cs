@@ -8,7 +8,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachFormationTests
     {
-        // Issue 8 job 1 (PvE): the PvE progress loaded with the role; hero screen, where to get
+        // The PvE progress loaded with the role; hero screen, where to get
         // souls, the open elite stage with the game server's challenges left.
         [Fact]
         public void SoulSourceOpensThePvEScreenOnItsStage()
@@ -24,7 +24,7 @@ namespace Tests.CommonUI
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
         }
 
-        // Issue 8 jobs 1 and 3: the formation and its buff item loaded with the role; the screen
+        // The formation and its buff item loaded with the role; the screen
         // shows the line-up from FormationDetail and the item's level, exp and next-level money.
         [Fact]
         public void MainCityOpensTheLineUp()
@@ -40,7 +40,7 @@ namespace Tests.CommonUI
             Assert.Equal("StateMainMenu", ScreenViewMgr.Instance.currentState);
         }
 
-        // Issue 9 job 3: a hero dragged to another cell moves there; dropped off the grid it leaves
+        // A hero dragged to another cell moves there; dropped off the grid it leaves
         // the line-up.
         [Fact]
         public void DragMovesAHeroBetweenCells()

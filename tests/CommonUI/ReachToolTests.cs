@@ -9,7 +9,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachToolTests
     {
-        // Issue 11, job 5: the scene's debug menu switches the FPS readout, the log and the battle log,
+        // The scene's debug menu switches the FPS readout, the log and the battle log,
         // plays the opening story and drops the connection; the readouts draw their labels.
         [Fact]
         public void DebugMenuFromTheStart()
@@ -34,7 +34,7 @@ namespace Tests.CommonUI
             Assert.Equal(GameSession.State.Connected, GameSession.Instance.state);
         }
 
-        // Issue 11, job 2: Guan Yu alone against two fills his rage, and his ultimate opens the
+        // Guan Yu alone against two fills his rage, and his ultimate opens the
         // close-up of the battle's FrontCamera for the skill's close-up time.
         [Fact]
         public void UltimateOpensTheCloseUp()
@@ -53,7 +53,7 @@ namespace Tests.CommonUI
             Assert.False(TransparentBlack.Instance.gameObject.activeSelf);
         }
 
-        // Issue 12, job 2: the scene's language popup lists the known languages and switches; the
+        // The scene's language popup lists the known languages and switches; the
         // choice is saved, and the next start shows the game's messages in it.
         [Fact]
         public void LanguagePopupSwitchesTheLanguage()
@@ -66,7 +66,7 @@ namespace Tests.CommonUI
             Assert.Contains("lbl_banben \"Version: 1.0.0\"", BootEnv.Run("frames 100\ntree"));
         }
 
-        // Issue 12, job 1: the main city's switches turn music and sound off, saved in the settings.
+        // The main city's switches turn music and sound off, saved in the settings.
         [Fact]
         public void MainCitySoundSwitchesAreSaved()
         {

@@ -11,7 +11,7 @@ namespace Tests.CommonUI
     [Collection("GardeVan")]
     public class ReachUITests
     {
-        // Job 6: the server's mail note, come while loading, shows the main menu's badge.
+        // The server's mail note, come while loading, shows the main menu's badge.
         [Fact]
         public void ServerNotesShowTheMainMenuBadge()
         {
@@ -20,7 +20,7 @@ namespace Tests.CommonUI
             Assert.True(RedDotManager.Instance.isMenuOpen(RedDotManager.TYPE_MAIL));
         }
 
-        // Job 4: the server's announcement scrolls across the marquee.
+        // The server's announcement scrolls across the marquee.
         [Fact]
         public void ServerAnnouncementScrollsInTheMarquee()
         {
@@ -30,7 +30,7 @@ namespace Tests.CommonUI
             Assert.Same(UIStage.Instance.AlertLayer, MFUISclAnnounce.Instance.Parent);
         }
 
-        // Job 4: a tap on a skill's icon shows its tip, which follows a level-up; the next tap
+        // A tap on a skill's icon shows its tip, which follows a level-up; the next tap
         // takes it away.
         [Fact]
         public void SkillIconOpensTheSkillTip()
@@ -48,7 +48,7 @@ namespace Tests.CommonUI
             Assert.DoesNotContain("SkillTip", BootEnv.Run("tree"));
         }
 
-        // Jobs 4 and 5: a star-up lists the stat gains as Lua bubbles rising as fly text over the
+        // A star-up lists the stat gains as Lua bubbles rising as fly text over the
         // card, which then takes its overlay away; the star row grows.
         [Fact]
         public void StarUpBubblesRiseAsFlyText()

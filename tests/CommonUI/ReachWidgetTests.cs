@@ -5,13 +5,13 @@ using Xunit;
 
 namespace Tests.CommonUI
 {
-    // Issue 9's widgets, reached from the start (the bag's paged grid and zooming ingots are in
+    // The widgets, reached from the start (the bag's paged grid and zooming ingots are in
     // ReachBagTests): the bag's dotted description line, the line-up's fight value in image
     // digits, the hero list's hero tip.
     [Collection("GardeVan")]
     public class ReachWidgetTests
     {
-        // Job 5: the picked prop's description is a numbered dotted line, 20 characters a row.
+        // The picked prop's description is a numbered dotted line, 20 characters a row.
         [Fact]
         public void TheBagShowsTheDescriptionAsADottedLine()
         {
@@ -20,7 +20,7 @@ namespace Tests.CommonUI
             Assert.Contains("MFUIDotTextLine \n          UELabel  \"1\"\n          UELabel  \"Holds five Ingot Pou\"\n          UELabel  \"ches and an equip.\"", tree.Replace("\r", ""));
         }
 
-        // Job 5: the line-up's fight value 130 is drawn as three digit images.
+        // The line-up's fight value 130 is drawn as three digit images.
         [Fact]
         public void TheLineUpDrawsTheFightValueInImageDigits()
         {
@@ -29,7 +29,7 @@ namespace Tests.CommonUI
             Assert.Contains("cav_zhanli\n          UEImageBox  <ui_common_shuzi1>\n          UEImageBox  <ui_common_shuzi3>\n          UEImageBox  <ui_common_shuzi0>\n", tree.Replace("\r", ""));
         }
 
-        // Job 4: a hero icon held down in the hero list shows the hero tip (the hero's depiction,
+        // A hero icon held down in the hero list shows the hero tip (the hero's depiction,
         // 15 characters a row); lifting takes it away.
         [Fact]
         public void AHeldHeroIconShowsTheHeroTip()
@@ -45,7 +45,7 @@ namespace Tests.CommonUI
             Assert.DoesNotContain("MFUIHeroTip", BootEnv.Run("click cav_wujiang001\ntree"));
         }
 
-        // Issue 9, job 8: the hero card's model (its box has no name) spins away from its 150
+        // The hero card's model (its box has no name) spins away from its 150
         // degree pose on a drag.
         [Fact]
         public void TheHeroCardModelSpinsOnADrag()

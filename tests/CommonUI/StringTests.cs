@@ -7,7 +7,7 @@ namespace Tests.CommonUI
 {
     public class StringTests
     {
-        // Job 5: parsing and formatting of config texts, widths and colour codes.
+        // Parsing and formatting of config texts, widths and colour codes.
         [Fact]
         public void ParsesAndFormats()
         {

@@ -6,7 +6,7 @@ namespace Tests.CommonUI
 {
     public class TimerTests
     {
-        // Job 3: one-shot, counted and endless timers on the player loop, and removal.
+        // One-shot, counted and endless timers on the player loop, and removal.
         [Fact]
         public void RunsOnceCountedAndEndlessTimers()
         {

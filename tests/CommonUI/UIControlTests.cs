@@ -35,7 +35,7 @@ namespace Tests.CommonUI
             return model;
         }
 
-        // Job 8: the editor builds every control kind of a layout, with names, sizes and texts.
+        // The editor builds every control kind of a layout, with names, sizes and texts.
         [Fact]
         public void EditorBuildsControlsFromLayout()
         {
@@ -62,7 +62,7 @@ namespace Tests.CommonUI
             Assert.Null(XSanguoUIEditor.Instance.CreateFromFile("/ui_edit/none.gui.xml"));
         }
 
-        // Job 8: the effect cameras take the lowest free slot, each apart from the others; a slot
+        // The effect cameras take the lowest free slot, each apart from the others; a slot
         // given back twice stays free.
         [Fact]
         public void EffectCamerasHandOutAndTakeBackSlots()
@@ -88,7 +88,7 @@ namespace Tests.CommonUI
             Assert.Null(cameras.NewCamera());
         }
 
-        // Job 8: the hero box takes a camera, shows the pooled model playing its win then idle, spins
+        // The hero box takes a camera, shows the pooled model playing its win then idle, spins
         // it on a drag, plays an attack on a tap, and gives the camera back.
         [Fact]
         public void Hero3DShowsModelRotatesAndAttacks()
@@ -125,7 +125,7 @@ namespace Tests.CommonUI
             Assert.Equal(camera.name, EffectCameraManager.Instance.NewCamera().name);
         }
 
-        // Job 8: image boxes: the effect box plays a pooled effect for its time, the battle box
+        // Image boxes: the effect box plays a pooled effect for its time, the battle box
         // renders a camera it does not own, the Ex box scales about its anchor.
         [Fact]
         public void ImageBoxesEffectAndCrossBattle()
@@ -165,7 +165,7 @@ namespace Tests.CommonUI
             Assert.Equal("ui_common_landian", ex.Layout.Image.Name);
         }
 
-        // Job 8: the gauge, the extended scroll pane and its scroll bar (with or without a down image).
+        // The gauge, the extended scroll pane and its scroll bar (with or without a down image).
         [Fact]
         public void GaugeScrollPaneAndScrollBar()
         {

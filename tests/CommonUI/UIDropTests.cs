@@ -37,7 +37,7 @@ namespace Tests.CommonUI
             public void ChildDrop(DisplayNode target, Point2D mousePos) { Drops.Add(new object[] { target, mousePos }); }
         }
 
-        // Job 3: a dragged copy follows the finger and lands on the slot under it, or on none.
+        // A dragged copy follows the finger and lands on the slot under it, or on none.
         [Fact]
         public void DragsCopyBetweenSlots()
         {

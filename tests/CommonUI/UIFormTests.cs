@@ -28,7 +28,7 @@ end";
             return form;
         }
 
-        // Job 1: a form opens and closes with its Lua hooks; one without a layout asks Lua's Init.
+        // A form opens and closes with its Lua hooks; one without a layout asks Lua's Init.
         [Fact]
         public void FormOpensAndClosesWithLuaHooks()
         {
@@ -56,7 +56,7 @@ end";
             Assert.Equal("Init,OnShow,OnPause,OnClose", lua.doString("return table.concat(log, ',')"));
         }
 
-        // Job 1: a popup darkens the stage, scales in (then tells its listeners) and scales out.
+        // A popup darkens the stage, scales in (then tells its listeners) and scales out.
         [Fact]
         public void PopupHasMaskAndScalesInAndOut()
         {
@@ -88,7 +88,7 @@ end";
             Assert.Equal(1.0, lua["shown"]);
         }
 
-        // Job 1: HUD forms stack (the one below pauses and resumes), popups list, Dispose closes all.
+        // HUD forms stack (the one below pauses and resumes), popups list, Dispose closes all.
         [Fact]
         public void ManagerKeepsHudStackAndPopupsAndDisposeClosesThem()
         {

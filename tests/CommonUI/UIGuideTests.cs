@@ -39,7 +39,7 @@ namespace Tests.CommonUI
             return lua;
         }
 
-        // Job 7: guide rows from Lua run step by step (a control, then a rectangle); the last one
+        // Guide rows from Lua run step by step (a control, then a rectangle); the last one
         // completes the guide, so it is not needed again.
         [Fact]
         public void GuideRunsStepsAndCompletes()
@@ -71,7 +71,7 @@ namespace Tests.CommonUI
             Assert.Single(GameDataManager.Instance.roleData.roleView.completedGuides);
         }
 
-        // Job 7: a back-button guide drawn through the Lua module; rows with a figure show it until
+        // A back-button guide drawn through the Lua module; rows with a figure show it until
         // the end; a short row aborts and keeps the running guide; runtime battles need no guide.
         [Fact]
         public void LuaButtonGuideFigureAndShortRows()

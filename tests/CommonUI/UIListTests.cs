@@ -38,7 +38,7 @@ namespace Tests.CommonUI
             return string.Join(",", pan.GetmContainer().GetChildren().Select(n => n.Name).OrderBy(n => n));
         }
 
-        // Job 2: the virtual grid shows only the cells in view, follows the scroll and new data.
+        // The virtual grid shows only the cells in view, follows the scroll and new data.
         [Fact]
         public void ScrollGridShowsCellsInView()
         {
@@ -61,7 +61,7 @@ namespace Tests.CommonUI
             Assert.Equal("", Shown(pan));
         }
 
-        // Job 2: the Lua-fed grid takes its items and data from Lua tables.
+        // The Lua-fed grid takes its items and data from Lua tables.
         [Fact]
         public void LuaGridTakesAdapterAndDataFromLua()
         {

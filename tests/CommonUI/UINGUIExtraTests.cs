@@ -18,7 +18,7 @@ namespace Tests.CommonUI
             return go;
         }
 
-        // Job 9: the panel controls clip their hyper text and add the scrollbars its overflow needs;
+        // The panel controls clip their hyper text and add the scrollbars its overflow needs;
         // the bars and the wheel move the text.
         [Fact]
         public void PanelControlsScrollOverflowingText()
@@ -65,7 +65,7 @@ namespace Tests.CommonUI
             Assert.Equal(13.5f, text2.transform.localPosition.y, 3);
         }
 
-        // Job 9: the popup list localises its drop-down on a click and passes selections to its
+        // The popup list localises its drop-down on a click and passes selections to its
         // callbacks while it can take events.
         [Fact]
         public void PopupListPassesSelections()
@@ -88,7 +88,7 @@ namespace Tests.CommonUI
             Assert.Equal(new[] { "Two" }, picked);
         }
 
-        // Job 9: the notice board wraps its text and fits its background to it.
+        // The notice board wraps its text and fits its background to it.
         [Fact]
         public void QuestNoticeBoardFitsItsText()
         {
@@ -111,7 +111,7 @@ namespace Tests.CommonUI
             Assert.Equal("panel", notice.PanelTr.name);
         }
 
-        // Job 9: an image goes onto an NGUI texture (with a mask material when it has a mask), and
+        // An image goes onto an NGUI texture (with a mask material when it has a mask), and
         // images load from the common atlas when no path is given.
         [Fact]
         public void ExtraTextureAndImageLoading()

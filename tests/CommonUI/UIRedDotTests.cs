@@ -13,7 +13,7 @@ namespace Tests.CommonUI
             return new MajorUIRedPointNote { menu = menu, clearWhenOpen = clearWhenOpen };
         }
 
-        // Job 6: server notes set badges on the main menu, an opened form clears its own, and notes
+        // Server notes set badges on the main menu, an opened form clears its own, and notes
         // that come elsewhere wait for the main menu.
         [Fact]
         public void NotesSetClearAndQueueBadges()

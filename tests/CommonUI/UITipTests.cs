@@ -19,7 +19,7 @@ namespace Tests.CommonUI
             return ((UELabel)toast.FindChildByName("lbl_tishiwenzi")).Text;
         }
 
-        // Job 4: a toast fades in centred, stays its delay (longer for long text), fades out and goes;
+        // A toast fades in centred, stays its delay (longer for long text), fades out and goes;
         // a new toast replaces the one on screen.
         [Fact]
         public void ToastShowsThenGoesAndIsReplaced()
@@ -43,7 +43,7 @@ namespace Tests.CommonUI
             Assert.Equal(0, UIStage.Instance.AlertLayer.NumChildren);
         }
 
-        // Job 4: a cached toast keeps the newest waiting message, drops a repeat, then shows it
+        // A cached toast keeps the newest waiting message, drops a repeat, then shows it
         // at its position on the screen (mended slip: it was placed against the toast's current,
         // centred place).
         [Fact]
@@ -64,7 +64,7 @@ namespace Tests.CommonUI
             Assert.True(toast.IsDispose);
         }
 
-        // Job 4: fly text rises, reports the end of its move, then fades and goes.
+        // Fly text rises, reports the end of its move, then fades and goes.
         [Fact]
         public void FlyTextRisesThenGoes()
         {
@@ -87,7 +87,7 @@ namespace Tests.CommonUI
             Assert.Equal(0, parent.NumChildren);
         }
 
-        // Job 4: the marquee scrolls one announcement across, then the next one waiting.
+        // The marquee scrolls one announcement across, then the next one waiting.
         [Fact]
         public void MarqueeScrollsQueuedAnnouncements()
         {
@@ -106,7 +106,7 @@ namespace Tests.CommonUI
             Assert.Equal("second news", text.Text);
         }
 
-        // Job 4: bubble tips are drawn by the Lua BubbleTips module.
+        // Bubble tips are drawn by the Lua BubbleTips module.
         [Fact]
         public void BubbleTipsGoToLua()
         {
@@ -118,7 +118,7 @@ namespace Tests.CommonUI
                 "local s = BubbleTips.shown; return s[1].text .. '|' .. s[1].fontsize .. '|' .. tostring(s[1].special) .. '|' .. s[2].text .. '|' .. tostring(s[2].special)"));
         }
 
-        // Job 4: the skill tip fits its text (or takes the size given); the hero tip sits above its
+        // The skill tip fits its text (or takes the size given); the hero tip sits above its
         // target until the touch ends.
         [Fact]
         public void SkillTipAndHeroTip()

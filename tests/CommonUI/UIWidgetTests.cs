@@ -24,7 +24,7 @@ namespace Tests.CommonUI
             System.IO.File.WriteAllBytes(path, png);
         }
 
-        // Job 5: image digits side by side; the width reaches the last digit's right edge.
+        // Image digits side by side; the width reaches the last digit's right edge.
         [Fact]
         public void ImageDigitsMeasureToTheLastDigit()
         {
@@ -43,7 +43,7 @@ namespace Tests.CommonUI
             Assert.Equal(20, new MFUIImageNum().Show(new UECanvas(), 0).width);
         }
 
-        // Job 5: the star row lights the current count and greys the rest.
+        // The star row lights the current count and greys the rest.
         [Fact]
         public void StarsLightTheCurrentCount()
         {
@@ -64,7 +64,7 @@ namespace Tests.CommonUI
             Assert.Equal(5, lit.imgStars.Length);
         }
 
-        // Job 5: the dotted line cuts its text into rows; setting the text again replaces them.
+        // The dotted line cuts its text into rows; setting the text again replaces them.
         [Fact]
         public void DottedTextLineRowsAndNewText()
         {
@@ -81,7 +81,7 @@ namespace Tests.CommonUI
             Assert.Equal(new[] { "2", "abc" }, line.GetChildren().Select(n => ((UELabel)n).Text));
         }
 
-        // Job 5: zoom-in-out grows a node to 3 times about its middle, shrinks it back and puts it
+        // Zoom-in-out grows a node to 3 times about its middle, shrinks it back and puts it
         // where it was among its siblings.
         [Fact]
         public void ZoomInOutReturnsTheNode()

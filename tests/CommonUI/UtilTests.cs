@@ -7,7 +7,7 @@ namespace Tests.CommonUI
 {
     public class UtilTests
     {
-        // Job 4: scene roots are made once, cleared by name, and a battle clear keeps the constant ones.
+        // Scene roots are made once, cleared by name, and a battle clear keeps the constant ones.
         [Fact]
         public void SceneRoots()
         {
@@ -28,7 +28,7 @@ namespace Tests.CommonUI
             Assert.False(Util.RootDic.ContainsKey("ConstMainCity"));
         }
 
-        // Job 4: child search by the match modes (breadth first), typed lookups and layers.
+        // Child search by the match modes (breadth first), typed lookups and layers.
         [Fact]
         public void ChildSearchAndLayers()
         {
@@ -55,7 +55,7 @@ namespace Tests.CommonUI
             Assert.Equal(5, deep.layer);
         }
 
-        // Job 4: grid cells to world and back, screen to NGUI units, and the camera presets.
+        // Grid cells to world and back, screen to NGUI units, and the camera presets.
         [Fact]
         public void CoordinatesAndCameraPresets()
         {
@@ -83,7 +83,7 @@ namespace Tests.CommonUI
             Assert.False(cam.orthographic);
         }
 
-        // Job 4: an image goes onto an NGUI texture, through a mask material when it has a mask.
+        // An image goes onto an NGUI texture, through a mask material when it has a mask.
         [Fact]
         public void ImagesOnTextures()
         {

@@ -54,7 +54,7 @@ end";
                 .FirstOrDefault(n => n != "constructor" && !n.StartsWith("get_") && !n.StartsWith("set_") && !n.StartsWith("op_") && !n.EndsWith("_s"));
         }
 
-        // Job 1: after the engine starts, each wrapped type stands under its name (in the client's
+        // After the engine starts, each wrapped type stands under its name (in the client's
         // state, or for the battle types in the battle factory's), and reaches its parent's methods.
         [Fact]
         public void EveryWrapperRegistersWithItsParent()
@@ -101,7 +101,7 @@ end";
             Assert.True(checkedParents > 15, "parents checked: " + checkedParents);
         }
 
-        // Job 2: scripts make objects of each kind (data, config, protocol view, form, Lua screen,
+        // Scripts make objects of each kind (data, config, protocol view, form, Lua screen,
         // engine template), call their methods and get and set their properties.
         [Fact]
         public void MembersWorkThroughTheWrappers()
@@ -149,7 +149,7 @@ unitID = unit:GetID()");
             Constants.COLOR_RED = 0xFF0000FF;
         }
 
-        // Job 2 on the battle side: the factory's scripts drive a zone unit through its wrapper
+        // On the battle side: the factory's scripts drive a zone unit through its wrapper
         // (timers, HP, the bag, field sync with a ushort mask).
         [Fact]
         public void BattleScriptsDriveAUnit()
@@ -180,7 +180,7 @@ end");
             Assert.Equal(800, world.Of<CommonAI.Zone.UnitFieldChangedEvent>().First().MaxHP);
         }
 
-        // Job 3: overloads picked by argument count and by type, params arrays, delegates added
+        // Overloads picked by argument count and by type, params arrays, delegates added
         // and removed with += and -=, and enums as numbers.
         [Fact]
         public void OverloadsParamsDelegatesAndEnums()

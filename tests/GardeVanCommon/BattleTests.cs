@@ -18,7 +18,7 @@ namespace Tests.GardeVanCommon
     [Collection("GardeVan")]
     public class BattleTests
     {
-        // Job 4: a scene event fires the listening passive skill, which marks its owner.
+        // A scene event fires the listening passive skill, which marks its owner.
         [Theory]
         [InlineData(ListenerType.OnEnemyDead)]
         [InlineData(ListenerType.OnSelfUnitRebirth)]
@@ -61,7 +61,7 @@ namespace Tests.GardeVanCommon
             return battle;
         }
 
-        // Job 5: the local battle builds its zone through the factory, takes the player's
+        // The local battle builds its zone through the factory, takes the player's
         // actions, ticks, and hands every event to its layer until the report is over.
         [Fact]
         public void LocalBattleTakesActionsAndRunsToTheEnd()
@@ -109,7 +109,7 @@ namespace Tests.GardeVanCommon
             return logs;
         }
 
-        // Job 6: a whole battle recorded as a replay and as a validation log, both read back.
+        // A whole battle recorded as a replay and as a validation log, both read back.
         [Fact]
         public void RecordersWriteReplayAndValidationLog()
         {

@@ -11,7 +11,7 @@ namespace Tests.GardeVanCommon
     [Collection("GardeVan")]
     public class BuffTests
     {
-        // Job 3: begin and end reach the handler through XSGBuffFactory; stats change, stack
+        // Begin and end reach the handler through XSGBuffFactory; stats change, stack
         // with the overlay level, and change back when the lifetime runs out.
         [Fact]
         public void BuffChangesStatsAndChangesBack()
@@ -36,7 +36,7 @@ namespace Tests.GardeVanCommon
             Assert.Contains(w.Of<XSGValidatePropertyEvent>(), e => e.property == XSGValidatePropertyEvent.BaseProperty.PhysicsAttack && e.changeValue == -100);
         }
 
-        // Job 3: an invincible unit takes no debuff; a control immunity refuses control debuffs
+        // An invincible unit takes no debuff; a control immunity refuses control debuffs
         // for its EffectTimes, then goes.
         [Fact]
         public void ImmunitiesRefuseDebuffs()
@@ -56,7 +56,7 @@ namespace Tests.GardeVanCommon
             Assert.Null(v.AddBuff(World.Templates.getBuff(91), v));
         }
 
-        // Job 3: a halo spreads to allies (or, as a debuff, to enemies) and its copies go with it.
+        // A halo spreads to allies (or, as a debuff, to enemies) and its copies go with it.
         [Fact]
         public void HaloSpreadsAndWithdraws()
         {
@@ -80,7 +80,7 @@ namespace Tests.GardeVanCommon
             Assert.Equal(100, ally.GetVirtual().mMirrorProp.PhysicsAttack);
         }
 
-        // Job 3: status queries and what they block; purge clears dispelable debuffs only.
+        // Status queries and what they block; purge clears dispelable debuffs only.
         [Fact]
         public void StatusBuffsBlockActionsAndPurgeClearsThem()
         {

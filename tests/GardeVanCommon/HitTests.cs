@@ -13,7 +13,7 @@ namespace Tests.GardeVanCommon
     [Collection("GardeVan")]
     public class HitTests
     {
-        // Job 1: the factory makes the scene, units, spells, items, hate systems and properties.
+        // The factory makes the scene, units, spells, items, hate systems and properties.
         [Fact]
         public void FactoryMakesEveryBattleObject()
         {
@@ -42,7 +42,7 @@ namespace Tests.GardeVanCommon
             Assert.Same(w.Scene, World.Factory.GardeVanScene);
         }
 
-        // Job 2: physical and magic damage on an enemy, heal on an ally; a blow of no skill
+        // Physical and magic damage on an enemy, heal on an ally; a blow of no skill
         // (id 0) is a plain physical attack.
         [Theory]
         [InlineData(PropType.PHYSICAL, 2001, 2, 380)]
@@ -58,7 +58,7 @@ namespace Tests.GardeVanCommon
             Assert.Equal(hpAfter, t.CurrentHP);
         }
 
-        // Job 2: dodge, miss and crit rolls, and the rage a hit gives.
+        // Dodge, miss and crit rolls, and the rage a hit gives.
         [Fact]
         public void HitRollsDodgeMissCritAndGivesRage()
         {
@@ -90,7 +90,7 @@ namespace Tests.GardeVanCommon
             Assert.Contains(w.Of<XSGFlyWordTipsEvent>(), e => e.tips == "miss");
         }
 
-        // Job 2: a kill pays the killer 300 rage, also when both units share one template.
+        // A kill pays the killer 300 rage, also when both units share one template.
         [Fact]
         public void KillPaysTheKillerRage()
         {
@@ -105,7 +105,7 @@ namespace Tests.GardeVanCommon
             Assert.Equal(mp + 300, a.CurrentMP);
         }
 
-        // Job 2: buffs cut damage (CalBuffEffect) and the HP lock keeps the unit alive.
+        // Buffs cut damage (CalBuffEffect) and the HP lock keeps the unit alive.
         [Fact]
         public void BuffsCutDamageAndHpLockHolds()
         {
@@ -123,7 +123,7 @@ namespace Tests.GardeVanCommon
             Assert.Contains(w.Of<XSGFlyWordTipsEvent>(), e => e.tips == "lockHP");
         }
 
-        // Job 2: the skill's OH_<id> script decides the damage; without a script, or when it
+        // The skill's OH_<id> script decides the damage; without a script, or when it
         // fails, skill template 0 does.
         [Theory]
         [InlineData("1001", false, 777)]

@@ -54,7 +54,7 @@ namespace Tests.GardeVanCommon
             return x;
         }
 
-        // Job 7: every properties class, SkillLevelData and every event of the plug-in writes and
+        // Every properties class, SkillLevelData and every event of the plug-in writes and
         // reads back to the same bytes through the CommonLang streams.
         [Fact]
         public void EveryMessageRoundTrips()
@@ -96,7 +96,7 @@ namespace Tests.GardeVanCommon
             Assert.Equal(2, u.GetVirtual().mMirrorProp.GetUnitSkillLv(5));
         }
 
-        // Job 8: each masked number gives back what was set, and a changed plain copy is reported.
+        // Each masked number gives back what was set, and a changed plain copy is reported.
         [Fact]
         public void MaskedNumbersReportTampering()
         {
@@ -126,7 +126,7 @@ namespace Tests.GardeVanCommon
             }
         }
 
-        // Job 9: a frame task fires once on its frame, ends, and leaves the queue.
+        // A frame task fires once on its frame, ends, and leaves the queue.
         [Fact]
         public void FrameTaskFiresOnceThenEnds()
         {
@@ -142,7 +142,7 @@ namespace Tests.GardeVanCommon
             Assert.Empty(list);
         }
 
-        // Job 10: the move AI walks straight to its target, steps round a body in the way, and
+        // The move AI walks straight to its target, steps round a body in the way, and
         // gives up on a walled-off target; the direct AI keeps its own speed.
         [Fact]
         public void MoveAiWalksRoundBodiesAndStopsAtWalls()
@@ -178,7 +178,7 @@ namespace Tests.GardeVanCommon
             Assert.Equal(y0 + 10 * 0.03f, u.Y, 3);
         }
 
-        // Job 11: an element tile is selected, and only a tile the client sees tells it.
+        // An element tile is selected, and only a tile the client sees tells it.
         [Fact]
         public void ElementTilesSelectAndSort()
         {
