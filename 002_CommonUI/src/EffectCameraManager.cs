@@ -81,7 +81,6 @@ public class EffectCameraManager : MonoBehaviour {
         effectCamera.orthographicSize /= rate_screen;
         // Each camera sits three orthographic sizes (one and a half view heights) above the
         // previous id, so their views never overlap.
-        // (Was: the position was zeroed after the move, which put every camera at the same spot.)
         camera.transform.localPosition = Vector3.zero;
         camera.transform.Translate(Vector3.up * effectCamera.orthographicSize* unusedCameraId*3);
         return effectCamera;
@@ -90,7 +89,7 @@ public class EffectCameraManager : MonoBehaviour {
     public void ReleaseCamera(Camera effectCamera)
     {
         // Reads the id from the name suffix, so "MFUIEffectCamera7" gives 7. The bit is cleared, so
-        // releasing an id twice leaves it free. (Was: XOR, which took a released id again.)
+        // releasing an id twice leaves it free.
         int unusedCameraId = int.Parse(effectCamera.name.Remove(0, CAMERA_PREFIX.Length));
         MapCamera =  MapCamera & ~( 1<<unusedCameraId );
         effectCamera.enabled = false;

@@ -27,8 +27,7 @@ public class GridLuaHelper {
 		foreach (LuaTable.TablePair item in data)
 		{
 			// Pairs from a Lua table lose their keys here. Only the values are kept, in
-			// enumeration order. (Was: a DictionaryEntry test, which a TablePair never passes, so
-			// the pairs themselves were listed.)
+			// enumeration order.
 			listData.Add(item.value);
 		}
 		return listData;

@@ -26,8 +26,8 @@ public class LoginHttpAgent
 
     private static string GetLoginUrl(string relpath)
     {
-        // Slip mended: each call reread the base URL from config, dropping the address that
-        // GetNotices fetched. The config is now only the fallback until an address is known.
+        // The config's base URL is only the fallback until an address is known, such as the one
+        // that GetNotices fetched.
         if (string.IsNullOrEmpty(LoginUrl))
         {
             LoginUrl = GetAddrUrl();
@@ -256,8 +256,7 @@ public class LoginHttpAgent
                 Debuger.Log("Select Response Parse Error.original text is : " + www.text);
                 // The token "timeout" means the login session has expired. The saved login session
                 // is cleared, so the user has to log in again.
-                // Slip mended: response is null when the reply does not parse; that is reported
-                // as a failure instead of throwing here.
+                // response is null when the reply does not parse, which is reported as a failure.
                 string token = response == null ? string.Empty : response.Token;
                 if (token == "timeout")
                 {
@@ -395,9 +394,8 @@ public class LoginResponse
         var serverList = data["serverList"] as Dictionary<string, object>;
         if (serverList != null)
         {
-            // Slip mended: MiniJSON makes List<object> of Dictionary<string, object>, never
-            // List<Dictionary<string, object>>, so these casts always gave null and dropped both
-            // lists.
+            // MiniJSON makes List<object> of Dictionary<string, object>, so each list is
+            // converted element by element.
             var lastLogin = (serverList["lastLogin"] as List<object>)?.ConvertAll(o => o as Dictionary<string, object>);
             var totalList = (serverList["totalList"] as List<object>)?.ConvertAll(o => o as Dictionary<string, object>);
 

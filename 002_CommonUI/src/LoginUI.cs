@@ -166,8 +166,8 @@ public class LoginUI : MFUIFormBase
         LoginHttpAgent.GetNotices((NoticeData content) =>
             {
                 List<ActivityAnnounceView> description = new List<ActivityAnnounceView>();
-                // Slip mended: noticeList is null when the server has no announcements; that now
-                // shows an empty pop-up instead of throwing.
+                // noticeList is null when the server has no announcements, which shows an empty
+                // pop-up.
                 int count = content.noticeList == null ? 0 : content.noticeList.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -309,8 +309,7 @@ public class LoginUI : MFUIFormBase
         yield return 0;
         if (IsDispose)
             yield break;
-        // Slip mended: switchAccount was reset here before it was tested, so a switch never
-        // replayed its result and always went back to OpenMFLogin. The branch clears it itself.
+        // The branch clears switchAccount itself after testing it, so a switch replays its result.
         if (this.switchAccount)
         {
             switchAccount = false;
@@ -469,8 +468,7 @@ public class LoginUI : MFUIFormBase
         PlayerPrefs.SetString("LastLoginName", username);
         BuglyAgent.SetUserId(username);
         // Starts an asset version check whose timestamp doLoading later compares against.
-        // Slip mended: checkVersion takes its force flag; an unforced check (the 60 s rule applies)
-        // is what a sign-in asks for.
+        // An unforced check (the 60 s rule applies) is what a sign-in asks for.
         AssetsVersionChecker.checkVersion(false);
 
         // With no login URL, or a .txt one, notices are fetched first and login only runs once

@@ -108,7 +108,6 @@ public class MFUICacheToast : UECanvas
         if (expectedX > 0 || expectedY > 0)
         {
             // Converted against the parent, where X and Y are; the root moves with the toast.
-            // (Was: against mRoot, which took off the toast's current place.)
             Point2D point = new Point2D(expectedX, expectedY);
             if (Parent != null)
             {

@@ -116,7 +116,7 @@ public class MFUIDropManager  {
             // Returns the first slot in list order whose global bounds contain the point. Later
             // slots that overlap it are not tested.
             // A slot's bounds hold its position in its parent, so they are converted from the
-            // parent's space. (Was: from the slot's own space, which counted the position twice.)
+            // parent's space.
             Rectangle2D rect = list[i].Parent != null ? list[i].Parent.LocalToGlobal(list[i].Bounds) : list[i].Bounds;
             if (rect.contains(globalPoint.x, globalPoint.y))
             {

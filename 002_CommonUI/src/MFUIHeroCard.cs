@@ -250,7 +250,7 @@ public class MFUIHeroCard : DisplayNode
         if (template != null)
         {
             // The model of the previous update is disposed first, which hands its effect camera
-            // back. (Was: a new model on every update, the old one kept with its camera.)
+            // back.
             if (_img3d != null)
             {
                 _img3d.RemoveFromParent(true);

@@ -51,7 +51,7 @@ public class MFUIImageNum
             box.Y = PaddingY;
             parent.AddChild(box);
             // Width ends at the last digit's right edge. For example, three 20-wide digits with
-            // PaddingX 2 give 62. (Was: the left edge, which left out the last digit.)
+            // PaddingX 2 give 62.
             rect.width = box.X + currWidth;
             rect.height = currHeight + PaddingY;
             center++;

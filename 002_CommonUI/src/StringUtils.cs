@@ -93,7 +93,7 @@ public class StringUtils
 		double[] list = new double[strList.Length];
 		for (int i = 0; i < strList.Length; i++)
 		{
-			// Mended: config texts write '.' as the point, whatever the device's culture.
+			// Config texts write '.' as the point, whatever the device's culture.
 			list [i] = double.Parse(strList[i], System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return list;
@@ -127,8 +127,8 @@ public class StringUtils
     /// </summary>
     public static string FormatDoubleDisplay(double val)
     {
-        // Mended: formatted with the invariant culture; under a culture with a ',' separator the
-        // trailing point was never trimmed ("2," for 2.00).
+        // Formatted with the invariant culture, so the trailing point is trimmed under any
+        // culture.
         string a = val.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
         if (a[a.Length - 1] == '0')
         {

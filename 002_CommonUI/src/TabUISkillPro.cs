@@ -73,8 +73,6 @@ public class TabUISkillPro : DisplayNode
 
 	/// <summary>
 	/// This constructor leaves ParentUI null: the tab shows this hero alone, without navigation.
-	/// (Was: ShowHero and GetCurrHeroIndex read ParentUI.heroList during Init, so the exception
-	/// swallowed in Init left the form half built.)
 	/// </summary>
 	public TabUISkillPro (HeroData hero) : base(string.Empty)
 	{
@@ -210,7 +208,7 @@ public class TabUISkillPro : DisplayNode
     /// </summary>
     private int GetCurrHeroIndex()
     {
-        // Without a parent there is no list. (Was: read ParentUI unchecked.)
+        // Without a parent there is no list.
         if (ParentUI == null || ParentUI.heroList == null || ParentUI.heroList.Count <= 0)
         {
             return -1;
@@ -311,7 +309,7 @@ public class TabUISkillPro : DisplayNode
 	private void ShowHero(HeroData hero)
 	{
         this.mHero = hero;
-        // A tab made without a parent has no parent to update. (Was: unchecked.)
+        // A tab made without a parent has no parent to update.
         if (ParentUI != null)
         {
             ParentUI.CheckAttendantRedDot(hero);

@@ -238,8 +238,7 @@ public class Util
         }
         if (isSameParent) clone.parent = cloneParent.parent;
 
-        // Mended: the local position was set from cloneParent's world position, while rotation
-        // and scale copy the local values.
+        // Position, rotation and scale all copy cloneParent's local values.
         clone.localPosition = cloneParent.localPosition;
         clone.localRotation = cloneParent.localRotation;
         clone.localScale = cloneParent.localScale;

@@ -66,8 +66,8 @@ public class XTimer : MonoBehaviour
                 if (v.interval <= 0)
                 {
                     v.ticks--;
-                    // Mended: the interval is restored after firing; it never was, so
-                    // TickNumber(3, 1f, cb) fired near 1s, then on the next two frames.
+                    // The interval is restored after firing, so TickNumber(3, 1f, cb) fires
+                    // about once a second.
                     v.interval = v.period;
 
                     if (v.callback != null)

@@ -110,7 +110,7 @@ public class MFUIDotTextLine : DisplayNode
         {
             mDesc = value;
             // The old marker and rows go first, so setting the text again does not add a second
-            // set of labels. (Was: Init alone, which added the labels twice.)
+            // set of labels.
             this.RemoveAllChildren(true);
             this.Init();
         }

@@ -74,8 +74,7 @@ namespace CommonUI.Editor.UI
 			
 			cCavnvas.AddNode(cDownBtn);
 
-            // Without a caller image the bar makes its own 12x12 one, as Create does. (Was: a null
-            // pDownBtn, as LoginBroadcastUI passes, was dereferenced here.)
+            // Without a caller image the bar makes its own 12x12 one, as Create does.
             if (pDownBtn == null)
             {
                 pDownBtn = new UEImageBox();
