@@ -51,9 +51,6 @@ namespace GardeVanCommon.Plugin
         /// </summary>
         public GardeVanUnitProperties mMirrorProp;
 
-        // One generator for every death, so deaths in the same clock tick roll apart.
-        private static readonly Random sDeathRandom = new Random();
-
         /// <summary>
         /// 用于存储唯一BUFF状态
         /// </summary>
@@ -204,7 +201,7 @@ namespace GardeVanCommon.Plugin
 
             // RandNum is in 0..9999 and the reward pays when RandNum <= DeadAwardMP. So 2500 pays
             // about 25% of the time, and 9999 or more always pays.
-            int RandNum = sDeathRandom.Next(0, 10000);
+            int RandNum = XSGFormulaHelper.GetInstance().random.Next(0, 10000);
             if (RandNum > mMirrorProp.DeadAwardMP)
             {
 

@@ -13,9 +13,10 @@ namespace GardeVanCommon.Plugin
     public class XSGFormulaHelper
     {
         /// <summary>
-        /// Every roll uses this instance generator, so rolls in the same clock tick differ.
+        /// Every roll, the units' death reward among them, uses this instance generator, so rolls
+        /// in the same clock tick differ.
         /// </summary>
-        private Random random;
+        internal Random random;
 
         public static   EditorTemplates DataRoot { get; private set; }        
 
