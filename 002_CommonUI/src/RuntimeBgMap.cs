@@ -66,7 +66,8 @@ public class RuntimeBgMap
             this.resName = resName;
         }
         // While a load is still pending IsValidate stays false, so a repeated call starts another
-        // load.
+        // load; a load that comes after the kept one, or for a name no longer asked for, destroys
+        // its copy.
         if (!this.IsValidate)
         {
             this.resName = resName;
