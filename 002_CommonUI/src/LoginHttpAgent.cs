@@ -51,11 +51,11 @@ public class LoginHttpAgent
     }
     
     /// <summary>
-    /// Passes debug: true, so the form always sends sdk=develop, the same as the test entry points.
+    /// The SDK's sign-in: the form sends sdk=mf, where the test entry points send sdk=develop.
     /// </summary>
     public static void Login(string username, string sign, string time, LoginSucHandler onSuc, ResponseFailHandler onFail)
     {
-        UnitySingleton.Instance.StartCoroutine(reqLogin(debug: true, username: username, sign: sign, time: time, onSuc: onSuc, onFail: onFail));
+        UnitySingleton.Instance.StartCoroutine(reqLogin(debug: false, username: username, sign: sign, time: time, onSuc: onSuc, onFail: onFail));
     }
 
     /// <summary>
@@ -122,8 +122,8 @@ public class LoginHttpAgent
                 yield break;
             }
 
-            // A reply with an empty errorMsg is treated as success, because only a non-empty
-            // message routes to onFail.
+            // Only a non-empty errorMsg routes to onFail; a reply that does not parse is a failure
+            // too.
             response = LoginResponse.ParseFromJsonMini(www.text);
 
             if (response == null)
@@ -184,18 +184,29 @@ public class LoginHttpAgent
             yield return www;
             loading.Stop();
 
-            // On a network error the callback is not called, so the caller gets no result.
             if (www.error != null)
             {
                 Debug.LogError("################" + GetLoginUrl("active"));
                 Debuger.Log("error:" + www.error);
+                if (callback != null)
+                {
+                    callback(false, LangManager.GetMsg(LangMsgType.ErrorMsg, "network_14"));
+                }
                 yield break;
             }
 
             Debuger.Log("www.text:" + www.text);
             var resp = Json.Deserialize(www.text) as Dictionary<string,object>;
             object msgObj = null;
-            resp.TryGetValue("errorMsg", out msgObj);
+            // A reply that is not a JSON object is a failure, as a network error is.
+            if (resp == null)
+            {
+                msgObj = LangManager.GetMsg(LangMsgType.ErrorMsg, "network_14");
+            }
+            else
+            {
+                resp.TryGetValue("errorMsg", out msgObj);
+            }
 
             // Any errorMsg value, even an empty string, is reported as failure.
             if (msgObj != null)
@@ -420,17 +431,22 @@ public class LoginResponse
     }
 
     /// <summary>
-    /// Lenient parser used by login. Missing fields become empty strings or false. Any errorMsg key
-    /// that is not null returns right away with only ErrorMsg set.
+    /// Lenient parser used by login. Missing fields become empty strings or false. A non-empty
+    /// errorMsg returns right away with only ErrorMsg set. A reply that is not a JSON object gives
+    /// null.
     /// </summary>
     public static LoginResponse ParseFromJsonMini(string json)
     {
         var data = Json.Deserialize(json) as Dictionary<string, object>;
+        if (data == null)
+        {
+            return null;
+        }
 
         var response = new LoginResponse();
         object err = null;
         data.TryGetValue("errorMsg", out err);
-        if (err != null)
+        if (err != null && ((string)err).Length > 0)
         {
             response.ErrorMsg = (string)err;
             return response;

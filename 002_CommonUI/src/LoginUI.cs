@@ -472,7 +472,7 @@ public class LoginUI : MFUIFormBase
         AssetsVersionChecker.checkVersion(false);
 
         // With no login URL, or a .txt one, notices are fetched first and login only runs once
-        // they arrive. If the notice fetch fails, login never happens.
+        // they arrive. If the notice fetch fails, the failure is shown and login does not run.
         if (LoginHttpAgent.LoginUrl == null || LoginHttpAgent.LoginUrl.IndexOf(".txt") != -1)
         {
             LoginHttpAgent.GetNotices((NoticeData content) =>
@@ -482,7 +482,7 @@ public class LoginUI : MFUIFormBase
                     LoginHttpAgent.Login( username, sign, time, OnLoginSuc, OnLoginFail);
                 }, (string err) =>
                 {
-                    return;
+                    OnLoginFail(err);
                 });
         }
         else

@@ -36,6 +36,15 @@ namespace Tests.CommonUI
             BootEnv.Start(null, c => c.Replace("\"SdkPassword\": \"123123\"", "\"SdkPassword\": \"bad\""));
             BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == "wrong password");
             Assert.Null(LoginSession.Instance.ServerList);
+
+            // Announcements that can't be read before the login are shown as a failure too.
+            BootEnv.Start(null, c =>
+            {
+                string addr = "file://" + BootEnv.Dir + "/addr.txt";
+                File.WriteAllText(BootEnv.Dir + "/addr.txt", addr + "#dev");
+                return c.Replace("{login}serverlist.txt", addr);
+            });
+            BootEnv.Until(() => BootEnv.Text("lbl_tishiwenzi") == LangManager.GetMsg(LangMsgType.ErrorMsg, "network_14"));
         }
 
         [Fact]
@@ -158,6 +167,16 @@ namespace Tests.CommonUI
             BootEnv.Run("account demo");
             BootEnv.Until(() => LoginSession.Instance.IsActive);
             Assert.Null(global::CommonUI.Node.DisplayStage.Find("tbx_jihuoma"));
+
+            // A reply that is not JSON, or none at all, is a refusal too.
+            File.WriteAllText(BootEnv.Dir + "/active", "<html>");
+            foreach (string url in new[] { "file://" + BootEnv.Dir + "/", "file://" + BootEnv.Dir + "/none/" })
+            {
+                LoginHttpAgent.LoginUrl = url;
+                string refused = null;
+                LoginHttpAgent.Active("s", "c", (suc, msg) => refused = suc ? null : msg);
+                BootEnv.Until(() => refused != null);
+            }
         }
 
         [Fact]
@@ -271,6 +290,9 @@ namespace Tests.CommonUI
         {
             // Slip mended: a select reply that is not JSON gave a null response that was read.
             Assert.Null(SelectResponse.ParseFromJsonMini("<html>"));
+            // A login reply that is not JSON is a failure; an empty errorMsg is none.
+            Assert.Null(LoginResponse.ParseFromJsonMini("<html>"));
+            Assert.Equal("a", LoginResponse.ParseFromJsonMini("{\"errorMsg\":\"\",\"account\":\"a\"}").Account);
             // Slip mended: the strict parser cast to a list type MiniJSON never makes.
             LoginResponse r = LoginResponse.ParseFromJson("{\"errorMsg\":\"\",\"account\":\"a\",\"sessionId\":\"s\",\"announcement\":\"\","
                 + "\"serverList\":{\"lastLogin\":[{\"id\":2}],\"totalList\":[{\"id\":1},{\"id\":2}]}}");
