@@ -63,14 +63,13 @@ namespace GardeVanCommon
             }
         }
         /// <summary>
-        /// Resetting holdTime by the full duration lets movement resume on the next Update without
-        /// waiting.
+        /// Restarts holdTime, so the unit holds still for the full hold time before it moves on.
         /// </summary>
         public void Pause()
         {
             next_path = null;
             turnLR.Stop();
-            holdTime.Update(unit.Templates.CFG.AI_MOVE_AI_HOLD_TIME_MS);
+            holdTime.Reset();
         }
 
         /// <summary>

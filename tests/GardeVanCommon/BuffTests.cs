@@ -34,6 +34,16 @@ namespace Tests.GardeVanCommon
             Assert.Equal(100, u.GetVirtual().mMirrorProp.PhysicsAttack);
             Assert.Equal(1, u.MoveSpeedSEC, 3);
             Assert.Contains(w.Of<XSGValidatePropertyEvent>(), e => e.property == XSGValidatePropertyEvent.BaseProperty.PhysicsAttack && e.changeValue == -100);
+
+            // A buff taken off by its ID changes back too.
+            u.AddBuff(World.Templates.getBuff(90), u);
+            u.GetVirtual().RemoveBuff(90);
+            Assert.Equal(100, u.GetVirtual().mMirrorProp.PhysicsAttack);
+
+            // A card's own move speed rate counts from the start.
+            var fast = w.Add(w.Unit(3, 1000, p => p.MoveSpeedRate = 15000), 1, 3);
+            fast.SetMoveSpeed(1);
+            Assert.Equal(1.5, fast.MoveSpeedSEC, 3);
         }
 
         // An invincible unit takes no debuff; a control immunity refuses control debuffs

@@ -159,6 +159,13 @@ namespace Tests.GardeVanCommon
             t.AddBuff(buff, a);
             w.Tick();
             Assert.Equal(975, t.CurrentHP);
+
+            // With no script to load, the damage passes through.
+            var b = w.Add(w.Unit(3, 1000, p => p.PhysicsAttack = 100), 1, 2);
+            var t2 = w.Add(w.Unit(4, 1000), 2, 4);
+            t2.AddBuff(w.Buff(81, GardeVanBuffProperties.GardeVanBuffType.eEXPAND, 6), b);
+            w.Hit(b, t2, w.Skill(10, 20));
+            Assert.Equal(880, t2.CurrentHP);
         }
 
         // Once the scene is over, every hit deals nothing.

@@ -160,6 +160,11 @@ namespace Tests.GardeVanCommon
             }
             Assert.True(sidestep);
             Assert.Equal(8f, u.X, 3);
+            // A paused unit holds still before it moves on.
+            ai.TargetX = 2;
+            ai.Pause();
+            Assert.Equal((byte)MoveBlockCarrier.Hold, ai.Update().result);
+            Assert.Equal(8f, u.X, 3);
 
             for (int y = 0; y < w.Data.Terrain.YCount; y++) w.Data.Terrain.TerrainMatrix[12, y] = 1;
             var walled = new XSGMoveAI(u) { TargetX = 20, TargetY = 5 };

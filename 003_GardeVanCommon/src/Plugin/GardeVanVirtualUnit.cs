@@ -141,7 +141,9 @@ namespace GardeVanCommon.Plugin
             mMirrorProp = mProp.Clone() as GardeVanUnitProperties;
 
             //初始化移动速度
-            ChangeMoveSpeedRate(mMirrorProp.MoveSpeedRate);
+            // The mirror starts at the base rate, so the card's own rate is applied as a change.
+            mMirrorProp.MoveSpeedRate = (int)PERPER;
+            ChangeMoveSpeedRate(mProp.MoveSpeedRate);
             // The mirror already holds these values, so the deltas sent as events here are 0. The
             // call is still needed because it copies RebirthTimeMS into mInfo.
             SetRebirthTimes(mMirrorProp.rebirthTimes, mMirrorProp.rebirthTimeMS);
@@ -1264,8 +1266,8 @@ namespace GardeVanCommon.Plugin
         }
 
         /// <summary>
-        /// This drops the wrapper directly, without calling its OnBuffEnd, and then removes the
-        /// buff from the unit.
+        /// Removes the buff from the unit, whose end callback ends the wrapper and drops it from the
+        /// map.
         /// </summary>
         public void RemoveBuff(int buffID)
         {
@@ -1279,8 +1281,8 @@ namespace GardeVanCommon.Plugin
             }
             if (isContain)
             {
-                mXSGBuffMap.RemoveByKey(buffID);
                 mUnit.removeBuff(buffID);
+                mXSGBuffMap.RemoveByKey(buffID);
             }
         }
         #endregion

@@ -132,8 +132,7 @@ namespace GardeVanCommon.Plugin
         }
 
         /// <summary>
-        /// Passes damage through when there is no function or a null result. If no script is loaded
-        /// at all, it returns 0 instead.
+        /// Passes damage through when there is no script, no function or a null result.
         /// </summary>
         public int CalDamage(int damage, GardeVanVirtualUnit attacker, GardeVanVirtualUnit hitter, AttackSource source)
         {
@@ -143,7 +142,7 @@ namespace GardeVanCommon.Plugin
                 ILuaState luaEx = LuaExtend;
                 if (luaEx == null)
                 {
-                    return 0;
+                    return ret;
                 }
                 object luaRet = null;
                 ILuaFunction fun = luaEx.GetFunction("CD_" + name);
