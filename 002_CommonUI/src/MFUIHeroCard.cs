@@ -312,11 +312,16 @@ public class MFUIHeroCard : DisplayNode
         mLstSkills.ItemPaddingX = 4f;
         mLstSkills.Init(lstSkill, new HeroCardSkillAdapter(), mCavSkills);
         // More than SKILL_NUM skills shrink the row to fit, e.g. 6 skills give a scale of 4/6,
-        // about 0.67.
+        // about 0.67; fewer leave it at full size.
         if (lstSkill.Count > SKILL_NUM)
         {
             mCavSkills.ScaleX = (float)SKILL_NUM / (float)lstSkill.Count;
             mCavSkills.ScaleY = (float)SKILL_NUM / (float)lstSkill.Count;
+        }
+        else
+        {
+            mCavSkills.ScaleX = 1f;
+            mCavSkills.ScaleY = 1f;
         }
         //显示国家
         string[] strs = Regex.Split(LangManager.GetMsg(LangMsgType.Unit, "equip_country"), ",");

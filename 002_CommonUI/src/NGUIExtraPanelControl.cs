@@ -35,8 +35,8 @@ public class NGUIExtraPanelControl : MonoBehaviour
         UIAnchor anchor = null;
         UnityEngine.Transform parent = this.trans.parent;
         anchor = parent.GetComponent<UIAnchor>();
-        // Walks up the parents to the nearest UIAnchor. If none is found, anchor stays null and
-        // reading anchor.side below throws.
+        // Walks up the parents to the nearest UIAnchor. If none is found, the panel is placed as
+        // for TopLeft.
         while (anchor == null)
         {
             parent = parent.parent;
@@ -49,7 +49,7 @@ public class NGUIExtraPanelControl : MonoBehaviour
         // Each anchor side gets a type number from 0 to 8. The panel offset moves the box's
         // top-left corner so the box sits on that side. Example: with dialogbox (200, 100) and
         // sliderHeight 10, Center gives (-100, 60).
-        if (anchor.side == UIAnchor.Side.TopLeft)
+        if (anchor == null || anchor.side == UIAnchor.Side.TopLeft)
         {
             this.currentPanelTrans.localPosition = new Vector3(0f, 0f, 0f);
             this.currentUITableType = 0;
@@ -81,17 +81,17 @@ public class NGUIExtraPanelControl : MonoBehaviour
         }
         // The right-hand sides are separate ifs, not part of the else-if chain. TopRight moves
         // this.panel.transform where the others move currentPanelTrans.
-        if (anchor.side == UIAnchor.Side.TopRight)
+        if (anchor != null && anchor.side == UIAnchor.Side.TopRight)
         {
             this.panel.transform.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), 0f, 0f);
             this.currentUITableType = 6;
         }
-        if (anchor.side == UIAnchor.Side.Right)
+        if (anchor != null && anchor.side == UIAnchor.Side.Right)
         {
             this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y / 2f + this.hyperText.sliderHeight, 0f);
             this.currentUITableType = 7;
         }
-        if (anchor.side == UIAnchor.Side.BottomRight)
+        if (anchor != null && anchor.side == UIAnchor.Side.BottomRight)
         {
             this.currentPanelTrans.localPosition = new Vector3(-this.hyperText.dialogbox.x - (this.hyperText.sliderWidth * 2f), this.hyperText.dialogbox.y + (this.hyperText.sliderHeight * 2f), 0f);
             this.currentUITableType = 8;

@@ -43,7 +43,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
         UIAnchor anchor = null;
         UnityEngine.Transform parent = this.trans.parent;
         anchor = parent.GetComponent<UIAnchor>();
-        // If no parent has a UIAnchor, anchor is null and the side checks throw.
+        // If no parent has a UIAnchor, the type is that of TopLeft.
         while (anchor == null)
         {
             parent = parent.parent;
@@ -53,7 +53,7 @@ public class NGUIExtraPanelControl2 : MonoBehaviour
             }
             anchor = parent.GetComponent<UIAnchor>();
         }
-        if (anchor.side == UIAnchor.Side.TopLeft)
+        if (anchor == null || anchor.side == UIAnchor.Side.TopLeft)
         {
             this.currentUITableType = 0;
         }

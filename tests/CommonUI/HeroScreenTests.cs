@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using CommonUI.Editor.UI;
 using CommonUI.Node;
@@ -73,6 +74,17 @@ namespace Tests.CommonUI
             Assert.Single(DisplayNode.GetReferenceList().OfType<UEHero3D>().Where(h => !h.IsDispose));
             PlayerLoop.RunFrame();
             Assert.Single(Object.FindObjectsOfType(typeof(Camera)).Cast<Camera>().Where(c => c.name.StartsWith(EffectCameraManager.CAMERA_PREFIX)));
+
+            // More skills than the row holds shrink it; a hero with fewer has it at full size again.
+            List<SkillConfig> skills = hero.heroConfig.SkillParsed;
+            int n = skills.Count;
+            skills.AddRange(Enumerable.Repeat(skills[0], 5 - n));
+            DisplayNode row = ((UERoot)card.GetChildAt(0)).GetUI("cav_jineng");
+            card.Update(hero);
+            Assert.Equal(0.8f, row.ScaleX, 3);
+            skills.RemoveRange(n, 5 - n);
+            card.Update(hero);
+            Assert.Equal(1f, row.ScaleX, 3);
             card.Dispose();
         }
     }

@@ -63,6 +63,27 @@ namespace Tests.CommonUI
             PlayerLoop.RunFrame();
             Assert.Equal(0.75f, GameObject.Find("anchor2/verticalSlider").GetComponent<UISlider>().value, 3);
             Assert.Equal(13.5f, text2.transform.localPosition.y, 3);
+
+            // Under no anchor, the panels are placed as at the top left.
+            Object.DestroyImmediate(anchor2);
+            GameObject plain = Child(Child(null, "plain"), "panel3");
+            plain.AddComponent<UIPanel>();
+            NGUIExtraHyperText2 text3 = Child(plain, "text3").AddComponent<NGUIExtraHyperText2>();
+            text3.text = text.text;
+            text3.panelBox = new Vector2(400, 30);
+            plain.AddComponent<NGUIExtraPanelControl2>();
+            PlayerLoop.RunFrames(2);
+            Assert.NotNull(GameObject.Find("plain/verticalSlider"));
+            Object.DestroyImmediate(plain.transform.parent.gameObject);
+            plain = Child(Child(null, "plain"), "panel4");
+            plain.AddComponent<UIPanel>();
+            NGUIExtraHyperText text4 = Child(plain, "text4").AddComponent<NGUIExtraHyperText>();
+            text4.text = text.text;
+            text4.dialogbox = new Vector2(200, 30);
+            plain.AddComponent<NGUIExtraPanelControl>();
+            PlayerLoop.RunFrames(2);
+            Assert.Equal(Vector3.zero, plain.transform.localPosition);
+            Assert.NotNull(GameObject.Find("plain/verticalSlider"));
         }
 
         // The popup list localises its drop-down on a click and passes selections to its
