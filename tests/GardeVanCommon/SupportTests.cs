@@ -160,6 +160,7 @@ namespace Tests.GardeVanCommon
             }
             Assert.True(sidestep);
             Assert.Equal(8f, u.X, 3);
+
             // A paused unit holds still before it moves on.
             ai.TargetX = 2;
             ai.Pause();
